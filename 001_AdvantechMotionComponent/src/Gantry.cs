@@ -1,0 +1,8 @@
+using System.Data.SqlClient;
+using Advantech.Motion;
+using System.Windows.Forms;
+using System.Net.NetworkInformation;
+
+namespace Advantech.MotionComponent
+{
+}
