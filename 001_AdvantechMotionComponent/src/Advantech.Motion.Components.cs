@@ -4,13 +4,9 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.IO.Ports;
 using System.Management;
-using ColorPickControl;
-using AdvGraph;
 using System.Media;
 using System.Runtime.InteropServices;
 using Advantech.Motion;
-using ScintillaNET;
-using ADvRefFunction;
 namespace Advantech.MotionComponent
 {
     public partial class AxisPropertiesEditor : Form, IMessageFilter

@@ -2,7 +2,7 @@ using Advantech.Motion;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using AdvGraph;
+using ZedGraph;
 namespace Advantech.MotionComponent
 {
     /// <summary>
@@ -17,10 +17,10 @@ namespace Advantech.MotionComponent
         private double m_VerticalMax = 100000;
         private int m_ImageAlpha = 200;
         private string m_CurrentPath = "";
-        protected AdvGraph.PointPairList Pathlist;
+        protected ZedGraph.PointPairList Pathlist;
         protected GmcSystem gmcSystem;
         protected GmcPathList GMPath;
-        protected AdvGraph.GraphPane myPane;
+        protected ZedGraph.GraphPane myPane;
         protected uint m_CurrentRow;
         protected Color m_PathColor;
 
@@ -110,7 +110,7 @@ namespace Advantech.MotionComponent
             // Must run first: it creates GraphControlPath, whose GraphPane the lines below read.
             InitializeComponent();
 
-            Pathlist = new AdvGraph.PointPairList();
+            Pathlist = new ZedGraph.PointPairList();
             GMPath = new GmcPathList();
 
             // The pane is cached once, and the axis and grid properties above all write through
@@ -136,9 +136,9 @@ namespace Advantech.MotionComponent
             myPane.YAxis.Title.Text = "Y Axis";
 
             // 填充绘图区为方向角填充
-            myPane.Chart.Fill = new AdvGraph.Fill(Color.White, Color.LightGoldenrodYellow, 45.0f);
+            myPane.Chart.Fill = new ZedGraph.Fill(Color.White, Color.LightGoldenrodYellow, 45.0f);
             // 填充控件实例的背景
-            myPane.Fill = new AdvGraph.Fill(Color.White, Color.FromArgb(220, 220, 255), 45.0f);
+            myPane.Fill = new ZedGraph.Fill(Color.White, Color.FromArgb(220, 220, 255), 45.0f);
 
             this.GraphControlPath.Refresh();
         }
@@ -174,7 +174,7 @@ namespace Advantech.MotionComponent
 
         #region Component Designer generated code
         private System.ComponentModel.IContainer components = null;
-        protected AdvGraph.AdvGraphControl GraphControlPath;
+        protected ZedGraph.ZedGraphControl GraphControlPath;
 
         protected override void Dispose(bool disposing)
         {
@@ -187,7 +187,7 @@ namespace Advantech.MotionComponent
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            this.GraphControlPath = new AdvGraph.AdvGraphControl();
+            this.GraphControlPath = new ZedGraph.ZedGraphControl();
             this.SuspendLayout();
             this.GraphControlPath.Dock = System.Windows.Forms.DockStyle.Fill;
             this.GraphControlPath.Location = new System.Drawing.Point(0, 0);

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using AdvGraph;
+using ZedGraph;
 
 namespace Advantech.MotionComponent
 {

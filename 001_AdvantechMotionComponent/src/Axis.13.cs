@@ -280,7 +280,7 @@ namespace Advantech.MotionComponent
             designValue.HomeResetEnable = (HomeReset)m_HomeResetEnable;
 
             designValue.BacklashVel = m_BacklashVel;
-            designValue.BacklashPulses = (Int32)m_BacklashPulses;
+            designValue.BacklashPulses = (UInt32)m_BacklashPulses;
             designValue.BacklashEnable = (BacklashEnable)m_BacklashEnable;
 
             designValue.VibrationForwardTime = m_VibrationForwardTime;
@@ -288,7 +288,7 @@ namespace Advantech.MotionComponent
             designValue.VibrationEnable = (VIBRAEnable)m_VibrationEnable;
 
             designValue.ExtMasterSrc = (ExtMasterSrc)m_ExtMasterSrc;
-            designValue.ExtPulseNum = (Int32)m_ExtPulseNum;
+            designValue.ExtPulseNum = (UInt32)m_ExtPulseNum;
             designValue.ExtPresetNum = (Int32)m_ExtPresetNum;
             designValue.ExtPulseInMode = (ExtPulseInMode)m_ExtPulseInMode;
             designValue.ExtSelEnable = (ExtSelEnable)m_ExtSelEnable;

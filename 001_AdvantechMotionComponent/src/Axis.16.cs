@@ -1,7 +1,6 @@
 namespace Advantech.MotionComponent
 {
     using Advantech.Motion;
-    using ADvGraphSpace;
     using AdvMotAPI;
     using System;
     using System.ComponentModel;

@@ -1,3 +1,5 @@
+namespace Advantech.MotionComponent
+{
 using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;
@@ -6,10 +8,6 @@ using System.Windows.Forms;
 using Advantech.Motion;
 using Microsoft.Win32;
 
-
-
-namespace Advantech.MotionComponent
-{
 	/// <summary>
 	/// This class represents a motion axis
 	/// </summary>

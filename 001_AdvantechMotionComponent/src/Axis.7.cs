@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Design;
 using Advantech.Motion;
-using Advantech.Common;
 using System.ComponentModel.Design;
 
 namespace Advantech.MotionComponent

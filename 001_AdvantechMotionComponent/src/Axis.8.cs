@@ -55,7 +55,7 @@ namespace Advantech.MotionComponent
 						// Errors for an unregistered device or a read-only property are dropped
 						// without a dialog; only other nonzero codes are shown, as hex and as the
 						// ErrorCode name.
-						if((int)ErrorCode.ErrorDevNotRegistered != (int)result && (int)ErrorCode.ErrorPropertyReadOnly != (int)result)
+						if(unchecked((int)ErrorCode.ErrorDevNotRegistered) != (int)result && unchecked((int)ErrorCode.ErrorPropertyReadOnly) != (int)result)
 							MessageBox.Show("Set IN5StopEnable=" + m_IN5StopEnable + " failed with Error Code["+"0x"+Convert.ToString((int)result,16)+"]:"+(ErrorCode)(int)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					}
 				}
@@ -120,7 +120,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						if((int)ErrorCode.ErrorDevNotRegistered != (int)result && (int)ErrorCode.ErrorPropertyReadOnly != (int)result)
+						if(unchecked((int)ErrorCode.ErrorDevNotRegistered) != (int)result && unchecked((int)ErrorCode.ErrorPropertyReadOnly) != (int)result)
 							MessageBox.Show("Set DI5StopLogic=" + m_IN5StopLogic + " failed with Error Code["+"0x"+Convert.ToString((int)result,16)+"]:"+(ErrorCode)(int)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					}
 			
@@ -195,7 +195,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						if((int)ErrorCode.ErrorDevNotRegistered != (int)result && (int)ErrorCode.ErrorPropertyReadOnly != (int)result)
+						if(unchecked((int)ErrorCode.ErrorDevNotRegistered) != (int)result && unchecked((int)ErrorCode.ErrorPropertyReadOnly) != (int)result)
 							MessageBox.Show("Set HomeCrossDistance=" + DoubleToString(m_HomeCrossDistance) + " failed with Error Code["+"0x"+Convert.ToString((int)result,16)+"]:"+(ErrorCode)(int)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					}
 				}
@@ -235,7 +235,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						if((int)ErrorCode.ErrorDevNotRegistered != (int)result && (int)ErrorCode.ErrorPropertyReadOnly != (int)result)
+						if(unchecked((int)ErrorCode.ErrorDevNotRegistered) != (int)result && unchecked((int)ErrorCode.ErrorPropertyReadOnly) != (int)result)
 							MessageBox.Show("Set HomeAdjustTime=" + DoubleToString(m_HomeAdjustTime) + " failed with Error Code["+"0x"+Convert.ToString((int)result,16)+"]:"+(ErrorCode)(int)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					}
 				}
@@ -277,7 +277,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						if((int)ErrorCode.ErrorDevNotRegistered != (int)result && (int)ErrorCode.ErrorPropertyReadOnly != (int)result)
+						if(unchecked((int)ErrorCode.ErrorDevNotRegistered) != (int)result && unchecked((int)ErrorCode.ErrorPropertyReadOnly) != (int)result)
 							MessageBox.Show("Set HomeExSwitchMode=" + m_HomeExSwitchMode + " failed with Error Code["+"0x"+Convert.ToString((int)result,16)+"]:"+(ErrorCode)(int)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					}
 
@@ -334,7 +334,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						if((int)ErrorCode.ErrorDevNotRegistered != (int)result && (int)ErrorCode.ErrorPropertyReadOnly != (int)result)
+						if(unchecked((int)ErrorCode.ErrorDevNotRegistered) != (int)result && unchecked((int)ErrorCode.ErrorPropertyReadOnly) != (int)result)
 							MessageBox.Show("Set OrgLogic=" + m_OrgLogic + " failed with Error Code["+"0x"+Convert.ToString((int)result,16)+"]:"+(ErrorCode)(int)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					}
 			
@@ -390,7 +390,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						if((int)ErrorCode.ErrorDevNotRegistered != (int)result && (int)ErrorCode.ErrorPropertyReadOnly != (int)result)
+						if(unchecked((int)ErrorCode.ErrorDevNotRegistered) != (int)result && unchecked((int)ErrorCode.ErrorPropertyReadOnly) != (int)result)
 							MessageBox.Show("Set OrgReact=" + m_OrgReact + " failed with Error Code["+"0x"+Convert.ToString((int)result,16)+"]:"+(ErrorCode)(int)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					}
 			
@@ -449,7 +449,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						if((int)ErrorCode.ErrorDevNotRegistered != (int)result && (int)ErrorCode.ErrorPropertyReadOnly != (int)result)
+						if(unchecked((int)ErrorCode.ErrorDevNotRegistered) != (int)result && unchecked((int)ErrorCode.ErrorPropertyReadOnly) != (int)result)
 							MessageBox.Show("Set EzLogic=" + m_EzLogic + " failed with Error Code["+"0x"+Convert.ToString((int)result,16)+"]:"+(ErrorCode)(int)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					}
 
@@ -507,7 +507,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						if((int)ErrorCode.ErrorDevNotRegistered != (int)result && (int)ErrorCode.ErrorPropertyReadOnly != (int)result)
+						if(unchecked((int)ErrorCode.ErrorDevNotRegistered) != (int)result && unchecked((int)ErrorCode.ErrorPropertyReadOnly) != (int)result)
 							MessageBox.Show("Set HomeResetEnable=" + m_HomeResetEnable + " failed with Error Code["+"0x"+Convert.ToString((int)result,16)+"]:"+(ErrorCode)(int)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					}
 
@@ -566,7 +566,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						if((int)ErrorCode.ErrorDevNotRegistered != (int)result && (int)ErrorCode.ErrorPropertyReadOnly != (int)result)
+						if(unchecked((int)ErrorCode.ErrorDevNotRegistered) != (int)result && unchecked((int)ErrorCode.ErrorPropertyReadOnly) != (int)result)
 							MessageBox.Show("Set HomeOffsetDistance=" + DoubleToString(m_HomeOffsetDistance) + " failed with Error Code["+"0x"+Convert.ToString((int)result,16)+"]:"+(ErrorCode)(int)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					}
 
@@ -609,7 +609,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						if((int)ErrorCode.ErrorDevNotRegistered != (int)result && (int)ErrorCode.ErrorPropertyReadOnly != (int)result)
+						if(unchecked((int)ErrorCode.ErrorDevNotRegistered) != (int)result && unchecked((int)ErrorCode.ErrorPropertyReadOnly) != (int)result)
 							MessageBox.Show("Set HomeOffsetVel=" + DoubleToString(m_HomeOffsetVel) + " failed with Error Code["+"0x"+Convert.ToString((int)result,16)+"]:"+(ErrorCode)(int)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					}
 				}
@@ -655,7 +655,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						if((int)ErrorCode.ErrorDevNotRegistered != (int)result && (int)ErrorCode.ErrorPropertyReadOnly != (int)result)
+						if(unchecked((int)ErrorCode.ErrorDevNotRegistered) != (int)result && unchecked((int)ErrorCode.ErrorPropertyReadOnly) != (int)result)
 							MessageBox.Show("Set BacklashEnable=" + m_BacklashEnable + " failed with Error Code["+"0x"+Convert.ToString((int)result,16)+"]:"+(ErrorCode)(int)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					}
 
@@ -715,7 +715,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						if((int)ErrorCode.ErrorDevNotRegistered != (int)result && (int)ErrorCode.ErrorPropertyReadOnly != (int)result)
+						if(unchecked((int)ErrorCode.ErrorDevNotRegistered) != (int)result && unchecked((int)ErrorCode.ErrorPropertyReadOnly) != (int)result)
 							MessageBox.Show("Set BacklashPulses=" + m_BacklashPulses + " failed with Error Code["+"0x"+Convert.ToString((int)result,16)+"]:"+(ErrorCode)(int)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					}
 
@@ -761,7 +761,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						if((int)ErrorCode.ErrorDevNotRegistered != (int)result && (int)ErrorCode.ErrorPropertyReadOnly != (int)result)
+						if(unchecked((int)ErrorCode.ErrorDevNotRegistered) != (int)result && unchecked((int)ErrorCode.ErrorPropertyReadOnly) != (int)result)
 							MessageBox.Show("Set VibrationEnable=" + m_VibrationEnable + " failed with Error Code["+"0x"+Convert.ToString((int)result,16)+"]:"+(ErrorCode)(int)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					}
 
@@ -821,7 +821,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						if((int)ErrorCode.ErrorDevNotRegistered != (int)result && (int)ErrorCode.ErrorPropertyReadOnly != (int)result)
+						if(unchecked((int)ErrorCode.ErrorDevNotRegistered) != (int)result && unchecked((int)ErrorCode.ErrorPropertyReadOnly) != (int)result)
 							MessageBox.Show("Set VibrationReverseTime=" + m_VibrationReverseTime + " failed with Error Code["+"0x"+Convert.ToString((int)result,16)+"]:"+(ErrorCode)(int)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					}
 

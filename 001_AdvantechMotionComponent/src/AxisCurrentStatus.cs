@@ -10,7 +10,7 @@ namespace Advantech.MotionComponent
     {
         #region Member Variables
 
-        private Advantech.Motion.Axis m_Axis;
+        private Axis m_Axis;
         private System.Windows.Forms.TextBox[] m_txtCurrentStatusArray;   
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox groupBox1;
@@ -28,7 +28,7 @@ namespace Advantech.MotionComponent
         /// </summary>
         [System.ComponentModel.Description("This AxisCurrentStatus belongs to which axis.")]
         [System.ComponentModel.Category("System")]
-        public Motion.Axis Axis
+        public Axis Axis
         {
             get { return m_Axis; }
             set { m_Axis = value; }
@@ -47,7 +47,7 @@ namespace Advantech.MotionComponent
         /// <summary>
         /// Refresh AxisCurrentStatus
         /// </summary>
-        internal static void CurrentStatus_Refresh(Motion.Axis axis, System.Windows.Forms.TextBox[] m_txtCurrentStatusArray)
+        internal static void CurrentStatus_Refresh(Axis axis, System.Windows.Forms.TextBox[] m_txtCurrentStatusArray)
         {
             // With no axis or a zero handle, the state box is cleared and the velocity box shows
             // "0" instead of the last reading.

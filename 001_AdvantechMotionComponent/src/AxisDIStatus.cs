@@ -12,7 +12,7 @@ namespace Advantech.MotionComponent
         /// <summary>
         /// Axis
         /// </summary>
-        private Motion.Axis m_Axis;
+        private Axis m_Axis;
         /// <summary>
         /// The index of each label and picture box equals its DI bit number. The lamps are laid out
         /// right to left, with DI0 at the right and DI3 at the left.
@@ -44,7 +44,7 @@ namespace Advantech.MotionComponent
         /// </summary>
         [System.ComponentModel.Description("This AxisDIStatus belongs to which axis.")]
         [System.ComponentModel.Category("System")]
-        public Motion.Axis Axis
+        public Axis Axis
         {
             get
             {
@@ -71,7 +71,7 @@ namespace Advantech.MotionComponent
         /// <summary>
         /// Refresh AxisDIstatus
         /// </summary>
-        internal static void DIStatus_Refresh(Advantech.Motion.Axis axis, System.Windows.Forms.ImageList imageDIList, System.Windows.Forms.PictureBox[] picBoxDIArray)
+        internal static void DIStatus_Refresh(Axis axis, System.Windows.Forms.ImageList imageDIList, System.Windows.Forms.PictureBox[] picBoxDIArray)
         {
             // Without a usable axis, every lamp keeps its last image.
             if (axis == null || axis.Handle == System.IntPtr.Zero)
@@ -110,7 +110,7 @@ namespace Advantech.MotionComponent
         /// <summary>
         /// Initial AxisDIStatus
         /// </summary>
-        internal static void InitDIStatus(Advantech.Motion.Axis axis, System.Windows.Forms.ImageList imageDIList, System.Windows.Forms.PictureBox[] picBoxDIArray, System.Windows.Forms.Label[] lblDIArray, System.Windows.Forms.GroupBox grpDI, System.Windows.Forms.ToolTip toopTipDI)
+        internal static void InitDIStatus(Axis axis, System.Windows.Forms.ImageList imageDIList, System.Windows.Forms.PictureBox[] picBoxDIArray, System.Windows.Forms.Label[] lblDIArray, System.Windows.Forms.GroupBox grpDI, System.Windows.Forms.ToolTip toopTipDI)
         {
             // axis and axis.MotionDevice must be non-null; the Axis setter checks only the axis
             // and its handle. These two types show only DI1 and DI2.

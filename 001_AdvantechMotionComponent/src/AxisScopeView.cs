@@ -6,7 +6,7 @@ using System.Drawing.Design;
 
 using Advantech.Motion;
 using Microsoft.Win32;
-using AdvGraph;
+using ZedGraph;
 
 
 namespace Advantech.MotionComponent
@@ -17,15 +17,15 @@ namespace Advantech.MotionComponent
     public class AxisScopeView : System.Windows.Forms.UserControl
     {
         #region "Local variable definition"  //------------------------
-        private AdvGraph.AdvGraphControl GraphControlAxisScope;
-        private AdvGraph.GraphPane myPane;
+        private ZedGraph.ZedGraphControl GraphControlAxisScope;
+        private ZedGraph.GraphPane myPane;
         private System.Windows.Forms.Timer timer1;
-        private AdvGraph.PointPairList SpeedPointlist;
-        private AdvGraph.PointPairList CmdPosPointlist;
-        private AdvGraph.PointPairList ActPosPointlist;
-        private AdvGraph.PointPairList LagPosPointlist;
+        private ZedGraph.PointPairList SpeedPointlist;
+        private ZedGraph.PointPairList CmdPosPointlist;
+        private ZedGraph.PointPairList ActPosPointlist;
+        private ZedGraph.PointPairList LagPosPointlist;
 
-        private AdvGraph.LineItem mySpeedCurve, myCmdPosCurve, myActPosCurve, myLagPosCurve;
+        private ZedGraph.LineItem mySpeedCurve, myCmdPosCurve, myActPosCurve, myLagPosCurve;
         /// <summary>
         /// Tick count in milliseconds at Start. All sample times are measured from it.
         /// </summary>
@@ -89,7 +89,7 @@ namespace Advantech.MotionComponent
             m_VerticalSource = 0;
             // Only the velocity curve exists at first. The other curve fields stay null until
             // VerticalSource asks for them, so by default only velocity is sampled.
-            mySpeedCurve = myPane.AddCurve("Speed Curve", SpeedPointlist, Color.Blue, SymbolType.SquareDiamond);
+            mySpeedCurve = myPane.AddCurve("Speed Curve", SpeedPointlist, Color.Blue, SymbolType.Diamond);
             myPane.Chart.Fill = new Fill(Color.White, Color.FromArgb(220, 220, 255), 45F);
             myPane.Fill = new Fill(Color.White, Color.FromArgb(220, 220, 255), 45F);
             GraphControlAxisScope.AxisChange();
@@ -251,7 +251,7 @@ namespace Advantech.MotionComponent
                         myPane.YAxis.Title.Text = "Velocity(PPU)";
                         if (mySpeedCurve == null)
                         {
-                            mySpeedCurve = myPane.AddCurve("Speed Curve", SpeedPointlist, m_VelocityCurveColor, SymbolType.SquareDiamond);
+                            mySpeedCurve = myPane.AddCurve("Speed Curve", SpeedPointlist, m_VelocityCurveColor, SymbolType.Diamond);
                         }
 
                         if (myCmdPosCurve != null)
@@ -290,7 +290,7 @@ namespace Advantech.MotionComponent
                         myPane.YAxis.Title.Text = "Command_Position(PPU)";
                         if (myCmdPosCurve == null)
                         {
-                            myCmdPosCurve = myPane.AddCurve("Command Position Curve", CmdPosPointlist, m_CommandPosCurveColor, SymbolType.SquareDiamond);
+                            myCmdPosCurve = myPane.AddCurve("Command Position Curve", CmdPosPointlist, m_CommandPosCurveColor, SymbolType.Diamond);
                         }
 
                         if (mySpeedCurve != null)
@@ -329,7 +329,7 @@ namespace Advantech.MotionComponent
                         myPane.YAxis.Title.Text = "Actual_Position(PPU)";
                         if (myActPosCurve == null)
                         {
-                            myActPosCurve = myPane.AddCurve("Actual Position Curve", ActPosPointlist, m_ActualPosCurveColor, SymbolType.SquareDiamond);
+                            myActPosCurve = myPane.AddCurve("Actual Position Curve", ActPosPointlist, m_ActualPosCurveColor, SymbolType.Diamond);
                         }
 
                         if (mySpeedCurve != null)
@@ -368,12 +368,12 @@ namespace Advantech.MotionComponent
                         myPane.YAxis.Title.Text = "Velocity_Actual_Position(PPU)";
                         if (mySpeedCurve == null)
                         {
-                            mySpeedCurve = myPane.AddCurve("Speed Curve", SpeedPointlist, m_VelocityCurveColor, SymbolType.SquareDiamond);
+                            mySpeedCurve = myPane.AddCurve("Speed Curve", SpeedPointlist, m_VelocityCurveColor, SymbolType.Diamond);
                         }
 
                         if (myActPosCurve == null)
                         {
-                            myActPosCurve = myPane.AddCurve("Actual Position Curve", ActPosPointlist, m_ActualPosCurveColor, SymbolType.SquareDiamond);
+                            myActPosCurve = myPane.AddCurve("Actual Position Curve", ActPosPointlist, m_ActualPosCurveColor, SymbolType.Diamond);
                         }
 
                         if (myCmdPosCurve != null)
@@ -402,12 +402,12 @@ namespace Advantech.MotionComponent
                         myPane.YAxis.Title.Text = "Velocity_Command_Position(PPU)";
                         if (mySpeedCurve == null)
                         {
-                            mySpeedCurve = myPane.AddCurve("Speed Curve", SpeedPointlist, m_VelocityCurveColor, SymbolType.SquareDiamond);
+                            mySpeedCurve = myPane.AddCurve("Speed Curve", SpeedPointlist, m_VelocityCurveColor, SymbolType.Diamond);
                         }
 
                         if (myCmdPosCurve == null)
                         {
-                            myCmdPosCurve = myPane.AddCurve("Command Position Curve", CmdPosPointlist, m_CommandPosCurveColor, SymbolType.SquareDiamond);
+                            myCmdPosCurve = myPane.AddCurve("Command Position Curve", CmdPosPointlist, m_CommandPosCurveColor, SymbolType.Diamond);
                         }
 
                         if (myActPosCurve != null)
@@ -436,12 +436,12 @@ namespace Advantech.MotionComponent
                         myPane.YAxis.Title.Text = "Command_Actual_Position(PPU)";
                         if (myActPosCurve == null)
                         {
-                            myActPosCurve = myPane.AddCurve("Actual Position Curve", ActPosPointlist, m_ActualPosCurveColor, SymbolType.SquareDiamond);
+                            myActPosCurve = myPane.AddCurve("Actual Position Curve", ActPosPointlist, m_ActualPosCurveColor, SymbolType.Diamond);
                         }
 
                         if (myCmdPosCurve == null)
                         {
-                            myCmdPosCurve = myPane.AddCurve("Command Position Curve", CmdPosPointlist, m_CommandPosCurveColor, SymbolType.SquareDiamond);
+                            myCmdPosCurve = myPane.AddCurve("Command Position Curve", CmdPosPointlist, m_CommandPosCurveColor, SymbolType.Diamond);
                         }
 
                         if (mySpeedCurve != null)
@@ -471,22 +471,22 @@ namespace Advantech.MotionComponent
                         myPane.YAxis.Title.Text = "Velocity_Command_Actual_Position(PPU)";
                         if (mySpeedCurve == null)
                         {
-                            mySpeedCurve = myPane.AddCurve("Speed Curve", SpeedPointlist, m_VelocityCurveColor, SymbolType.SquareDiamond);
+                            mySpeedCurve = myPane.AddCurve("Speed Curve", SpeedPointlist, m_VelocityCurveColor, SymbolType.Diamond);
                         }
 
                         if (myActPosCurve == null)
                         {
-                            myActPosCurve = myPane.AddCurve("Actual Position Curve", ActPosPointlist, m_ActualPosCurveColor, SymbolType.SquareDiamond);
+                            myActPosCurve = myPane.AddCurve("Actual Position Curve", ActPosPointlist, m_ActualPosCurveColor, SymbolType.Diamond);
                         }
 
                         if (myCmdPosCurve == null)
                         {
-                            myCmdPosCurve = myPane.AddCurve("Command Position Curve", CmdPosPointlist, m_CommandPosCurveColor, SymbolType.SquareDiamond);
+                            myCmdPosCurve = myPane.AddCurve("Command Position Curve", CmdPosPointlist, m_CommandPosCurveColor, SymbolType.Diamond);
                         }
 
                         if (myLagPosCurve == null)
                         {
-                            myLagPosCurve = myPane.AddCurve("Lag Position Curve", LagPosPointlist, m_LagPosCurveColor, SymbolType.SquareDiamond);
+                            myLagPosCurve = myPane.AddCurve("Lag Position Curve", LagPosPointlist, m_LagPosCurveColor, SymbolType.Diamond);
                         }
                         break;
 
@@ -539,7 +539,7 @@ namespace Advantech.MotionComponent
                         myPane.YAxis.Title.Text = "Lag_Position(PPU)";
                         if (myLagPosCurve == null)
                         {
-                            myLagPosCurve = myPane.AddCurve("Lag Position Curve", LagPosPointlist, m_LagPosCurveColor, SymbolType.SquareDiamond);
+                            myLagPosCurve = myPane.AddCurve("Lag Position Curve", LagPosPointlist, m_LagPosCurveColor, SymbolType.Diamond);
                         }
 
                         if (mySpeedCurve != null)
@@ -578,12 +578,12 @@ namespace Advantech.MotionComponent
                         myPane.YAxis.Title.Text = "Velocity_Lag_Position(PPU)";
                         if (mySpeedCurve == null)
                         {
-                            mySpeedCurve = myPane.AddCurve("Speed Curve", SpeedPointlist, m_VelocityCurveColor, SymbolType.SquareDiamond);
+                            mySpeedCurve = myPane.AddCurve("Speed Curve", SpeedPointlist, m_VelocityCurveColor, SymbolType.Diamond);
                         }
 
                         if (myLagPosCurve == null)
                         {
-                            myLagPosCurve = myPane.AddCurve("Lag Position Curve", LagPosPointlist, m_LagPosCurveColor, SymbolType.SquareDiamond);
+                            myLagPosCurve = myPane.AddCurve("Lag Position Curve", LagPosPointlist, m_LagPosCurveColor, SymbolType.Diamond);
                         }
 
                         if (myActPosCurve != null)
@@ -752,10 +752,10 @@ namespace Advantech.MotionComponent
         {
             Double scmd = 0, pcmd = 0, pfb = 0, plag = 0;
             Double time;
-            AdvGraph.PointPair myPoint1 = new AdvGraph.PointPair();
-            AdvGraph.PointPair myPoint2 = new AdvGraph.PointPair();
-            AdvGraph.PointPair myPoint3 = new AdvGraph.PointPair();
-            AdvGraph.PointPair myPoint4 = new AdvGraph.PointPair();
+            ZedGraph.PointPair myPoint1 = new ZedGraph.PointPair();
+            ZedGraph.PointPair myPoint2 = new ZedGraph.PointPair();
+            ZedGraph.PointPair myPoint3 = new ZedGraph.PointPair();
+            ZedGraph.PointPair myPoint4 = new ZedGraph.PointPair();
             // With no axis, or while its handle is zero, the tick does nothing: no sample, no
             // scroll and no redraw. Elapsed time keeps counting from StartTime, so the first point
             // plotted after an axis is set lands at its true time.
@@ -913,7 +913,7 @@ namespace Advantech.MotionComponent
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.GraphControlAxisScope = new AdvGraph.AdvGraphControl();
+            this.GraphControlAxisScope = new ZedGraph.ZedGraphControl();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 

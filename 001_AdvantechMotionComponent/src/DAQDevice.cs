@@ -758,12 +758,12 @@ namespace Advantech.MotionComponent
             for (ushort i = 0; i < NumPort; i++)
             {
                 uiReturnCode = Motion.mAcm_DaqDiGetByte(this.Handle, (ushort)(StartPort + i), ref ByteDataArray[i]);
-                if (uiReturnCode != ErrorCode.SUCCESS)
+                if (uiReturnCode != (uint)ErrorCode.SUCCESS)
                 {
                     return uiReturnCode;
                 }
             }
-            return ErrorCode.SUCCESS;
+            return (uint)ErrorCode.SUCCESS;
         }
 
         /// <summary>
@@ -804,12 +804,12 @@ namespace Advantech.MotionComponent
             for (ushort i = 0; i < NumPort; i++)
             {
                 uiReturnCode = Motion.mAcm_DaqDoSetByte(this.Handle, (ushort)(StartPort + i), ByteDataArray[i]);
-                if (uiReturnCode != ErrorCode.SUCCESS)
+                if (uiReturnCode != (uint)ErrorCode.SUCCESS)
                 {
                     return uiReturnCode;
                 }
             }
-            return ErrorCode.SUCCESS;
+            return (uint)ErrorCode.SUCCESS;
         }
 
         /// <summary>
@@ -850,12 +850,12 @@ namespace Advantech.MotionComponent
             for (ushort i = 0; i < NumPort; i++)
             {
                 uiReturnCode = Motion.mAcm_DaqDoGetByte(this.Handle, (ushort)(StartPort + i), ref ByteDataArray[i]);
-                if (uiReturnCode != ErrorCode.SUCCESS)
+                if (uiReturnCode != (uint)ErrorCode.SUCCESS)
                 {
                     return uiReturnCode;
                 }
             }
-            return ErrorCode.SUCCESS;
+            return (uint)ErrorCode.SUCCESS;
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Drawing;
 
 using System.Text.RegularExpressions;
 using System.IO;
-using AdvGraph;
 using Advantech.MotionComponent;
 using Advantech.Motion;
 

@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
 
-using AdvGraph;
+using ZedGraph;
 
 namespace Advantech.MotionComponent
 {
@@ -25,7 +25,7 @@ namespace Advantech.MotionComponent
         /// point.
         /// </summary>
         private Timer timer1;
-        private AdvGraphControl GraphControlPath;
+        private ZedGraphControl GraphControlPath;
         private GraphPane myPane;
         private PointPairList Pathlist;
         private Group m_Group = null;
@@ -494,14 +494,14 @@ namespace Advantech.MotionComponent
             myCurve = myPane.AddCurve("My" +" Path Curve",
                 Pathlist, Color.Blue, SymbolType.Default);
 
-            myCurve.Symbol.Fill = new AdvGraph.Fill(Color.White);
+            myCurve.Symbol.Fill = new ZedGraph.Fill(Color.White);
 
             // Fill the axis background with a color gradient
-            myPane.Chart.Fill = new AdvGraph.Fill(Color.White,
+            myPane.Chart.Fill = new ZedGraph.Fill(Color.White,
                 Color.LightGoldenrodYellow, 45.0f);
 
             // Fill the pane background with a color gradient
-            myPane.Fill = new AdvGraph.Fill(Color.White,
+            myPane.Fill = new ZedGraph.Fill(Color.White,
                 Color.FromArgb(220, 220, 255), 45.0f);
 
             // Trigger a redraw
@@ -542,7 +542,7 @@ namespace Advantech.MotionComponent
         {
             this.components = new System.ComponentModel.Container();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.GraphControlPath = new AdvGraph.AdvGraphControl();
+            this.GraphControlPath = new ZedGraph.ZedGraphControl();
             this.SuspendLayout();
             // 
             // timer1

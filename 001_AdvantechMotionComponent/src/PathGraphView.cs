@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using AdvGraph;
+using ZedGraph;
 using Advantech.Motion;
 
 namespace Advantech.MotionComponent

@@ -6,9 +6,7 @@ using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 
 using Advantech.Motion;
-using Advantech.Common;
 
-using AdvMotControl;
 
 
 namespace Advantech.MotionComponent

@@ -656,13 +656,14 @@ namespace Advantech.MotionComponent
       }
 
       /// <summary>
-      /// Read-only. The axis is attached elsewhere, and this view only edits the axis it is given.
+      /// Setting the axis refills the grid of the selected group from it.
       /// </summary>
       [Description("This AxisSetupView belongs to which axis.")]
       [Category("System")]
       public Axis Axis
       {
          get { return m_Axis; }
+         set { m_Axis = value; if (treeView1.SelectedNode != null) treeView1_AfterSelect(treeView1, new TreeViewEventArgs(treeView1.SelectedNode)); }
       }
 
       /// <summary>

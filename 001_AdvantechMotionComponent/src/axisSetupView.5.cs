@@ -29,7 +29,7 @@ namespace Advantech.MotionComponent
                 try
                 {
                     // Load the INI file
-                    axisSetupView.IniFile Ini = new axisSetupView.IniFile(ConfigPath);
+                    IniFile Ini = new IniFile(ConfigPath);
 
                     // Axes of the same device type share one section name. Saving a second axis of
                     // that type into the same file overwrites the first axis's keys.

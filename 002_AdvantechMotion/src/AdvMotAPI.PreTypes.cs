@@ -161,7 +161,8 @@ namespace Advantech.Motion
         ADV_GENERAL_AO_CHANNEL,
         ADV_COUNTER_CHANNEL,
         ADV_MDAQ_CHANNEL,
-        ADV_EXT_DRIVE_CHANNEL
+        ADV_EXT_DRIVE_CHANNEL,
+        MOTION_DEV = 3, AXIS = 4, DI = 6, DO = 7, AI = 8, AO = 9, CNT = 10 // the values Motion2.Acm2_GetMappedObjInfo notes
     };
 
     public struct ADV_SLAVE_INFO

@@ -51,6 +51,7 @@ namespace Advantech.Motion
         AI_B_500C_TO_1800C = 0x206,
         AI_N_NEG_270C_TO_1300C = 0x207,
         AI_R_200C_TO_1300C = 0x208,
+        Range_minus10_10V = AI_NEG_10V_TO_10V, Range_minus5_5V = AI_NEG_5V_TO_5V, Range_minus2d5_2d5V = AI_NEG_2500MV_TO_2500MV, Range_minus1d25_1d25V = AI_NEG_1250MV_TO_1250MV, Range_minus625_625mV = AI_NEG_625MV_TO_625MV, Range_minus1_1V = AI_NEG_1V_TO_1V, Range_minus500_500mV = AI_NEG_500MV_TO_500MV, Range_minus150_150mV = AI_NEG_150MV_TO_150MV, Range_0_10V = AI_NEG_0_TO_10V, Range_0_500mV = AI_NEG_0_TO_500MV, Range_0_150mV = AI_NEG_0_TO_150MV, Range_0_1V = AI_NEG_0_TO_1V, Range_0_5V = AI_NEG_0_TO_5V, Range_minus50_50mV = AI_NEG_50MV_TO_50MV, Range_minus100_100mV = AI_NEG_100MV_TO_100MV, Range_0_20mA = AI_0MA_TO_20MA, Range_4_20mA = AI_4MA_TO_20MA, Range_minus20_20mA = AI_NEG_20MA_TO_20MA, Range_minus50_150C_Pt100_385 = AI_PT100_385_NEG_50C_TO_150C, Range_0_100C_Pt100_385 = AI_PT100_385_NEG_0_TO_100C, Range_0_200C_Pt100_385 = AI_PT100_385_NEG_0_TO_200C, Range_0_400C_Pt100_385 = AI_PT100_385_NEG_0_TO_400C, Range_minus200_200C_Pt100_385 = AI_PT100_385_NEG_200C_TO_200C, Range_minus50_150C_Pt100_392 = AI_PT100_392_NEG_50C_TO_150C, Range_0_100C_Pt100_392 = AI_PT100_392_NEG_0_TO_100C, Range_0_200C_Pt100_392 = AI_PT100_392_NEG_0_TO_200C, Range_0_400C_Pt100_392 = AI_PT100_392_NEG_0_TO_400C, Range_minus200_200C_Pt100_392 = AI_PT100_392_NEG_200C_TO_200C, Range_minus40_160C_Pt1000_385 = AI_PT1000_385_NEG_40C_TO_160C, Range_minus30_120C_Balco500 = AI_BALCO_500_NEG_30C_TO_120C, Range_minus80_100C_Ni518 = AI_NI_518_NEG_80C_TO_100C, Range_0_100C_Ni518 = AI_NI_518_NEG_0_TO_100C, Range_minus200_420C_Pt100_385 = AI_PT100_385_NEG_200C_TO_420C, Range_0_1370C_TypeK = AI_K_0_TO_1370C, Range_0_760C_TypeJ = AI_J_0_TO_760C, Range_0_1000C_TypeE = AI_E_0_TO_1000C, Range_minus100_400C_TypeT = AI_T_NEG_100C_TO_400C, Range_500_1750C_TypeR = AI_R_500C_TO_1750C, Range_500_1750C_TypeS = AI_S_500C_TO_1750C, Range_500_1800C_TypeB = AI_B_500C_TO_1800C, Range_minus270_1300C_TypeN = AI_N_NEG_270C_TO_1300C, Range_200_1300C_TypeR = AI_R_200C_TO_1300C, // names the callers use
     }
 
     /// <summary>
@@ -100,6 +101,7 @@ namespace Advantech.Motion
         ALM_DIS = 0x0,
         ALM_EN = 0x1,
         NOT_SUPPORT = 0xFFFF,
+        AlarmEnable = ALM_EN, Disable = ALM_DIS, EN_DISABLE = ALM_DIS, EnableAlarm = ALM_EN, Not_Used = NOT_SUPPORT, SIGNAL_ENABLE = ALM_EN, Unknown = 2, // names the callers use
     }
 
     public enum AlarmLogic : UInt32
@@ -107,6 +109,7 @@ namespace Advantech.Motion
         ALM_ACT_LOW = 0x0,
         ALM_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0xFFFF,
+        AlarmActiveHigh = ALM_ACT_HIGH, LOGIC_POSITIVE = ALM_ACT_HIGH, LevelLow = ALM_ACT_LOW, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
     }
 
     /// <summary>
@@ -126,6 +129,7 @@ namespace Advantech.Motion
         ALM_IMMED_STOP = 0x0,
         ALM_DEC_TO_STOP = 0x1,
         NOT_SUPPORT = 0xFFFF,
+        AlarmImmediateOff = ALM_DEC_TO_STOP, Immediately_STOP = ALM_IMMED_STOP, Not_Used = NOT_SUPPORT, SUDDEN_STOP = ALM_IMMED_STOP, Unknown = 2, // names the callers use
     }
 
     public enum AoRange : UInt32
@@ -139,6 +143,7 @@ namespace Advantech.Motion
         AO_NEG_0V_TO_5V = 0x6,
         AO_0MA_TO_20MA = 0x10,
         AO_4MA_TO_20MA = 0x11,
+        AO_0_10V = AO_NEG_0V_TO_10V, AO_0_20mA = AO_0MA_TO_20MA, AO_0_5V = AO_NEG_0V_TO_5V, AO_4_20mA = AO_4MA_TO_20MA, AO_N10_10V = AO_NEG_10V_TO_10V, AO_N5_5V = AO_NEG_5V_TO_5V, Range_0_10V = AO_NEG_0V_TO_10V, Range_0_20mA = AO_0MA_TO_20MA, Range_0_5V = AO_NEG_0V_TO_5V, Range_4_20mA = AO_4MA_TO_20MA, Range_minus10_10V = AO_NEG_10V_TO_10V, Range_minus1d25_1d25V = AO_NEG_1250MV_TO_1250MV, Range_minus2d5_2d5V = AO_NEG_2500MV_TO_2500MV, Range_minus5_5V = AO_NEG_5V_TO_5V, Range_minus625mV_625mV = AO_NEG_625MV_TO_625MV, // names the callers use
     }
 
     /// <summary>
@@ -180,6 +185,7 @@ namespace Advantech.Motion
         AUX_OUT_DIS = 0x0,
         AUX_OUT_EN = 0x1,
         NOT_SUPPORT = 0xFFFF,
+        AuxOutput = AUX_OUT_EN, Disable = AUX_OUT_DIS, EN_DISABLE = AUX_OUT_DIS, NONE = AUX_OUT_DIS, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
     }
 
     /// <summary>
@@ -219,6 +225,7 @@ namespace Advantech.Motion
         AXIS_29 = 0x1d,
         AXIS_30 = 0x1e,
         AXIS_31 = 0x1f,
+        AXIS_01 = AXIS_1, // names the callers use
     }
 
     /// <summary>
@@ -243,6 +250,7 @@ namespace Advantech.Motion
         BKSH_DIS = 0x0,
         BKSH_EN = 0x1,
         NOT_SUPPORT = 0xFFFF,
+        BacklashComp = BKSH_EN, Disable = BKSH_DIS, EN_DISABLE = BKSH_DIS, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
     }
 
     /// <summary>
@@ -303,6 +311,7 @@ namespace Advantech.Motion
         SRC_COMMAND_POSITION = 0x0,
         SRC_ACTUAL_POSITION = 0x1,
         NOT_SUPPORT = 0xFFFF,
+        Feedback = SRC_ACTUAL_POSITION, Not_Used = NOT_SUPPORT, Unknown = 2, CMD = SRC_COMMAND_POSITION, CMP_PDev = SRC_COMMAND_POSITION, Enc = SRC_ACTUAL_POSITION, OFF = NOT_SUPPORT, // names the callers use
     }
 
     public enum CamDODir : UInt32
@@ -310,6 +319,7 @@ namespace Advantech.Motion
         DIR_CW = 0x0,
         DIR_CCW = 0x1,
         NOT_SUPPORT = 0xFFFF,
+        BiDirection = DIR_CCW, Not_Used = NOT_SUPPORT, Unknown = 2, Negative = DIR_CCW, OFF = NOT_SUPPORT, POSITIVE = DIR_CW, Positive = DIR_CW, // names the callers use
     }
 
     public enum CamDOEnable : UInt32
@@ -317,6 +327,7 @@ namespace Advantech.Motion
         CAM_DO_DIS = 0x0,
         CAM_DO_EN = 0x1,
         NOT_SUPPORT = 0xFFFF,
+        CamDOEnable = CAM_DO_EN, DISABLE = CAM_DO_DIS, Disable = CAM_DO_DIS, Enable = CAM_DO_EN, NONE = CAM_DO_DIS, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
     }
 
     public enum CamDOLogic : UInt32
@@ -324,6 +335,7 @@ namespace Advantech.Motion
         CAM_DO_LOW = 0x0,
         CAM_DO_HIGH = 0x1,
         NOT_SUPPORT = 0xFFFF,
+        CamDOLogicActiveLow = CAM_DO_HIGH, LOGIC_POSITIVE = CAM_DO_HIGH, Not_Used = NOT_SUPPORT, Unknown = 2, Disable = CAM_DO_LOW, Positive = CAM_DO_HIGH, // names the callers use
     }
 
     public enum CamDOMap : UInt32
@@ -343,6 +355,7 @@ namespace Advantech.Motion
         CamDOByPosition = 0x0,
         CamDOByTime = 0x1,
         NOT_SUPPORT = 0xFFFF,
+        CamDOModePulse = CamDOByTime, Not_Used = NOT_SUPPORT, Unknown = 2, DISABLE = CamDOByPosition, Mode_Continuous_8Blk = CamDOByPosition, OFF = NOT_SUPPORT, Toggle = CamDOByPosition, // names the callers use
     }
 
     /// <summary>
@@ -395,6 +408,7 @@ namespace Advantech.Motion
         CMP_DIS = 0x0,
         CMP_EN = 0x1,
         NOT_SUPPORT = 0xFFFF,
+        CmpEnable = CMP_EN, DISABLE = CMP_DIS, Disable = CMP_DIS, Enable = CMP_EN, NONE = CMP_DIS, Not_Used = NOT_SUPPORT, Off = CMP_DIS, Unknown = 2, CmpRing = 2, InvalidVal = NOT_SUPPORT, // names the callers use
     }
 
     /// <summary>
@@ -409,6 +423,7 @@ namespace Advantech.Motion
         MTD_DIRECTIONLESS = 0x2,
         MTD_NOT_DEFINED = 0x3,
         NOT_SUPPORT = 0xFFFF,
+        CmpMethodLess = MTD_NOT_DEFINED, Not_Used = NOT_SUPPORT, Unknown = 4, Disable = MTD_GREATER_POSITION, Less = MTD_SMALLER_POSITION, LessPEqual = MTD_SMALLER_POSITION, Method_Continuous = MTD_DIRECTIONLESS, NONE = NOT_SUPPORT, // names the callers use
     }
 
     public enum CmpPulseLogic : UInt32
@@ -416,6 +431,7 @@ namespace Advantech.Motion
         CP_ACT_LOW = 0x0,
         CP_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0xFFFF,
+        Active_High = CP_ACT_HIGH, CmpPulseLogicActiveLow = CP_ACT_HIGH, DO_ActiveLow = CP_ACT_LOW, High = CP_ACT_HIGH, Not_Used = NOT_SUPPORT, InvalidVal = NOT_SUPPORT, Max = 2, NONE = NOT_SUPPORT, // names the callers use
     }
 
     public enum CmpPulseMode : UInt32
@@ -425,6 +441,7 @@ namespace Advantech.Motion
         CMP_PWM = 0x2,
         CMP_PWM_TOGGLE = 0x3,
         NOT_SUPPORT = 0xFFFF,
+        CmpPulseModeLevel = CMP_PWM_TOGGLE, Not_Used = NOT_SUPPORT, Unknown = 4, InvalidVal = NOT_SUPPORT, NONE = NOT_SUPPORT, OneOut_TwoPul = CMP_PULSE, OneShotPulse = CMP_PULSE, PULSE = CMP_PULSE, Toggle = CMP_TOGGLE, Width = CMP_PULSE, // names the callers use
     }
 
     public enum CmpPulseWidth : UInt32
@@ -438,6 +455,7 @@ namespace Advantech.Motion
         CP_500us = 0x6,
         CP_1000us = 0x7,
         NOT_SUPPORT = 0xFFFF,
+        Not_Used = NOT_SUPPORT, _100000us = CP_1000us, Max = 8, NONE = NOT_SUPPORT, Width500ns = CP_5us, // names the callers use
     }
 
     public enum CmpSource : UInt32
@@ -449,6 +467,7 @@ namespace Advantech.Motion
         SRC_LMTN_POSITION = 0x4,
         SRC_EZ_POSITION = 0x5,
         NOT_SUPPORT = 0xFFFF,
+        FeedBack = SRC_EZ_POSITION, Not_Used = NOT_SUPPORT, Unknown = 6, CMP_OnePhase = SRC_COMMAND_POSITION, Cmd = SRC_COMMAND_POSITION, Command = SRC_COMMAND_POSITION, NONE = NOT_SUPPORT, // names the callers use
     }
 
     /// <summary>
@@ -564,6 +583,7 @@ namespace Advantech.Motion
         DI_FILTER_200us = 0x2,
         DI_FILTER_500us = 0x3,
         NOT_SUPPORT = 0xFFFF,
+        FEATURE_NOT_SUPPORT = NOT_SUPPORT, Filter512ms = DI_FILTER_500us, Not_Used = NOT_SUPPORT, Unknown = 4, DI_FILTER_disable = DI_FILTER_5us, FT_0us = DI_FILTER_5us, FT_1ms = DI_FILTER_5us, IN4_IN5_CANNOT_SET = NOT_SUPPORT, IN4_IN5_NOT_CONFIG = DI_FILTER_5us, // names the callers use
     }
 
     /// <summary>
@@ -675,6 +695,7 @@ namespace Advantech.Motion
         FREQ_1MHZ = 0x3,
         FREQ_500KHZ = 0x4,
         NOT_SUPPORT = 0xFFFF,
+        InvalidVal = NOT_SUPPORT, PULSEIN_MAXPULL_150K = FILTER_OFF, // names the callers use
     }
 
     public enum DevPulseInMode : UInt32
@@ -685,6 +706,7 @@ namespace Advantech.Motion
         I_CW_CCW = 0x3,
         I_PULSE_DIR = 0x4,
         NOT_SUPPORT = 0xFFFF,
+        DevDir_1X = AB_1X, InvalidVal = NOT_SUPPORT, // names the callers use
     }
     /// <summary>
     /// Declared UInt16, so every code, UNDEFINED (0xffff) included, must fit in 16 bits.
@@ -815,6 +837,7 @@ namespace Advantech.Motion
         TypeF32 = 11,
         TypeF64 = 12,
         TypeByteArray = 13,
+        ECAT_TYPE_S8 = TypeI8, ECAT_TYPE_U8 = TypeU8, ECAT_TYPE_S16 = TypeI16, ECAT_TYPE_U16 = TypeU16, ECAT_TYPE_S32 = TypeI32, ECAT_TYPE_U32 = TypeU32, ECAT_TYPE_S64 = TypeI64, ECAT_TYPE_U64 = TypeU64, ECAT_TYPE_BOOLEAN = TypeBool, ECAT_TYPE_REAL32 = TypeF32, ECAT_TYPE_REAL64 = TypeF64, ECAT_TYPE_NULL = 0, ECAT_INT8 = TypeI8, ECAT_UINT8 = TypeU8, ECAT_INT16 = TypeI16, ECAT_UINT16 = TypeU16, ECAT_INT32 = TypeI32, ECAT_UINT32 = TypeU32, ECAT_INT64 = TypeI64, ECAT_UINT64 = TypeU64, ECAT_BOOL = TypeBool, ECAT_FLOAT32 = TypeF32, ECAT_FLOAT64 = TypeF64, ECAT_VISIBLESTRING = TypeString, INTEGER8 = TypeI8, UNSIGNED8 = TypeU8, INTEGER16 = TypeI16, UNSIGNED16 = TypeU16, INTEGER32 = TypeI32, UNSIGNED32 = TypeU32, BIT1 = TypeBool, VString8 = TypeString, UDT = TypeByteArray, INTEGER24 = 14, UNSIGNED24 = 15, VUnicode8 = 16, // names the callers use
     }
 
     /// <summary>
@@ -848,6 +871,7 @@ namespace Advantech.Motion
         ERC_ACT_LOW = 0x0,
         ERC_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0xFFFF,
+        DONT_SUPPORT = NOT_SUPPORT, ERCActiveLow = ERC_ACT_HIGH, LOGIC_POSITIVE = ERC_ACT_HIGH, Low = ERC_ACT_LOW, Not_Used = NOT_SUPPORT, POSITIVE_LOGIC = ERC_ACT_HIGH, Unknown = 2, // names the callers use
     }
 
     public enum ERCMap : UInt32
@@ -865,6 +889,7 @@ namespace Advantech.Motion
         ERC_ON_MIO = 0x2,
         ERC_ON_HOME_MIO = 0x3,
         NOT_SUPPORT = 0xFFFF,
+        DISABLE = ERC_ON_DISABLE, DONT_SUPPORT = NOT_SUPPORT, Disable = ERC_ON_DISABLE, ERCErrorCounter = ERC_ON_HOME_MIO, Not_Used = NOT_SUPPORT, Unknown = 4, EN_SD = ERC_ON_DISABLE, // names the callers use
     }
 
     public enum ERCOffTime : UInt32
@@ -874,6 +899,7 @@ namespace Advantech.Motion
         ERC_OFF_1600US = 0x2,
         ERC_OFF_104MS = 0x3,
         NOT_SUPPORT = 0xFFFF,
+        DONT_SUPPORT = NOT_SUPPORT, ERCOffTime64ms = ERC_OFF_104MS, Not_Used = NOT_SUPPORT, Unknown = 4, EN_800us = ERC_OFF_0US, _60_MicroSec = ERC_OFF_0US, x_1ms = ERC_OFF_0US, // names the callers use
     }
 
     public enum ERCOnTime : UInt32
@@ -887,6 +913,7 @@ namespace Advantech.Motion
         ERC_ON_104MS = 0x6,
         ERC_ON_LEVEL = 0x7,
         NOT_SUPPORT = 0xFFFF,
+        DONT_SUPPORT = NOT_SUPPORT, ERCOnTime8M = ERC_ON_LEVEL, Not_Used = NOT_SUPPORT, Unknown = 8, EN_800us = ERC_ON_12US, _60_MicroSec = ERC_ON_12US, x_1ms = ERC_ON_12US, // names the callers use
     }
 
     /// <summary>
@@ -954,6 +981,7 @@ namespace Advantech.Motion
         EZ_ACT_LOW = 0x0,
         EZ_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0xFFFF,
+        EZActiveLow = EZ_ACT_HIGH, LOGIC_POSITIVE = EZ_ACT_HIGH, Not_Used = NOT_SUPPORT, Unknown = 2, EZ_Logic_Disable = EZ_ACT_LOW, // names the callers use
     }
 
     public enum EmgLogic : UInt32
@@ -1024,6 +1052,7 @@ namespace Advantech.Motion
         _83_9ms = 0x16,
         [System.ComponentModel.Description("168ms")]
         _168ms = 0x17,
+        PulseWidth_10us = _10_2us, // names the callers use
     }
 
     public enum EncoderDirectionInverse : Int32

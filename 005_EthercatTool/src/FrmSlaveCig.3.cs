@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Aga.Controls.Tree;
 using EthercatTool.EtherCAT.ENI;
-using EthercatTool.EtherCAT.SII;
+using PdoType = EthercatTool.EtherCAT.ESI.PdoType;
+using PdoTypeEntry = EthercatTool.EtherCAT.ESI.PdoTypeEntry;
 namespace EthercatTool
 {
     /// <summary>

@@ -14,6 +14,7 @@ using EthercatTool.EtherCAT.ENI;
 using Advantech.Motion;
 using Aga.Controls.Tree.NodeControls;
 using System.Collections.Generic;
+using ItemsChoiceType1 = EthercatTool.EtherCAT.ENI.ItemsChoiceType1;
 
 
 
@@ -438,11 +439,11 @@ namespace EthercatTool
             }
             GlobalVar.AM3120.Config.Slave[slvindex].Mailbox.CoE.InitCmds[nextposition].Data = byteset;
             string[] index16 = index.Split(':');
-            // The index text is expected as "xxxHHHH:xxxHH", where the first three characters of
-            // each part are dropped before hex parsing. A string without a colon throws on
-            // index16[1], and a part shorter than three characters throws in Remove.
-            int indexnum = Convert.ToInt32((index16)[0].Remove(0, 3), 16);///去掉前3个字符，将16进制字符串转换为10进制整数
-            int subindexnum = Convert.ToInt32((index16)[1].Remove(0, 3), 16);
+            // The index text is expected as FrmAddStartupPara writes it, "0xHHHH:HH": the "0x" of
+            // the index is dropped before hex parsing and the subindex is plain hex. A string
+            // without a colon throws on index16[1].
+            int indexnum = Convert.ToInt32((index16)[0].Remove(0, 2), 16);///去掉前2个字符，将16进制字符串转换为10进制整数
+            int subindexnum = Convert.ToInt32((index16)[1], 16);
             GlobalVar.AM3120.Config.Slave[slvindex].Mailbox.CoE.InitCmds[nextposition].Index = indexnum;
             GlobalVar.AM3120.Config.Slave[slvindex].Mailbox.CoE.InitCmds[nextposition].SubIndex = subindexnum;
             GlobalVar.AM3120.Config.Slave[slvindex].Mailbox.CoE.InitCmds[nextposition].Comment = Comment;

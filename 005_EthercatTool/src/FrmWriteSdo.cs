@@ -450,7 +450,7 @@ namespace EthercatTool
                     MessageBox.Show("Please enter valid parameters and try again!\r\n" + "The Byte Size can only be 1/2/4/8.", "Error");
                     return;
                 }
-                uint result = SdoContentRW.SetSDOValue(Index, SubIndex, Length, strType, value);
+                uint result = (uint)SdoContentRW.SetSDOValue(Index, SubIndex, Length, strType, value);
                 if (result == 0)
                 {
                     MessageBox.Show("Write SDO succeeded", "Information");

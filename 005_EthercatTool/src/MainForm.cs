@@ -6,6 +6,7 @@ using System.Xml;
 using System.Linq;
 using EthercatTool.EtherCAT.ESI;
 using EthercatTool.EtherCAT.ENI;
+using ItemsChoiceType1 = EthercatTool.EtherCAT.ENI.ItemsChoiceType1;
 
 namespace EthercatTool
 {
@@ -840,10 +841,12 @@ namespace EthercatTool
             {
                 //确保二者的父亲是一个节点，这样才具有兄弟关系
                 TreeNode newNode = moveNode;
+                // Taken before Remove: under Mono a removed node's Index no longer gives its old place.
+                int moveIndex = moveNode.Index;
                 moveNode.Remove();
                 // The slave arrays are reordered before the node is inserted, so the tree and the
                 // arrays end in the same order.
-                ExchangeSlaveInfo(newNode.Index, targetNode.Index);
+                ExchangeSlaveInfo(moveIndex, targetNode.Index);
                 targetNode.Parent.Nodes.Insert(targetNode.Index, newNode);
             }
 
@@ -852,9 +855,10 @@ namespace EthercatTool
             {
                 
                 TreeNode newNode = moveNode;
+                int moveIndex = moveNode.Index;
                 moveNode.Remove();
                 TreeNodeCollection root = DeviceTree.Nodes[0].Nodes;
-                ExchangeSlaveInfo(newNode.Index, DeviceTree.Nodes[0].Nodes.Count);
+                ExchangeSlaveInfo(moveIndex, DeviceTree.Nodes[0].Nodes.Count);
                 root.Add(newNode);
             }
         }

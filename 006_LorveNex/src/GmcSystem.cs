@@ -2,7 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 using ScintillaNET;
 using Advantech.Motion;
-using AdvMotionAPI;
 
 namespace LorveNex
 {

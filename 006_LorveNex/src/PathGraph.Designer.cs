@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.IO;
 using Advantech.Motion;
-using AdvGraph;
+using ZedGraph;
 using System.Drawing.Drawing2D;
 
 namespace LorveNex

@@ -1,8 +1,5 @@
 using Advantech.Motion;
-using AlgorithmManager;
-using Aphysoft.Share;
 using Common_Motion_Utility;
-using EtherCAT_Utility.Common;
 using System;
 
 namespace Common_Motion_Utility

@@ -15,8 +15,8 @@ namespace Common_Motion_Utility
         /// objects.
         /// </summary>
         public Int32[] DataBuffer;
-        public AdvGraph.PointPairList PointList;
-        public AdvGraph.LineItem Curve;
+        public ZedGraph.PointPairList PointList;
+        public ZedGraph.LineItem Curve;
         public System.Drawing.Color CurveColor;
     }
 

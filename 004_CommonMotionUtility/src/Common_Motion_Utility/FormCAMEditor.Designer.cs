@@ -4,10 +4,10 @@ namespace Common_Motion_Utility
     {
         private System.ComponentModel.IContainer components = null;
 
-        private AdvGraph.PointPairList Pathlist;
-        private AdvGraph.LineItem myCurve;
-        private AdvGraph.PointPairList VelPathlist;
-        private AdvGraph.LineItem VelCurve;
+        private ZedGraph.PointPairList Pathlist;
+        private ZedGraph.LineItem myCurve;
+        private ZedGraph.PointPairList VelPathlist;
+        private ZedGraph.LineItem VelCurve;
 
         protected override void Dispose(bool disposing)
         {
@@ -26,14 +26,14 @@ namespace Common_Motion_Utility
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormCAMEditor));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.btn_SaveCamData = new System.Windows.Forms.Button();
-            this.advGraphControl_Pos = new AdvGraph.AdvGraphControl();
+            this.advGraphControl_Pos = new ZedGraph.ZedGraphControl();
             this.label1 = new System.Windows.Forms.Label();
             this.txb_X = new System.Windows.Forms.TextBox();
             this.txb_Y = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.txb_PointRange = new System.Windows.Forms.TextBox();
-            this.advGraphControl_Vel = new AdvGraph.AdvGraphControl();
+            this.advGraphControl_Vel = new ZedGraph.ZedGraphControl();
             this.label4 = new System.Windows.Forms.Label();
             this.txb_Slope = new System.Windows.Forms.TextBox();
             this.dgv_CAM = new System.Windows.Forms.DataGridView();
@@ -88,8 +88,8 @@ namespace Common_Motion_Utility
             this.advGraphControl_Pos.ScrollMinY = 0D;
             this.advGraphControl_Pos.ScrollMinY2 = 0D;
             this.toolTip_CAMEditor.SetToolTip(this.advGraphControl_Pos, resources.GetString("advGraphControl_Pos.ToolTip"));
-            this.advGraphControl_Pos.MouseDownEvent += new AdvGraph.AdvGraphControl.ZedMouseEventHandler(this.advGraphControl1_MouseDownEvent);
-            this.advGraphControl_Pos.MouseUpEvent += new AdvGraph.AdvGraphControl.ZedMouseEventHandler(this.advGraphControl_Pos_MouseUpEvent);
+            this.advGraphControl_Pos.MouseDownEvent += new ZedGraph.ZedGraphControl.ZedMouseEventHandler(this.advGraphControl1_MouseDownEvent);
+            this.advGraphControl_Pos.MouseUpEvent += new ZedGraph.ZedGraphControl.ZedMouseEventHandler(this.advGraphControl_Pos_MouseUpEvent);
             this.advGraphControl_Pos.MouseMove += new System.Windows.Forms.MouseEventHandler(this.advGraphControl_Pos_MouseMove);
             this.advGraphControl_Pos.KeyDown += new System.Windows.Forms.KeyEventHandler(this.advGraphControl_Pos_KeyDown);
             // 
@@ -366,14 +366,14 @@ namespace Common_Motion_Utility
         #endregion
 
         private System.Windows.Forms.Button btn_SaveCamData;
-        private AdvGraph.AdvGraphControl advGraphControl_Pos;
+        private ZedGraph.ZedGraphControl advGraphControl_Pos;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox txb_X;
         private System.Windows.Forms.TextBox txb_Y;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TextBox txb_PointRange;
-        private AdvGraph.AdvGraphControl advGraphControl_Vel;
+        private ZedGraph.ZedGraphControl advGraphControl_Vel;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox txb_Slope;
         private System.Windows.Forms.DataGridView dgv_CAM;

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AdvGraph;
+using ZedGraph;
 using Advantech.Motion;
 using AdvRefFunc;
 using System.IO;
@@ -59,8 +59,8 @@ namespace Common_Motion_Utility
             }
         }
         #region variables for GraphPane and PointList
-        private AdvGraph.GraphPane myPane;
-        private AdvGraph.GraphPane VelPane;
+        private ZedGraph.GraphPane myPane;
+        private ZedGraph.GraphPane VelPane;
         /// <summary>
         /// One entry per cam point, in the grid's row order.
         /// </summary>
@@ -237,7 +237,7 @@ namespace Common_Motion_Utility
             myCurve.Symbol.Fill = new Fill(Color.White);
             myPane.Chart.Fill = new Fill(Color.White, Color.LightGoldenrodYellow, 45.0f);
 
-            myPane.Fill = new AdvGraph.Fill(Color.White, Color.FromArgb(220, 220, 255), 45.0f);
+            myPane.Fill = new ZedGraph.Fill(Color.White, Color.FromArgb(220, 220, 255), 45.0f);
 
             advGraphControl_Pos.AxisChange();
         }
@@ -283,7 +283,7 @@ namespace Common_Motion_Utility
             VelCurve.Symbol.Fill = new Fill(Color.White);
             VelPane.Chart.Fill = new Fill(Color.White, Color.LightGoldenrodYellow, 45.0f);
 
-            VelPane.Fill = new AdvGraph.Fill(Color.White, Color.FromArgb(220, 220, 255), 45.0f);
+            VelPane.Fill = new ZedGraph.Fill(Color.White, Color.FromArgb(220, 220, 255), 45.0f);
 
             advGraphControl_Vel.AxisChange();
         }
@@ -308,7 +308,7 @@ namespace Common_Motion_Utility
 
         #region Functions for Mouse and Cam Point
         //Mouse button down: add or select a Cam Point
-        private bool advGraphControl1_MouseDownEvent(AdvGraph.AdvGraphControl sender, MouseEventArgs e)
+        private bool advGraphControl1_MouseDownEvent(ZedGraph.ZedGraphControl sender, MouseEventArgs e)
         {
 
             // Always returns false. Clicks outside the pixel box of the plot area are ignored. The
@@ -1355,7 +1355,7 @@ namespace Common_Motion_Utility
         }
 
 
-        private bool advGraphControl_Pos_MouseUpEvent(AdvGraph.AdvGraphControl sender, MouseEventArgs e)
+        private bool advGraphControl_Pos_MouseUpEvent(ZedGraph.ZedGraphControl sender, MouseEventArgs e)
         {
             // Ends the drag started in the mouse-down handler.
             IsSelected = false;

@@ -4,7 +4,6 @@ using Advantech.MotionComponent;
 using Microsoft.Win32;
 using System;
 using System.Windows.Forms;
-using static Common_Motion_Utility.FormSelection;
 
 namespace Common_Motion_Utility
 {

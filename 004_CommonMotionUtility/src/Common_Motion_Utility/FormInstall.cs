@@ -8,10 +8,7 @@ using Common_Motion_Utility.EtherCAT;
 using Advantech.MotionComponent;
 using Advantech.Motion;    //Add reference to Advantech Motion .Net library
 
-using Common_Motion_Utility.EtherCAT.EtherCATHelp;
-using Common_Motion_Utility.EtherCAT.EtherCATData;
 using Common_Motion_Utility.EtherCAT.View;
-using Common_Motion_Utility.GUI;
 
 namespace Common_Motion_Utility
 {

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Advantech.Motion;
-using CommonTool;
-using GMSBackPlane;
 using EthercatTool;
 using System.Runtime.InteropServices;
 namespace Common_Motion_Utility

@@ -1,12 +1,9 @@
-using Advantech.Adam;
 using Advantech.Motion;
-using Advantech.Common;
 using System;
 using System.Collections;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Common;
 using System.Text;
 using Advantech.MotionComponent;
 using Color = System.Drawing.Color;
@@ -374,15 +371,15 @@ namespace Common_Motion_Utility
                 }//if (groupBox24.Visible) 
                 // PhyID indexes the per-axis event counter arrays, so the check keeps it inside
                 // deviceAxisCount.
-                if (axis1.PhyID < GlobalVar.deviceAxisCount)
+                if ((uint)axis1.PhyID < GlobalVar.deviceAxisCount)
                 {
-                    tbEventMotionDone.Text = Convert.ToString(m_AxDoneEvtCnt[axis1.PhyID]);
-                    tbEventCompared.Text = Convert.ToString(m_AxCmpEvtCnt[axis1.PhyID]);
-                    tbEventError.Text = Convert.ToString(m_AxErrorEvtCnt[axis1.PhyID]);
-                    tbEventLatched.Text = Convert.ToString(m_AxLatchedEvtCnt[axis1.PhyID]);
-                    tbEventLatchBufDone.Text = Convert.ToString(m_AxLatchBufDoneEvtCnt[axis1.PhyID]);
-                    tbEventVHStart.Text = Convert.ToString(m_AxVHStartCnt[axis1.PhyID]);
-                    tbEventVHEnd.Text = Convert.ToString(m_AxVHEndCnt[axis1.PhyID]);
+                    tbEventMotionDone.Text = Convert.ToString(m_AxDoneEvtCnt[(uint)axis1.PhyID]);
+                    tbEventCompared.Text = Convert.ToString(m_AxCmpEvtCnt[(uint)axis1.PhyID]);
+                    tbEventError.Text = Convert.ToString(m_AxErrorEvtCnt[(uint)axis1.PhyID]);
+                    tbEventLatched.Text = Convert.ToString(m_AxLatchedEvtCnt[(uint)axis1.PhyID]);
+                    tbEventLatchBufDone.Text = Convert.ToString(m_AxLatchBufDoneEvtCnt[(uint)axis1.PhyID]);
+                    tbEventVHStart.Text = Convert.ToString(m_AxVHStartCnt[(uint)axis1.PhyID]);
+                    tbEventVHEnd.Text = Convert.ToString(m_AxVHEndCnt[(uint)axis1.PhyID]);
                 }
             }
             else if (tabMainControl.SelectedTab == tabPage2)

@@ -32,7 +32,7 @@ namespace Common_Motion_Utility
             treeView1.Nodes.Clear();
             treeView2.Nodes.Clear();
 
-            int AxesCount = GlobalVar.SelectedMotionDevice.AxesCount;
+            int AxesCount = (int)GlobalVar.SelectedMotionDevice.AxesCount;
 
             TreeNode tNode;
             MotionDevice mDevice;

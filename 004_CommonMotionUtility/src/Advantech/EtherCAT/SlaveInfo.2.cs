@@ -1,4 +1,3 @@
-using ESI;
 using System;
 using System.Collections.Generic;
 

@@ -3,16 +3,59 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Advantech.Motion;
 using System.Xml;
-using LorveNex;
-using ADVANTECH.Graph.ADLink.Lib;
-using ADLink_Lib;
-using EthercatTool;
 using Advantech.EtherCAT;
 
 namespace Advantech.EtherCAT
 {
     public partial class SlaveInfo : IECATInfo
     {
+        /// <summary>
+        /// Reads the module reference file (m_refEsiFilepath, root element EtherCATModule) into
+        /// ESI.EtherCATModule, whose modules ModuleInfo.ImportESI looks up by ident. Its Modules
+        /// element is read by ScanESIModule, and the device's own module list is kept.
+        /// </summary>
+        private bool ImportModuleESI()
+        {
+            XmlDocument xd = new XmlDocument();
+            try
+            {
+                XmlReaderSettings rs = new XmlReaderSettings();
+                rs.IgnoreComments = true;
+                using (XmlReader xr = XmlReader.Create(m_refEsiFilepath, rs))
+                {
+                    xd.Load(xr);
+                }
+            }
+            catch
+            {
+                return false;
+            }
+
+            ESI.EtherCATModule = new DetailESI.EtherCATModuleS();
+            DetailESI.ModuleTypeS[] ownModules = ESI.EtherCATInfo.Descriptions.Module;
+            try
+            {
+                foreach (XmlNode node in xd.DocumentElement.ChildNodes)
+                {
+                    XmlElement xe = node as XmlElement;
+                    if (xe != null && xe.Name.Equals("Modules"))
+                    {
+                        ScanESIModule(ref xe);
+                        ESI.EtherCATModule.Modules.Module = ESI.EtherCATInfo.Descriptions.Module;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            finally
+            {
+                ESI.EtherCATInfo.Descriptions.Module = ownModules;
+            }
+            return true;
+        }
+
         /// <summary>
         /// Fills ESI.EtherCATInfo.Descriptions.Module from the element passed in, one ModuleTypeS
         /// per child node. The same reference is moved down into each child and back up through

@@ -4,7 +4,6 @@ using System.Linq;
 
 namespace Common_Motion_Utility.EtherCAT
 {
-    public delegate void CurveChangedHandler(ISplinePresenter sender);
 
     public class CardinalSplinePresenter : ISplinePresenter
     {

@@ -1,5 +1,4 @@
 using Common_Motion_Utility.EtherCAT.View;
-using Common_Motion_Utility.Language;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Advantech.EtherCAT;

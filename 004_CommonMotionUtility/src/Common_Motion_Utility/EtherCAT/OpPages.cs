@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using System.Reflection;
-using Common_Motion_Utility.Language;
 using Common_Motion_Utility.EtherCAT.View;
 
 namespace Common_Motion_Utility.EtherCAT

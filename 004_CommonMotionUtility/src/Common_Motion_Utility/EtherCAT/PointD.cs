@@ -11,15 +11,15 @@ namespace Common_Motion_Utility.EtherCAT
             Y = y;
         }
 
-        public PointD(AdvGraph.PointPair rhs)
+        public PointD(ZedGraph.PointPair rhs)
         {
             this.X = rhs.X;
             this.Y = rhs.Y;
         }
 
-        public AdvGraph.PointPair ToPointPair()
+        public ZedGraph.PointPair ToPointPair()
         {
-            return new AdvGraph.PointPair(X, Y);
+            return new ZedGraph.PointPair(X, Y);
         }
 
         /// <summary>

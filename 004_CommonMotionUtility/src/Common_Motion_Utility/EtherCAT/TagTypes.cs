@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Advantech.EtherCAT;
 using Advantech.Motion;
-using Advantech.Common;
 using System.Windows.Forms;
-using GlobalVar;
 using Common_Motion_Utility;
 
 namespace Common_Motion_Utility.EtherCAT

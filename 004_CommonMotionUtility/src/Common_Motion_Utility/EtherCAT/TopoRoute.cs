@@ -1,4 +1,3 @@
-using EtherCAT;
 
 namespace Common_Motion_Utility.EtherCAT
 {

@@ -1,4 +1,5 @@
-using AdvGraph;
+using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -57,8 +58,8 @@ namespace Common_Motion_Utility.EtherCAT.View
             InitializePathGraph();
             // Hover and click markers are kept per curve through Symbol.MouseMovePoint and
             // MouseClickPoint. -1 means no marker.
-            GraphControlPath.MouseMoveEvent += new AdvGraphControl.ZedMouseEventHandler(GraphControlPath_MouseMoveEvent);
-            GraphControlPath.MouseUpEvent += new AdvGraphControl.ZedMouseEventHandler(GraphControlPath_MouseUpEvent);
+            GraphControlPath.MouseMoveEvent += new ZedGraphControl.ZedMouseEventHandler(GraphControlPath_MouseMoveEvent);
+            GraphControlPath.MouseUpEvent += new ZedGraphControl.ZedMouseEventHandler(GraphControlPath_MouseUpEvent);
             GraphControlPath.MouseLeave += GraphControlPath_MouseLeave;
         }
         private void GraphControlPath_MouseLeave(object sender, EventArgs e)
@@ -68,7 +69,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             if (ModifierKeys == Keys.Shift) return;
             ClearCurveMoveMarker();
         }
-        private bool GraphControlPath_MouseUpEvent(AdvGraphControl sender, MouseEventArgs e)
+        private bool GraphControlPath_MouseUpEvent(ZedGraphControl sender, MouseEventArgs e)
         {
             // With Shift held, clicks leave the existing click marker alone.
             if ((ModifierKeys & Keys.Shift) == Keys.Shift) return false;
@@ -82,7 +83,7 @@ namespace Common_Motion_Utility.EtherCAT.View
 
                 // Note that MouseDownEvent gets handled by the base ZedGraphControl member control.
                 // This is the code that actually finds the closest point(s) to the mouse click
-                if (pathPane.FindNearestPoint(new PointF(e.X, e.Y), ref mouseUpCureItem, out index))
+                if (pathPane.FindNearestPoint(new PointF(e.X, e.Y), out mouseUpCureItem, out index))
                 {
                     (mouseUpCureItem as LineItem).Symbol.MouseClickPoint = index;
                     GraphControlPath.Invalidate();
@@ -92,7 +93,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             // left click.
             return true;
         }
-        private bool GraphControlPath_MouseMoveEvent(AdvGraphControl sender, MouseEventArgs e)
+        private bool GraphControlPath_MouseMoveEvent(ZedGraphControl sender, MouseEventArgs e)
         {
             // Without curves there is nothing to hover over. Shift freezes the hover marker in the
             // same way it freezes click markers.
@@ -102,7 +103,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             
             int index;
             // This is the code that actually finds the closest point(s) to the mouse move
-            if (pathPane.FindNearestPoint(new PointF(e.X, e.Y), ref mouseMoveCureItem, out index))
+            if (pathPane.FindNearestPoint(new PointF(e.X, e.Y), out mouseMoveCureItem, out index))
             {
                 (mouseMoveCureItem as LineItem).Symbol.MouseMovePoint = index;
                 GraphControlPath.Invalidate();
@@ -290,7 +291,7 @@ namespace Common_Motion_Utility.EtherCAT.View
 
             // The scale is restored to the new data. The X axis line is hidden, since the numeric
             // X values are only indices.
-            GraphControlPath.RestoreScale();
+            GraphControlPath.RestoreScale(pathPane);
             pathPane.XAxis.Color = Color.Transparent;
             GraphControlPath.Refresh();
         }
@@ -754,7 +755,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             pathPane.YAxis.Scale.MinorStep = pathPane.YAxis.Scale.MajorStep / 2;
             pathPane.XAxis.Title.Text = "DateTime";
             pathPane.YAxis.Title.Text = "ErrorCounter";
-            pathPane.Chart.Fill = new AdvGraph.Fill(Color.White, Color.White, 0.0f);
+            pathPane.Chart.Fill = new ZedGraph.Fill(Color.White, Color.White, 0.0f);
             pathPane.Fill = new Fill(Color.White, Color.FromArgb(206, 218, 224), 90.0f);
 
             // Force redraw
@@ -1434,7 +1435,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             this.tsc_SlaveName = new ToolStripComboBox();
             this.toolStripLabel3 = new ToolStripLabel();
             this.tsc_RegisterName = new ToolStripComboBox();
-            this.GraphControlPath = new AdvGraphControl();
+            this.GraphControlPath = new ZedGraphControl();
             this.openFileDialog1 = new OpenFileDialog();
             this.colorDialog1 = new ColorDialog();
             this.toolTip1 = new ToolTip(this.components);
@@ -1884,7 +1885,7 @@ namespace Common_Motion_Utility.EtherCAT.View
         private Button btn_Apply;
         private GroupBox gp_ChannelSettings;
         private OpenFileDialog openFileDialog1;
-        private AdvGraphControl GraphControlPath;
+        private ZedGraphControl GraphControlPath;
         private ToolStrip toolStrip2;
         private ToolStripLabel toolStripLabel1;
         private ToolStripTextBox tst_ChannelCount;

@@ -5,7 +5,7 @@ namespace Common_Motion_Utility.EtherCAT.View
 {
     public partial class FormErrorCounterSetting : Form
     {
-        private RingType RingType = RingType.Motion;
+        private RingType RingType = RingType.MotionRing;
         private uint Interval = 0;
         private string recodedTime = string.Empty;
         private string FolderPath = string.Empty;
@@ -31,7 +31,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             txb_BaseFileName.Text = "ErrorCounter";
             recodedTime = System.DateTime.Now.ToString("yyyy-MM-dd_HH-mm");
             txb_MotionRingPath.Text = recodedTime + this.RingType.ToString() + "ErrorCounter.csv";
-            if (this.RingType == RingType.Motion)
+            if (this.RingType == RingType.MotionRing)
             {
                 lbl_LastFileFullName.Text = GlobalVar.ToSaveFileFullName_Motion;
             }
@@ -90,7 +90,7 @@ namespace Common_Motion_Utility.EtherCAT.View
         private void btn_OK_Click(object sender, EventArgs e)
         {
             GlobalVar.GetErrorCounterInterval = (uint)numerUD_Interval.Value;
-            if (this.RingType == RingType.Motion)
+            if (this.RingType == RingType.MotionRing)
             {
                 GlobalVar.StopReach255_Motion = cbx_ErrorStop.Checked;
                 // The saved path is plain concatenation of the trimmed folder and preview texts,

@@ -622,7 +622,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                 Point start = new Point(), end = new Point(), connCurrPoint = new Point();
                 connCurrPoint = new Point(currNode.X, currNode.Y + img.Height / 2);
                 // A red square marks any nonzero error count on this node's port A.
-                if (currNode.PortError[(int)PortDire.A] != 0)
+                if (currNode.PortError[(int)PortDire.Left] != 0)
                 {
                     penConnector = new Pen(Color.Red);
                 }

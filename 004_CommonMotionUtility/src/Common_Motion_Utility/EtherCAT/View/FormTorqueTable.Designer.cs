@@ -22,7 +22,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             this.dgvTorqueTable = new System.Windows.Forms.DataGridView();
             this.colPosi = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colToqLimit = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.graph = new AdvGraph.AdvGraphControl();
+            this.graph = new ZedGraph.ZedGraphControl();
             this.btnEnable = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.btnInsert = new System.Windows.Forms.Button();
@@ -102,7 +102,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             this.graph.ScrollMinY2 = 0D;
             this.graph.Size = new System.Drawing.Size(497, 409);
             this.graph.TabIndex = 23;
-            this.graph.ContextMenuBuilder += new AdvGraph.AdvGraphControl.ContextMenuBuilderEventHandler(this.graph_ContextMenuBuilder);
+            this.graph.ContextMenuBuilder += new ZedGraph.ZedGraphControl.ContextMenuBuilderEventHandler(this.graph_ContextMenuBuilder);
             // 
             // btnEnable
             // 
@@ -231,7 +231,7 @@ namespace Common_Motion_Utility.EtherCAT.View
         }
 
         private System.Windows.Forms.DataGridView dgvTorqueTable;
-        private AdvGraph.AdvGraphControl graph;
+        private ZedGraph.ZedGraphControl graph;
         private System.Windows.Forms.Button btnEnable;
         private System.Windows.Forms.DataGridViewTextBoxColumn colPosi;
         private System.Windows.Forms.DataGridViewTextBoxColumn colToqLimit;

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Runtime.InteropServices;
-using AdvGraph;
+using ZedGraph;
 using AdvRefFunc;
 using Advantech.Motion;
 using Advantech.MotionComponent;
@@ -46,8 +46,8 @@ namespace Common_Motion_Utility.EtherCAT.View
             InitGraph();
         }
 
-        private AdvGraph.PointPairList torqueList;
-        private AdvGraph.LineItem torqueCurve;
+        private ZedGraph.PointPairList torqueList;
+        private ZedGraph.LineItem torqueCurve;
         private string enable, disable;
 
         private void FormTorqueTable_Load(object sender, EventArgs e)
@@ -242,7 +242,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             }
         }
 
-        private void graph_ContextMenuBuilder(AdvGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, AdvGraphControl.ContextMenuObjectState objState)
+        private void graph_ContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ZedGraphControl.ContextMenuObjectState objState)
         {
             foreach (ToolStripMenuItem item in menuStrip.Items)
             {

@@ -122,8 +122,8 @@ namespace Common_Motion_Utility.EtherCAT.View
             this.tmrRefresh = new System.Windows.Forms.Timer(this.components);
             this.gpControl.SuspendLayout();
             this.gpPin.SuspendLayout();
-            this.pictureBox2.BeginInit();
-            this.pictureBox1.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.pictureBox2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.pictureBox1).BeginInit();
             base.SuspendLayout();
             this.gpControl.AccessibleDescription = null;
             this.gpControl.AccessibleName = null;
@@ -226,8 +226,8 @@ namespace Common_Motion_Utility.EtherCAT.View
             this.gpControl.ResumeLayout(false);
             this.gpControl.PerformLayout();
             this.gpPin.ResumeLayout(false);
-            this.pictureBox2.EndInit();
-            this.pictureBox1.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.pictureBox2).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.pictureBox1).EndInit();
             base.ResumeLayout(false);
         }
     }

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Advantech.MotionComponent;
 using Advantech.EtherCAT;
-using Advantech.Graph;
 
 namespace Common_Motion_Utility.EtherCAT.View
 {

@@ -1,4 +1,3 @@
-using Common_Motion_Utility.EthercatTool;
 
 namespace Common_Motion_Utility.EtherCAT.View
 {
@@ -32,7 +31,7 @@ namespace Common_Motion_Utility.EtherCAT.View
         {
             this.panelControl = new System.Windows.Forms.Panel();
             this.btRefresh = new System.Windows.Forms.Button();
-            this.coeDataGrid = new Common_Motion_Utility.EthercatTool.CollapseDataGridView();
+            this.coeDataGrid = new CollapseDataGridView();
             this.colIndex = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colFlags = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -345,7 +345,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                 }
                 else
                 {
-                    CheckText.OnlyEnterPlusIntAndZero(sender, e);
+                    EthercatTool.GlobalVar.OnlyEnterPlusIntAndZero(sender, e);
                 }
             }
             catch (Exception)

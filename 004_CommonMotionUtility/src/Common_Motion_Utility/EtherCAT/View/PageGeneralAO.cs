@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using Advantech.Motion;
 using Advantech.EtherCAT;
 using Advantech.MotionComponent;
-using LorveNex;
 namespace Common_Motion_Utility.EtherCAT.View
 {
     /// <summary>
@@ -134,7 +133,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                     ushort sysIndex = ToSysChannel(i);
                     double enable = 0;
                     uint err = daqDevice.GetChannelProperty(sysIndex, 1523, ref enable);
-                    if (err != ErrorCode.SUCCESS)
+                    if (err != (uint)ErrorCode.SUCCESS)
                     {
                         // A failed enable read shows as unchecked rather than aborting the load.
                         lvValue.Items[(int)i].Checked = false;
@@ -270,7 +269,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                     double enable = 0;
                     uint errorCode = daqDevice.GetChannelProperty(sysIndex, 1523, ref enable);
                     // Disabled or unreadable channels are masked and skip the raw and range reads.
-                    if (errorCode != ErrorCode.SUCCESS || enable == 0)
+                    if (errorCode != (uint)ErrorCode.SUCCESS || enable == 0)
                     {
                         lvValue.Items[(int)i].SubItems[colRaw.Index].Text = "*******";
                         lvValue.Items[(int)i].SubItems[colRange.Index].Text = "";
@@ -280,7 +279,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                     
                 }
                 ushort rawValue = 0;
-                if (daqDevice.AoGetRawData(sysIndex, ref rawValue) == ErrorCode.SUCCESS)
+                if (daqDevice.AoGetRawData(sysIndex, ref rawValue) == (uint)ErrorCode.SUCCESS)
                 {
                     lvValue.Items[(int)i].SubItems[colRaw.Index].Text = "0x" + rawValue.ToString("X");
                 }
@@ -292,7 +291,7 @@ namespace Common_Motion_Utility.EtherCAT.View
 
                 double value = 0;
                 uint rangeErr = daqDevice.GetChannelProperty(sysIndex, 1504, ref value);
-                if (rangeErr == ErrorCode.SUCCESS)
+                if (rangeErr == (uint)ErrorCode.SUCCESS)
                 {
                     // The range comes back as a double and is cast through uint to the enum.
                     AoRange range = (AoRange)(uint)value;
@@ -303,14 +302,14 @@ namespace Common_Motion_Utility.EtherCAT.View
                     // If the engineering read fails, the value is read as current when the range
                     // value is above 15 and as voltage otherwise. btnAOApplyOutput_Click uses the
                     // same split.
-                    if (errorCode != ErrorCode.SUCCESS)
+                    if (errorCode != (uint)ErrorCode.SUCCESS)
                     {
                         if (value > 15)
                             errorCode = daqDevice.AoGetCurrData(sysIndex, ref engValue);
                         else
                             errorCode = daqDevice.AoGetVoltData(sysIndex, ref engValue);
                     }
-                    if (errorCode == ErrorCode.SUCCESS)
+                    if (errorCode == (uint)ErrorCode.SUCCESS)
                     {
                         lvValue.Items[(int)i].SubItems[colValue.Index].Text = engValue.ToString("0.000");
 
@@ -329,11 +328,11 @@ namespace Common_Motion_Utility.EtherCAT.View
             if (cbChannelIndex.SelectedIndex == -1)
                 return;
             ushort sysIndex = ToSysChannel((uint)cbChannelIndex.SelectedIndex);
-            uint errorcode = ErrorCode.SUCCESS;
+            uint errorcode = (uint)ErrorCode.SUCCESS;
             double aoRangeValue = 0;
             errorcode = daqDevice.GetChannelProperty(sysIndex, 1504, ref aoRangeValue);
             // 0x83000013 is handled like success, and the slider is still built from aoRangeValue.
-            if (errorcode != ErrorCode.SUCCESS && errorcode != 0x83000013)
+            if (errorcode != (uint)ErrorCode.SUCCESS && errorcode != 0x83000013)
             {
                 btnApplyRange.Enabled = false;
                 btnApplyOutput.Enabled = false;
@@ -430,7 +429,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             errorCode = daqDevice.SetChannelProperty(sysIndex, 1504, aoRangeValue);
             FormNowLoading.HideForm();
 
-            if (errorCode != ErrorCode.SUCCESS)
+            if (errorCode != (uint)ErrorCode.SUCCESS)
             {
                 // The loading form is hidden while the error box is up and shown again so a loop
                 // over all channels keeps it visible. The caller hides it at the end.
@@ -448,7 +447,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             // The range is read back from the device, not from the combo, so the output type
             // follows the channel's actual range.
             uint errorCode = daqDevice.GetChannelProperty(sysIndex, 1504, ref aoRangeValue);
-            if (errorCode != ErrorCode.SUCCESS)
+            if (errorCode != (uint)ErrorCode.SUCCESS)
             {
                 string strError = GlobalVar.GetErrorMessage(errorCode);
                 MessageBox.Show("Get the AoRange of channel " + cbChannelIndex.SelectedIndex.ToString() + " failed (0x" + errorCode.ToString("X") + ") : \n" + strError, "Fabrikam Common Motion Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -462,7 +461,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             else
                 errorCode = daqDevice.AoSetVoltData(sysIndex, value);
 
-            if (errorCode != ErrorCode.SUCCESS)
+            if (errorCode != (uint)ErrorCode.SUCCESS)
             {
                 string strError = GlobalVar.GetErrorMessage(errorCode);
                 MessageBox.Show("Apply output to channel " + cbChannelIndex.SelectedIndex.ToString() + " failed (0x" + errorCode.ToString("X") + ") : \n" + strError, "Fabrikam Common Motion Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -488,7 +487,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             ushort sysIndex = ToSysChannel((uint)cbChannelIndex.SelectedIndex);
             uint errorCode=daqDevice.AoCaliDefault(sysIndex);
             
-            if (errorCode != ErrorCode.SUCCESS)
+            if (errorCode != (uint)ErrorCode.SUCCESS)
             {
                 string strError = GlobalVar.GetErrorMessage(errorCode);
                 MessageBox.Show("Apply default calibration value to " + cbChannelIndex.SelectedIndex.ToString() + " failed (0x" + errorCode.ToString("X") + ") : \n" + strError, "Fabrikam Common Motion Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -518,7 +517,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                 uint errorcode = daqDevice.GetChannelProperty(aoIndex, 1523, ref value);
                 double enable = lvValue.Items[(int)i].Checked ? 1 : 0;
                 
-                if (errorcode == ErrorCode.SUCCESS && value != enable)
+                if (errorcode == (uint)ErrorCode.SUCCESS && value != enable)
                 {
                     value = enable;
                     // The loading form appears on the first write, is hidden around each error
@@ -527,7 +526,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                     errorcode = daqDevice.SetChannelProperty(aoIndex, 1523, value);
                 }
 
-                if (errorcode != ErrorCode.SUCCESS)
+                if (errorcode != (uint)ErrorCode.SUCCESS)
                 {
                     FormNowLoading.HideForm();
                     string strError = GlobalVar.GetErrorMessage(errorcode);

@@ -231,7 +231,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             this.components = new System.ComponentModel.Container();
             this.tmrRefresh = new System.Windows.Forms.Timer(this.components);
             this.pnlMain = new System.Windows.Forms.Panel();
-            this.lvValue = new Common_Motion_Utility.ListViewNF();
+            this.lvValue = new ListViewNF();
             this.colChannel = new System.Windows.Forms.ColumnHeader();
             this.colValue = new System.Windows.Forms.ColumnHeader();
             this.colRaw = new System.Windows.Forms.ColumnHeader();

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using CommonUtility;
-using Advantech.Common;
 using Advantech.EtherCAT;
 
 namespace Common_Motion_Utility.EtherCAT.View

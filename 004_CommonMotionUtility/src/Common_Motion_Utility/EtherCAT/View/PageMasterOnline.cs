@@ -1,7 +1,6 @@
 using Advantech.EtherCAT;
 using Advantech.Motion;
 using Advantech.MotionComponent;
-using Common_Motion_Utility.AdvUI;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

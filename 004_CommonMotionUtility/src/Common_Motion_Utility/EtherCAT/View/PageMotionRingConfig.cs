@@ -10,7 +10,6 @@ using Advantech.MotionComponent;
 using System.Text;
 using System.Drawing;
 using System.IO;
-using EthercatTool;
 
 namespace Common_Motion_Utility.EtherCAT.View
 {

@@ -140,7 +140,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             {
                 double[] values = new double[8];
                 ushort sysPort = this.ToSysPort(this.entryList[i]);
-                if (this.GetPortEachChannel(sysPort, PropertyID.DO_FSV, values) != ErrorCode.Success)
+                if (this.GetPortEachChannel(sysPort, PropertyID.DO_FSV, values) != (uint)ErrorCode.Success)
                 {
                     return false;
                 }
@@ -159,7 +159,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             ushort sysPort = this.ToSysPort(this.entryList[index]);
 
             // The same property id is written back in btnApplyInvert_Click.
-            if (this.GetPortEachChannel(sysPort, PropertyID.DO_4761_InvertDO, values) != ErrorCode.Success)
+            if (this.GetPortEachChannel(sysPort, PropertyID.DO_4761_InvertDO, values) != (uint)ErrorCode.Success)
             {
                 return false;
             }
@@ -180,13 +180,13 @@ namespace Common_Motion_Utility.EtherCAT.View
             uint channel = (uint)this.ToSysPort(this.entryList[0]) * 8;
 
             if (this.daqDevice.GetChannelProperty(channel, (uint)PropertyID.DIO_DIFilterLowLevel, ref filterLow) !=
-                ErrorCode.Success)
+                (uint)ErrorCode.Success)
             {
                 return false;
             }
 
             if (this.daqDevice.GetChannelProperty(channel, (uint)PropertyID.DIO_DIFilterHighLevel, ref filterHigh) !=
-                ErrorCode.Success)
+                (uint)ErrorCode.Success)
             {
                 return false;
             }
@@ -312,7 +312,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             // 5 gives 29.
             uint err = this.daqDevice.DoSetBit((ushort)(sysPortIndex * 8 + bitIndex), val);
 
-            if (err != ErrorCode.Success)
+            if (err != (uint)ErrorCode.Success)
             {
                 System.Text.StringBuilder str = new System.Text.StringBuilder("", 100);
                 bool get = Motion.mAcm_GetErrorMessage(err, str, (uint)100);
@@ -349,7 +349,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                 }
 
                 uint err = this.SetPortEachChannel(sysPortIndex, PropertyID.DO_4761_InvertDO, values);
-                if (err != ErrorCode.Success)
+                if (err != (uint)ErrorCode.Success)
                 {
                     MessageBox.Show("Channel " + portNo.ToString() + ": Apply invert failed with Error Code=[0x" + 
                         Convert.ToString(err, 16) + "]:", "Advantech Common Motion Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -375,7 +375,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                 }
 
                 uint err = this.SetPortEachChannel(sysPortIndex, PropertyID.DO_FSV, values);
-                if (err != ErrorCode.Success)
+                if (err != (uint)ErrorCode.Success)
                 {
                     MessageBox.Show("Channel " + i.ToString() + ": Apply FSV failed with Error Code=[0x" +
                         Convert.ToString(err, 16) + "]:", "Advantech Common Motion Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -405,7 +405,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             // Written to the same channel LoadDIFilter reads, the first channel of the first
             // mapped port.
             uint err = this.daqDevice.SetChannelProperty((uint)this.ToSysPort(this.entryList[0]) * 8, (uint)PropertyID.DIO_DIFilterLowLevel, (double)filterLow);
-            if (err != ErrorCode.Success)
+            if (err != (uint)ErrorCode.Success)
             {
                 MessageBox.Show("Set DiFilterLow Property failed with Error Code=[0x" +
                         Convert.ToString(err, 16) + "]:", "Advantech Common Motion Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -415,7 +415,7 @@ namespace Common_Motion_Utility.EtherCAT.View
 
             // If the low level was written and this write fails, the low level stays applied.
             err = this.daqDevice.SetChannelProperty((uint)this.ToSysPort(this.entryList[0]) * 8, (uint)PropertyID.DIO_DIFilterHighLevel, (double)filterHigh);
-            if (err != ErrorCode.Success)
+            if (err != (uint)ErrorCode.Success)
             {
                 MessageBox.Show("Set DiFilterHigh Property failed with Error Code=[0x" +
                         Convert.ToString(err, 16) + "]:", "Advantech Common Motion Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -1,4 +1,3 @@
-using EthercatTool.Driver;
 using System;
 using System.ComponentModel;
 

@@ -1,0 +1,37 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Advantech.MotionComponent;
+
+namespace Common_Motion_Utility
+{
+    /// <summary>The axis settings dialog of the main window: the component library's axisSetupView on one axis.</summary>
+    public class FormAxisConfig : Form
+    {
+        private axisSetupView axisSetupView1 = new axisSetupView();
+
+        public FormAxisConfig(Axis axis)
+        {
+            Text = "Axis Configuration - Axis " + (uint)axis.PhyID;
+            ClientSize = new Size(720, 560);
+            StartPosition = FormStartPosition.CenterParent;
+            axisSetupView1.Dock = DockStyle.Fill;
+            Controls.Add(axisSetupView1);
+            axisSetupView1.Axis = axis;
+        }
+    }
+
+    /// <summary>The axis status window of the main window: the component library's AxisCurrentStatus on one axis.</summary>
+    public class FormAxisInformation : Form
+    {
+        private AxisCurrentStatus axisCurrentStatus1 = new AxisCurrentStatus();
+
+        public FormAxisInformation(Axis axis)
+        {
+            Text = "Axis Status - Axis " + (uint)axis.PhyID;
+            ClientSize = new Size(420, 480);
+            axisCurrentStatus1.Dock = DockStyle.Fill;
+            Controls.Add(axisCurrentStatus1);
+            axisCurrentStatus1.Axis = axis;
+        }
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Advantech.Motion;
+using Advantech.MotionComponent;
+
+namespace Common_Motion_Utility
+{
+    /// <summary>
+    /// The sync-motion page of the main window: an electronic gear of a slave axis on a master
+    /// axis (master/slave/ratio kept in Form_Dev_Info.FormSynInfo).
+    /// </summary>
+    public class FormSynMotion : Form
+    {
+        private ComboBox cmb_Master = new ComboBox { Location = new Point(90, 12), Width = 100, DropDownStyle = ComboBoxStyle.DropDownList };
+        private ComboBox cmb_Slave = new ComboBox { Location = new Point(90, 40), Width = 100, DropDownStyle = ComboBoxStyle.DropDownList };
+        private TextBox txb_Numerator = new TextBox { Location = new Point(90, 68), Width = 100 };
+        private TextBox txb_Denominator = new TextBox { Location = new Point(90, 96), Width = 100 };
+        private Button btnGearIn = new Button { Text = "Gear In", Location = new Point(10, 128), Width = 85 };
+        private Button btnStop = new Button { Text = "Stop slave", Location = new Point(105, 128), Width = 85 };
+        private Label lbl_Status = new Label { Location = new Point(10, 162), AutoSize = true };
+
+        public FormSynMotion()
+        {
+            Text = "Sync Motion";
+            Controls.Add(new Label { Text = "Master axis:", Location = new Point(10, 15), AutoSize = true });
+            Controls.Add(new Label { Text = "Slave axis:", Location = new Point(10, 43), AutoSize = true });
+            Controls.Add(new Label { Text = "Numerator:", Location = new Point(10, 71), AutoSize = true });
+            Controls.Add(new Label { Text = "Denominator:", Location = new Point(10, 99), AutoSize = true });
+            Controls.AddRange(new Control[] { cmb_Master, cmb_Slave, txb_Numerator, txb_Denominator, btnGearIn, btnStop, lbl_Status });
+            for (int i = 0; i < GlobalVar.deviceAxisCount; i++)
+            {
+                cmb_Master.Items.Add("Axis " + i);
+                cmb_Slave.Items.Add("Axis " + i);
+            }
+            Form_Dev_Info.SynInfo info = GlobalVar.formDevInfo.FormSynInfo;
+            if (info.MasterAxis < cmb_Master.Items.Count) cmb_Master.SelectedIndex = (int)info.MasterAxis;
+            if (info.SlaveAxis < cmb_Slave.Items.Count) cmb_Slave.SelectedIndex = (int)info.SlaveAxis;
+            txb_Numerator.Text = info.Numerator.ToString();
+            txb_Denominator.Text = info.Denominator.ToString();
+            btnGearIn.Click += btnGearIn_Click;
+            btnStop.Click += (s, e) => { if (cmb_Slave.SelectedIndex >= 0) GlobalVar.myAxis[cmb_Slave.SelectedIndex].StopDec(); };
+        }
+
+        private void btnGearIn_Click(object sender, EventArgs e)
+        {
+            int num, den;
+            if (!int.TryParse(txb_Numerator.Text, out num) || !int.TryParse(txb_Denominator.Text, out den) || den == 0)
+            {
+                lbl_Status.Text = "Numerator and denominator must be integers, denominator not 0.";
+                return;
+            }
+            if (cmb_Master.SelectedIndex < 0 || cmb_Slave.SelectedIndex < 0 || cmb_Master.SelectedIndex == cmb_Slave.SelectedIndex)
+            {
+                lbl_Status.Text = "Choose two different axes.";
+                return;
+            }
+            Form_Dev_Info.SynInfo info = GlobalVar.formDevInfo.FormSynInfo;
+            info.MasterAxis = (uint)cmb_Master.SelectedIndex;
+            info.SlaveAxis = (uint)cmb_Slave.SelectedIndex;
+            info.Numerator = num;
+            info.Denominator = den;
+            Axis slave = GlobalVar.myAxis[cmb_Slave.SelectedIndex];
+            uint ret = slave.GearInAx(GlobalVar.myAxis[cmb_Master.SelectedIndex], num, den, 0, 0);
+            lbl_Status.Text = ret == (uint)ErrorCode.SUCCESS ? "Slave geared in." : GlobalVar.GetErrorMessage(ret);
+        }
+    }
+}

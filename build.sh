@@ -1,0 +1,13 @@
+#!/bin/bash
+# Builds everything (the native stand-ins of stubs/ and the solution) into out/, then runs the tests.
+# Usage: ./build.sh [--no-test]
+set -eo pipefail
+cd "$(dirname "$0")"
+mkdir -p out
+for d in stubs/advmot stubs/kernel32; do
+  [ -f "$d/build.sh" ] && bash "$d/build.sh" "$PWD/out"
+done
+dotnet build MotionUtility.sln -nologo -v q -clp:ErrorsOnly
+[ "$1" = "--no-test" ] && exit 0
+export MONO_IOMAP=all
+xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe out/Tests.dll -noappdomain -parallel none | tee out/test.log
