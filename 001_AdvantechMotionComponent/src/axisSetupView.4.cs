@@ -332,14 +332,14 @@ namespace Advantech.MotionComponent
                         {
                             this.m_Axis.AlarmEnable = (AlarmEnable)Convert.ToUInt32(iniFile.IniReadValue(IniSection, "AlmEnable"));
                         }
-                        if (iniFile.IniReadValue(IniSection, "AlarmCommErrorEnable") == "" || Convert.ToUInt32(iniFile.IniReadValue(IniSection, "AlarmCommErrorEnable")) > 2
-                            || Convert.ToInt32(iniFile.IniReadValue(IniSection, "AlarmCommErrorEnable")) < 0)
+                        if (iniFile.IniReadValue(IniSection, "AlmCommErrEnable") == "" || Convert.ToUInt32(iniFile.IniReadValue(IniSection, "AlmCommErrEnable")) > 2
+                            || Convert.ToInt32(iniFile.IniReadValue(IniSection, "AlmCommErrEnable")) < 0)
                         {
                             return (uint)(ErrorCode.ERR_InvalidAlmState);
                         }
                         else
                         {
-                            this.m_Axis.AlarmCommErrorEnable = (AlarmEnable)Convert.ToUInt32(iniFile.IniReadValue(IniSection, "AlarmCommErrorEnable"));
+                            this.m_Axis.AlarmCommErrorEnable = (AlarmEnable)Convert.ToUInt32(iniFile.IniReadValue(IniSection, "AlmCommErrEnable"));
                         }
                     }
                     if (this.m_IN1StopVisible)
