@@ -85,7 +85,7 @@ namespace ControlsExample
         {
             TabPage page = new TabPage(title);
             controls[0].Dock = DockStyle.Fill;
-            for (int i = controls.Length - 1; i >= 0; i--)
+            for (int i = 0; i < controls.Length; i++)
                 page.Controls.Add(controls[i]);
             tabs.TabPages.Add(page);
         }

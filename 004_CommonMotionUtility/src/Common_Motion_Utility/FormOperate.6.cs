@@ -558,8 +558,8 @@ namespace Common_Motion_Utility
 
         /// <summary>
         /// Reads back what SaveDeviceInfoToInifile wrote and applies it to the card, its axes and the
-        /// group. Keys missing from the file are skipped; a value that does not parse makes it
-        /// return false, with the earlier values applied.
+        /// group. Keys missing from the file and properties the card refuses are skipped; a value
+        /// that does not parse makes it return false, with the earlier values applied.
         /// </summary>
         private bool LoadDeviceInfoFromInifile(string filename, uint AxesCount)
         {
@@ -604,7 +604,14 @@ namespace Common_Motion_Utility
             if (pi == null || !pi.CanWrite) return;
             System.Type t = pi.PropertyType;
             object value = t.IsEnum ? Enum.ToObject(t, Convert.ToInt64(text)) : Convert.ChangeType(text, t);
-            pi.SetValue(target, value, null);
+            try
+            {
+                pi.SetValue(target, value, null);
+            }
+            catch (TargetInvocationException)
+            {
+                // a property this card refuses is left as the card has it
+            }
         }
         #endregion
     }

@@ -25,8 +25,10 @@ namespace Common_Motion_Utility
         public static SCARA SelectedScara;
         public static DEV_LIST[] CurAvailableDevs = new DEV_LIST[100];
 
-        public static uint deviceAxisCount, DeviceNum, HomeMode, ModuleRange, PreModuleRange, TanAxisPhyID, TanMuduleRange;
-        public static int deviceCount, CamPointNum, PreCamPointNum, SelectedNodeIndex;
+        public static uint deviceAxisCount, DeviceNum, HomeMode, TanAxisPhyID, TanMuduleRange;
+        // the CAM editor starts from two points over a 10000 range (FormCAMEditor_FormClosed's default)
+        public static uint ModuleRange = 10000, PreModuleRange = 10000;
+        public static int deviceCount, SelectedNodeIndex, CamPointNum = 2, PreCamPointNum = 2;
 
         public static double ScaleXMax, ScaleXMin, ScaleXRange, ScaleYMax, ScaleYMin, ScaleYRange;
         public static double[] MasterArray, SlaveArray, PointRangeArray, SlopeArray;

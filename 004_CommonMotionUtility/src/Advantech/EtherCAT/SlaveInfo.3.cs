@@ -16,6 +16,10 @@ namespace Advantech.EtherCAT
         /// </summary>
         private bool ImportModuleESI()
         {
+            // A reference file that cannot be read leaves an empty module list, so the modules
+            // stay "Unknown".
+            ESI.EtherCATModule = new DetailESI.EtherCATModuleS();
+            ESI.EtherCATModule.Modules.Module = new DetailESI.ModuleTypeS[0];
             XmlDocument xd = new XmlDocument();
             try
             {
@@ -31,7 +35,6 @@ namespace Advantech.EtherCAT
                 return false;
             }
 
-            ESI.EtherCATModule = new DetailESI.EtherCATModuleS();
             DetailESI.ModuleTypeS[] ownModules = ESI.EtherCATInfo.Descriptions.Module;
             try
             {
