@@ -4,7 +4,7 @@
 set -eo pipefail
 cd "$(dirname "$0")"
 mkdir -p out
-for d in stubs/advmot stubs/kernel32; do
+for d in stubs/advmot stubs/kernel32 stubs/vmservice; do
   [ -f "$d/build.sh" ] && bash "$d/build.sh" "$PWD/out"
 done
 dotnet build MotionUtility.sln -nologo -v q -clp:ErrorsOnly

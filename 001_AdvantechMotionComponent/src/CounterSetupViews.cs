@@ -172,6 +172,8 @@ namespace Advantech.MotionComponent
         public ushort channelID;
         [Browsable(false)]
         public string SlaveName;
+        [Browsable(false)]
+        public uint ProductCode;
 
         private double[] m_Values = new double[24];
 

@@ -217,8 +217,10 @@ namespace ScintillaNET
             get { return _owner.Text.Substring(_owner.LineStart(_index), _owner.LineEnd(_index) - _owner.LineStart(_index)); }
             set
             {
+                _owner.Box.Visible = false;
                 _owner.Box.Select(_owner.LineStart(_index), _owner.LineEnd(_index) - _owner.LineStart(_index));
                 _owner.Box.SelectedText = value;
+                _owner.Box.Visible = true;
             }
         }
     }

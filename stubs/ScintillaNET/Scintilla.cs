@@ -46,7 +46,7 @@ namespace ScintillaNET
                 Modified = true;
                 PostRestyle();
             };
-            Box.VScroll += delegate { PostRestyle(); };
+            Box.VScroll += delegate { if (!_styling) PostRestyle(); };
             Box.SelectionChanged += delegate { _margin.Invalidate(); };
             _margin.Paint += PaintMargin;
             _margin.MouseDown += MarginMouseDown;

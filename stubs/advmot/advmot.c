@@ -49,7 +49,7 @@ typedef struct obj {
     /* group / robot */ struct obj *ax[32]; int nax; pathseg *path; int npath; int curpath;
     /* device */ U8 dout[NCH / 8]; F32 ao[NCH]; U16 aoraw[NCH]; F64 cnt[NCH]; struct obj *axes[64]; struct obj *gp[32];
     U32 gpev, gpmask, axmask[64]; kv *store; F64 rate; int evon;
-    /* G-code system */ char *job; U32 rows, row; F64 gmt; U32 gms; char cmdtxt[256];
+    /* G-code system */ char *job; U32 rows, next, gms, gerr, gerrrow; int rel; F64 gmt;
 } obj;
 
 static pthread_mutex_t mu = PTHREAD_MUTEX_INITIALIZER;
@@ -158,6 +158,9 @@ static F64 pdefault(obj *o, U32 id)
         case 302: return 1e7; case 303: case 304: case 305: return 1e9;                 /* FT_AxMaxVel/Acc/Dec/Jerk */
         case 301: case 306 ... 343: return 0xFFFFFFFFu;                                /* FT_Ax...Map: every function there */
         case 401: return 100; case 402: return 1000; case 403: case 404: return 10000;   /* VelLow, VelHigh, Acc, Dec */
+        case 410: case 415: case 654: case 695: return 100;                             /* Jog/Home VelLow, HomeOffsetVel, CFG JogVelLow */
+        case 411: case 416: case 696: return 1000;                                      /* Jog/Home VelHigh, CFG JogVelHigh */
+        case 412: case 413: case 417: case 418: case 697: case 698: return 10000;       /* Jog/Home Acc, Dec, CFG JogAcc/Dec */
         case 551: return 1; case 552: return o->idx;                                    /* CFG_AxPPU, CFG_AxPhyID */
         case 553: return 1e6; case 554: case 555: return 1e7;                           /* CFG_AxMaxVel/Acc/Dec */
         case 621: return 1;                                                             /* CFG_AxAuxOutTime (1..65535) */
@@ -168,7 +171,7 @@ static F64 pdefault(obj *o, U32 id)
     }
     return 0;
 }
-static F64 pval(obj *o, U32 id)
+static F64 pval(obj *o, uint64_t id)
 {
     if (o->kind == K_GP && (id == 806 || id == 820 || id == 807)) {   /* CFG_GpAxesInGroup (low / high 32 bits), CFG_GpGroupID */
         uint64_t m = 0; for (int i = 0; i < o->nax; i++) m |= 1ull << (o->ax[i]->idx & 63);
@@ -176,7 +179,7 @@ static F64 pval(obj *o, U32 id)
     }
     kv *p = kfind(&o->props, id, 0);
     if (!p && o->kind == K_DEV) p = kfind(&o->c->props, id, 0);        /* the card's features from the data file */
-    return p ? p->v : pdefault(o, id);
+    return p ? p->v : id >> 32 ? 0 : pdefault(o, (U32)id);
 }
 /* Set and Get of one property through a buffer: 8 bytes hold a double, 1/2/4 bytes an unsigned integer, others raw bytes. */
 static F64 frombuf(const void *b, U32 len)
@@ -326,14 +329,29 @@ API U32 Acm_AxSetCmpTable(H h, F64 *t, I32 n) AX(h, if (n > 0) kfind(&o->props, 
 API U32 Acm_AxSetCmpBufferData(H h, F64 *t, I32 n) AX(h, kput(&o->props, 0x7FFF0021, t, n > 0 ? n * 8 : 0))
 API U32 Acm_AxGetCmpBufferStatus(H h, U32 *cur, U32 *rem, U32 *space) AX(h, kv *p = kfind(&o->props, 0x7FFF0021, 0); *cur = 0; *rem = p ? p->len / 8 : 0; *space = 1024 - *rem)
 API U32 Acm_AxSetCmpDO(H h, U32 v) AX(h, kfind(&o->props, 0x7FFF0022, 1)->v = v)
-API U32 Acm_AxTriggerLatch(H h) AX(h, upd(o); kfind(&o->props, 0x7FFF0030, 1)->v = o->act; kfind(&o->props, 0x7FFF0031, 1)->v = 1; post(o, 4))
+/* latch buffers: a trigger appends the latched position (up to 100); a read takes the oldest ones out */
+#define LTCMAX 100
+static void ltcput(kv **l, uint64_t key, F64 v)
+{
+    kv *p = kfind(l, key, 1);
+    if (p->len / 8 >= LTCMAX) return;
+    p->raw = realloc(p->raw, p->len + 8); memcpy(p->raw + p->len, &v, 8); p->len += 8;
+}
+static void ltcread(kv **l, uint64_t key, F64 *buf, U32 *n)
+{
+    kv *p = kfind(l, key, 1); U32 k = p->len / 8 < *n ? p->len / 8 : *n;
+    if (k) { memcpy(buf, p->raw, k * 8); memmove(p->raw, p->raw + k * 8, p->len - k * 8); p->len -= k * 8; }
+    *n = k;
+}
+static void ltcstat(kv **l, uint64_t key, U32 *rem, U32 *space) { kv *p = kfind(l, key, 1); *rem = p->len / 8; *space = LTCMAX - *rem; }
+API U32 Acm_AxTriggerLatch(H h) AX(h, upd(o); kfind(&o->props, 0x7FFF0030, 1)->v = o->act; kfind(&o->props, 0x7FFF0031, 1)->v = 1; ltcput(&o->props, 0x7FFF0032, o->act); post(o, 4))
 API U32 Acm_AxStartSoftLatch(H h) AX(h, upd(o); kfind(&o->props, 0x7FFF0030, 1)->v = o->act; kfind(&o->props, 0x7FFF0031, 1)->v = 1)
 API U32 Acm_AxResetLatch(H h) AX(h, kfind(&o->props, 0x7FFF0031, 1)->v = 0)
 API U32 Acm_AxGetLatchFlag(H h, U8 *f) AX(h, *f = (U8)pval(o, 0x7FFF0031))
 API U32 Acm_AxGetLatchData(H h, U32 no, F64 *p) AX(h, *p = pval(o, 0x7FFF0030))
-API U32 Acm_AxGetLatchBufferStatus(H h, U32 *rem, U32 *space) AX(h, *rem = 0; *space = 100)
-API U32 Acm_AxReadLatchBuffer(H h, F64 *buf, U32 *n) AX(h, *n = 0)
-API U32 Acm_AxResetLatchBuffer(H h) NOP(h)
+API U32 Acm_AxGetLatchBufferStatus(H h, U32 *rem, U32 *space) AX(h, ltcstat(&o->props, 0x7FFF0032, rem, space))
+API U32 Acm_AxReadLatchBuffer(H h, F64 *buf, U32 *n) AX(h, ltcread(&o->props, 0x7FFF0032, buf, n))
+API U32 Acm_AxResetLatchBuffer(H h) AX(h, kfind(&o->props, 0x7FFF0032, 1)->len = 0)
 /* couplings: the slave records its master; positions follow no master here */
 API U32 Acm_AxGearInAx(H h, H m, I32 num, I32 den, U32 src, U32 abs) AX(h, if (!get(m, K_AX)) r = E_HANDLE; else o->state = ST_SYNC)
 API U32 Acm_AxGantryInAx(H h, H m, I16 src, I16 dir) AX(h, if (!get(m, K_AX)) r = E_HANDLE; else o->state = ST_SYNC)
@@ -720,11 +738,11 @@ API U32 Acm_DaqCntSetCmpAuto(H h, U16 ch, F64 s, F64 e, F64 i) DV(h, CNT(ch, 1) 
 API U32 Acm_DaqCntSetCmpTable(H h, U16 ch, F64 *t, I32 n) DV(h, if (n > 0) CNT(ch, 1) = t[0])
 API U32 Acm_DaqCntSetExtDriveData(H h, U16 ch, F64 v) DV(h, CNT(ch, 2) = v)
 API U32 Acm_DaqCntGetExtDriveData(H h, U16 ch, F64 *v) DV(h, *v = CNT(ch, 2))
-API U32 Acm_DaqCntTriggerLatch(H h, U16 ch) DV(h, CNT(ch, 3) = CNT(ch, 0))
+API U32 Acm_DaqCntTriggerLatch(H h, U16 ch) DV(h, CNT(ch, 3) = CNT(ch, 0); ltcput(&o->props, CHKEY(ch, 0x7FFF0084), CNT(ch, 0)))
 API U32 Acm_DaqCntResetLatch(H h, U16 ch) DV(h, CNT(ch, 3) = 0)
 API U32 Acm_DaqCntGetLatchData(H h, U16 ch, F64 *v) DV(h, *v = CNT(ch, 3))
-API U32 Acm_DaqCntGetLatchBufferStatus(H h, U16 ch, U32 *rem, U32 *space) DV(h, *rem = 0; *space = 100)
-API U32 Acm_DaqCntReadLatchBuffer(H h, U16 ch, F64 *buf, U32 *n) DV(h, *n = 0)
+API U32 Acm_DaqCntGetLatchBufferStatus(H h, U16 ch, U32 *rem, U32 *space) DV(h, ltcstat(&o->props, CHKEY(ch, 0x7FFF0084), rem, space))
+API U32 Acm_DaqCntReadLatchBuffer(H h, U16 ch, F64 *buf, U32 *n) DV(h, ltcread(&o->props, CHKEY(ch, 0x7FFF0084), buf, n))
 
 /* ---------- device compare / latch / CAM / MDAQ: values kept on the device ---------- */
 #define DK(ch, k) kfind(&o->props, CHKEY(ch, 0x7FFF0100 + (k)), 1)->v
@@ -799,9 +817,15 @@ static slave *findslave(obj *d, U16 ring, U16 id)
 #define SKEY(s, kind, a, b) (((uint64_t)((s) - o->c->sl) << 48) | ((uint64_t)(kind) << 40) | ((uint64_t)(a) << 16) | (b))
 /* ADV_SLAVE_INFO / ADVAPI_SLAVE_INTERNAL_INFO share their first 184 bytes; only those are written */
 API U32 Acm_DevGetSlaveInfo(H h, U16 ring, U16 id, U8 *info)
-DV(h, SLV(ring, id) { U32 head[7] = { s->id, (U32)(s - o->c->sl), s->vendor, s->product, s->rev, 0, 1 };
-      memset(info, 0, 184); memcpy(info, head, 28); U32 link = 1; memcpy(info + 28 + 4, &link, 4); snprintf((char *)info + 112, 64, "%s", s->name); })
-/* lists: as many entries as the caller's count allows; the count returned is the whole number, so a first call with 0 sizes the array */
+DV(h, SLV(ring, id) {
+      U32 pos = 0, n = 0; for (int i = 0; i < o->c->nsl; i++) if (o->c->sl[i].ring == s->ring) { if (&o->c->sl[i] == s) pos = n; n++; }
+      U32 head[7] = { s->id, pos, s->vendor, s->product, s->rev, 0, 1 };
+      memset(info, 0, 184); memcpy(info, head, 28); snprintf((char *)info + 112, 64, "%s", s->name);
+      /* PORT_INFO { Descriptor, LinkUp, LoopClosed, NextSlave, DelayToNextDC } x 4: a line, port 0 towards the master, port 1 to the next */
+      for (int p = 0; p < 4; p++) {
+          U32 up = p == 0 || (p == 1 && pos + 1 < n), port[5] = { 0, up, 0, p == 0 && pos ? pos - 1 : p == 1 && up ? pos + 1 : 0xFFFF, 0 };
+          memcpy(info + 28 + 20 * p, port, 20);
+      } })
 API U32 Acm_DevGetMasInfo(H h, U16 *ring, U16 *ids, U32 *n)
 DV(h, U32 k = 0; for (int i = 0; i < o->c->nsl; i++) if (o->c->sl[i].ring == *ring) { if (k < *n) ids[k] = o->c->sl[i].id; k++; } *n = k)
 API U32 Acm_DevGetModuleInfo(H h, U16 ring, U16 id, U32 *mods, U32 *n) DV(h, SLV(ring, id) { if (*n) mods[0] = s->product; *n = 1; })
@@ -859,12 +883,81 @@ API I32 Acm_GetErrorMessage(U32 code, char *buf, U32 len)
 }
 
 /* ---------- G-code system ---------- */
-static U32 lines(const char *t) { U32 n = 0; for (; t && *t; t++) if (*t == '\n') n++; return t && n == 0 ? 1 : n; }
-static void gmupd(obj *g)                /* a running job advances one row every 20 ms */
+/* A job is lines of words: letters (N G M X Y Z A B C I J K R F S T P Q H D L O, or HF LF AC DC) each with its number;
+   ';' or '(' start a comment; a line starting with '/' is skipped while OptionSkip is on. */
+static const char *gline(const char *job, U32 row, char *l, size_t n)      /* line `row` of the job, without its end */
 {
-    if (g->gms != GM_EXEC) return;
-    U32 row = (U32)((now() - g->gmt) / 0.02);
-    if (row >= g->rows) { g->row = g->rows ? g->rows - 1 : 0; g->gms = GM_READY; } else g->row = row;
+    for (U32 i = 0; job && i < row; i++) { job = strchr(job, '\n'); if (job) job++; }
+    l[0] = 0; if (!job) return NULL;
+    size_t k = strcspn(job, "\r\n"); if (k >= n) k = n - 1; memcpy(l, job, k); l[k] = 0; return l;
+}
+typedef struct { int n; char w[24][3]; F64 v[24]; } gwords;
+static int gparse(const char *t, gwords *g)                                 /* 0, or -1 for a word it doesn't know */
+{
+    g->n = 0;
+    while (*t) {
+        if (*t == ' ' || *t == '\t') { t++; continue; }
+        if (*t == ';') break;
+        if (*t == '(') { t = strchr(t, ')'); if (!t) return -1; t++; continue; }
+        char w[3] = { 0 }; int k = 0;
+        while (k < 2 && ((*t >= 'A' && *t <= 'Z') || (*t >= 'a' && *t <= 'z'))) w[k++] = (char)(*t++ & ~0x20);
+        if (!k || ((*t | 0x20) >= 'a' && (*t | 0x20) <= 'z')) return -1;
+        if (k == 1 ? !strchr("NGMXYZABCIJKRFSTPQHDLO", w[0]) : strcmp(w, "HF") && strcmp(w, "LF") && strcmp(w, "AC") && strcmp(w, "DC")) return -1;
+        while (*t == ' ' || *t == '\t') t++;
+        char *e; F64 v = strtod(t, &e); if (e == t) return -1;
+        if (g->n < 24) { memcpy(g->w[g->n], w, 3); g->v[g->n++] = v; }
+        t = e;
+    }
+    return 0;
+}
+/* the G words also set the modal patterns (GM_PATTERN_ID): 1 plane G17-G19, 2 unit G20/G21, 3 coordinate G54-G59,
+   4 path control G61/G64, 5 distance mode G90/G91 */
+static void gmodal(obj *o, int g)
+{
+    int id = g >= 17 && g <= 19 ? 1 : g == 20 || g == 21 ? 2 : g >= 54 && g <= 59 ? 3 : g == 61 || g == 64 ? 4 : g == 90 || g == 91 ? 5 : 0;
+    if (id) kfind(&o->props, CHKEY(id, 0x7FFF0607), 1)->v = g;
+    if (g == 90 || g == 91) o->rel = g == 91;
+}
+/* runs one line: X Y Z A B C move the card's axes 0-5 (absolute, or relative after G91); an axis never opened, stopped on an
+   error or running a velocity move refuses the line (ERR_InvalidSv_On);
+   returns 1 at M30 / M2 (end), 2 at M1 with OptionPause on, 0 otherwise, or an error code */
+static U32 grun(obj *o, const char *line)
+{
+    gwords g; F64 to[6]; int set[6] = { 0 }, end = 0;
+    if (line[strspn(line, " \t")] == '/' && pval(o, 0x7FFF0606)) return 0;
+    if (line[strspn(line, " \t")] == '/') line += strspn(line, " \t") + 1;
+    if (gparse(line, &g)) return E_PARAM;
+    for (int i = 0; i < g.n; i++) {
+        const char *w = g.w[i], *ax = strchr("XYZABC", w[0]);
+        if (!strcmp(w, "G")) gmodal(o, (int)g.v[i]);
+        else if (!strcmp(w, "M") && (g.v[i] == 30 || g.v[i] == 2)) end = 1;
+        else if (!strcmp(w, "M") && g.v[i] == 1 && pval(o, 0x7FFF0605)) end = 2;
+        else if (!strcmp(w, "F")) kfind(&o->props, 0x7FFF0600, 1)->v = g.v[i];
+        else if (!w[1] && ax) { set[ax - "XYZABC"] = 1; to[ax - "XYZABC"] = g.v[i]; }
+    }
+    for (int a = 0; a < 6; a++) {
+        if (!set[a] || pval(o, CHKEY(a, 0x7FFF0609))) continue;            /* an axis taken out of the system stays */
+        obj *x = a < 64 ? o->dev->axes[a] : NULL;
+        if (!x || (upd(x), x->state == ST_ERRSTOP || x->vdir)) return E_SVON;
+    }
+    for (int a = 0; a < 6; a++) if (set[a] && !pval(o, CHKEY(a, 0x7FFF0609))) {
+        obj *x = o->dev->axes[a]; x->cmd = x->act = o->rel ? x->cmd + to[a] : to[a];
+    }
+    return end;
+}
+/* a running job executes one line every 20 ms; an error stops it (GmGetError tells the code and row), a breakpoint pauses it */
+static void gmupd(obj *g)
+{
+    while (g->gms == GM_EXEC && g->next < g->rows && g->next < (U32)((now() - g->gmt) / 0.02) + 1) {
+        char l[512];
+        if (g->next && pval(g, CHKEY(g->next, 0x7FFF0608))) { kfind(&g->props, CHKEY(g->next, 0x7FFF0608), 1)->v = 0; g->gms = GM_PAUSE; break; }
+        U32 r = grun(g, gline(g->job, g->next, l, sizeof l));
+        if (r > 2) { g->gerr = g->lasterr = r; g->gerrrow = g->next; g->gms = GM_ERROR; break; }
+        g->next++;
+        if (r == 1) g->gms = GM_READY;                                 /* M30: the job ends on its line */
+        if (r == 2) g->gms = GM_PAUSE;
+    }
+    if (g->gms == GM_EXEC && g->next >= g->rows) g->gms = GM_READY;
 }
 #define GM(h, ...) BODY(K_GM, h, gmupd(o); __VA_ARGS__)
 API U32 Acm_GmOpen(H dev, H *gm)
@@ -874,10 +967,22 @@ API U32 Acm_GmOpen(H dev, H *gm)
     *gm = g; return done(g, OK);
 }
 API U32 Acm_GmClose(H h) GM(h, free(o->job); drop(o))
-API U32 Acm_GmLoadJob(H h, const char *file, U32 *errrow)
-GM(h, FILE *f = fopen(file, "rb"); if (!f) r = E_NOFILE; else {
-      fseek(f, 0, SEEK_END); long n = ftell(f); rewind(f); free(o->job); o->job = calloc(n + 1, 1);
-      if (fread(o->job, 1, n, f) != (size_t)n) r = E_NOFILE; fclose(f); o->rows = lines(o->job); o->row = 0; o->gms = GM_READY; })
+/* a job is checked line by line on loading: an unknown word refuses it, with the line number (from 1) in *errrow */
+static U32 loadjob(obj *o, const char *file, U32 *errrow)
+{
+    FILE *f = fopen(file, "rb"); if (!f) return E_NOFILE;
+    fseek(f, 0, SEEK_END); long n = ftell(f); rewind(f);
+    char *t = calloc(n + 1, 1); size_t got = fread(t, 1, n, f); fclose(f); t[got] = 0;
+    U32 rows = 0; char l[512]; gwords g;
+    for (const char *p = t; *p; rows++) { p = strchr(p, '\n'); if (!p) { rows++; break; } p++; }
+    for (U32 i = 0; i < rows; i++) {
+        const char *x = gline(t, i, l, sizeof l); x += strspn(x, " \t"); if (*x == '/') x++;
+        if (gparse(x, &g)) { *errrow = i + 1; free(t); return E_PARAM; }
+    }
+    free(o->job); o->job = t; o->rows = rows; o->next = 0; o->gms = GM_READY; o->gerr = 0;
+    return OK;
+}
+API U32 Acm_GmLoadJob(H h, const char *file, U32 *errrow) GM(h, r = loadjob(o, file, errrow))
 /* the buffer holds *len characters and the terminator; too small: E_BUFLOW with the length needed */
 static U32 puttext(const char *t, char *buf, U32 *len)
 {
@@ -886,32 +991,34 @@ static U32 puttext(const char *t, char *buf, U32 *len)
     memcpy(buf, t ? t : "", n + 1); *len = n; return OK;
 }
 API U32 Acm_GmUploadJob(H h, char *buf, U32 *len) GM(h, r = puttext(o->job, buf, len))
-API U32 Acm_GmResetJob(H h) GM(h, free(o->job); o->job = NULL; o->rows = o->row = 0; o->gms = GM_READY)
-/* a G-code line typed as a command sets the modal patterns (GM_PATTERN_ID) to the G number given:
-   1 plane G17-G19, 2 unit G20/G21, 3 coordinate G54-G59, 4 path control G61/G64, 5 distance mode G90/G91 */
-static void gmodal(obj *o, const char *t)
+API U32 Acm_GmResetJob(H h) GM(h, free(o->job); o->job = NULL; o->rows = o->next = 0; o->gms = GM_READY)
+/* commands: XQ runs the job from its start, PS pauses, RE resumes, ST stops, SL runs the next line and pauses; any other text is
+   one G-code line run at once */
+static U32 gmcmd(obj *o, const char *c)
 {
-    for (; *t; t++) if ((*t == 'G' || *t == 'g') && (t[1] >= '0' && t[1] <= '9')) {
-        int g = atoi(t + 1), id = g >= 17 && g <= 19 ? 1 : g == 20 || g == 21 ? 2 : g >= 54 && g <= 59 ? 3 : g == 61 || g == 64 ? 4 : g == 90 || g == 91 ? 5 : 0;
-        if (id) kfind(&o->props, CHKEY(id, 0x7FFF0607), 1)->v = g;
+    char l[512];
+    if (!strcmp(c, "XQ")) { if (!o->job) return E_PARAM; o->gms = GM_EXEC; o->gmt = now(); o->next = 0; o->rel = 0; o->gerr = 0; return OK; }
+    if (!strcmp(c, "PS")) { if (o->gms == GM_EXEC) o->gms = GM_PAUSE; return OK; }
+    if (!strcmp(c, "RE")) { if (o->gms == GM_PAUSE || o->gms == GM_SPAUSE) { o->gms = GM_EXEC; o->gmt = now() - o->next * 0.02; } return OK; }
+    if (!strcmp(c, "ST")) { o->gms = GM_READY; o->next = 0; return OK; }
+    if (!strcmp(c, "SL")) {
+        if (!o->job) return E_PARAM;
+        if (o->gms != GM_SPAUSE && o->gms != GM_PAUSE) { o->next = 0; o->rel = 0; }   /* not within a run: from the start */
+        U32 r = grun(o, gline(o->job, o->next, l, sizeof l));
+        if (r > 2) { o->gerr = o->lasterr = r; o->gerrrow = o->next; o->gms = GM_ERROR; return OK; }
+        o->next++; o->gms = r == 1 || o->next >= o->rows ? GM_READY : GM_SPAUSE; return OK;
     }
+    U32 r = grun(o, c); return r > 2 ? r : OK;
 }
-/* commands: XQ runs the job, PS pauses, RE resumes, ST stops, SL runs one line; any other line is taken as a G-code line */
-API U32 Acm_GmCommand(H h, const char *cmd)
-GM(h, snprintf(o->cmdtxt, sizeof o->cmdtxt, "%s", cmd);
-      if (!strcmp(cmd, "XQ")) { if (!o->job) r = E_PARAM; else { o->gms = GM_EXEC; o->gmt = now(); o->row = 0; } }
-      else if (!strcmp(cmd, "PS")) { if (o->gms == GM_EXEC) o->gms = GM_PAUSE; }
-      else if (!strcmp(cmd, "RE")) { if (o->gms == GM_PAUSE || o->gms == GM_SPAUSE) { o->gms = GM_EXEC; o->gmt = now() - o->row * 0.02; } }
-      else if (!strcmp(cmd, "ST")) o->gms = GM_READY;
-      else if (!strcmp(cmd, "SL")) { if (o->job && o->row + 1 < o->rows) o->row++; o->gms = GM_SPAUSE; }
-      else gmodal(o, cmd))
+API U32 Acm_GmCommand(H h, const char *cmd) GM(h, r = gmcmd(o, cmd))
 API U32 Acm_GmGetState(H h, U32 *s) GM(h, *s = o->gms)
-API U32 Acm_GmGetCurrentRow(H h, U32 *row) GM(h, *row = o->row)
+/* the row: the line running or last run (from 0) */
+API U32 Acm_GmGetCurrentRow(H h, U32 *row) GM(h, *row = o->gms == GM_ERROR ? o->gerrrow : o->next ? (o->next < o->rows ? o->next : o->rows) - 1 : 0)
 API U32 Acm_GmGetCurrentCommand(H h, char *buf, U32 *len)
-GM(h, const char *t = o->job; for (U32 i = 0; t && i < o->row && strchr(t, '\n'); i++) t = strchr(t, '\n') + 1;
-      char l[256] = ""; if (t) { size_t n = strcspn(t, "\r\n"); if (n > 255) n = 255; memcpy(l, t, n); l[n] = 0; } r = puttext(l, buf, len))
-API U32 Acm_GmGetError(H h, U32 *code, U32 *row) GM(h, *code = 0; *row = o->row)
-API U32 Acm_GmGetErrorMessage(H h, char *buf, U32 *len) GM(h, r = puttext("", buf, len))
+GM(h, char l[512]; const char *t = gline(o->job, o->next ? o->next - 1 : 0, l, sizeof l); r = puttext(t ? t : "", buf, len))
+/* the error of the run: its code and row, once; 0 when none */
+API U32 Acm_GmGetError(H h, U32 *code, U32 *row) GM(h, *code = o->gerr; *row = o->gerrrow; o->gerr = 0)
+API U32 Acm_GmGetErrorMessage(H h, char *buf, U32 *len) GM(h, r = puttext(o->gms == GM_ERROR ? msg(o->lasterr) : "", buf, len))
 #define GMF(name, key) API U32 Acm_GmSet##name(H h, F64 v) GM(h, kfind(&o->props, key, 1)->v = v) API U32 Acm_GmGet##name(H h, F64 *v) GM(h, *v = pval(o, key))
 GMF(FeedRate, 0x7FFF0600)
 GMF(FastFeedRate, 0x7FFF0601)
@@ -958,7 +1065,8 @@ API U32 Acm_GmSetPreCustomFunction(H h, void *cb) GM(h, kput(&o->props, 0x7FFF06
 API U32 Acm_GmSetFinalCustomFunction(H h, void *cb) GM(h, kput(&o->props, 0x7FFF060F, &cb, sizeof cb))
 API U32 Acm_GmSetPreMotionCustomFunctionKauto(H h, void *cb) GM(h, kput(&o->props, 0x7FFF0610, &cb, sizeof cb))
 
-/* DXF to G-code: LINE (10/20 start, 11/21 end) and ARC (10/20 centre, 40 radius, 50/51 angles) entities, scaled by the proportion */
+/* DXF to G-code: LINE (10/20 start, 11/21 end) and ARC (10/20 centre, 40 radius, 50/51 angles) entities, scaled by the proportion;
+   the moves only: the caller frames them (FrmGMSystem adds its preamble and the closing M30) */
 static char *dxf(const char *file, F64 k)
 {
     FILE *f = fopen(file, "r"); if (!f) return NULL;
@@ -980,7 +1088,6 @@ static char *dxf(const char *file, F64 k)
             snprintf(ent, sizeof ent, "%s", val); sscanf(ent, "%31s", ent); memset(g, 0, sizeof g); have = 1;
         } else if (c < 64) g[c] = atof(val);
     }
-    if (n) EMIT("M30\n");
 #undef EMIT
     fclose(f); return out;
 }

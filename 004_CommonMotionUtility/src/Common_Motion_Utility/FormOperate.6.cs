@@ -33,6 +33,7 @@ namespace Common_Motion_Utility
         private IntPtr m_PathHandle = IntPtr.Zero;
         private bool m_bLoadNewProperties;
         private TabPage m_LastTab;
+        private bool m_ClearingTabs;
 
         partial void AddToolMenus();
         partial void AddInstallMenu();
@@ -76,6 +77,19 @@ namespace Common_Motion_Utility
             int ret = Motion.mAcm_GetAvailableDevs(GlobalVar.CurAvailableDevs, 100, ref count);
             GlobalVar.deviceCount = ret == (int)ErrorCode.SUCCESS ? (int)count : 0;
 
+            // the board numbers the virtual cards (type ids 167..175, FormInstallVitualDevice.GetDeviceNumber) use
+            System.Collections.Generic.List<uint>[] vmLists = { GlobalVar.l_VMotion_1245UsedBoardID, GlobalVar.l_VMotion_1265UsedBoardID,
+                GlobalVar.l_VMotion_1245EUsedBoardID, GlobalVar.l_VMotion_1285UsedBoardID, GlobalVar.l_VMotion_1285EUsedBoardID,
+                GlobalVar.l_VMotion_1245VUsedBoardID, GlobalVar.l_VMotion_1245LUsedBoardID, GlobalVar.l_VMotion_1245SUsedBoardID,
+                GlobalVar.l_VMotion_1285VUsedBoardID };
+            foreach (var list in vmLists) list.Clear();
+            for (int i = 0; i < GlobalVar.deviceCount; i++)
+            {
+                uint type = GlobalVar.CurAvailableDevs[i].DeviceNum >> 24;
+                if (type >= 167 && type <= 175)
+                    vmLists[type - 167].Add((GlobalVar.CurAvailableDevs[i].DeviceNum >> 12) & 0xFFF);
+            }
+
             tv_Devices.BeginUpdate();
             tv_Devices.Nodes.Clear();
             TreeNode root = tv_Devices.Nodes.Add("Devices");
@@ -101,7 +115,7 @@ namespace Common_Motion_Utility
             return tag ?? new CMCardTag(devNum);
         }
 
-        /// <summary>Adds a newly installed virtual card to the tree.</summary>
+        /// <summary>Adds a newly installed virtual card to the tree (and its board number to the used ones).</summary>
         public void AddIntoVMList(uint devNum)
         {
             RefreshDevices(false, false);
@@ -167,7 +181,7 @@ namespace Common_Motion_Utility
             GlobalVar.DeviceNum = devNum;
             GlobalVar.DeviceName = devName;
             GlobalVar.DeviceType = dev.DeviceType;
-            //GlobalVar.FirmVersion = dev.FirmVersion;
+            GlobalVar.FirmVersion = dev.FirmVersion;
             GlobalVar.deviceAxisCount = dev.AxesCount;
             uint n = GlobalVar.deviceAxisCount;
             m_AxDoneEvtCnt = new uint[n]; m_AxCmpEvtCnt = new uint[n]; m_AxErrorEvtCnt = new uint[n]; m_AxLatchedEvtCnt = new uint[n];
@@ -188,6 +202,12 @@ namespace Common_Motion_Utility
             }
             group1 = new Group();
             groups[0].gp = group1;
+            if (dev.DeviceType.EndsWith("PCI1245S"))
+            {
+                // the SCARA card: its robot drives the SCARA dialogs of the Tools menu
+                GlobalVar.SelectedScara = new SCARA { MotionDevice = dev };
+                GlobalVar.SelectedScara.Open();
+            }
             motionAxisCount = 0;
             InitGroupGrids();
 
@@ -241,6 +261,9 @@ namespace Common_Motion_Utility
             FrmOperate_FormClosing(null, null);
             GlobalVar.SelectedMotionDevice = null;
             GlobalVar.myAxis = null;
+            GlobalVar.myCounter = null;
+            if (GlobalVar.SelectedScara != null) GlobalVar.SelectedScara.Close();
+            GlobalVar.SelectedScara = null;
             GlobalVar.deviceAxisCount = 0;
             groups[0].gp = null;
             group1 = null;
@@ -262,7 +285,10 @@ namespace Common_Motion_Utility
                 foreach (Control c in page.Controls)
                     if (c is IOperatePage) ((IOperatePage)c).LeavePage();
             m_LastTab = null;
+            // clearing moves the selection under Mono; no page is to be entered meanwhile
+            m_ClearingTabs = true;
             tabMainControl.TabPages.Clear();
+            m_ClearingTabs = false;
         }
 
         public void AddSingleAxisPage()
@@ -300,6 +326,7 @@ namespace Common_Motion_Utility
             {
                 frmGmSystem = new FrmGMSystem(GlobalVar.DeviceNum, GlobalVar.SelectedMotionDevice, GlobalVar.deviceAxisCount, GlobalVar.myAxis, GlobalVar.Lan);
                 frmGmSystem.TopLevel = false;
+                frmGmSystem.WindowState = FormWindowState.Normal;
                 frmGmSystem.FormBorderStyle = FormBorderStyle.None;
                 frmGmSystem.Dock = DockStyle.Fill;
                 tpGMSystem.Controls.Add(frmGmSystem);
@@ -329,6 +356,7 @@ namespace Common_Motion_Utility
 
         private void tabMainControl_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (m_ClearingTabs) return;
             if (m_LastTab != null)
                 foreach (Control c in m_LastTab.Controls)
                     if (c is IOperatePage) ((IOperatePage)c).LeavePage();

@@ -94,7 +94,11 @@ namespace Common_Motion_Utility
 
             // device tree | tabs
             splitMain = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1 };
-            tv_Devices = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
+            tv_Devices = new TreeView { Dock = DockStyle.Fill, HideSelection = false, ImageList = new ImageList(components) };
+            // pairs of (image, selected image): devices 0-7, then what the EtherCAT tree adds at 8 (EtherCAT),
+            // 10 (motor), 12 (ADAM) and 14 (ADAM module), as DeviceTreeCreator indexes them
+            for (int i = 0; i < 16; i++)
+                tv_Devices.ImageList.Images.Add(i < 8 ? Properties.Resources.device.ToBitmap() : i < 10 ? Properties.Resources.ethercatlogo : i < 12 ? Properties.Resources.servoMotor : (Image)Properties.Resources.adam5000);
             tv_Devices.AfterSelect += new TreeViewEventHandler(this.tv_Devices_AfterSelect);
             splitMain.Panel1.Controls.Add(tv_Devices);
             tabMainControl = new TabControl { Dock = DockStyle.Fill };

@@ -446,7 +446,7 @@ namespace Common_Motion_Utility
                 ExportStreamWriter.WriteLine(TempLine);
                 TempLine = "";
                 string gText;
-                for (int i = 0; i < this.dgv_TeachingPoint.Rows.GetRowCount(DataGridViewElementStates.None); i++)
+                for (int i = 0; i < this.dgv_TeachingPoint.Rows.Count; i++)
                 {
                     for (int j = 0; j < this.dgv_TeachingPoint.ColumnCount; j++)
                     {
@@ -564,7 +564,7 @@ namespace Common_Motion_Utility
                     }
                     //Get data
                     this.dgv_TeachingPoint.Rows.Add();
-                    int CurrentRow = this.dgv_TeachingPoint.Rows.GetRowCount(DataGridViewElementStates.None) - 1;
+                    int CurrentRow = this.dgv_TeachingPoint.Rows.Count - 1;
                     string PointValue = "";
                     for (int j = 0; j < TempStrArray.Length; j++)
                     {

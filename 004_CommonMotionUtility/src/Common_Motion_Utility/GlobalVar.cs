@@ -39,7 +39,8 @@ namespace Common_Motion_Utility
 
         public static bool IsTangentIn, LoadDeviceInfo, LoadOperateForm, LoadSynForm, bLoadConfig;
 
-        public static List<string> l_strTeachingPoint = new List<string>();
+        // the SCARA teaching points "Pn =x  y  z  r  ", at first the ten default points (FormTeachingPoint's layout)
+        public static List<string> l_strTeachingPoint = DefaultTeachingPoints();
         public static List<Form> SubForms = new List<Form>();
         public static List<uint> l_VMotion_1245UsedBoardID = new List<uint>(), l_VMotion_1245EUsedBoardID = new List<uint>(),
             l_VMotion_1245LUsedBoardID = new List<uint>(), l_VMotion_1245SUsedBoardID = new List<uint>(),
@@ -69,6 +70,18 @@ namespace Common_Motion_Utility
         public static void RaiseDebugModeEvent(bool enable)
         {
             if (DebugModeChanged != null) DebugModeChanged(enable);
+        }
+
+        private static List<string> DefaultTeachingPoints()
+        {
+            List<string> points = new List<string>();
+            for (int i = 0; i < 10; i++)
+            {
+                string path = "";
+                for (int j = 0; j < 4; j++) path += DefaultTeachingPoint[i, j].ToString(strPosDecimalNum) + "  ";
+                points.Add("P" + i + " =" + path);
+            }
+            return points;
         }
 
         public static uint GetDeviceAxisCount()

@@ -205,16 +205,16 @@ namespace Common_Motion_Utility.EtherCAT.View
 
             #region Utility and AdvMotApi Info
             sb.AppendLine("DateTime             : " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:fff"));
-            string version = System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion;
+            string version = FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion;
             sb.AppendLine("Utility Version      : " + version.ToString());
             // AdvMotAPI.dll is looked up in the application base directory, ADVMOT.dll in the
             // system directory, and Advantech.Motion.dll in the startup path. A missing file makes
             // GetVersionInfo throw and ends the export here.
-            version = System.Diagnostics.FileVersionInfo.GetVersionInfo(AppDomain.CurrentDomain.BaseDirectory + "\\" + "AdvMotAPI.dll").FileVersion;
+            version = FileVersionInfo.GetVersionInfo(AppDomain.CurrentDomain.BaseDirectory + "\\" + "AdvMotAPI.dll").FileVersion;
             sb.AppendLine("AdvMotAPI.dll Version      : " + version.ToString());
-            version = System.Diagnostics.FileVersionInfo.GetVersionInfo(Environment.SystemDirectory + "\\" + "ADVMOT.dll").FileVersion;
+            version = FileVersionInfo.GetVersionInfo(Environment.SystemDirectory + "\\" + "ADVMOT.dll").FileVersion;
             sb.AppendLine("ADVMOT.dll Version      : " + version.ToString());
-            version = System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\" + "Advantech.Motion.dll").FileVersion;
+            version = FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\" + "Advantech.Motion.dll").FileVersion;
             sb.AppendLine("Advantech.Motion.dll Version      : " + version.ToString());
 
             #endregion
@@ -243,7 +243,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             {
                 SysPath = Environment.SystemDirectory + "\\" + "drivers\\" + "AMAX357s.sys";
             }
-            sb.AppendLine("Kernel Driver Version: " + System.Diagnostics.FileVersionInfo.GetVersionInfo(SysPath).FileVersion);
+            sb.AppendLine("Kernel Driver Version: " + FileVersionInfo.GetVersionInfo(SysPath).FileVersion);
 
             if (DeviceType.StartsWith("PCIE1203"))
             {
@@ -261,7 +261,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             {
                 SysPath = Environment.SystemDirectory + "\\" + "AMAX357.dll";
             }
-            sb.AppendLine("User Driver Version  : " + System.Diagnostics.FileVersionInfo.GetVersionInfo(SysPath).FileVersion);
+            sb.AppendLine("User Driver Version  : " + FileVersionInfo.GetVersionInfo(SysPath).FileVersion);
             sb.AppendLine("EtherCAT Version     : " + CurMotionDevice.ECATVersion);
             sb.AppendLine("RunTime   : " + lb_RunTime.Text);
             sb.AppendLine("Can export a disconnected document     : " + lb_Disconnect.Text);
@@ -1784,13 +1784,13 @@ namespace Common_Motion_Utility.EtherCAT.View
         {
             StringBuilder str = new StringBuilder();
             str.AppendLine("Time," + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:fff"));
-            string version = System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion;
+            string version = FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion;
             str.AppendLine("Utility Version," + version.ToString());
-            version = System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\" + "Advantech.Motion.dll").FileVersion;
+            version = FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\" + "Advantech.Motion.dll").FileVersion;
             str.AppendLine("Advantech.Motion.dll Version," + version.ToString());
-            version = System.Diagnostics.FileVersionInfo.GetVersionInfo(AppDomain.CurrentDomain.BaseDirectory + "\\" + "AdvMotAPI.dll").FileVersion;
+            version = FileVersionInfo.GetVersionInfo(AppDomain.CurrentDomain.BaseDirectory + "\\" + "AdvMotAPI.dll").FileVersion;
             str.AppendLine("AdvMotAPI.dll Version      : " + version.ToString());
-            version = System.Diagnostics.FileVersionInfo.GetVersionInfo(Environment.SystemDirectory + "\\" + "ADVMOT.dll").FileVersion;
+            version = FileVersionInfo.GetVersionInfo(Environment.SystemDirectory + "\\" + "ADVMOT.dll").FileVersion;
             // Commas in the file version are turned into dots, so the version stays in one CSV
             // field.
             version = version.Replace(",", ".");
@@ -1811,7 +1811,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             {
                 dllPath = Environment.SystemDirectory + "\\" + "PCM26R1EC.dll";
             }
-            str.AppendLine("User Driver Version," + System.Diagnostics.FileVersionInfo.GetVersionInfo(dllPath).FileVersion);
+            str.AppendLine("User Driver Version," + FileVersionInfo.GetVersionInfo(dllPath).FileVersion);
 
             if (this.DeviceType.StartsWith("PCIE1203"))
             {
@@ -1825,7 +1825,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             {
                 dllPath = Environment.SystemDirectory + "\\" + "drivers\\" + "PCM26R1ECs.sys";
             }
-            str.AppendLine("Kernel Driver Version," + System.Diagnostics.FileVersionInfo.GetVersionInfo(dllPath).FileVersion);
+            str.AppendLine("Kernel Driver Version," + FileVersionInfo.GetVersionInfo(dllPath).FileVersion);
 
             str.AppendLine("EtherCAT Version," + CurMotionDevice.ECATVersion);
 
