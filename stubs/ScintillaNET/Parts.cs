@@ -215,13 +215,7 @@ namespace ScintillaNET
         public string Text
         {
             get { return _owner.Text.Substring(_owner.LineStart(_index), _owner.LineEnd(_index) - _owner.LineStart(_index)); }
-            set
-            {
-                _owner.Box.Visible = false;
-                _owner.Box.Select(_owner.LineStart(_index), _owner.LineEnd(_index) - _owner.LineStart(_index));
-                _owner.Box.SelectedText = value;
-                _owner.Box.Visible = true;
-            }
+            set { _owner.Replace(_owner.LineStart(_index), _owner.LineEnd(_index), value); }
         }
     }
 

@@ -16,7 +16,7 @@ namespace ScintillaNET
     {
         internal readonly RichTextBox Box;
         private readonly Panel _margin = new Panel { Dock = DockStyle.Left };
-        private bool _modified, _styling, _restylePending;
+        private bool _modified, _styling, _restylePending, _replacePending;
         private string _text = "";
 
         public Scintilla()
@@ -109,6 +109,25 @@ namespace ScintillaNET
         {
             Box.Select(Box.SelectionStart, 0);
             Box.SelectedText = text;
+        }
+
+        /// <summary>Replaces a span of the text at once; the box takes the new text in one go once the caller is done,
+        /// as putting each of many lines into the box one by one (caret and view moving with each) takes seconds.</summary>
+        internal void Replace(int start, int end, string text)
+        {
+            _text = _text.Substring(0, start) + text + _text.Substring(end);
+            Modified = true;
+            if (_replacePending) return;
+            _replacePending = true;
+            if (IsHandleCreated) BeginInvoke((MethodInvoker)ApplyText); else ApplyText();
+        }
+
+        private void ApplyText()
+        {
+            _replacePending = false;
+            int selStart = Box.SelectionStart;
+            Box.Text = _text;
+            Box.Select(selStart, 0);
         }
 
         public Range GetRange(int start, int end) { return new Range(this, start, end); }
@@ -211,6 +230,8 @@ namespace ScintillaNET
         internal void SetStyle(int start, int end, int style)
         {
             if (_styling || end <= start) return;
+            // Blanks and line ends show no colour; colouring a line end makes the box put text typed at that line's end after it.
+            if (_text.Substring(start, end - start).Trim().Length == 0) return;
             _styling = true;
             int selStart = Box.SelectionStart, selLength = Box.SelectionLength;
             Box.Select(start, end - start);

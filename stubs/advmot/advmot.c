@@ -27,6 +27,7 @@ typedef double F64; typedef float F32; typedef void *H;
 #define E_PARAM      0x8002008Bu   /* ERR_UndefinedParam */
 #define E_BUFLOW     0x81000204u   /* buffer too small (FrmGMSystem ERR_BUFFER_SIZE_LOW) */
 #define E_TIMEOUT    0x8000000Bu   /* no event within the wait */
+#define E_BUSY       0x83000002u   /* the card is held by another process (Motion.mAcm_DevOpen retries on it) */
 
 /* AxisState / GroupState values */
 enum { ST_DISABLE, ST_READY, ST_STOPPING, ST_ERRSTOP, ST_HOMING, ST_PTP, ST_CONTI, ST_SYNC, ST_JOG };
@@ -37,9 +38,9 @@ enum { K_DEV = 1, K_AX, K_GP, K_RB, K_GM, K_PATH };
 #define NCH 256
 
 typedef struct kv { uint64_t key; U32 len; F64 v; U8 *raw; struct kv *next; } kv;      /* property or stored data */
-typedef struct { U16 ring, id; U32 vendor, product, rev; char name[64]; } slave;
+typedef struct { U16 ring, id; U32 vendor, product, rev, axes, io[4]; char name[64]; } slave;     /* io: DI DO AI AO */
 typedef struct { U32 num, type, axes, di, dout, ai, ao; char name[50]; int nsl; slave sl[64];
-                 U8 diin[NCH / 8]; F32 aiin[NCH]; struct kv *props; } card;
+                 U8 diin[NCH / 8]; F32 aiin[NCH]; struct kv *props; int busy; } card;
 typedef struct { U16 cmd, mode; F64 fh, fl, end[16], cen[16]; U32 n; } pathseg;
 
 typedef struct obj {
@@ -84,9 +85,10 @@ static void loadcards(void)
     for (int i = 0; i < ncards; i++) { int used = 0; for (int j = 0; j < 64; j++) used |= opened[j] && opened[j]->c == cards[i]; if (!used) free(cards[i]); }
     ncards = 0;                                             /* a card still open keeps its own record */
     FILE *f = fopen(path, "r"); if (!f) return;
-    char line[512], w[9][80];
+    char line[512], w[13][80];
     while (fgets(line, sizeof line, f)) {
-        int n = sscanf(line, "%79s %79s %79s %79s %79s %79s %79s %79s %79s", w[0], w[1], w[2], w[3], w[4], w[5], w[6], w[7], w[8]);
+        int n = sscanf(line, "%79s %79s %79s %79s %79s %79s %79s %79s %79s %79s %79s %79s %79s",
+                       w[0], w[1], w[2], w[3], w[4], w[5], w[6], w[7], w[8], w[9], w[10], w[11], w[12]);
         if (n < 1 || w[0][0] == '#') continue;
         if (!strcmp(w[0], "card") && n >= 9 && ncards < 64) {
             card *c = cards[ncards++] = calloc(1, sizeof *c);
@@ -97,6 +99,9 @@ static void loadcards(void)
             slave *s = &c->sl[c->nsl++];
             s->ring = (U16)num(w[2]); s->id = (U16)num(w[3]); s->vendor = num(w[4]); s->product = num(w[5]); s->rev = num(w[6]);
             snprintf(s->name, sizeof s->name, "%s", w[7]);
+            if (n >= 13) { s->axes = num(w[8]); for (int k = 0; k < 4; k++) s->io[k] = num(w[9 + k]); }   /* <axes> <DI> <DO> <AI> <AO> */
+        } else if (!strcmp(w[0], "busy") && n >= 2) {                              /* busy <card>: held by another process */
+            card *c = findcard(num(w[1])); if (c) c->busy = 1;
         } else if (!strcmp(w[0], "prop") && n >= 4) {                              /* prop <card> <property id> <number or text> */
             card *c = findcard(num(w[1])); if (!c) continue;
             char *end; F64 v = strtod(w[3], &end);
@@ -200,15 +205,28 @@ static void tobuf(void *b, U32 len, F64 v)
 static U32 pset(obj *o, uint64_t key, const void *buf, U32 len, F64 v)
 {
     if (readonly(o, (U32)key)) return E_READONLY;
-    kv *p = kfind(&o->props, key, 1);
+    kv *p = kfind(o->kind == K_DEV ? &o->c->props : &o->props, key, 1);      /* a card's settings stay with the card */
     if (buf) { free(p->raw); p->raw = malloc(len ? len : 1); memcpy(p->raw, buf, len); p->len = len; v = frombuf(buf, len); }
     else { free(p->raw); p->raw = NULL; p->len = 0; }
     p->v = v;
     if (o->kind == K_AX && key == 402 && o->vdir) { o->c0 = o->cmd; o->a0 = o->act; o->t0 = now(); o->vel = v; }
     return OK;
 }
+/* PCI-1220 cascade: a card whose CFG_DevBelongsTo (215) names another is its slave; 216 gives a card's master, 217 its slaves */
+static U32 cascade(obj *o, uint64_t key, void *buf, U32 *len)
+{
+    if (key == 216) { tobuf(buf, *len, pval(o, 215)); return OK; }
+    U32 k = 0;
+    for (int i = 0; i < ncards; i++) {
+        kv *p = kfind(&cards[i]->props, 215, 0);
+        if (p && (U32)p->v == o->c->num && (k + 1) * 4 <= *len) { memcpy((U8 *)buf + 4 * k, &cards[i]->num, 4); k++; }
+    }
+    if ((k + 1) * 4 <= *len) memset((U8 *)buf + 4 * k, 0, 4);
+    return OK;
+}
 static U32 pget(obj *o, uint64_t key, void *buf, U32 *len)
 {
+    if (o->kind == K_DEV && (key == 216 || key == 217) && buf) return cascade(o, key, buf, len);
     kv *p = kfind(&o->props, key, 0);
     if (!p && o->kind == K_DEV) p = kfind(&o->c->props, key, 0);
     if (p && p->raw && buf && p->len == *len) { memcpy(buf, p->raw, *len); return OK; }
@@ -617,6 +635,7 @@ API U32 Acm_DevOpen(U32 devnum, H *h)
     obj *d = findopen(devnum);
     if (!d) {
         card *c = findcard(devnum); if (!c) return done(NULL, E_DEVNUM);
+        if (c->busy) return done(NULL, E_BUSY);
         int i = 0; while (i < 64 && opened[i]) i++;
         if (i == 64) return done(NULL, E_DEVNUM);
         d = opened[i] = mk(K_DEV, NULL); d->c = c;
@@ -633,7 +652,7 @@ DV(*h, if (--o->refs <= 0) { for (int i = 0; i < 64; i++) if (o->axes[i]) { drop
 static U32 fileok(const char *p) { FILE *f = fopen(p, "r"); if (!f) return E_NOFILE; fclose(f); return OK; }
 API U32 Acm_DevLoadConfig(H h, const char *path)
 DV(h, FILE *f = fopen(path, "r"); if (!f) r = E_NOFILE; else { char l[256]; U32 id; F64 v;
-       while (fgets(l, sizeof l, f)) if (sscanf(l, "%u %lf", &id, &v) == 2 && !readonly(o, id)) kfind(&o->props, id, 1)->v = v; fclose(f); })
+       while (fgets(l, sizeof l, f)) if (sscanf(l, "%u %lf", &id, &v) == 2 && !readonly(o, id)) kfind(&o->c->props, id, 1)->v = v; fclose(f); })
 API U32 Acm_DevLoadMapFile(H h, const char *path) DV(h, r = fileok(path))
 API U32 Acm_LoadENI(H h, const char *path) DV(h, r = fileok(path))
 
@@ -772,8 +791,29 @@ API U32 Acm_Dev2DCompensateTable(H h, H ax, H rel, F64 ox, F64 oy, F64 px, F64 p
 API U32 Acm_DevDownloadScanData(H h, void *d, U32 n) DV(h, kput(&o->store, 0x7FFF0401, d, n * 24))
 /* DEV_IO_MAP_INFO records (192 bytes) kept per map type and handed back */
 API U32 Acm_DevDownLoadMapInfo(H h, U16 type, void *d, U32 n) DV(h, kput(&o->store, CHKEY(type, 0x7FFF0402), d, n * 192))
+/* until a map is downloaded, each type (0 DO, 1 DI in ports of 8 bits; 2 AO, 3 AI channels) maps the slaves' I/O of the data file,
+   then the card's own channels beyond them as ring 15; Name = slave id as text, Port_Chan_Index = ring, Port_Chan_Index_Module = the
+   port or channel within its owner */
+static U32 defmap(obj *o, U16 type, U8 *d, U32 max)
+{
+    card *c = o->c; U32 k = 0, total = 0, own[4] = { c->di, c->dout, c->ai, c->ao }, io = 1 ^ type;   /* type 0 DO 1 DI 2 AO 3 AI -> io 1 0 3 2 */
+    if (type > 3) return 0;
+    U32 unit = type < 2 ? 8 : 1;
+    for (int i = 0; i <= c->nsl; i++) {
+        slave *s = i < c->nsl ? &c->sl[i] : NULL;
+        U32 cnt = s ? s->io[io] / unit : (own[io] > total * unit ? own[io] / unit - total : 0);
+        for (U32 j = 0; j < cnt; j++, k++, total++) if (d && k < max) {
+            U8 *e = d + 192 * k; memset(e, 0, 192);
+            U32 f[6] = { s ? s->ring : 15, k, type < 2 ? 1 : 2, 0, j, 0 };   /* Port_Chan_Index, Offset, ByteLength, SlotID, ..._Module, ModuleID */
+            snprintf((char *)e, 50, "%u", s ? s->id : 0); memcpy(e + 52, f, 24);
+        }
+    }
+    return k;
+}
 API U32 Acm_DevUpLoadMapInfo(H h, U16 type, void *d, U32 *n)
-DV(h, kv *p = kfind(&o->store, CHKEY(type, 0x7FFF0402), 0); U32 k = p ? p->len / 192 : 0; if (k > *n) k = *n; if (k) memcpy(d, p->raw, k * 192); *n = k)
+DV(h, kv *p = kfind(&o->store, CHKEY(type, 0x7FFF0402), 0);
+      if (!p) { U32 k = defmap(o, type, d, *n); *n = k < *n ? k : *n; }
+      else { U32 k = p->len / 192; if (k > *n) k = *n; if (k) memcpy(d, p->raw, k * 192); *n = k; })
 static U32 mdq(obj *o, U16 ch, int k) { return (U32)kfind(&o->props, CHKEY(ch, 0x7FFF0500 + k), 1)->v; }
 #define MD(ch, k) kfind(&o->props, CHKEY(ch, 0x7FFF0500 + (k)), 1)->v
 API U32 Acm_DevMDaqConfig(H h, U16 ch, U32 per, U32 ax, U32 meth, U32 type, U32 cnt) DV(h, MD(ch, 0) = per; MD(ch, 1) = ax; MD(ch, 2) = meth; MD(ch, 3) = type; MD(ch, 4) = cnt)
@@ -819,7 +859,7 @@ static slave *findslave(obj *d, U16 ring, U16 id)
 API U32 Acm_DevGetSlaveInfo(H h, U16 ring, U16 id, U8 *info)
 DV(h, SLV(ring, id) {
       U32 pos = 0, n = 0; for (int i = 0; i < o->c->nsl; i++) if (o->c->sl[i].ring == s->ring) { if (&o->c->sl[i] == s) pos = n; n++; }
-      U32 head[7] = { s->id, pos, s->vendor, s->product, s->rev, 0, 1 };
+      U32 head[7] = { s->id, pos, s->vendor, s->product, s->rev, 0, s->axes };
       memset(info, 0, 184); memcpy(info, head, 28); snprintf((char *)info + 112, 64, "%s", s->name);
       /* PORT_INFO { Descriptor, LinkUp, LoopClosed, NextSlave, DelayToNextDC } x 4: a line, port 0 towards the master, port 1 to the next */
       for (int p = 0; p < 4; p++) {
@@ -832,7 +872,10 @@ API U32 Acm_DevGetModuleInfo(H h, U16 ring, U16 id, U32 *mods, U32 *n) DV(h, SLV
 API U32 Acm_DevSetSlaveID(H h, U16 ring, U16 id, U16 nid) DV(h, SLV(ring, id) s->id = nid)
 API U32 Acm_DevGetSlaveFwVersion(H h, U16 ring, U16 id, char *buf) DV(h, SLV(ring, id) sprintf(buf, "%u.%u", s->rev >> 16, s->rev & 0xFFFF))
 API U32 Acm_DevSlaveFwDownload(H h, U16 ring, U16 pos, const char *name, const char *path, U32 pw) DV(h, r = fileok(path); if (!r) o->rate = 100)
-API U32 Acm_DevGetSlaveDataCnt(H h, U16 ring, U16 id, U8 type, U32 *n) DV(h, SLV(ring, id) *n = 0)
+/* entries of a type: the whole card's map with ring 0xFFFF, else one slave's ports (DO/DI) or channels (AO/AI) */
+API U32 Acm_DevGetSlaveDataCnt(H h, U16 ring, U16 id, U8 type, U32 *n)
+DV(h, if (ring == 0xFFFF) { kv *p = kfind(&o->store, CHKEY(type, 0x7FFF0402), 0); *n = p ? p->len / 192 : defmap(o, type, NULL, 0); }
+      else { SLV(ring, id) *n = type > 3 ? 0 : s->io[1 ^ type] / (type < 2 ? 8 : 1); })
 API U32 Acm_DevReadSlvCommErrCnt(H h, U16 ring, U32 *cnt, U32 *n) DV(h, U32 k = 0; for (int i = 0; i < o->c->nsl; i++) if (o->c->sl[i].ring == ring) { if (k < *n) cnt[k] = 0; k++; } *n = k)
 API U32 Acm_DevGetErrorTable(H h, U16 ring, U32 *tab, U32 *n) DV(h, *n = 0)
 API U32 Acm_DevReadSDOData(H h, U16 ring, U16 id, U16 idx, U16 sub, U32 len, void *d) DV(h, SLV(ring, id) kget(&o->store, SKEY(s, 1, idx, sub), d, len))

@@ -135,8 +135,8 @@ namespace Common_Motion_Utility
                     if (!OpenDevice(tag.DeviceNum, cardNode.Text)) return;
                     GlobalVar.SelectedDeviceRoot = cardNode;
                     GlobalVar.SelectedNodeTag = tag;
+                    if (cardNode.Nodes.Count == 0) tag.CreateSubTreeNode(cardNode);    // the ring scan first: the map table refers to its slaves
                     tag.ChangeDeviceInit();
-                    if (cardNode.Nodes.Count == 0) tag.CreateSubTreeNode(cardNode);
                 }
                 GlobalVar.SelectedNodeTag = tag;
                 SuspendLayout();

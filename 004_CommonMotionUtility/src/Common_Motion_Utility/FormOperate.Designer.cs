@@ -184,17 +184,18 @@ namespace Common_Motion_Utility
             btnChangeVel = B(gbOp, "Change", 333, 127, 60, (s, e) => ShowResult(axis1.ChangeVel(Convert.ToDouble(txb_NewVel.Text))));
 
             gbMotionIO = G(p, "Motion IO", 418, 38, 330, 110);
-            string[] ioNames = { "ALM", "EL+", "EL-", "SLMT+", "SLMT-", "ORG", "EZ", "INP", "ERC", "LTC", "TRIG", "CAMDO", "TRQ", "EMG", "SVON" };
+            // lamp i shows bit i of the axis motion I/O word (FormOperate.cs timer: LedArray[i] = bit i, bit 14 servo-on)
+            string[] ioNames = { "RDY", "ALM", "EL+", "EL-", "ORG", "DIR", "EMG", "PCS", "ERC", "EZ", "CLR", "LTC", "SD", "INP", "SVON", "ALRM", "SLMT+", "SLMT-", "TRIG", "CAMDO", "TRQ" };
             Label[] ioLabels = new Label[ioNames.Length];
             LedArray = new PictureBox[ioNames.Length];
             for (int i = 0; i < ioNames.Length; i++)
             {
-                int x = 8 + (i % 8) * 40, y = 20 + (i / 8) * 44;
-                LedArray[i] = new PictureBox { Location = new Point(x + 8, y), Size = new Size(16, 16), Image = imageLEDList.Images[0], Parent = gbMotionIO };
-                ioLabels[i] = new Label { Text = ioNames[i], Location = new Point(x - 4, y + 18), AutoSize = true, Font = new Font(Font.FontFamily, 7f), Parent = gbMotionIO };
+                int x = 6 + (i % 11) * 29, y = 20 + (i / 11) * 44;
+                LedArray[i] = new PictureBox { Location = new Point(x + 6, y), Size = new Size(16, 16), Image = imageLEDList.Images[0], Parent = gbMotionIO };
+                ioLabels[i] = new Label { Text = ioNames[i], Location = new Point(x - 2, y + 18), AutoSize = true, Font = new Font(Font.FontFamily, 6f), Parent = gbMotionIO };
             }
-            lbl_ALM = ioLabels[0]; lbl_ELP = ioLabels[1]; lbl_ELM = ioLabels[2]; lbl_SLMTP = ioLabels[3]; lbl_SLMTM = ioLabels[4]; lbl_ORG = ioLabels[5]; lbl_EZ = ioLabels[6];
-            lbl_INP = ioLabels[7]; lbl_ERC = ioLabels[8]; lbl_Latch = ioLabels[9]; lbl_TRIG = ioLabels[10]; lbl_CAMDO = ioLabels[11]; lbl_Torque = ioLabels[12]; lbl_EMG = ioLabels[13]; lbl_SVON = ioLabels[14];
+            lbl_ALM = ioLabels[1]; lbl_ELP = ioLabels[2]; lbl_ELM = ioLabels[3]; lbl_ORG = ioLabels[4]; lbl_EMG = ioLabels[6]; lbl_ERC = ioLabels[8]; lbl_EZ = ioLabels[9];
+            lbl_Latch = ioLabels[11]; lbl_INP = ioLabels[13]; lbl_SVON = ioLabels[14]; lbl_SLMTP = ioLabels[16]; lbl_SLMTM = ioLabels[17]; lbl_TRIG = ioLabels[18]; lbl_CAMDO = ioLabels[19]; lbl_Torque = ioLabels[20];
             LastMotionIOArray = new BitArray(32);
 
             groupBox24 = G(p, "Axis DI/DO", 418, 152, 330, 70);

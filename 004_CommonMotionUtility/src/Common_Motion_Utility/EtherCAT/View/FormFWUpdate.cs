@@ -314,7 +314,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             // The trailing separator keeps a sibling folder such as "Temp2" from passing the
             // prefix test. A package file name like "..\x.bin" resolves outside Temp and is
             // rejected before anything is written.
-            string fullBase = Path.GetFullPath(tempPath).TrimEnd('\\', '/') + @"\";
+            string fullBase = Path.GetFullPath(tempPath).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
             string fullTarget = Path.GetFullPath(target);
             if (!fullTarget.StartsWith(fullBase, StringComparison.OrdinalIgnoreCase))
                 throw new InvalidDataException("Invalid file name in firmware package.");

@@ -460,7 +460,7 @@ namespace Common_Motion_Utility.EtherCAT.View
     }
   }
   /// <summary>
-  /// Modal picker; a double-click on a map entry records it and hides the form to end the dialog.
+  /// Modal picker; a double-click on a map entry records it and ends the dialog.
   /// </summary>
   public class FormMapSelectTree : Form
   {
@@ -495,12 +495,12 @@ namespace Common_Motion_Utility.EtherCAT.View
         lastSelected = e.Node.Tag as MapEntry;
         if (e.Node.Text.StartsWith("Bit "))
           bit = Convert.ToInt32(e.Node.Text.Substring(4));
-        this.Hide();
+        this.DialogResult = DialogResult.OK;    // ends ShowDialog; Hide() leaves Mono's owner window disabled
       }
     }
     private void FormMapSelectTree_FormClosing(object sender, FormClosingEventArgs e)
     {
-      if (e.CloseReason == CloseReason.UserClosing)
+      if (e.CloseReason == CloseReason.UserClosing && DialogResult != DialogResult.OK)    // Mono reports UserClosing for a DialogResult close too
       {
         // Closing the window without picking reports no selection.
         lastSelected = null;
