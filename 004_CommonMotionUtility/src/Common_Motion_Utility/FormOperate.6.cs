@@ -132,7 +132,7 @@ namespace Common_Motion_Utility
             {
                 if (GlobalVar.SelectedMotionDevice == null || GlobalVar.DeviceNum != tag.DeviceNum)
                 {
-                    if (!OpenDevice(tag.DeviceNum, cardNode.Text)) return;
+                    if (!OpenDevice(tag.DeviceNum, cardNode.Text)) { RemoveAllTabPage(); return; }    // the last card is closed: no tabs on it
                     GlobalVar.SelectedDeviceRoot = cardNode;
                     GlobalVar.SelectedNodeTag = tag;
                     if (cardNode.Nodes.Count == 0) tag.CreateSubTreeNode(cardNode);    // the ring scan first: the map table refers to its slaves

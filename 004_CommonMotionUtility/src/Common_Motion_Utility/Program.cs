@@ -10,12 +10,6 @@ namespace Common_Motion_Utility
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // .NET's default for an exception left in an event handler: the dialog that offers to continue
-            // (Mono's default ends the program when it does not see an interactive session).
-            Application.ThreadException += (s, e) =>
-            {
-                if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort) Application.Exit();
-            };
             Application.Run(new FormOperate());
         }
     }
