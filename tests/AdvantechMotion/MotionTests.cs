@@ -66,6 +66,18 @@ namespace Tests.AdvantechMotion
             Assert.True(sw.ElapsedMilliseconds < 1500, "spun " + sw.ElapsedMilliseconds + " ms");
         }
 
+        [Fact]
+        public void DevOpenRetriesACardHeldByAnotherProcessUntilTheTimeout()
+        {
+            IntPtr dev = IntPtr.Zero;
+            Stopwatch sw = Stopwatch.StartNew();
+
+            // 0x27001000 is listed "busy" in the data file: every open reports it held by another process.
+            Assert.Equal(0x83000002u, Motion.mAcm_DevOpen(0x27001000u, 300, ref dev));
+            Assert.True(sw.ElapsedMilliseconds >= 300, "gave up after " + sw.ElapsedMilliseconds + " ms");
+            Assert.Equal(0x83000002u, Motion.mAcm_DevOpen(0x27001000u, 0, ref dev));
+        }
+
         // The first card with at least two AI and two AO channels, opened.
         private static IntPtr OpenDaqCard(out string[] card)
         {
