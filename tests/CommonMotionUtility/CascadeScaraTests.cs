@@ -20,10 +20,7 @@ namespace Tests.CommonMotionUtility
         {
             if (dialog != null) dialog.Dispose();
             if (f == null) return;
-            Call(f, "FrmOperate_FormClosing", null, null);
-            f.Dispose();
-            GlobalVar.SelectedMotionDevice = null;
-            GlobalVar.SelectedDAQDevice = null;
+            CloseMainWindow(f);
             GlobalVar.SelectedScara = null;
             GlobalVar.frmScara = null;
         }

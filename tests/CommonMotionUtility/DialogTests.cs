@@ -26,11 +26,7 @@ namespace Tests.CommonMotionUtility
         public void Dispose()
         {
             if (dialog != null) dialog.Dispose();
-            if (f == null) return;
-            Call(f, "FrmOperate_FormClosing", null, null);
-            f.Dispose();
-            GlobalVar.SelectedMotionDevice = null;
-            GlobalVar.SelectedDAQDevice = null;
+            CloseMainWindow(f);
         }
 
         [Fact]

@@ -14,11 +14,7 @@ namespace Tests.CommonMotionUtility
 
         public void Dispose()
         {
-            if (f == null) return;
-            Call(f, "FrmOperate_FormClosing", null, null);
-            f.Dispose();
-            GlobalVar.SelectedMotionDevice = null;
-            GlobalVar.SelectedDAQDevice = null;
+            CloseMainWindow(f);
         }
 
         [Fact]

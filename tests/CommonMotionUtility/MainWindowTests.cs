@@ -31,9 +31,15 @@ namespace Tests.CommonMotionUtility
 
         public void Dispose()
         {
-            if (f == null) return;
-            Call(f, "FrmOperate_FormClosing", null, null);
-            f.Dispose();
+            CloseMainWindow(f);
+        }
+
+        // The program's own close (every card closed), then the selection cleared for the next test.
+        internal static void CloseMainWindow(FormOperate form)
+        {
+            if (form == null) return;
+            Call(form, "FrmOperate_FormClosing", null, null);
+            form.Dispose();
             GlobalVar.SelectedMotionDevice = null;
             GlobalVar.SelectedDAQDevice = null;
         }
