@@ -23,8 +23,10 @@ namespace Common_Motion_Utility
             get
             {
                 // Plain concatenation adds no separator, so GetConfigDirectory must return a path
-                // ending in a backslash.
-                return EthercatTool.GlobalVar.GetConfigDirectory() + @"Cache\EsiFiles";
+                // ending in a backslash. The folder is created on a new profile, as GetConfigDirectory does.
+                String path = EthercatTool.GlobalVar.GetConfigDirectory() + @"Cache\EsiFiles";
+                System.IO.Directory.CreateDirectory(path);
+                return path;
             }
         }
 
