@@ -389,9 +389,11 @@ namespace EthercatTool
                 {
                     return;
                 }
-                // The count is reset before LoadEniSlaveInfo refills the slots. Slots past the new
-                // count keep old data until they are overwritten.
+                // The count and the slots are reset before LoadEniSlaveInfo refills them, so only
+                // the loaded slaves remain.
                 GlobalVar.slvdDviceCount = 0;
+                Array.Clear(GlobalVar.AM3120.Config.Slave, 0, GlobalVar.AM3120.Config.Slave.Length);
+                Array.Clear(GlobalVar.slaveDevice, 0, GlobalVar.slaveDevice.Length);
                 LoadEniSlaveInfo();
                 UpdateDeviceTree();
                 // After a load, the master settings are shown, since the tree was rebuilt and no

@@ -350,7 +350,7 @@ namespace EthercatTool
                     // BOOL gives "True" or "False" with no hex part.
                     if (DataType == "BOOL")
                         strValue = Convert.ToBoolean(oValue).ToString();
-                    else if (DataType == "SBYTE" || DataType == "BIT8")
+                    else if (DataType == "SBYTE" || DataType == "BIT8" || DataType == "SINT")
                         strValue = "16#" + Convert.ToSByte(oValue).ToString("X2") + "(" + Convert.ToSByte(oValue) + ")";
                     else
                         strValue = "16#" + Convert.ToByte(oValue).ToString("X2") + "(" + Convert.ToByte(oValue) + ")";

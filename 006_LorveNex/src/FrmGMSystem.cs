@@ -755,6 +755,8 @@ namespace LorveNex
                 AbscissaAxis = GCodeGlobalVar.GCodeInFo.Form_Option_Param.OperateAxisID_X;
                 OrdinateAxis = GCodeGlobalVar.GCodeInFo.Form_Option_Param.OperateAxisID_Y;
                 PositionTracking = GCodeGlobalVar.GCodeInFo.Form_Option_Param.OperateCommOrFeedBack;
+                for (int i = 0; i < uDeviceAxisCount; i++)
+                    CmyAxis[i].PPU = GCodeGlobalVar.GCodeInFo.Form_Option_Param.PPU[i];
             }
             else
             {
