@@ -103,11 +103,13 @@ namespace Tests.CommonMotionUtility
             SelectCard(form, "PCI-1245");
             Call(form, "btnSVON_Click", null, null);
             Get<TextBox>(form, "txb_Distance").Text = "abc";
+            string shown = null;
+            MainWindowJobTests.WhenMessageShown(text => shown = text);     // in a box: StatusTimer rewrites the status bar
             Call(form, "btnMove_Click", Get<Button>(form, "btnMoveP"), EventArgs.Empty);
             double pos = 0;
             GlobalVar.myAxis[0].GetCmdPosition(ref pos);
             Assert.Equal(0, pos);
-            Assert.Equal("Distance must be a number.", Get<StatusBar>(form, "MotionStatusBar").Text);
+            Assert.Equal("Distance must be a number.", shown);
         }
 
         [Fact]

@@ -20,10 +20,14 @@ namespace Common_Motion_Utility
         }
     }
 
-    /// <summary>The axis status window of the main window: the component library's AxisCurrentStatus on one axis.</summary>
+    /// <summary>
+    /// The axis status window of the main window: the component library's AxisCurrentStatus on one
+    /// axis, refreshed by its own timer while the window is open (the control does not poll).
+    /// </summary>
     public class FormAxisInformation : Form
     {
         private AxisCurrentStatus axisCurrentStatus1 = new AxisCurrentStatus();
+        private Timer RefreshTimer = new Timer { Interval = 100 };
 
         public FormAxisInformation(Axis axis)
         {
@@ -32,6 +36,14 @@ namespace Common_Motion_Utility
             axisCurrentStatus1.Dock = DockStyle.Fill;
             Controls.Add(axisCurrentStatus1);
             axisCurrentStatus1.Axis = axis;
+            RefreshTimer.Tick += new System.EventHandler(this.RefreshTimer_Tick);
+            Load += (s, e) => RefreshTimer.Enabled = true;
+            FormClosed += (s, e) => RefreshTimer.Dispose();
+        }
+
+        private void RefreshTimer_Tick(object sender, System.EventArgs e)
+        {
+            axisCurrentStatus1.Refresh();
         }
     }
 }

@@ -10,8 +10,8 @@ namespace Common_Motion_Utility
     public partial class FormCounterConfig : Form
     {
         /// <summary>
-        /// Channel count bounding the copy-target list. Only the third constructor sets it;
-        /// otherwise it stays 0 and InitCbxAxes adds no items.
+        /// Channel count bounding the copy-target list, given by the opener. Without it (the first
+        /// constructor) it stays 0 and InitCbxAxes adds no items.
         /// </summary>
         uint m_FT_DaqCntMaxChan;
         ushort m_ChannelID;
@@ -28,12 +28,13 @@ namespace Common_Motion_Utility
 
         /// <summary>
         /// Uses the older counterSetupView1 page. Load, save and the fallback copy path all read
-        /// from this view's Counter.
+        /// from this view's Counter. m_FT_DaqCntMaxChan is the card's counter count.
         /// </summary>
-        public FormCounterConfig(Counter Ch)
+        public FormCounterConfig(Counter Ch, uint m_FT_DaqCntMaxChan = 0)
         {
             InitializeComponent();
 
+            this.m_FT_DaqCntMaxChan = m_FT_DaqCntMaxChan;
             counterSetupView1.Counter = Ch;
             this.InitCbxAxes(Ch.ChannelID);
 

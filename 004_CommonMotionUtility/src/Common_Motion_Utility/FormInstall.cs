@@ -1414,8 +1414,10 @@ namespace Common_Motion_Utility
             {
                 GlobalVar.MainFrm.RefreshDevices(false, false);
                 // The tree is rebuilt after RefreshDevices so its indexes match the reloaded
-                // CurAvailableDevs.
+                // CurAvailableDevs. The old node is gone after the rebuild, so the root is
+                // selected, as after uninstall.
                 this.InitDeviceTree();
+                this.DeviceTree.SelectedNode = this.DeviceTree.TopNode;
                 this.RefreshInstallInfo();
             }
         }

@@ -128,8 +128,9 @@ namespace Common_Motion_Utility
 
                     uint iIPOTypeMap = GlobalVar.SelectedMotionDevice.IPOTypeMap;
 
-                    // Sync info is read only when bits 16, 17 and 18 of IPOTypeMap are all clear.
-                    if (((iIPOTypeMap >> 16) & 0x1) == 0x0 && ((iIPOTypeMap >> 17) & 0x1) == 0x0 && ((iIPOTypeMap >> 18) & 0x1) == 0x0)
+                    // Sync info is read back when one of bits 16, 17 or 18 of IPOTypeMap is set,
+                    // as SaveIniFile writes it.
+                    if (((iIPOTypeMap >> 16) & 0x1) == 0x1 || ((iIPOTypeMap >> 17) & 0x1) == 0x1 || ((iIPOTypeMap >> 18) & 0x1) == 0x1)
                     {
                         GlobalVar.LoadSynForm = GlobalVar.formDevInfo.ReadSynInfoFromIniFile(DllIniFile);
                     }

@@ -196,6 +196,7 @@ namespace Common_Motion_Utility
                 ax.MotionDevice = dev;
                 ax.PhyID = (AxID)i;
                 ax.Open();
+                CountAxisEvents(ax);
                 GlobalVar.myAxis[i] = ax;
                 cmb_Axis.Items.Add("Axis " + i);
                 cbx_Axes.Items.Add("Axis " + i);
@@ -383,10 +384,28 @@ namespace Common_Motion_Utility
         #endregion
 
         #region single axis
+        /// <summary>The axis events, counted per axis for the Events boxes of the single-axis page.</summary>
+        private void CountAxisEvents(Axis ax)
+        {
+            ax.MotionDone += (s, e) => m_AxDoneEvtCnt[(uint)((Axis)s).PhyID]++;
+            ax.PositionCompare += (s, e) => m_AxCmpEvtCnt[(uint)((Axis)s).PhyID]++;
+            ax.ErrorStop += (s, e) => m_AxErrorEvtCnt[(uint)((Axis)s).PhyID]++;
+            ax.PositionLatch += (s, e) => m_AxLatchedEvtCnt[(uint)((Axis)s).PhyID]++;
+            ax.LatchBufDone += (s, e) => m_AxLatchBufDoneEvtCnt[(uint)((Axis)s).PhyID]++;
+            ax.VelHighStart += (s, e) => m_AxVHStartCnt[(uint)((Axis)s).PhyID]++;
+            ax.VelHighEnd += (s, e) => m_AxVHEndCnt[(uint)((Axis)s).PhyID]++;
+        }
+
+        /// <summary>An error of the operation pages, in a box: their status bars are rewritten by StatusTimer.</summary>
+        private static void ShowError(string msg)
+        {
+            MessageBox.Show(msg, "Contoso Common Motion Utility", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+        }
+
         private void ShowResult(uint ret)
         {
             if (ret != (uint)ErrorCode.SUCCESS)
-                MotionStatusBar.Text = GlobalVar.GetErrorMessage(ret);
+                ShowError(GlobalVar.GetErrorMessage(ret));
         }
 
         private void btnSetSpeed_Click(object sender, EventArgs e)
@@ -402,7 +421,7 @@ namespace Common_Motion_Utility
             }
             catch (FormatException ex)
             {
-                MotionStatusBar.Text = ex.Message;
+                ShowError(ex.Message);
             }
             UpdateSpeedPattern();
         }
@@ -416,7 +435,7 @@ namespace Common_Motion_Utility
             {
                 if (!double.TryParse(txb_Distance.Text, out value))
                 {
-                    MotionStatusBar.Text = "Distance must be a number.";
+                    ShowError("Distance must be a number.");
                     return;
                 }
                 if (rdo_Abs.Checked) ShowResult(axis1.MoveAbs(value));
@@ -450,7 +469,7 @@ namespace Common_Motion_Utility
                 if (ret != (uint)ErrorCode.SUCCESS)
                 {
                     group1.AxisList.Remove(ax);
-                    GroupStatusBar.Text = "Add axis failed: " + GlobalVar.GetErrorMessage(ret);
+                    ShowError("Add axis failed: " + GlobalVar.GetErrorMessage(ret));
                     e.NewValue = CheckState.Unchecked;
                     return;
                 }
@@ -479,7 +498,7 @@ namespace Common_Motion_Utility
             }
             catch (FormatException ex)
             {
-                GroupStatusBar.Text = ex.Message;
+                ShowError(ex.Message);
             }
         }
 
@@ -488,7 +507,7 @@ namespace Common_Motion_Utility
         {
             if (group1 == null || group1.AxisList.Count == 0)
             {
-                GroupStatusBar.Text = "Add axes to the group first.";
+                ShowError("Add axes to the group first.");
                 return;
             }
             uint count = (uint)group1.AxisList.Count;
@@ -507,16 +526,18 @@ namespace Common_Motion_Utility
             }
             catch (FormatException ex)
             {
-                GroupStatusBar.Text = ex.Message;
+                ShowError(ex.Message);
                 return;
             }
             short dir = (short)(rdo_CW.Checked ? 0 : 1);
             uint ret;
             if (rdo_Line.Checked)
                 ret = rdo_GpAbsolute.Checked ? group1.MoveLinearAbs(line, ref count) : group1.MoveLinearRel(line, ref count);
+            else if (rdo_Spiral.Checked)
+                ret = rdo_GpAbsolute.Checked ? group1.MoveHelixAbs(center, end, ref count, dir) : group1.MoveHelixRel(center, end, ref count, dir);
             else
                 ret = rdo_GpAbsolute.Checked ? group1.MoveCircularAbs(center, end, ref count, dir) : group1.MoveCircularRel(center, end, ref count, dir);
-            if (ret != (uint)ErrorCode.SUCCESS) GroupStatusBar.Text = GlobalVar.GetErrorMessage(ret);
+            if (ret != (uint)ErrorCode.SUCCESS) ShowError(GlobalVar.GetErrorMessage(ret));
         }
 
         private void buttonLoadPath_Click(object sender, EventArgs e)

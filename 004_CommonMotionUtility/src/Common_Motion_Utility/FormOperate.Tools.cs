@@ -53,7 +53,7 @@ namespace Common_Motion_Utility
                     GlobalVar.myCounter[i].Open();
                 }
             }
-            new FormCounterConfig(GlobalVar.myCounter[0]).ShowDialog(this);
+            new FormCounterConfig(GlobalVar.myCounter[0], count).ShowDialog(this);
         }
 
         /// <summary>A Tools entry; it needs an open card with axes.</summary>
