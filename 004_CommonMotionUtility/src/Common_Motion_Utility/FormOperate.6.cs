@@ -130,13 +130,25 @@ namespace Common_Motion_Utility
             Cursor = Cursors.WaitCursor;
             try
             {
-                if (GlobalVar.SelectedMotionDevice == null || GlobalVar.DeviceNum != tag.DeviceNum)
+                // a card node made anew by Refresh devices opens (and scans) its card again
+                if (GlobalVar.SelectedMotionDevice == null || GlobalVar.DeviceNum != tag.DeviceNum || GlobalVar.SelectedDeviceRoot != cardNode)
                 {
                     if (!OpenDevice(tag.DeviceNum, cardNode.Text)) { RemoveAllTabPage(); return; }    // the last card is closed: no tabs on it
                     GlobalVar.SelectedDeviceRoot = cardNode;
                     GlobalVar.SelectedNodeTag = tag;
-                    if (cardNode.Nodes.Count == 0) tag.CreateSubTreeNode(cardNode);    // the ring scan first: the map table refers to its slaves
-                    tag.ChangeDeviceInit();
+                    try
+                    {
+                        if (cardNode.Nodes.Count == 0) tag.CreateSubTreeNode(cardNode);    // the ring scan first: the map table refers to its slaves
+                        tag.ChangeDeviceInit();
+                    }
+                    catch (Exception ex)
+                    {
+                        // e.g. the card's I/O table names slaves that this tree's scan lacks: the card is refused, the program stays
+                        CloseDevice();
+                        RemoveAllTabPage();
+                        MessageBox.Show(ex.Message, "Contoso Common Motion Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                 }
                 GlobalVar.SelectedNodeTag = tag;
                 SuspendLayout();
@@ -168,7 +180,7 @@ namespace Common_Motion_Utility
         {
             CloseDevice();
             MotionDevice dev = new MotionDevice();
-            dev.DeviceType = devName;
+            dev.DeviceType = ((DevTypeID)(devNum >> 24)).ToString();    // the type as MotionDevice names it; the driver's name stays DeviceName
             dev.BoardID = (devNum >> 12) & 0xFFF;
             dev.DeviceNumber = devNum;
             uint ret = dev.Open();
@@ -212,7 +224,7 @@ namespace Common_Motion_Utility
             InitGroupGrids();
 
             DAQDevice daq = new DAQDevice();
-            daq.DeviceType = devName;
+            daq.DeviceType = dev.DeviceType;
             daq.BoardID = (devNum >> 12) & 0xFFF;
             if (daq.Open() == (uint)ErrorCode.SUCCESS && (daq.FtDiMaxChan > 0 || daq.FtDoMaxChan > 0 || daq.FtAiMaxDiffChan > 0))
                 GlobalVar.SelectedDAQDevice = daq;

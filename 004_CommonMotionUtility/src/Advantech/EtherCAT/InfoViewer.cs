@@ -27,6 +27,16 @@ namespace Advantech.EtherCAT {
         IEnumerator IEnumerable.GetEnumerator() {
             return count.GetEnumerator();
         }
+        /// <summary>
+        /// The counts by kind, e.g. "DO 2, DI 2, AO 0, AI 0, Cnt 0, Input 0, Output 0", as an
+        /// Information page shows them.
+        /// </summary>
+        public override string ToString() {
+            string text = "";
+            for (int i = 0; i < count.Length; i++)
+                text += (i > 0 ? ", " : "") + (EntryType)i + " " + count[i];
+            return text;
+        }
     }
 
     /// <summary>
@@ -47,6 +57,9 @@ namespace Advantech.EtherCAT {
         }
         public virtual EntryCount Count {
             get { return m_entryCount; }
+        }
+        public override string ToString() {
+            return m_masterName;
         }
 
         public uint CycleTime {

@@ -25,6 +25,10 @@ namespace Advantech.EtherCAT
             public Boolean LinkUp;
             public Boolean LoopClosed;
             public UInt32 NextSlave;
+            public override string ToString()
+            {
+                return "LinkUp " + LinkUp + ", LoopClosed " + LoopClosed + ", NextSlave " + NextSlave + ", Descriptor " + Descriptor + ", DelayToNextDC " + DelayToNextDC;
+            }
         }
         PortInfo[] m_ports = new PortInfo[4];
 

@@ -15,6 +15,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             this.slaveGrid = new PropertyGrid();
             this.slaveGrid.Dock = DockStyle.Fill;
             this.slaveGrid.ToolbarVisible = false;
+            this.slaveGrid.HelpVisible = false;        // no property has a description: the pane would only repeat the name
             this.Controls.Add(this.slaveGrid);
         }
 
