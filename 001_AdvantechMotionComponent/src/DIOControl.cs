@@ -1,4 +1,4 @@
-// Eight-bit DI/DO port rows of the DAQ pages: DIOControl shows one port's bits, DIControl reads a
+// Eight-bit DI/DO port rows of the DAQ pages: DIOControl shows one port's bits and its value in hex, DIControl reads a
 // DI port, DOControl reads a DO port and sets a bit when its button is clicked.
 namespace Advantech.MotionComponent
 {
@@ -11,6 +11,7 @@ namespace Advantech.MotionComponent
     {
         protected CheckBox[] bits = new CheckBox[8];
         private Label lblPort = new Label();
+        private Label lblHex = new Label();
         private ToolTip toolTip = new ToolTip();
         private ushort portNo;
         private int invalidBitCount;
@@ -19,9 +20,14 @@ namespace Advantech.MotionComponent
 
         protected DIOControl()
         {
-            this.Size = new Size(300, 28);
-            lblPort.SetBounds(2, 6, 60, 16);
+            // Laid out under the header row of the DAQ pages: "PortNo", "Bit 7 .. 4", "3 .. 0", "Hex",
+            // and scaled with the font as those pages are.
+            this.SuspendLayout();
+            this.Size = new Size(450, 28);
+            lblPort.SetBounds(2, 6, 52, 16);
             this.Controls.Add(lblPort);
+            lblHex.SetBounds(407, 6, 40, 16);
+            this.Controls.Add(lblHex);
             for (int i = 0; i < 8; i++)
             {
                 // Bit 7 at the left, bit 0 at the right.
@@ -29,10 +35,13 @@ namespace Advantech.MotionComponent
                 bits[i].Appearance = Appearance.Button;
                 bits[i].Text = i.ToString();
                 bits[i].TextAlign = ContentAlignment.MiddleCenter;
-                bits[i].SetBounds(64 + (7 - i) * 29, 2, 26, 24);
+                bits[i].SetBounds(57 + (7 - i) * 40 + (i < 4 ? 8 : 0), 2, 38, 24);
                 bits[i].Tag = i;
                 this.Controls.Add(bits[i]);
             }
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ResumeLayout(false);
             PortNo = 0;
         }
 
@@ -66,6 +75,7 @@ namespace Advantech.MotionComponent
         {
             byte value = 0;
             if (ReadPort(ref value) != (uint)ErrorCode.SUCCESS) return;
+            lblHex.Text = value.ToString("X2");
             for (int i = 0; i < 8; i++)
             {
                 bits[i].Checked = (value & (1 << i)) != 0;

@@ -376,7 +376,7 @@ namespace EthercatTool
             this.Controls.Add(this.tabcontrol);
             this.Controls.Add(this.panel_top);
             this.Name = "FrmSlaveCig";
-            this.Text = "FrmSlaveCig";
+            this.Text = "SubDevice Configuration";
             this.ResumeLayout(false);
         }
 

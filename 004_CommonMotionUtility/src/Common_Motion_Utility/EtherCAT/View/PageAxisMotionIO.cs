@@ -179,7 +179,7 @@ namespace Common_Motion_Utility.EtherCAT.View
         dgvTable.Rows[index].Cells[select.Index].Value = "Select";
       }
       // The grid is sized to fit every row so the page scrolls as a whole, not the grid.
-      dgvTable.Height = dgvTable.Rows.GetRowsHeight(DataGridViewElementStates.None)
+      dgvTable.Height = dgvTable.Rows.GetRowsHeight(DataGridViewElementStates.Visible)
                       + dgvTable.ColumnHeadersHeight + 2;
       this.Size = new Size(this.Size.Width, pnlTop.Height + dgvTable.Height + this.Padding.Top);
     }
