@@ -106,7 +106,7 @@ namespace Advantech.MotionComponent
             grid.SelectedObject = counter;
             this.Controls.Add(grid);
             this.ClientSize = new Size(400, 500);
-            this.Text = "CounterPropertiesEditor";
+            this.Text = "Counter Properties Editor";
         }
     }
 }

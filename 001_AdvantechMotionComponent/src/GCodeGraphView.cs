@@ -15,7 +15,7 @@ namespace Advantech.MotionComponent
 
         public GCodeGraphView()
         {
-            myPane.Title.Text = "GCodeGraph";
+            myPane.Title.Text = "G-Code Path";
         }
     }
 }
