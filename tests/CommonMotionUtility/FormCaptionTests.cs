@@ -4,8 +4,10 @@ using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Advantech.Motion;
 using Advantech.MotionComponent;
 using Common_Motion_Utility;
+using Common_Motion_Utility.EtherCAT.View;
 using Xunit;
 using static Tests.CommonMotionUtility.MainWindowTests;
 
@@ -47,6 +49,7 @@ namespace Tests.CommonMotionUtility
 
         public void Dispose()
         {
+            Application.DoEvents();    // paints still queued for the forms go before they are disposed
             foreach (Form x in opened) x.Dispose();
             if (GlobalVar.frmScara != null) GlobalVar.frmScara.Dispose();
             GlobalVar.frmScara = null;
@@ -128,6 +131,42 @@ namespace Tests.CommonMotionUtility
                 found.AddRange(own.Select(s => form.GetType().Name + "." + s));
             }
             Assert.Empty(found);
+        }
+
+        [Fact]
+        public void EtherCATPagesAndDialogsShowCaptionsInsteadOfDesignerNames()
+        {
+            f = new FormOperate();
+            Tests.CommonMotionUtilityEtherCAT.FirmwareTorqueTests.SelectEtherCATCard(f);
+            TreeView tv = Get<TreeView>(f, "tv_Devices");
+            TreeNode card = tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("PCIE-1203"));
+            List<string> found = new List<string>();
+            // every node of the card's tree, with the pages the main window shows for it
+            Action<TreeNode> visit = null;
+            visit = node =>
+            {
+                Call(f, "tv_Devices_AfterSelect", tv, new TreeViewEventArgs(node));
+                Walk(f, found);
+                foreach (TreeNode child in node.Nodes) visit(child);
+            };
+            visit(card);
+            MotionDevice device = GlobalVar.SelectedMotionDevice;
+            Form[] dialogs =
+            {
+                new FormSlaveErrCnt(device, "PCIE-1203"),
+                new FormErrorCounterSetting(RingType.MotionRing, 16),
+                new FormErrorCounterAnalysis(),
+                new FrmPdoInformation(device, false),
+                new FormFWUpdate(),
+                new global::EthercatTool.FrmAddSlaveDevice(new global::EthercatTool.MainForm(), 0, false),
+            };
+            foreach (Form dialog in dialogs)
+            {
+                List<string> own = new List<string>();
+                Walk(Show(dialog), own);
+                found.AddRange(own.Select(x => dialog.GetType().Name + "." + x));
+            }
+            Assert.Empty(found.Distinct());
         }
 
         [Fact]

@@ -61,7 +61,11 @@ namespace Tests.CommonMotionUtility
         [Fact]
         public void EventBoxesCountAMovesEvents()
         {
-            SelectCard(form, "PCI-1245");
+            FormOperate main = form;
+            // no context: the card's event worker reports on pool threads, not through a window's context
+            // (whose messages may belong to another thread under Mono)
+            SynchronizationContext.SetSynchronizationContext(null);
+            SelectCard(main, "PCI-1245");
             ServoOn(0);
             Call(form, "btnMove_Click", Get<Button>(form, "btnMoveP"), EventArgs.Empty);
             TextBox done = Get<TextBox>(form, "tbEventMotionDone");
