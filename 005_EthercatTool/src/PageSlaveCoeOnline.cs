@@ -27,7 +27,7 @@ namespace EthercatTool
             localfile = GlobalVar.slaveDevice[index].localfile;
             deindex = GlobalVar.slaveDevice[index].index;
             slvindex = index ;
-            this.version = 0x03;
+            this.version = version;
             InitializeComponent();
             UpdateCoeTreeViewAdv();
         }

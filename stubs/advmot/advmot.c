@@ -1,6 +1,6 @@
 /* Stand-in for the motion card driver ADVMOT.dll: a simulated card set read from advmot-cards.txt (built as libADVMOT.so). */
 /* Handles are pointers to objects below; every object keeps its properties in a table keyed by id. Moves end at their target
-   at once; a velocity move or jog runs at its velocity until stopped. One lock guards all state. */
+   at once; a velocity move or jog runs at its velocity until stopped, a geared slave follows its master. One lock guards all state. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <math.h>
@@ -40,16 +40,18 @@ enum { K_DEV = 1, K_AX, K_GP, K_RB, K_GM, K_PATH };
 typedef struct kv { uint64_t key; U32 len; F64 v; U8 *raw; struct kv *next; } kv;      /* property or stored data */
 typedef struct { U16 ring, id; U32 vendor, product, rev, axes, io[4]; char name[64]; } slave;     /* io: DI DO AI AO */
 typedef struct { U32 num, type, axes, di, dout, ai, ao; char name[50]; int nsl; slave sl[64];
-                 U8 diin[NCH / 8]; F32 aiin[NCH]; struct kv *props; int busy; } card;
+                 U8 diin[NCH / 8], axdi[64]; F32 aiin[NCH]; struct kv *props; int busy, keep; } card;
 typedef struct { U16 cmd, mode; F64 fh, fl, end[16], cen[16]; U32 n; } pathseg;
 
 typedef struct obj {
     U32 magic; int kind, idx, refs; card *c; struct obj *dev; kv *props; U32 lasterr;
     /* axis: positions; vdir != 0 while a velocity move runs from (c0, a0) since t0 */
     F64 cmd, act, c0, a0, t0, vel; int vdir; U16 state; U32 sv, ev;
+    /* geared slave: follows master gm by ratio gr, from (gs0, gm0) unless absolute; gsrc 0 the master's command, else actual */
+    struct obj *gm; F64 gr, gs0, gm0; int gabs, gsrc;
     /* group / robot */ struct obj *ax[32]; int nax; pathseg *path; int npath; int curpath;
     /* device */ U8 dout[NCH / 8]; F32 ao[NCH]; U16 aoraw[NCH]; F64 cnt[NCH]; struct obj *axes[64]; struct obj *gp[32];
-    U32 gpev, gpmask, axmask[64]; kv *store; F64 rate; int evon;
+    U32 gpev[3], gpmask[3], axmask[64]; kv *store; F64 rate; int evon;     /* group events: motion done, velocity-high start, end */
     /* G-code system */ char *job; U32 rows, next, gms, gerr, gerrrow; int rel; F64 gmt;
 } obj;
 
@@ -83,7 +85,7 @@ static void loadcards(void)
     if (have && st.st_mtim.tv_sec == seen.tv_sec && st.st_mtim.tv_nsec == seen.tv_nsec) return;
     have = 1; seen = st.st_mtim;
     for (int i = 0; i < ncards; i++) { int used = 0; for (int j = 0; j < 64; j++) used |= opened[j] && opened[j]->c == cards[i]; if (!used) free(cards[i]); }
-    ncards = 0;                                             /* a card still open keeps its own record */
+    ncards = 0;                                             /* a card still open keeps its own record, and takes the new inputs */
     FILE *f = fopen(path, "r"); if (!f) return;
     char line[512], w[13][80];
     while (fgets(line, sizeof line, f)) {
@@ -91,24 +93,27 @@ static void loadcards(void)
                        w[0], w[1], w[2], w[3], w[4], w[5], w[6], w[7], w[8], w[9], w[10], w[11], w[12]);
         if (n < 1 || w[0][0] == '#') continue;
         if (!strcmp(w[0], "card") && n >= 9 && ncards < 64) {
+            obj *d = findopen(num(w[1]));
+            if (d) { card *c = cards[ncards++] = d->c; c->keep = 1; memset(c->diin, 0, sizeof c->diin); memset(c->axdi, 0, sizeof c->axdi); memset(c->aiin, 0, sizeof c->aiin); continue; }
             card *c = cards[ncards++] = calloc(1, sizeof *c);
             c->num = num(w[1]); c->type = num(w[2]); snprintf(c->name, sizeof c->name, "%s", w[3]);
             c->axes = num(w[4]); c->di = num(w[5]); c->dout = num(w[6]); c->ai = num(w[7]); c->ao = num(w[8]);
         } else if (!strcmp(w[0], "slave") && n >= 8) {
-            card *c = findcard(num(w[1])); if (!c || c->nsl >= 64) continue;
+            card *c = findcard(num(w[1])); if (!c || c->keep || c->nsl >= 64) continue;
             slave *s = &c->sl[c->nsl++];
             s->ring = (U16)num(w[2]); s->id = (U16)num(w[3]); s->vendor = num(w[4]); s->product = num(w[5]); s->rev = num(w[6]);
             snprintf(s->name, sizeof s->name, "%s", w[7]);
             if (n >= 13) { s->axes = num(w[8]); for (int k = 0; k < 4; k++) s->io[k] = num(w[9 + k]); }   /* <axes> <DI> <DO> <AI> <AO> */
         } else if (!strcmp(w[0], "busy") && n >= 2) {                              /* busy <card>: held by another process */
-            card *c = findcard(num(w[1])); if (c) c->busy = 1;
+            card *c = findcard(num(w[1])); if (c && !c->keep) c->busy = 1;
         } else if (!strcmp(w[0], "prop") && n >= 4) {                              /* prop <card> <property id> <number or text> */
-            card *c = findcard(num(w[1])); if (!c) continue;
+            card *c = findcard(num(w[1])); if (!c || c->keep) continue;
             char *end; F64 v = strtod(w[3], &end);
             if (*end) kput(&c->props, num(w[2]), w[3], (U32)strlen(w[3]) + 1); else kfind(&c->props, num(w[2]), 1)->v = v;
-        } else if ((!strcmp(w[0], "di") || !strcmp(w[0], "ai")) && n >= 4) {
+        } else if ((!strcmp(w[0], "di") || !strcmp(w[0], "ai") || !strcmp(w[0], "axdi")) && n >= 4) {
             card *c = findcard(num(w[1])); U32 ch = num(w[2]); if (!c || ch >= NCH) continue;
             if (w[0][0] == 'd') { if (ch < NCH / 8) c->diin[ch] = (U8)num(w[3]); }   /* di <card> <port> <byte> */
+            else if (w[0][1] == 'x') { if (ch < 64) c->axdi[ch] = (U8)num(w[3]); }  /* axdi <card> <axis> <byte> */
             else c->aiin[ch] = (F32)atof(w[3]);                                      /* ai <card> <channel> <volt> */
         }
     }
@@ -157,7 +162,8 @@ static F64 pdefault(obj *o, U32 id)
     card *c = o->c;
     if (o->kind == K_DEV && c) switch (id) {
         case 1: case 13: return c->axes;          /* FT_DevAxesCount, FT_DevSupportAxesCount */
-        case 50: return c->di; case 51: return c->dout; case 54: return c->ai; case 57: return c->ao;
+        case 4: { int k = 0; for (int i = 0; i < c->nsl; i++) k += c->sl[i].ring == 0; return k; }   /* the slaves on ring 0 (MotionDevice.SlaveCount) */
+        case 50: return c->di; case 51: return c->dout; case 54: case 55: return c->ai; case 57: return c->ao;   /* AI single-ended, differential */
     }
     if (o->kind == K_AX) switch (id) {
         case 302: return 1e7; case 303: case 304: case 305: return 1e9;                 /* FT_AxMaxVel/Acc/Dec/Jerk */
@@ -167,9 +173,9 @@ static F64 pdefault(obj *o, U32 id)
         case 411: case 416: case 696: return 1000;                                      /* Jog/Home VelHigh, CFG JogVelHigh */
         case 412: case 413: case 417: case 418: case 697: case 698: return 10000;       /* Jog/Home Acc, Dec, CFG JogAcc/Dec */
         case 551: return 1; case 552: return o->idx;                                    /* CFG_AxPPU, CFG_AxPhyID */
-        case 553: return 1e6; case 554: case 555: return 1e7;                           /* CFG_AxMaxVel/Acc/Dec */
         case 621: return 1;                                                             /* CFG_AxAuxOutTime (1..65535) */
     }
+    if (o->kind == K_RB && (id == 1200 || id == 1201)) return 200;                    /* CFG_RbLengthArm1/2 */
     if (o->kind == K_GP) switch (id) {
         case 701: return 100; case 702: return 1000; case 703: case 704: return 10000;   /* PAR_GpVelLow, VelHigh, Acc, Dec */
         case 801: return 1e6; case 802: case 803: return 1e7;                           /* CFG_GpMaxVel/Acc/Dec */
@@ -178,12 +184,14 @@ static F64 pdefault(obj *o, U32 id)
 }
 static F64 pval(obj *o, uint64_t id)
 {
-    if (o->kind == K_GP && (id == 806 || id == 820 || id == 807)) {   /* CFG_GpAxesInGroup (low / high 32 bits), CFG_GpGroupID */
+    if (o->kind == K_GP && (id == 806 || id == 820 || id == 807 || id == 706)) {   /* CFG_GpAxesInGroup (low / high 32 bits), CFG_ and PAR_GpGroupID */
         uint64_t m = 0; for (int i = 0; i < o->nax; i++) m |= 1ull << (o->ax[i]->idx & 63);
-        return id == 807 ? o->idx : id == 806 ? (F64)(U32)m : (F64)(U32)(m >> 32);
+        return id == 807 || id == 706 ? o->idx : id == 806 ? (F64)(U32)m : (F64)(U32)(m >> 32);
     }
     kv *p = kfind(&o->props, id, 0);
     if (!p && o->kind == K_DEV) p = kfind(&o->c->props, id, 0);        /* the card's features from the data file */
+    if (o->kind == K_AX && id >= 553 && id <= 555)                     /* CFG_AxMaxVel/Acc/Dec: kept in pulses (at first the card's */
+        return (p ? p->v : pval(o, id - 251)) / pval(o, 551);         /* FT_AxMaxVel/Acc/Dec), read in units of CFG_AxPPU */
     return p ? p->v : id >> 32 ? 0 : pdefault(o, (U32)id);
 }
 /* Set and Get of one property through a buffer: 8 bytes hold a double, 1/2/4 bytes an unsigned integer, others raw bytes. */
@@ -205,6 +213,7 @@ static void tobuf(void *b, U32 len, F64 v)
 static U32 pset(obj *o, uint64_t key, const void *buf, U32 len, F64 v)
 {
     if (readonly(o, (U32)key)) return E_READONLY;
+    if (o->kind == K_AX && key >= 553 && key <= 555) { v = (buf ? frombuf(buf, len) : v) * pval(o, 551); buf = NULL; }   /* units to pulses */
     kv *p = kfind(o->kind == K_DEV ? &o->c->props : &o->props, key, 1);      /* a card's settings stay with the card */
     if (buf) { free(p->raw); p->raw = malloc(len ? len : 1); memcpy(p->raw, buf, len); p->len = len; v = frombuf(buf, len); }
     else { free(p->raw); p->raw = NULL; p->len = 0; }
@@ -254,8 +263,9 @@ static void post(obj *a, U32 bits)
     a->ev |= bits;
     pthread_cond_broadcast(&cv);
 }
-static void upd(obj *a)                 /* brings a running velocity move up to now */
+static void upd(obj *a)                 /* brings a running velocity move, or a slave's following of its master, up to now */
 {
+    if (a->gm) { obj *m = a->gm; upd(m); F64 mp = a->gsrc ? m->act : m->cmd; a->cmd = a->act = a->gabs ? mp * a->gr : a->gs0 + (mp - a->gm0) * a->gr; }
     if (!a->vdir) return;
     F64 d = a->vdir * a->vel * (now() - a->t0);
     a->cmd = a->c0 + d; a->act = a->a0 + d;
@@ -263,7 +273,7 @@ static void upd(obj *a)                 /* brings a running velocity move up to 
 static void halt(obj *a)
 {
     if (a->kind != K_AX) return;
-    upd(a);
+    upd(a); a->gm = NULL;
     if (a->vdir || a->state == ST_PTP || a->state == ST_CONTI || a->state == ST_JOG || a->state == ST_HOMING || a->state == ST_SYNC) {
         a->vdir = 0; if (a->state != ST_DISABLE) a->state = ST_READY; post(a, 1);
     }
@@ -307,7 +317,8 @@ API U32 Acm_AxMoveAbs(H h, F64 p) AX(h, r = moveto(o, p))
 API U32 Acm_AxMoveImpose(H h, F64 p, F64 v) AX(h, upd(o); if (o->vdir) { o->c0 += p; o->a0 += p; } else r = moveto(o, o->cmd + p))
 API U32 Acm_AxChangePos(H h, F64 p) AX(h, upd(o); o->vdir = 0; o->state = o->sv ? ST_READY : ST_DISABLE; r = moveto(o, p))
 API U32 Acm_AxMoveVel(H h, U16 dir) AX(h, r = runvel(o, dir ? -1 : 1, pval(o, 402), ST_CONTI))
-API U32 Acm_AxJog(H h, U16 dir) AX(h, r = runvel(o, dir ? -1 : 1, pval(o, 696) > 0 ? pval(o, 696) : pval(o, 402), ST_JOG))
+static F64 jogvel(obj *a) { return pval(a, 696) > 0 ? pval(a, 696) : pval(a, 402); }   /* CFG_AxJogVelHigh, else PAR_AxVelHigh */
+API U32 Acm_AxJog(H h, U16 dir) AX(h, r = runvel(o, dir ? -1 : 1, jogvel(o), ST_JOG))
 static U32 chvel(obj *o, F64 v) { upd(o); if (o->vdir) { o->c0 = o->cmd; o->a0 = o->act; o->t0 = now(); o->vel = v; } return OK; }
 API U32 Acm_AxChangeVel(H h, F64 v) AX(h, r = chvel(o, v))
 API U32 Acm_AxChangeVelEx(H h, F64 v, F64 acc, F64 dec) AX(h, r = chvel(o, v))
@@ -331,13 +342,13 @@ API U32 Acm_AxSetCmdPosi_Pulse(H h, I32 p) AX(h, upd(o); o->cmd = p; o->c0 = p; 
 /* motion I/O: bit 0 RDY, bit 5 DIR (moving negative), bit 13 INP (not moving), bit 14 SVON; motion status: bit 0 stopped */
 API U32 Acm_AxGetMotionIO(H h, U32 *s) AX(h, upd(o); *s = 1 | (o->vdir < 0 ? 0x20 : 0) | (o->vdir ? 0 : 0x2000) | (o->sv ? 0x4000 : 0))
 API U32 Acm_AxGetMotionStatus(H h, U32 *s) AX(h, upd(o); *s = o->vdir ? 0 : 1)
-/* the axis's own DI/DO: 8 bits each */
+/* the axis's own DI/DO: 8 bits each; the DI byte from the data file */
 API U32 Acm_AxDoSetBit(H h, U16 ch, U8 b) AX(h, kv *p = kfind(&o->props, 0x7FFF0010, 1); U32 v = (U32)p->v; v = b ? v | (1u << (ch & 7)) : v & ~(1u << (ch & 7)); p->v = v)
 API U32 Acm_AxDoGetBit(H h, U16 ch, U8 *b) AX(h, *b = ((U32)pval(o, 0x7FFF0010) >> (ch & 7)) & 1)
 API U32 Acm_AxDoSetByte(H h, U16 port, U8 b) AX(h, kfind(&o->props, 0x7FFF0010, 1)->v = b)
 API U32 Acm_AxDoGetByte(H h, U16 port, U8 *b) AX(h, *b = (U8)pval(o, 0x7FFF0010))
-API U32 Acm_AxDiGetBit(H h, U16 ch, U8 *b) AX(h, *b = ((U32)pval(o, 0x7FFF0011) >> (ch & 7)) & 1)
-API U32 Acm_AxDiGetByte(H h, U16 port, U8 *b) AX(h, *b = (U8)pval(o, 0x7FFF0011))
+API U32 Acm_AxDiGetBit(H h, U16 ch, U8 *b) AX(h, loadcards(); *b = (o->c->axdi[o->idx & 63] >> (ch & 7)) & 1)
+API U32 Acm_AxDiGetByte(H h, U16 port, U8 *b) AX(h, loadcards(); *b = o->c->axdi[o->idx & 63])
 /* compare and latch: values kept on the axis */
 #define AXKEEP(name, key, T) API U32 Acm_AxSet##name(H h, T v) AX(h, kfind(&o->props, key, 1)->v = v) \
                              API U32 Acm_AxGet##name(H h, T *v) AX(h, *v = (T)pval(o, key))
@@ -370,8 +381,16 @@ API U32 Acm_AxGetLatchData(H h, U32 no, F64 *p) AX(h, *p = pval(o, 0x7FFF0030))
 API U32 Acm_AxGetLatchBufferStatus(H h, U32 *rem, U32 *space) AX(h, ltcstat(&o->props, 0x7FFF0032, rem, space))
 API U32 Acm_AxReadLatchBuffer(H h, F64 *buf, U32 *n) AX(h, ltcread(&o->props, 0x7FFF0032, buf, n))
 API U32 Acm_AxResetLatchBuffer(H h) AX(h, kfind(&o->props, 0x7FFF0032, 1)->len = 0)
-/* couplings: the slave records its master; positions follow no master here */
-API U32 Acm_AxGearInAx(H h, H m, I32 num, I32 den, U32 src, U32 abs) AX(h, if (!get(m, K_AX)) r = E_HANDLE; else o->state = ST_SYNC)
+/* couplings: the slave records its master; a geared slave follows its master's moves by num / den until it is stopped, the others
+   follow no master here */
+static U32 gearin(obj *o, obj *m, I32 num, I32 den, U32 src, U32 abs)
+{
+    if (!m) return E_HANDLE;
+    upd(o); upd(m);
+    o->gm = m; o->gr = (F64)num / den; o->gsrc = src; o->gabs = abs; o->gs0 = o->cmd; o->gm0 = src ? m->act : m->cmd; o->state = ST_SYNC;
+    return OK;
+}
+API U32 Acm_AxGearInAx(H h, H m, I32 num, I32 den, U32 src, U32 abs) AX(h, r = gearin(o, get(m, K_AX), num, den, src, abs))
 API U32 Acm_AxGantryInAx(H h, H m, I16 src, I16 dir) AX(h, if (!get(m, K_AX)) r = E_HANDLE; else o->state = ST_SYNC)
 API U32 Acm_AxCamInAx(H h, H m, F64 mo, F64 so, F64 ms, F64 ss, U32 id, U32 src) AX(h, if (!get(m, K_AX)) r = E_HANDLE; else o->state = ST_SYNC)
 API U32 Acm_AxTangentInGp(H h, H g, I16 *v, U8 plane, I16 dir) AX(h, if (!get(g, K_GP)) r = E_HANDLE; else o->state = ST_SYNC)
@@ -413,7 +432,7 @@ static U32 gpmove(obj *g, const F64 *v, U32 n, int abs)
     for (int i = 0; i < g->nax; i++) { upd(g->ax[i]); if (g->ax[i]->state != ST_READY) return E_SVON; }
     for (int i = 0; i < g->nax && i < (int)n; i++) { obj *a = g->ax[i]; a->cmd = a->act = abs ? v[i] : a->cmd + v[i]; post(a, 1); }
     g->state = ST_READY;
-    if (g->dev) { g->dev->gpev |= 1u << g->idx; pthread_cond_broadcast(&cv); }
+    if (g->dev) { for (int k = 0; k < 3; k++) g->dev->gpev[k] |= 1u << g->idx; pthread_cond_broadcast(&cv); }   /* done, velocity-high start, end */
     return OK;
 }
 /* end point of an arc through the first two axes turned by deg around the centre */
@@ -426,6 +445,45 @@ static U32 gparc(obj *g, const F64 *cen, F64 deg, int dir, int abs)
     e[0] = cx + (x - cx) * cos(a) - (y - cy) * sin(a); e[1] = cy + (x - cx) * sin(a) + (y - cy) * cos(a);
     return gpmove(g, e, g->nax, 1);
 }
+/* SCARA: joints 0 and 1 turn two arms of CFG_RbLengthArm1/2 (1200/1201) by their angles (degrees); the world position is the hand's
+   X/Y from them, the further axes are the same in joints and world */
+static void fwd(obj *g, const F64 *j, F64 *w)
+{
+    F64 l1 = pval(g, 1200), l2 = pval(g, 1201), a = j[0] * M_PI / 180, b = (j[0] + j[1]) * M_PI / 180;
+    w[0] = l1 * cos(a) + l2 * cos(b); w[1] = l1 * sin(a) + l2 * sin(b);
+}
+/* the joints for a world X/Y, the elbow (joint 1) bent to the side it is on; a point out of the arms' reach is refused */
+static U32 inv(obj *g, const F64 *w, F64 *j, F64 elbow)
+{
+    F64 l1 = pval(g, 1200), l2 = pval(g, 1201), c = (w[0] * w[0] + w[1] * w[1] - l1 * l1 - l2 * l2) / (2 * l1 * l2);
+    if (!(c >= -1 && c <= 1)) return E_PARAM;
+    F64 s = (elbow < 0 ? -1 : 1) * sqrt(1 - c * c);
+    j[0] = (atan2(w[1], w[0]) - atan2(l2 * s, l1 + l2 * c)) * 180 / M_PI; j[1] = atan2(s, c) * 180 / M_PI;
+    return OK;
+}
+/* a world move of a robot: its target (absolute, or from the hand's world position) turned into joints and moved to */
+static U32 rbmove(obj *g, const F64 *v, U32 n, int abs)
+{
+    F64 j[32] = { 0 }, w[32];
+    if (g->nax < 2) return E_PARAM;
+    for (int i = 0; i < g->nax; i++) { upd(g->ax[i]); j[i] = w[i] = g->ax[i]->cmd; }
+    fwd(g, j, w);
+    for (int i = 0; i < g->nax && i < (int)n; i++) w[i] = abs ? v[i] : w[i] + v[i];
+    U32 r = inv(g, w, j, j[1]); if (r) return r;
+    for (int i = 2; i < g->nax; i++) j[i] = w[i];
+    return gpmove(g, j, g->nax, 1);
+}
+/* what a MoveCmd (PathCmd) does: 1 an absolute move, 0 a relative one, -1 none (EndPath, delays, I/O and wait steps) */
+static int pathkind(U32 c)
+{
+    if (!c || c == 29 || c == 90 || c == 117 || (c >= 122 && c <= 124) || (c >= 133 && c <= 137) || c == 140 || c == 141 || c >= 144) return -1;
+    if (c <= 2 || (c >= 7 && c <= 28) || (c >= 91 && c <= 116) || (c >= 125 && c <= 132)) return c & 1;   /* Abs2DLine 1, Rel2DLine 2, Abs3DLine 7, ... */
+    if (c <= 6) return c <= 4;                                                    /* Abs2DArcCW 3, Abs2DArcCCW 4, Rel2DArcCW 5, Rel2DArcCCW 6 */
+    return !(c & 1);                                                /* Abs4DHelixCW 30, ..., Abs2DArcCW_3P 86, ..., Abs3DArcCW_3P 118, ... */
+}
+static U32 pathmove(obj *g, pathseg *s) { int k = pathkind(s->cmd); return k < 0 ? OK : (g->kind == K_RB ? rbmove : gpmove)(g, s->end, s->n, k); }
+/* the velocity of a set of axes: the length of their velocity vector */
+static F64 gpvel(obj *g) { F64 s = 0; for (int i = 0; i < g->nax; i++) { F64 v = g->ax[i]->vdir * g->ax[i]->vel; s += v * v; } return sqrt(s); }
 #define GPM(name, args, call) API U32 Acm_Gp##name args GP(h, r = call)
 #define RBM(name, args, call) API U32 Acm_Rb##name args GP(h, r = call)
 API U32 Acm_GpAddAxis(H *gp, H ax)
@@ -484,7 +542,7 @@ GPM(ResumeMotion, (H h), (o->state = ST_READY, OK))
 GPM(ResetError, (H h), (o->state = ST_READY, OK))
 GPM(ChangeVel, (H h, F64 v), (kfind(&o->props, 702, 1)->v = v, OK))
 GPM(ChangeVelByRate, (H h, U32 rate), (kfind(&o->props, 702, 1)->v = pval(o, 702) * rate / 100.0, OK))
-GPM(GetCmdVel, (H h, F64 *v), (*v = 0, OK))
+GPM(GetCmdVel, (H h, F64 *v), (*v = gpvel(o), OK))
 GPM(GetState, (H h, U16 *s), (*s = o->state, OK))
 API U32 Acm_GpGetPausePosition(H h, F64 *p, U32 *n) GP(h, for (U32 i = 0; i < *n && (int)i < o->nax; i++) p[i] = o->ax[i]->cmd)
 /* path buffer: segments kept in order, a path move runs them all and ends at the last end point */
@@ -501,9 +559,7 @@ static U32 runpath(obj *g, U32 from, U32 to)
 {
     U32 r = OK;
     for (U32 i = from; i < (U32)g->npath && i <= to && !r; i++) {
-        pathseg *s = &g->path[i];
-        /* odd MoveCmd values (Abs2DLine = 1, Abs3DLine = 7, ...) are absolute, even ones relative; EndPath (0) and dwells move nothing */
-        if (s->cmd) r = gpmove(g, s->end, s->n, s->cmd & 1);
+        r = pathmove(g, &g->path[i]);
         g->curpath = i;
     }
     return r;
@@ -537,7 +593,7 @@ static U32 loadpath(obj *g, const char *file, H *ph, U32 *total)
 static U32 movepath(obj *g, H ph)
 {
     obj *p = get(ph, K_PATH); if (!p) return E_HANDLE;
-    U32 r = OK; for (int i = 0; i < p->npath && !r; i++) if (p->path[i].cmd) r = gpmove(g, p->path[i].end, p->path[i].n, p->path[i].cmd & 1);
+    U32 r = OK; for (int i = 0; i < p->npath && !r; i++) r = pathmove(g, &p->path[i]);
     return r;
 }
 API U32 Acm_GpLoadPath(H h, const char *file, H *ph, U32 *total) GP(h, r = loadpath(o, file, ph, total))
@@ -564,47 +620,53 @@ API U32 Acm_RbOpen(H dev, H *rb)
     *rb = g; return done(g, OK);
 }
 API U32 Acm_RbClose(H *h) GP(*h, gpclose(o); *h = NULL)
-RBM(MoveRel, (H h, F64 *p, U32 *n), gpmove(o, p, *n, 0))
-RBM(MoveAbs, (H h, F64 *p, U32 *n), gpmove(o, p, *n, 1))
-RBM(MoveLineRel, (H h, F64 *p, U32 *n), gpmove(o, p, *n, 0))
-RBM(MoveLineAbs, (H h, F64 *p, U32 *n), gpmove(o, p, *n, 1))
-RBM(MoveDirectRel, (H h, F64 *p, U32 *n), gpmove(o, p, *n, 0))
-RBM(MoveDirectAbs, (H h, F64 *p, U32 *n), gpmove(o, p, *n, 1))
-RBM(MoveArcRel, (H h, F64 *c, F64 *e, U32 *n, I16 dir), gpmove(o, e, *n, 0))
-RBM(MoveArcAbs, (H h, F64 *c, F64 *e, U32 *n, I16 dir), gpmove(o, e, *n, 1))
-RBM(MoveArcRel_3P, (H h, F64 *c, F64 *e, U32 *n, I16 dir), gpmove(o, e, *n, 0))
-RBM(MoveArcAbs_3P, (H h, F64 *c, F64 *e, U32 *n, I16 dir), gpmove(o, e, *n, 1))
+RBM(MoveRel, (H h, F64 *p, U32 *n), rbmove(o, p, *n, 0))
+RBM(MoveAbs, (H h, F64 *p, U32 *n), rbmove(o, p, *n, 1))
+RBM(MoveLineRel, (H h, F64 *p, U32 *n), rbmove(o, p, *n, 0))
+RBM(MoveLineAbs, (H h, F64 *p, U32 *n), rbmove(o, p, *n, 1))
+RBM(MoveDirectRel, (H h, F64 *p, U32 *n), rbmove(o, p, *n, 0))
+RBM(MoveDirectAbs, (H h, F64 *p, U32 *n), rbmove(o, p, *n, 1))
+RBM(MoveArcRel, (H h, F64 *c, F64 *e, U32 *n, I16 dir), rbmove(o, e, *n, 0))
+RBM(MoveArcAbs, (H h, F64 *c, F64 *e, U32 *n, I16 dir), rbmove(o, e, *n, 1))
+RBM(MoveArcRel_3P, (H h, F64 *c, F64 *e, U32 *n, I16 dir), rbmove(o, e, *n, 0))
+RBM(MoveArcAbs_3P, (H h, F64 *c, F64 *e, U32 *n, I16 dir), rbmove(o, e, *n, 1))
 RBM(StopDec, (H h), gpstop(o))
 RBM(StopEmg, (H h), gpstop(o))
 RBM(PauseMotion, (H h), (o->state = 7, OK))
 RBM(ResumeMotion, (H h), (o->state = ST_READY, OK))
 RBM(ResetError, (H h), (o->state = ST_READY, OK))
 RBM(GetState, (H h, U16 *s), (*s = o->state, OK))
-RBM(GetCmdVel, (H h, F64 *v), (*v = 0, OK))
+RBM(GetCmdVel, (H h, F64 *v), (*v = gpvel(o), OK))
 RBM(ChangeVel, (H h, F64 v), (kfind(&o->props, 1001, 1)->v = v, OK))
 RBM(ChangeVelByRate, (H h, U32 rate), OK)
 RBM(SetExtDrive, (H h, U16 mode), (kfind(&o->props, 0x7FFF0040, 1)->v = mode, OK))
-static U32 rbpos(obj *g, F64 *p, U32 n, int act, int set)
+/* a robot's positions in world (wld: the hand, see fwd) or in joints (the arms); a set takes them the same way */
+static U32 rbpos(obj *g, F64 *p, U32 n, int act, int set, int wld)
 {
-    for (U32 i = 0; i < n && (int)i < g->nax; i++) {
-        obj *a = g->ax[i]; upd(a);
-        if (set) { a->act = p[i]; if (!act) a->cmd = p[i]; } else p[i] = act ? a->act : a->cmd;
-    }
+    F64 j[32], w[32]; int arm = wld && g->nax >= 2;
+    for (int i = 0; i < g->nax; i++) { upd(g->ax[i]); j[i] = w[i] = act ? g->ax[i]->act : g->ax[i]->cmd; }
+    if (arm) fwd(g, j, w);
+    if (!set) { for (U32 i = 0; i < n && (int)i < g->nax; i++) p[i] = w[i]; return OK; }
+    for (U32 i = 0; i < n && (int)i < g->nax; i++) w[i] = j[i] = p[i];
+    if (arm) { U32 r = inv(g, w, j, act ? g->ax[1]->act : g->ax[1]->cmd); if (r) return r; }
+    for (int i = 0; i < g->nax; i++) { g->ax[i]->act = j[i]; if (!act) g->ax[i]->cmd = j[i]; }
     return OK;
 }
-RBM(GetCmdPosition, (H h, F64 *p, U32 n), rbpos(o, p, n, 0, 0))
-RBM(GetActualPosition, (H h, F64 *p, U32 n), rbpos(o, p, n, 1, 0))
-RBM(SetActPosition, (H h, F64 *p, U32 n), rbpos(o, p, n, 1, 1))
-RBM(GetArmCmdPosition, (H h, U16 arm, F64 *p), rbpos(o, p, 2, 0, 0))
-RBM(GetArmActualPosition, (H h, U16 arm, F64 *p), rbpos(o, p, 2, 1, 0))
-/* SCARA world position from the joints: two arms of the lengths kept as robot parameters 1002/1003 (default 200) */
-static U32 world(obj *g, F64 *j, F64 *w)
+RBM(GetCmdPosition, (H h, F64 *p, U32 n), rbpos(o, p, n, 0, 0, 1))
+RBM(GetActualPosition, (H h, F64 *p, U32 n), rbpos(o, p, n, 1, 0, 1))
+RBM(SetActPosition, (H h, F64 *p, U32 n), rbpos(o, p, n, 1, 1, 1))
+RBM(GetArmCmdPosition, (H h, U16 arm, F64 *p), rbpos(o, p, 2, 0, 0, 0))
+RBM(GetArmActualPosition, (H h, U16 arm, F64 *p), rbpos(o, p, 2, 1, 0, 0))
+RBM(GetWorldPosFromJoint, (H h, F64 *j, F64 *w), (fwd(o, j, w), OK))
+/* a jog runs the joint CFG_RbJogAxis (1208) at its jog velocity until a stop, in STA_RB_EXT_JOG_MOVING */
+static U32 rbjog(obj *g, U16 dir)
 {
-    F64 l1 = pval(g, 1002) ? pval(g, 1002) : 200, l2 = pval(g, 1003) ? pval(g, 1003) : 200, a = j[0] * M_PI / 180, b = (j[0] + j[1]) * M_PI / 180;
-    w[0] = l1 * cos(a) + l2 * cos(b); w[1] = l1 * sin(a) + l2 * sin(b); return OK;
+    U32 k = (U32)pval(g, 1208); if (k >= (U32)g->nax) return E_PARAM;
+    U32 r = runvel(g->ax[k], dir ? -1 : 1, jogvel(g->ax[k]), ST_JOG);
+    if (!r) g->state = 11;
+    return r;
 }
-RBM(GetWorldPosFromJoint, (H h, F64 *j, F64 *w), world(o, j, w))
-RBM(Jog, (H h, U16 dir), (o->state = 11, OK))       /* STA_RB_EXT_JOG_MOVING until a stop */
+RBM(Jog, (H h, U16 dir), rbjog(o, dir))
 RBM(AddPath, (H h, U16 cmd, U16 mode, F64 fh, F64 fl, F64 *e, F64 *c, U32 *n), addpath(o, cmd, mode, fh, fl, e, c, *n))
 API U32 Acm_RbResetPath(H *h) GP(*h, o->npath = 0; o->curpath = 0)
 RBM(MovePath, (H h, H path), get(path, K_PATH) ? movepath(o, path) : runpath(o, 0, 0xFFFFFFFF))
@@ -676,7 +738,7 @@ API U32 Acm_SetMultiProperty(H h, U32 *ids, F64 *v, U32 n, U32 *err) ANY(h, for 
 
 /* motion events: masks per axis and per group; a wait sleeps on a condition until an event or the timeout */
 API U32 Acm_EnableMotionEvent(H h, U32 *axmask, U32 *gpmask, U32 naxes, U32 ngp)
-DV(h, for (U32 i = 0; i < naxes && i < 64; i++) o->axmask[i] = axmask[i]; o->gpmask = ngp ? gpmask[0] : 0)
+DV(h, for (U32 i = 0; i < naxes && i < 64; i++) o->axmask[i] = axmask[i]; for (U32 k = 0; k < 3; k++) o->gpmask[k] = k < ngp ? gpmask[k] : 0)
 static struct timespec deadline(U32 ms)
 {
     struct timespec t; clock_gettime(CLOCK_REALTIME, &t);
@@ -686,7 +748,7 @@ static struct timespec deadline(U32 ms)
 }
 static int pending(obj *d, U32 naxes)
 {
-    if (d->gpev & d->gpmask) return 1;
+    for (int k = 0; k < 3; k++) if (d->gpev[k] & d->gpmask[k]) return 1;
     for (U32 i = 0; i < naxes && i < 64; i++) if (d->axes[i] && (d->axes[i]->ev & d->axmask[i])) return 1;
     return 0;
 }
@@ -700,8 +762,7 @@ API U32 Acm_CheckMotionEvent(H h, U32 *axev, U32 *gpev, U32 naxes, U32 ngp, U32 
         obj *a = i < 64 ? d->axes[i] : NULL;
         axev[i] = a ? a->ev & d->axmask[i] : 0; if (a) a->ev &= ~d->axmask[i];
     }
-    for (U32 i = 0; i < ngp; i++) gpev[i] = 0;
-    if (ngp) { gpev[0] = d->gpev & d->gpmask; d->gpev &= ~d->gpmask; }
+    for (U32 i = 0; i < ngp; i++) { gpev[i] = i < 3 ? d->gpev[i] & d->gpmask[i] : 0; if (i < 3) d->gpev[i] &= ~d->gpmask[i]; }
     UL; return OK;
 }
 /* device events (mode change, communication recovery, ...) never happen on a simulated card: a check waits out its timeout */
@@ -714,19 +775,19 @@ API U32 Acm_DevCheckEvent(H h, U32 *ev, U32 ms)
     *ev = 0; UL; return E_TIMEOUT;
 }
 
-/* ---------- DAQ I/O on the card: DO and AO kept, DI and AI from the data file ---------- */
+/* ---------- DAQ I/O on the card: DO and AO kept, DI and AI from the data file (read again when it changed) ---------- */
 #define IOCH(ch, max) if ((ch) >= (max)) { r = E_PARAM; } else
 API U32 Acm_DaqDoSetBit(H h, U16 ch, U8 b) DV(h, IOCH(ch, o->c->dout) { if (b) o->dout[ch / 8] |= 1 << (ch % 8); else o->dout[ch / 8] &= ~(1 << (ch % 8)); })
 API U32 Acm_DaqDoGetBit(H h, U16 ch, U8 *b) DV(h, IOCH(ch, o->c->dout) *b = (o->dout[ch / 8] >> (ch % 8)) & 1)
 API U32 Acm_DaqDoSetByte(H h, U16 port, U8 b) DV(h, IOCH(port * 8u, o->c->dout) o->dout[port] = b)
 API U32 Acm_DaqDoGetByte(H h, U16 port, U8 *b) DV(h, IOCH(port * 8u, o->c->dout) *b = o->dout[port])
-API U32 Acm_DaqDiGetBit(H h, U16 ch, U8 *b) DV(h, IOCH(ch, o->c->di) *b = (o->c->diin[ch / 8] >> (ch % 8)) & 1)
-API U32 Acm_DaqDiGetByte(H h, U16 port, U8 *b) DV(h, IOCH(port * 8u, o->c->di) *b = o->c->diin[port])
+API U32 Acm_DaqDiGetBit(H h, U16 ch, U8 *b) DV(h, loadcards(); IOCH(ch, o->c->di) *b = (o->c->diin[ch / 8] >> (ch % 8)) & 1)
+API U32 Acm_DaqDiGetByte(H h, U16 port, U8 *b) DV(h, loadcards(); IOCH(port * 8u, o->c->di) *b = o->c->diin[port])
 API U32 Acm_DaqGetIOLinkStatus(H h, U32 *s) DV(h, *s = 1)
 /* AI: volts from the data file; raw is 12-bit over +-10 V; eng and current read the same volt value */
 static U16 rawof(F32 v) { F32 x = (v + 10) / 20 * 4095; return (U16)(x < 0 ? 0 : x > 4095 ? 4095 : x); }
-#define AIGET(name, T, expr) API U32 Acm_DaqAiGet##name(H h, U16 ch, T *v) DV(h, IOCH(ch, o->c->ai) { F32 x = o->c->aiin[ch]; *v = (T)(expr); }) \
-    API U32 Acm_DaqAiGet##name##Ex(H h, U16 ring, U16 slave, U16 ch, T *v) DV(h, IOCH(ch, NCH) { F32 x = o->c->aiin[ch]; *v = (T)(expr); })
+#define AIGET(name, T, expr) API U32 Acm_DaqAiGet##name(H h, U16 ch, T *v) DV(h, loadcards(); IOCH(ch, o->c->ai) { F32 x = o->c->aiin[ch]; *v = (T)(expr); }) \
+    API U32 Acm_DaqAiGet##name##Ex(H h, U16 ring, U16 slave, U16 ch, T *v) DV(h, loadcards(); IOCH(ch, NCH) { F32 x = o->c->aiin[ch]; *v = (T)(expr); })
 AIGET(VoltData, F32, x)
 AIGET(EngData, F32, x)
 AIGET(CurrData, F32, x)
@@ -878,10 +939,28 @@ DV(h, if (ring == 0xFFFF) { kv *p = kfind(&o->store, CHKEY(type, 0x7FFF0402), 0)
       else { SLV(ring, id) *n = type > 3 ? 0 : s->io[1 ^ type] / (type < 2 ? 8 : 1); })
 API U32 Acm_DevReadSlvCommErrCnt(H h, U16 ring, U32 *cnt, U32 *n) DV(h, U32 k = 0; for (int i = 0; i < o->c->nsl; i++) if (o->c->sl[i].ring == ring) { if (k < *n) cnt[k] = 0; k++; } *n = k)
 API U32 Acm_DevGetErrorTable(H h, U16 ring, U32 *tab, U32 *n) DV(h, *n = 0)
-API U32 Acm_DevReadSDOData(H h, U16 ring, U16 id, U16 idx, U16 sub, U32 len, void *d) DV(h, SLV(ring, id) kget(&o->store, SKEY(s, 1, idx, sub), d, len))
+/* the identity object 0x1018 reads the data file's vendor (:1), product (:2) and revision (:3) */
+static void sdoread(obj *o, slave *s, U16 idx, U16 sub, U32 len, void *d)
+{
+    if (idx == 0x1018 && sub >= 1 && sub <= 3) { U32 v = sub == 1 ? s->vendor : sub == 2 ? s->product : s->rev; memset(d, 0, len); memcpy(d, &v, len < 4 ? len : 4); }
+    else kget(&o->store, SKEY(s, 1, idx, sub), d, len);
+}
+API U32 Acm_DevReadSDOData(H h, U16 ring, U16 id, U16 idx, U16 sub, U32 len, void *d) DV(h, SLV(ring, id) sdoread(o, s, idx, sub, len, d))
 API U32 Acm_DevWriteSDOData(H h, U16 ring, U16 id, U16 idx, U16 sub, U32 len, void *d) DV(h, SLV(ring, id) kput(&o->store, SKEY(s, 1, idx, sub), d, len))
-API U32 Acm_DevReadRegData(H h, U16 ring, U16 id, U16 addr, U32 len, void *d) DV(h, SLV(ring, id) for (U32 i = 0; i < len; i++) kget(&o->store, SKEY(s, 2, 0, addr + i), (U8 *)d + i, 1))
-API U32 Acm_DevWriteRegData(H h, U16 ring, U16 id, U16 addr, U32 len, void *d) DV(h, SLV(ring, id) for (U32 i = 0; i < len; i++) kput(&o->store, SKEY(s, 2, 0, addr + i), (U8 *)d + i, 1))
+/* registers, one byte each: AL status (0x130) reads OP (8) until AL control (0x120) asks for another state */
+static void regread(obj *o, slave *s, U16 addr, U32 len, U8 *d)
+{
+    for (U32 i = 0; i < len; i++) if (!kget(&o->store, SKEY(s, 2, 0, addr + i), d + i, 1) && addr + i == 0x130) d[i] = 8;
+}
+static void regwrite(obj *o, slave *s, U16 addr, U32 len, const U8 *d)
+{
+    for (U32 i = 0; i < len; i++) {
+        kput(&o->store, SKEY(s, 2, 0, addr + i), d + i, 1);
+        if (addr + i == 0x120) { U8 st = d[i] & 0x0F; kput(&o->store, SKEY(s, 2, 0, 0x130), &st, 1); }
+    }
+}
+API U32 Acm_DevReadRegData(H h, U16 ring, U16 id, U16 addr, U32 len, void *d) DV(h, SLV(ring, id) regread(o, s, addr, len, d))
+API U32 Acm_DevWriteRegData(H h, U16 ring, U16 id, U16 addr, U32 len, void *d) DV(h, SLV(ring, id) regwrite(o, s, addr, len, d))
 API U32 Acm_DevReadMailBox(H h, U16 grp, U32 at, U32 n, U32 *d) DV(h, for (U32 i = 0; i < n; i++) kget(&o->store, ((uint64_t)3 << 40) | ((uint64_t)grp << 32) | (at + i), d + i, 4))
 API U32 Acm_DevWriteMailBox(H h, U16 grp, U32 at, U32 n, U32 *d) DV(h, for (U32 i = 0; i < n; i++) kput(&o->store, ((uint64_t)3 << 40) | ((uint64_t)grp << 32) | (at + i), d + i, 4))
 API U32 Acm_DevReadEEPROM(H h, U16 addr, U16 *v) DV(h, kget(&o->store, ((uint64_t)4 << 40) | addr, v, 2))
@@ -1108,7 +1187,8 @@ API U32 Acm_GmSetPreCustomFunction(H h, void *cb) GM(h, kput(&o->props, 0x7FFF06
 API U32 Acm_GmSetFinalCustomFunction(H h, void *cb) GM(h, kput(&o->props, 0x7FFF060F, &cb, sizeof cb))
 API U32 Acm_GmSetPreMotionCustomFunctionKauto(H h, void *cb) GM(h, kput(&o->props, 0x7FFF0610, &cb, sizeof cb))
 
-/* DXF to G-code: LINE (10/20 start, 11/21 end) and ARC (10/20 centre, 40 radius, 50/51 angles) entities, scaled by the proportion;
+/* DXF to G-code: LINE (10/20 start, 11/21 end), ARC (10/20 centre, 40 radius, 50/51 angles) and CIRCLE (10/20 centre, 40 radius, one
+   turn from its rightmost point) entities, scaled by the proportion;
    the moves only: the caller frames them (FrmGMSystem adds its preamble and the closing M30) */
 static char *dxf(const char *file, F64 k)
 {
@@ -1126,6 +1206,10 @@ static char *dxf(const char *file, F64 k)
                 F64 a0 = g[50] * M_PI / 180, a1 = g[51] * M_PI / 180, cx = g[10] * k, cy = g[20] * k, r = g[40] * k;
                 F64 sx = cx + r * cos(a0), sy = cy + r * sin(a0), ex = cx + r * cos(a1), ey = cy + r * sin(a1);
                 EMIT("G00 X%.4f Y%.4f\nG03 X%.4f Y%.4f I%.4f J%.4f\n", sx, sy, ex, ey, cx - sx, cy - sy);
+            }
+            if (have && !strcmp(ent, "CIRCLE")) {
+                F64 cx = g[10] * k, cy = g[20] * k, r = g[40] * k;
+                EMIT("G00 X%.4f Y%.4f\nG03 X%.4f Y%.4f I%.4f J%.4f\n", cx + r, cy, cx + r, cy, -r, 0.0);
             }
             if (eof) break;
             snprintf(ent, sizeof ent, "%s", val); sscanf(ent, "%31s", ent); memset(g, 0, sizeof g); have = 1;

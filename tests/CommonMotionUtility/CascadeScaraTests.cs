@@ -76,7 +76,7 @@ namespace Tests.CommonMotionUtility
             ushort state = 1;
             for (int i = 0; i < 100 && (GlobalVar.SelectedScara.GetState(ref state) != 0 || state != 1); i++) System.Threading.Thread.Sleep(20);
             Assert.Equal(0u, GlobalVar.SelectedScara.GetCmdPosition(pos, 4));
-            Assert.Equal(new[] { 100.0, 50.0 }, pos.Take(2));
+            Assert.Equal(new[] { 100.0, 50.0 }, pos.Take(2).Select(p => Math.Round(p, 9)));     // the joints' angles turned back into world
             GlobalVar.l_strTeachingPoint.RemoveAt(GlobalVar.l_strTeachingPoint.Count - 1);
             GlobalVar.frmScara.Dispose();
         }
