@@ -728,7 +728,8 @@ API U32 Acm_SetI32Property(H h, U32 id, I32 v) ANY(h, r = pset(o, id, NULL, 0, v
 API U32 Acm_GetF64Property(H h, U32 id, F64 *v) ANY(h, *v = pval(o, id))
 API U32 Acm_SetF64Property(H h, U32 id, F64 v) ANY(h, r = pset(o, id, NULL, 0, v))
 #define CHKEY(ch, id) (((uint64_t)(ch) + 1) << 32 | (id))
-API U32 Acm_GetChannelProperty(H h, U32 ch, U32 id, F64 *v) ANY(h, kv *p = kfind(&o->props, CHKEY(ch, id), 0); *v = p ? p->v : 0)
+/* channel 1300 (FT_CH_ID, the code's FT_DO_ChannelScanState): every channel of a card is scanned */
+API U32 Acm_GetChannelProperty(H h, U32 ch, U32 id, F64 *v) ANY(h, kv *p = kfind(&o->props, CHKEY(ch, id), 0); *v = p ? p->v : id == 1300)
 API U32 Acm_SetChannelProperty(H h, U32 ch, U32 id, F64 v) ANY(h, kfind(&o->props, CHKEY(ch, id), 1)->v = v)
 API U32 Acm_GetMultiChannelProperty(H h, U32 id, U32 start, U32 n, F64 *v)
 ANY(h, for (U32 i = 0; i < n; i++) { kv *p = kfind(&o->props, CHKEY(start + i, id), 0); v[i] = p ? p->v : 0; })

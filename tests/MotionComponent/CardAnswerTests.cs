@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Advantech.EtherCAT;
@@ -40,8 +41,9 @@ namespace Tests.MotionComponent
 
         private MotionDevice Open(string type)
         {
-            // a window first: the card's event worker then reports through its context, not through xunit's (which would wait for it)
-            if (host == null) host = new Form { ClientSize = new Size(920, 660) };
+            // no context: the card's event worker then reports on pool threads, not through xunit's context (which would wait for
+            // the worker to end) nor through a window's (whose messages may belong to another thread under Mono)
+            SynchronizationContext.SetSynchronizationContext(null);
             dev = new MotionDevice { DeviceType = type };
             Assert.Equal(0u, dev.Open());
             return dev;
@@ -57,7 +59,7 @@ namespace Tests.MotionComponent
 
         private static void WaitFor(Func<bool> done)
         {
-            for (int i = 0; i < 500 && !done(); i++) { Application.DoEvents(); Thread.Sleep(10); }
+            for (int i = 0; i < 500 && !done(); i++) Thread.Sleep(10);
             Assert.True(done());
         }
 
@@ -143,8 +145,24 @@ namespace Tests.MotionComponent
         {
             f = new FormOperate();
             SelectCardNumber(f, 0x63000000);
-            Assert.Equal(2u, GlobalVar.SelectedDAQDevice.FtAiMaxDiffChan);
-            Assert.Contains("AI", Get<TabControl>(f, "tabMainControl").TabPages.Cast<TabPage>().Select(t => t.Text));
+            TabControl tabs = Get<TabControl>(f, "tabMainControl");
+            f.Show();
+            try
+            {
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Text == "AI");
+                Application.DoEvents();
+                Control page = tabs.SelectedTab.Controls[0];
+                Call(page, "tmrRefresh_Tick", null, null);
+                ListView values = (ListView)page.Controls.Find("lvValue", true).Single();
+                Assert.Equal(2, values.Items.Count);
+                Assert.Equal("2.500", values.Items[0].SubItems[1].Text);                        // advmot-cards.txt: ai 0x63000000 0 2.5
+            }
+            finally
+            {
+                // the page's loading window belongs to this thread: gone, so that a later test's page makes its own
+                Form loading = (Form)typeof(FormNowLoading).GetField("form", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                if (loading != null) loading.Dispose();
+            }
         }
 
         [Fact]
@@ -202,6 +220,7 @@ namespace Tests.MotionComponent
         public void DxfCircleBecomesOneFullArc()
         {
             Open("PCI-1245");
+            host = new Form { ClientSize = new Size(920, 660) };
             FrmGMSystem frm = new FrmGMSystem(0x27000000, dev, 4, null, "en-GB") { TopLevel = false, Dock = DockStyle.Fill };
             host.Controls.Add(frm);
             host.Show();
