@@ -137,7 +137,6 @@ namespace Tests.MotionComponent
             Assert.Equal(axis.FtMaxVel / 2000, axis.CfgMaxVel);
             Assert.Equal(0u, axis.SaveConfig(file, "AXIS 1 Config"));
             Assert.Equal(0u, axis.LoadConfig(file, "AXIS 1 Config"));
-            axis.PPU = 1;
         }
 
         [Fact]
