@@ -49,7 +49,9 @@ namespace Tests.CommonMotionUtility
 
         public void Dispose()
         {
-            Application.DoEvents();    // paints still queued for the forms go before they are disposed
+            // hidden and their queued messages run first: under Mono a disposed form's window may still get paints
+            foreach (Form x in opened) x.Hide();
+            Application.DoEvents();
             foreach (Form x in opened) x.Dispose();
             if (GlobalVar.frmScara != null) GlobalVar.frmScara.Dispose();
             GlobalVar.frmScara = null;
