@@ -68,11 +68,10 @@ namespace Tests.CommonMotionUtility
             SelectCard(main, "PCI-1245");
             ServoOn(0);
             Call(form, "btnMove_Click", Get<Button>(form, "btnMoveP"), EventArgs.Empty);
-            TextBox done = Get<TextBox>(form, "tbEventMotionDone");
-            PumpUntil(() => { Call(form, "StatusTimer_Tick", null, null); return done.Text == "1"; });
-            Assert.Equal("1", done.Text);
-            Assert.Equal("1", Get<TextBox>(form, "tbEventVHStart").Text);
-            Assert.Equal("1", Get<TextBox>(form, "tbEventVHEnd").Text);
+            TextBox[] counts = { Get<TextBox>(form, "tbEventMotionDone"), Get<TextBox>(form, "tbEventVHStart"), Get<TextBox>(form, "tbEventVHEnd") };
+            // pool threads run the reports in any order: each count is awaited
+            PumpUntil(() => { Call(form, "StatusTimer_Tick", null, null); return counts.All(c => c.Text == "1"); });
+            Assert.Equal(new[] { "1", "1", "1" }, counts.Select(c => c.Text));
             Assert.Equal("0", Get<TextBox>(form, "tbEventError").Text);
         }
 

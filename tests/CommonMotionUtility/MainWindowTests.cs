@@ -42,6 +42,9 @@ namespace Tests.CommonMotionUtility
             form.Dispose();
             GlobalVar.SelectedMotionDevice = null;
             GlobalVar.SelectedDAQDevice = null;
+            // the garbage's fonts finalized here, while no test draws: libgdiplus may crash freeing them beside a drawing thread
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         /// <summary>Selects the tree node of the card named name, as a click does.</summary>
