@@ -45,6 +45,19 @@ namespace Common_Motion_Utility
             btnStop.Click += (s, e) => { if (cmb_Slave.SelectedIndex >= 0) GlobalVar.myAxis[cmb_Slave.SelectedIndex].StopDec(); };
         }
 
+        /// <summary>Records the chosen master and slave in the sync settings; false, with a message, unless they are two different axes.</summary>
+        private bool TakeAxes()
+        {
+            if (cmb_Master.SelectedIndex < 0 || cmb_Slave.SelectedIndex < 0 || cmb_Master.SelectedIndex == cmb_Slave.SelectedIndex)
+            {
+                lbl_Status.Text = "Choose two different axes.";
+                return false;
+            }
+            GlobalVar.formDevInfo.FormSynInfo.MasterAxis = (uint)cmb_Master.SelectedIndex;
+            GlobalVar.formDevInfo.FormSynInfo.SlaveAxis = (uint)cmb_Slave.SelectedIndex;
+            return true;
+        }
+
         private void btnGearIn_Click(object sender, EventArgs e)
         {
             int num, den;
@@ -53,14 +66,9 @@ namespace Common_Motion_Utility
                 lbl_Status.Text = "Numerator and denominator must be integers, denominator not 0.";
                 return;
             }
-            if (cmb_Master.SelectedIndex < 0 || cmb_Slave.SelectedIndex < 0 || cmb_Master.SelectedIndex == cmb_Slave.SelectedIndex)
-            {
-                lbl_Status.Text = "Choose two different axes.";
+            if (!TakeAxes())
                 return;
-            }
             Form_Dev_Info.SynInfo info = GlobalVar.formDevInfo.FormSynInfo;
-            info.MasterAxis = (uint)cmb_Master.SelectedIndex;
-            info.SlaveAxis = (uint)cmb_Slave.SelectedIndex;
             info.Numerator = num;
             info.Denominator = den;
             Axis slave = GlobalVar.myAxis[cmb_Slave.SelectedIndex];
@@ -79,14 +87,8 @@ namespace Common_Motion_Utility
                 lbl_Status.Text = "Edit and confirm a CAM table first (Tools, CAM Table Editor).";
                 return;
             }
-            if (cmb_Master.SelectedIndex < 0 || cmb_Slave.SelectedIndex < 0 || cmb_Master.SelectedIndex == cmb_Slave.SelectedIndex)
-            {
-                lbl_Status.Text = "Choose two different axes.";
+            if (!TakeAxes())
                 return;
-            }
-            Form_Dev_Info.SynInfo info = GlobalVar.formDevInfo.FormSynInfo;
-            info.MasterAxis = (uint)cmb_Master.SelectedIndex;
-            info.SlaveAxis = (uint)cmb_Slave.SelectedIndex;
             uint ret = GlobalVar.SelectedMotionDevice.DownloadCAMTable(0, GlobalVar.MasterArray, GlobalVar.SlaveArray,
                 GlobalVar.PointRangeArray, GlobalVar.SlopeArray, (uint)GlobalVar.MasterArray.Length);
             if (ret == (uint)ErrorCode.SUCCESS)
