@@ -1,6 +1,6 @@
 /* Stand-in for the motion card driver ADVMOT.dll: a simulated card set read from advmot-cards.txt (built as libADVMOT.so). */
 /* Handles are pointers to objects below; every object keeps its properties in a table keyed by id. Moves end at their target
-   at once; a velocity move or jog runs at its velocity until stopped, a geared slave follows its master. One lock guards all state. */
+   at once; a velocity move or jog runs at its velocity until stopped, a geared or CAM-ed slave follows its master. One lock guards all state. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <math.h>
@@ -36,6 +36,7 @@ enum { GM_STOPPING, GM_UNREADY, GM_READY, GM_EXEC, GM_SPAUSE, GM_PAUSE, GM_ERROR
 enum { K_DEV = 1, K_AX, K_GP, K_RB, K_GM, K_PATH };
 #define MAGIC 0x41434D31u
 #define NCH 256
+#define CHKEY(ch, id) (((uint64_t)(ch) + 1) << 32 | (id))
 
 typedef struct kv { uint64_t key; U32 len; F64 v; U8 *raw; struct kv *next; } kv;      /* property or stored data */
 typedef struct { U16 ring, id; U32 vendor, product, rev, axes, io[4]; char name[64]; } slave;     /* io: DI DO AI AO */
@@ -49,6 +50,8 @@ typedef struct obj {
     F64 cmd, act, c0, a0, t0, vel; int vdir; U16 state; U32 sv, ev;
     /* geared slave: follows master gm by ratio gr, from (gs0, gm0) unless absolute; gsrc 0 the master's command, else actual */
     struct obj *gm; F64 gr, gs0, gm0; int gabs, gsrc;
+    /* CAM-ed slave: the same, through the device's CAM table cam - 1 (0: geared), master offset / scale, slave offset / scale */
+    int cam, cper; F64 cmo, cms, cso, css;
     /* group / robot */ struct obj *ax[32]; int nax; pathseg *path; int npath; int curpath;
     /* device */ U8 dout[NCH / 8]; F32 ao[NCH]; U16 aoraw[NCH]; F64 cnt[NCH]; struct obj *axes[64]; struct obj *gp[32];
     U32 gpev[3], gpmask[3], axmask[64]; kv *store; F64 rate; int evon;     /* group events: motion done, velocity-high start, end */
@@ -263,9 +266,24 @@ static void post(obj *a, U32 bits)
     a->ev |= bits;
     pthread_cond_broadcast(&cv);
 }
+/* a CAM-ed slave's place for master position x: the table scaled and offset, read straight between its points; periodic over
+   the table's master range, else its end values beyond it */
+static F64 camval(obj *a, F64 x)
+{
+    kv *pm = kfind(&a->dev->store, CHKEY(a->cam - 1, 0x7FFF0300), 0), *ps = kfind(&a->dev->store, CHKEY(a->cam - 1, 0x7FFF0301), 0);
+    U32 n = pm && ps ? (pm->len < ps->len ? pm->len : ps->len) / 8 : 0, i = 1;
+    if (!n) return a->cso;
+    F64 *m = (F64 *)pm->raw, *s = (F64 *)ps->raw, rg = m[n - 1] - m[0];
+    x = (x - a->cmo) / a->cms;
+    if (a->cper && rg > 0) x = m[0] + fmod(fmod(x - m[0], rg) + rg, rg);
+    while (i < n - 1 && x > m[i]) i++;
+    F64 y = n == 1 || x <= m[0] ? s[0] : x >= m[n - 1] ? s[n - 1] : s[i - 1] + (s[i] - s[i - 1]) * (x - m[i - 1]) / (m[i] - m[i - 1]);
+    return a->cso + a->css * y;
+}
 static void upd(obj *a)                 /* brings a running velocity move, or a slave's following of its master, up to now */
 {
-    if (a->gm) { obj *m = a->gm; upd(m); F64 mp = a->gsrc ? m->act : m->cmd; a->cmd = a->act = a->gabs ? mp * a->gr : a->gs0 + (mp - a->gm0) * a->gr; }
+    if (a->gm) { obj *m = a->gm; upd(m); F64 mp = a->gsrc ? m->act : m->cmd;
+                 a->cmd = a->act = a->cam ? a->gs0 + camval(a, mp - a->gm0) : a->gabs ? mp * a->gr : a->gs0 + (mp - a->gm0) * a->gr; }
     if (!a->vdir) return;
     F64 d = a->vdir * a->vel * (now() - a->t0);
     a->cmd = a->c0 + d; a->act = a->a0 + d;
@@ -381,18 +399,28 @@ API U32 Acm_AxGetLatchData(H h, U32 no, F64 *p) AX(h, *p = pval(o, 0x7FFF0030))
 API U32 Acm_AxGetLatchBufferStatus(H h, U32 *rem, U32 *space) AX(h, ltcstat(&o->props, 0x7FFF0032, rem, space))
 API U32 Acm_AxReadLatchBuffer(H h, F64 *buf, U32 *n) AX(h, ltcread(&o->props, 0x7FFF0032, buf, n))
 API U32 Acm_AxResetLatchBuffer(H h) AX(h, kfind(&o->props, 0x7FFF0032, 1)->len = 0)
-/* couplings: the slave records its master; a geared slave follows its master's moves by num / den until it is stopped, the others
-   follow no master here */
+/* couplings: the slave records its master; a geared slave follows its master's moves by num / den, a CAM-ed one through its
+   table, until it is stopped; the others follow no master here */
 static U32 gearin(obj *o, obj *m, I32 num, I32 den, U32 src, U32 abs)
 {
     if (!m) return E_HANDLE;
     upd(o); upd(m);
     o->gm = m; o->gr = (F64)num / den; o->gsrc = src; o->gabs = abs; o->gs0 = o->cmd; o->gm0 = src ? m->act : m->cmd; o->state = ST_SYNC;
-    return OK;
+    o->cam = 0; return OK;
+}
+/* a CAM-in: as a gear-in, through table id as Acm_DevConfigCAMTable set it up: periodic, master and slave absolute (from 0) */
+static U32 camin(obj *o, obj *m, F64 mo, F64 so, F64 ms, F64 ss, U32 id, U32 src)
+{
+    U32 r = gearin(o, m, 1, 1, src, 0);
+    if (r) return r;
+    o->cam = id + 1; o->cmo = mo; o->cso = so; o->cms = ms; o->css = ss; o->cper = pval(o->dev, CHKEY(id, 0x7FFF0302)) != 0;
+    if (pval(o->dev, CHKEY(id, 0x7FFF0303))) o->gm0 = 0;
+    if (pval(o->dev, CHKEY(id, 0x7FFF0304))) o->gs0 = 0;
+    upd(o); return OK;
 }
 API U32 Acm_AxGearInAx(H h, H m, I32 num, I32 den, U32 src, U32 abs) AX(h, r = gearin(o, get(m, K_AX), num, den, src, abs))
 API U32 Acm_AxGantryInAx(H h, H m, I16 src, I16 dir) AX(h, if (!get(m, K_AX)) r = E_HANDLE; else o->state = ST_SYNC)
-API U32 Acm_AxCamInAx(H h, H m, F64 mo, F64 so, F64 ms, F64 ss, U32 id, U32 src) AX(h, if (!get(m, K_AX)) r = E_HANDLE; else o->state = ST_SYNC)
+API U32 Acm_AxCamInAx(H h, H m, F64 mo, F64 so, F64 ms, F64 ss, U32 id, U32 src) AX(h, r = camin(o, get(m, K_AX), mo, so, ms, ss, id, src))
 API U32 Acm_AxTangentInGp(H h, H g, I16 *v, U8 plane, I16 dir) AX(h, if (!get(g, K_GP)) r = E_HANDLE; else o->state = ST_SYNC)
 API U32 Acm_AxPhaseAx(H h, F64 acc, F64 dec, F64 v, F64 dist) AX(h, upd(o); o->cmd += dist; o->act += dist)
 API U32 Acm_AxSetExtDrive(H h, U16 mode) AX(h, kfind(&o->props, 0x7FFF0040, 1)->v = mode)
@@ -727,7 +755,6 @@ API U32 Acm_GetI32Property(H h, U32 id, I32 *v) ANY(h, *v = (I32)pval(o, id))
 API U32 Acm_SetI32Property(H h, U32 id, I32 v) ANY(h, r = pset(o, id, NULL, 0, v))
 API U32 Acm_GetF64Property(H h, U32 id, F64 *v) ANY(h, *v = pval(o, id))
 API U32 Acm_SetF64Property(H h, U32 id, F64 v) ANY(h, r = pset(o, id, NULL, 0, v))
-#define CHKEY(ch, id) (((uint64_t)(ch) + 1) << 32 | (id))
 /* channel 1300 (FT_CH_ID, the code's FT_DO_ChannelScanState): every channel of a card is scanned */
 API U32 Acm_GetChannelProperty(H h, U32 ch, U32 id, F64 *v) ANY(h, kv *p = kfind(&o->props, CHKEY(ch, id), 0); *v = p ? p->v : id == 1300)
 API U32 Acm_SetChannelProperty(H h, U32 ch, U32 id, F64 v) ANY(h, kfind(&o->props, CHKEY(ch, id), 1)->v = v)
@@ -843,7 +870,9 @@ API U32 Acm_DevMultiTrigSetCmpDO(H h, U32 v) DV(h, DK(0, 9) = v)
 API U32 Acm_DevMultiTrigForceCmpOut(H h, U32 v) DV(h, DK(0, 10) = v)
 API U32 Acm_DevMultiTrigSetPWMTableOnTime(H h, U32 *t, U32 n) DV(h, kput(&o->store, 0x7FFF0200, t, n * 4))
 API U32 Acm_DevDownloadCAMTable(H h, U32 id, F64 *m, F64 *s, F64 *rg, F64 *sl, U32 n) DV(h, kput(&o->store, CHKEY(id, 0x7FFF0300), m, n * 8); kput(&o->store, CHKEY(id, 0x7FFF0301), s, n * 8))
-API U32 Acm_DevConfigCAMTable(H h, U32 id, U32 per, U32 mabs, U32 sabs) DV(h, if (!kfind(&o->store, CHKEY(id, 0x7FFF0300), 0)) r = E_PARAM)
+API U32 Acm_DevConfigCAMTable(H h, U32 id, U32 per, U32 mabs, U32 sabs)
+DV(h, if (!kfind(&o->store, CHKEY(id, 0x7FFF0300), 0)) r = E_PARAM;
+      else { DK(id, 0x202) = per; DK(id, 0x203) = mabs; DK(id, 0x204) = sabs; })
 /* a CAM table file: "master slave" pairs, one a line */
 API U32 Acm_DevLoadCAMTableFile(H h, const char *file, U32 id, U32 *range, U32 *points)
 DV(h, FILE *f = fopen(file, "r"); if (!f) r = E_NOFILE; else { F64 m, s, mx = 0; U32 n = 0; char l[256];

@@ -143,6 +143,7 @@ namespace Tests.CommonMotionUtility
             GlobalVar.MasterArray = null;
             FormSynMotion sync = Get<TabPage>(form, "tabPage3").Controls.OfType<FormSynMotion>().Single();
             Label status = Get<Label>(sync, "lbl_Status");
+            Get<ComboBox>(sync, "cmb_Master").SelectedIndex = 0;
             Get<ComboBox>(sync, "cmb_Slave").SelectedIndex = 2;
             Call(sync, "btnCamIn_Click", null, EventArgs.Empty);
             Assert.StartsWith("Edit and confirm a CAM table first", status.Text);
@@ -160,6 +161,12 @@ namespace Tests.CommonMotionUtility
             Call(sync, "btnCamIn_Click", null, EventArgs.Empty);
             Assert.Equal("Slave CAM-ed in.", status.Text);
             Assert.Equal(Advantech.Motion.AxisState.AxisStateSynchronous, GlobalVar.myAxis[2].State);
+            double start = 0, moved = 0;
+            GlobalVar.myAxis[2].GetCmdPosition(ref start);
+            ServoOn(0);
+            GlobalVar.myAxis[0].MoveRel(2000);                      // table (0, 0) (5000, 3000) (10000, 0): 2000 -> 1200
+            GlobalVar.myAxis[2].GetCmdPosition(ref moved);
+            Assert.Equal(1200, moved - start, 6);
             Assert.Equal(0u, GlobalVar.SelectedMotionDevice.ConfigCAMTable(0, 0, 0, 0));    // table 0 is on the card
         }
 
