@@ -13,4 +13,4 @@ export MONO_IOMAP=all
 # The tests run in an empty profile of their own (Mono's ApplicationData), removed afterwards.
 export XDG_CONFIG_HOME=$(mktemp -d)
 trap 'rm -rf "$XDG_CONFIG_HOME"' EXIT
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe out/Tests.dll -noappdomain -parallel none | tee out/test.log
+xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe out/Tests.dll -noappdomain -parallel none -maxthreads 1 | tee out/test.log
