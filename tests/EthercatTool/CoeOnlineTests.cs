@@ -51,7 +51,7 @@ namespace Tests.EthercatTool
             box.ImportSample();
             var main = new MainForm();
             Sandbox.AddDevice(main, 0, "CD-100 Servo Drive");
-            Assert.Equal(0, SdoContentRW.SetSDOValue(0x6060, 0, 1, "SINT", 6));
+            Assert.Equal(0, SdoContentRW.SetSDOValue(0x6060, 0, 1, "SINT", -5));
 
             var page = new PageSlaveCoeOnline(0, 2) { SelMotionDev = device, SlaveId = 1, RingNo = 0 };
             var tree = Sandbox.Get<TreeViewAdv>(page, "coeTreeViewAdv");
@@ -59,7 +59,7 @@ namespace Tests.EthercatTool
             page.UpdateValueForCoeOnline(true);
 
             var mode = tree.AllNodes.Select(n => n.Tag).OfType<CoeParaRootItem>().Single(i => i.Coeindex == "16#6060");
-            Assert.Contains("6", mode.Coevalue);
+            Assert.Equal("16#FB(-5)", mode.Coevalue);    // a SINT shown signed
         }
     }
 }

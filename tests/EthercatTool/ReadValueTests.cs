@@ -3,16 +3,13 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Advantech.Motion;
-using Advantech.MotionComponent;
-using Aga.Controls.Tree;
 using EthercatTool;
 using EthercatTool.EtherCAT.ENI;
 using Xunit;
 
 namespace Tests.EthercatTool
 {
-    /// <summary>Values read back by the tool: a loaded ENI replacing the slaves, a negative SINT on the CoE online page.</summary>
+    /// <summary>Values read back by the tool: a loaded ENI replacing the slaves.</summary>
     public class ReadValueTests : IDisposable
     {
         readonly Sandbox box = new Sandbox();
@@ -53,33 +50,6 @@ namespace Tests.EthercatTool
 
             Assert.Equal(new[] { "CD-100 Servo Drive" }, Sandbox.TreeSlaves(main));
             Assert.Equal(new long[] { 0x1001 }, EniUtilities.LoadEni(saved).Config.Slave.Select(s => s.Info.ProductCode).ToArray());
-        }
-
-        [Fact]
-        public void OnlinePage_ShowsNegativeSintReadFromSlave()
-        {
-            var device = new MotionDevice();
-            Assert.Equal(0u, Motion.mAcm_DevOpen(0x63000000, ref device.Handle));
-            try
-            {
-                box.ImportSample();
-                var main = new MainForm();
-                Sandbox.AddDevice(main, 0, "CD-100 Servo Drive");
-                SdoContentRW.InitialDevice(device, 1, 0);
-                Assert.Equal(0, SdoContentRW.SetSDOValue(0x6060, 0, 1, "SINT", -5));
-
-                var page = new PageSlaveCoeOnline(0, 2) { SelMotionDev = device, SlaveId = 1, RingNo = 0 };
-                var tree = Sandbox.Get<TreeViewAdv>(page, "coeTreeViewAdv");
-                tree.ExpandAll();
-                page.UpdateValueForCoeOnline(true);
-
-                var mode = tree.AllNodes.Select(n => n.Tag).OfType<CoeParaRootItem>().Single(i => i.Coeindex == "16#6060");
-                Assert.Equal("16#FB(-5)", mode.Coevalue);
-            }
-            finally
-            {
-                Motion.mAcm_DevClose(ref device.Handle);
-            }
         }
     }
 }
