@@ -127,11 +127,13 @@ namespace Tests.CommonMotionUtility
                 ends.Rows[i].Cells[2].Value = "50";
                 ends.Rows[i].Cells[3].Value = (100 * (i + 1)).ToString();
             }
+            Get<CheckedListBox>(form, "cbx_Axes").SetItemChecked(1, false);   // out of the card's group too
+            Assert.Equal(0x5ul, Get<Group>(form, "group1").AxesInGroup);
             Get<RadioButton>(form, "rdo_Spiral").Checked = true;
             Call(form, "btnGpMove_Click", null, EventArgs.Empty);
             double[] pos = new double[3];
             for (int i = 0; i < 3; i++) GlobalVar.myAxis[i].GetCmdPosition(ref pos[i]);
-            Assert.Equal(new[] { 100.0, 200.0, 300.0 }, pos);
+            Assert.Equal(new[] { 100.0, 0.0, 300.0 }, pos);
         }
 
         [Fact]
@@ -179,12 +181,20 @@ namespace Tests.CommonMotionUtility
             Get<TextBox>(sync, "txb_Numerator").Text = "2";
             Call(sync, "btnGearIn_Click", null, EventArgs.Empty);
             Call(form, "SaveIniFile");
-            Form_Dev_Info.SynInfo info = GlobalVar.formDevInfo.FormSynInfo;
-            info.MasterAxis = 0; info.SlaveAxis = 1; info.Numerator = 1;
+            Get<ComboBox>(sync, "cmb_Master").SelectedIndex = 0;
+            Get<ComboBox>(sync, "cmb_Slave").SelectedIndex = 2;
+            Get<TextBox>(sync, "txb_Numerator").Text = "5";
+            Call(sync, "btnGearIn_Click", null, EventArgs.Empty);
             Call(form, "LoadIniFile");
             Assert.True(GlobalVar.LoadSynForm);
+            Form_Dev_Info.SynInfo info = GlobalVar.formDevInfo.FormSynInfo;
             Assert.Equal(new[] { 1u, 3u }, new[] { info.MasterAxis, info.SlaveAxis });
             Assert.Equal(2, info.Numerator);
+            Get<TabControl>(form, "tabMainControl").SelectedTab = Get<TabPage>(form, "tabPage3");
+            Call(form, "StatusTimer_Tick", null, null);                    // the open page shows the loaded settings
+            Assert.Equal(new[] { 1, 3 }, new[] { Get<ComboBox>(sync, "cmb_Master").SelectedIndex, Get<ComboBox>(sync, "cmb_Slave").SelectedIndex });
+            Assert.Equal("2", Get<TextBox>(sync, "txb_Numerator").Text);
+            Assert.False(GlobalVar.LoadSynForm);
         }
 
         [Fact]

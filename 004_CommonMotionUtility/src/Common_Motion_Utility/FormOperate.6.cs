@@ -27,7 +27,7 @@ namespace Common_Motion_Utility
         private PictureBox[] LedArray;
         private BitArray LastMotionIOArray;
         private uint[] m_AxDoneEvtCnt, m_AxCmpEvtCnt, m_AxErrorEvtCnt, m_AxLatchedEvtCnt, m_AxLatchBufDoneEvtCnt, m_AxVHStartCnt, m_AxVHEndCnt;
-        private Form formSynMotion;
+        private FormSynMotion formSynMotion;
         private FrmGMSystem frmGmSystem;
         private int motionAxisCount;
         private IntPtr m_PathHandle = IntPtr.Zero;
@@ -490,7 +490,13 @@ namespace Common_Motion_Utility
             else
             {
                 if (!((IList)group1.AxisList).Contains(ax)) return;
-                group1.AxisList.Remove(ax);
+                uint ret = group1.RemAxis(ax);
+                if (ret != (uint)ErrorCode.SUCCESS)
+                {
+                    ShowError("Remove axis failed: " + GlobalVar.GetErrorMessage(ret));
+                    e.NewValue = CheckState.Checked;
+                    return;
+                }
                 motionAxisCount--;
             }
             dgv_Ends.Rows[e.Index].ReadOnly = e.NewValue != CheckState.Checked;

@@ -488,6 +488,12 @@ namespace Common_Motion_Utility
             }
             else if (tabMainControl.SelectedTab == tabPage3)
             {
+                // a loaded configuration (LoadIniFile) is shown once on the open sync page
+                if (GlobalVar.LoadSynForm)
+                {
+                    formSynMotion.ShowSynInfo();
+                    GlobalVar.LoadSynForm = false;
+                }
             }
             else if (tabMainControl.SelectedTab == tabPage4)
             {

@@ -35,14 +35,20 @@ namespace Common_Motion_Utility
                 cmb_Master.Items.Add("Axis " + i);
                 cmb_Slave.Items.Add("Axis " + i);
             }
+            ShowSynInfo();
+            btnGearIn.Click += btnGearIn_Click;
+            btnCamIn.Click += btnCamIn_Click;
+            btnStop.Click += (s, e) => { if (cmb_Slave.SelectedIndex >= 0) GlobalVar.myAxis[cmb_Slave.SelectedIndex].StopDec(); };
+        }
+
+        /// <summary>Shows the sync settings (master, slave, ratio) in the page's fields.</summary>
+        public void ShowSynInfo()
+        {
             Form_Dev_Info.SynInfo info = GlobalVar.formDevInfo.FormSynInfo;
             if (info.MasterAxis < cmb_Master.Items.Count) cmb_Master.SelectedIndex = (int)info.MasterAxis;
             if (info.SlaveAxis < cmb_Slave.Items.Count) cmb_Slave.SelectedIndex = (int)info.SlaveAxis;
             txb_Numerator.Text = info.Numerator.ToString();
             txb_Denominator.Text = info.Denominator.ToString();
-            btnGearIn.Click += btnGearIn_Click;
-            btnCamIn.Click += btnCamIn_Click;
-            btnStop.Click += (s, e) => { if (cmb_Slave.SelectedIndex >= 0) GlobalVar.myAxis[cmb_Slave.SelectedIndex].StopDec(); };
         }
 
         /// <summary>Records the chosen master and slave in the sync settings; false, with a message, unless they are two different axes.</summary>
