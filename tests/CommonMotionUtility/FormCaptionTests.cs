@@ -175,6 +175,13 @@ namespace Tests.CommonMotionUtility
         public void EveryChannelRowAndTheCounterSettingsAreInSight()
         {
             Open();
+            // the lamps' captions on the Single Axis page: each inside its group and clear of the others
+            foreach (GroupBox lamps in new[] { Get<GroupBox>(f, "gbMotionIO"), Get<GroupBox>(f, "groupBox24") })
+            {
+                Label[] captions = lamps.Controls.OfType<Label>().ToArray();
+                foreach (Label a in captions)
+                    Assert.True(lamps.ClientRectangle.Contains(a.Bounds) && !captions.Any(b => b != a && b.Bounds.IntersectsWith(a.Bounds)), lamps.Text + ": " + a.Text + " at " + a.Bounds);
+            }
             FormLtcCmpLink link = Show(new FormLtcCmpLink(16));
             foreach (string name in new[] { "layoutLatch", "layoutLink", "layoutCompare" })
             {

@@ -192,7 +192,8 @@ namespace Common_Motion_Utility
             {
                 int x = 6 + (i % 11) * 29, y = 20 + (i / 11) * 44;
                 LedArray[i] = new PictureBox { Location = new Point(x + 6, y), Size = new Size(16, 16), Image = imageLEDList.Images[0], Parent = gbMotionIO };
-                ioLabels[i] = new Label { Text = ioNames[i], Location = new Point(x - 2, y + 18), AutoSize = true, Font = new Font(Font.FontFamily, 6f), Parent = gbMotionIO };
+                ioLabels[i] = new Label { Text = ioNames[i], AutoSize = true, Font = new Font(Font.FontFamily, 6f), Parent = gbMotionIO };
+                ioLabels[i].Location = new Point(x + 14 - ioLabels[i].PreferredWidth / 2, y + 18);   // centred under its lamp
             }
             lbl_ALM = ioLabels[1]; lbl_ELP = ioLabels[2]; lbl_ELM = ioLabels[3]; lbl_ORG = ioLabels[4]; lbl_EMG = ioLabels[6]; lbl_ERC = ioLabels[8]; lbl_EZ = ioLabels[9];
             lbl_Latch = ioLabels[11]; lbl_INP = ioLabels[13]; lbl_SVON = ioLabels[14]; lbl_SLMTP = ioLabels[16]; lbl_SLMTM = ioLabels[17]; lbl_TRIG = ioLabels[18]; lbl_CAMDO = ioLabels[19]; lbl_Torque = ioLabels[20];
@@ -338,8 +339,10 @@ namespace Common_Motion_Utility
 
         private PictureBox P(Control parent, int i, out Label label, string text)
         {
-            label = new Label { Text = text, Location = new Point(4 + i * 40, 42), AutoSize = true, Font = new Font(Font.FontFamily, 6f), Parent = parent };
-            PictureBox pb = new PictureBox { Location = new Point(14 + i * 40, 20), Size = new Size(16, 16), Image = (i < 4 ? imageDIList : imageDOList).Images[0], Parent = parent };
+            int c = i < 4 ? 20 + i * 28 : 146 + (i - 4) * 52;   // lamp centre: the outputs' longer captions take a wider pitch
+            label = new Label { Text = text, AutoSize = true, Font = new Font(Font.FontFamily, 6f), Parent = parent };
+            label.Location = new Point(c - label.PreferredWidth / 2, 42);
+            PictureBox pb = new PictureBox { Location = new Point(c - 8, 20), Size = new Size(16, 16), Image = (i < 4 ? imageDIList : imageDOList).Images[0], Parent = parent };
             toolTip_Operate.SetToolTip(pb, text);
             return pb;
         }
