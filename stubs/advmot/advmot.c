@@ -606,17 +606,16 @@ static U32 pathidx(obj *g, U32 i, U16 *cmd, U16 *mode, F64 *fh, F64 *fl, F64 *e,
     U32 k = *n < s->n ? *n : s->n; memcpy(e, s->end, k * 8); memcpy(c, s->cen, k * 8); *n = k; return OK;
 }
 GPM(GetPathIndexStatus, (H h, U32 i, U16 *cmd, U16 *mode, F64 *fh, F64 *fl, F64 *e, F64 *c, U32 *n), pathidx(o, i, cmd, mode, fh, fl, e, c, n))
-/* a path file: one segment a line, "MoveCmd MoveMode FH FL end..." */
+/* a path file in the program's PathStruct layout: an int count and a reserved word, then count + 1 records (the last the EndPath)
+   of 48 + 8 * 8 bytes: Cmd byte 0, Mode byte 1, FH at 8, FL at 16, three arc centres from 24, eight end points from 48 */
 static U32 loadpath(obj *g, const char *file, H *ph, U32 *total)
 {
-    FILE *f = fopen(file, "r"); if (!f) return E_NOFILE;
-    obj *p = mk(K_PATH, g->dev); char l[512]; U32 n = 0;
-    while (fgets(l, sizeof l, f)) {
-        F64 v[20]; int k = 0; char *s = l, *e;
-        while (k < 20) { F64 x = strtod(s, &e); if (e == s) break; v[k++] = x; s = e; }
-        if (k >= 2) { addpath(p, (U16)v[0], (U16)v[1], k > 2 ? v[2] : 0, k > 3 ? v[3] : 0, k > 4 ? v + 4 : NULL, NULL, k > 4 ? k - 4 : 0); n++; }
-    }
-    fclose(f); *ph = p; *total = n; return OK;
+    FILE *f = fopen(file, "rb"); if (!f) return E_NOFILE;
+    obj *p = mk(K_PATH, g->dev); I32 hd[2] = { -1 }; U8 r[112]; F64 d[13], c[16] = { 0 }; I32 n = 0;
+    if (fread(hd, 8, 1, f)) for (; n <= hd[0] && fread(r, 112, 1, f); n++) { memcpy(d, r + 8, 104); memcpy(c, d + 2, 24); addpath(p, r[0], r[1], d[0], d[1], d + 5, c, 8); }
+    fclose(f);
+    if (hd[0] < 0 || n <= hd[0]) { free(p->path); drop(p); return E_PARAM; }   /* a file shorter than its count is no path */
+    *ph = p; *total = hd[0]; return OK;
 }
 static U32 movepath(obj *g, H ph)
 {

@@ -200,19 +200,28 @@ namespace Tests.MotionComponent
             g.AddAxis(x);
             g.AddAxis(y);
             file = Path.GetTempFileName();
-            // Abs2DLine to (10, 0), Rel2DArcCW by (10, 10), Abs2DArcCCW to (30, 40), Rel2DLine by (1, 1)
-            File.WriteAllText(file, "1 0 100 10 10 0\n5 0 100 10 10 10\n4 0 100 10 30 40\n2 0 100 10 1 1\n");
+            // in the PathStruct layout: count 3, then Abs2DLine to (10, 0), Abs2DArcCCW around (10, 10) to (20, 10), Rel2DArcCW
+            // around (0, 10) by (-10, 10), and the EndPath; each record Cmd, FH, FL, three centres and eight end points
+            using (BinaryWriter w = new BinaryWriter(File.Create(file)))
+            {
+                w.Write(3L);
+                foreach (double[] r in new[] { new double[] { 1, 0, 0, 10, 0 }, new double[] { 4, 10, 10, 20, 10 }, new double[] { 5, 0, 10, -10, 10 }, new double[5] })
+                {
+                    w.Write((long)r[0]);
+                    foreach (double v in new[] { 100, 10, r[1], r[2], 0, r[3], r[4], 0, 0, 0, 0, 0, 0 }) w.Write(v);
+                }
+            }
             IntPtr path = IntPtr.Zero;
             uint count = 0;
             Assert.Equal(0u, g.LoadPath(file, ref path, ref count));
-            Assert.Equal(4u, count);
+            Assert.Equal(3u, count);
 
             Assert.Equal(0u, g.MovePath(path));
             double px = 0, py = 0;
             x.GetCmdPosition(ref px);
             y.GetCmdPosition(ref py);
-            Assert.Equal(31, px);
-            Assert.Equal(41, py);
+            Assert.Equal(10, px);
+            Assert.Equal(20, py);
         }
 
         [Fact]
