@@ -559,7 +559,8 @@ namespace Common_Motion_Utility
             buttonUnloadPath_Click(null, null);
             uint total = 0;
             uint ret = group1.LoadPath(dlg.FileName, ref m_PathHandle, ref total);
-            GroupStatusBar.Text = ret == (uint)ErrorCode.SUCCESS ? "Path loaded, " + total + " commands." : GlobalVar.GetErrorMessage(ret);
+            if (ret != (uint)ErrorCode.SUCCESS) ShowError(GlobalVar.GetErrorMessage(ret));
+            else MessageBox.Show("Path loaded, " + total + " commands.", "Contoso Common Motion Utility");   // the status bar is rewritten by StatusTimer
         }
 
         private void buttonUnloadPath_Click(object sender, EventArgs e)
