@@ -85,7 +85,8 @@ static void loadcards(void)
     }
     struct stat st;
     if (stat(path, &st)) st.st_mtim.tv_sec = st.st_mtim.tv_nsec = 0;
-    if (have && st.st_mtim.tv_sec == seen.tv_sec && st.st_mtim.tv_nsec == seen.tv_nsec) return;
+    int stale = 0; for (int i = 0; i < ncards; i++) stale |= cards[i]->keep && !findopen(cards[i]->num);   /* a kept card closed: take its lines now */
+    if (have && !stale && st.st_mtim.tv_sec == seen.tv_sec && st.st_mtim.tv_nsec == seen.tv_nsec) return;
     have = 1; seen = st.st_mtim;
     for (int i = 0; i < ncards; i++) { int used = 0; for (int j = 0; j < 64; j++) used |= opened[j] && opened[j]->c == cards[i]; if (!used) free(cards[i]); }
     ncards = 0;                                             /* a card still open keeps its own record, and takes the new inputs */

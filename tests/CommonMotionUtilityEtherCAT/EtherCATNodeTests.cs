@@ -133,6 +133,17 @@ namespace Tests.CommonMotionUtilityEtherCAT
         }
 
         [Fact]
+        public void RevisionChangedWhileTheCardIsOpenIsReadWhenItOpensAgain()
+        {
+            f = new FormOperate();
+            Select(Card);
+            File.WriteAllText(cards, original.Replace("0x00002001 0x00010002 DIO-16", "0x00002001 0x00020000 DIO-16"));
+            Get<ToolStripMenuItem>(f, "menuFile").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "&Refresh devices").PerformClick();   // the card, still open, reads the file
+            Select(Card);                                             // closed and opened again, and scanned
+            Assert.Equal(0x20000u, ((SlaveInfo)((IECATNodeTag)Slave("DIO-16").Tag).DeviceInfo).RevisionNo);
+        }
+
+        [Fact]
         public void AnalogSlavesAIPageShowsItsChannelsValues()
         {
             AddAnalogSlave();
