@@ -69,28 +69,28 @@ namespace Advantech.MotionComponent
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.PulseInMode)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.PulseInMode.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.PulseInMode.NOT_SUPPORT);
                             break;
                         case ("Pulse In Logic"):
                             for (uint i = 0; i < (uint)Advantech.Motion.PulseInLogic.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.PulseInLogic)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.PulseInLogic.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.PulseInLogic.NOT_SUPPORT);
                             break;
                         case ("Pulse In Source"):
                             for (uint i = 0; i < (uint)Advantech.Motion.PulseInSource.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.PulseInSource)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.PulseInSource.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.PulseInSource.NOT_SUPPORT);
                             break;
                         case ("Pulse In Max Frequency"):
                             for (uint i = 0; i < (uint)Advantech.Motion.PulseInMaxFreq.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.PulseInMaxFreq)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.PulseInMaxFreq.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.PulseInMaxFreq.NOT_SUPPORT);
                             break;
                         case ("Pulse Out Mode"):
                             for (uint i = 0; i < (uint)Advantech.Motion.PulseOutMode.Unknown; i++)
@@ -107,7 +107,7 @@ namespace Advantech.MotionComponent
                                     cmb_Temp.Items.Add((Advantech.Motion.PulseOutMode)(uint)Math.Pow(2.0, (double)i));
                                 }
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.PulseOutMode.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.PulseOutMode.NOT_SUPPORT);
                             break;
                         case ("PPU"):
                             // UInt keypad: whole, non-negative values only. flag is cleared so the
@@ -124,14 +124,14 @@ namespace Advantech.MotionComponent
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.AlarmLogic)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.AlarmLogic.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.AlarmLogic.NOT_SUPPORT);
                             break;
                         case "Alarm Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.AlarmEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.AlarmEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.AlarmEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.AlarmEnable.NOT_SUPPORT);
                             break;
                         case "Alarm Comm Err Enable":
                             // Alarm Comm Err Enable reuses the AlarmEnable choices; it has no enum
@@ -140,133 +140,133 @@ namespace Advantech.MotionComponent
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.AlarmEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.AlarmEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.AlarmEnable.NOT_SUPPORT);
                             break;
                         case "Alarm React":
                             for (uint i = 0; i < (uint)Advantech.Motion.AlarmReact.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.AlarmReact)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.AlarmReact.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.AlarmReact.NOT_SUPPORT);
                             break;
                         case "IN1 Stop Logic":
                             for (uint i = 0; i < (uint)Advantech.Motion.IN1StopLogic.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.IN1StopLogic)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.IN1StopLogic.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.IN1StopLogic.NOT_SUPPORT);
                             break;
                         case "IN1 Stop Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.IN1StopEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.IN1StopEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.IN1StopEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.IN1StopEnable.NOT_SUPPORT);
                             break;
                         case "IN1 Stop React":
                             for (uint i = 0; i < (uint)Advantech.Motion.IN1StopReact.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.IN1StopReact)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.IN1StopReact.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.IN1StopReact.NOT_SUPPORT);
                             break;
                         case "IN2 Stop Logic":
                             for (uint i = 0; i < (uint)Advantech.Motion.IN2StopLogic.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.IN2StopLogic)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.IN2StopLogic.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.IN2StopLogic.NOT_SUPPORT);
                             break;
                         case "IN2 Stop Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.IN2StopEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.IN2StopEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.IN2StopEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.IN2StopEnable.NOT_SUPPORT);
                             break;
                         case "IN2 Stop React":
                             for (uint i = 0; i < (uint)Advantech.Motion.IN2StopReact.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.IN2StopReact)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.IN2StopReact.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.IN2StopReact.NOT_SUPPORT);
                             break;
                         case "IN4 Stop Logic":
                             for (uint i = 0; i < (uint)Advantech.Motion.IN4StopLogic.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.IN4StopLogic)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.IN4StopLogic.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.IN4StopLogic.NOT_SUPPORT);
                             break;
                         case "IN4 Stop Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.IN4StopEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.IN4StopEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.IN4StopEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.IN4StopEnable.NOT_SUPPORT);
                             break;
                         case "IN4 Stop React":
                             for (uint i = 0; i < (uint)Advantech.Motion.IN4StopReact.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.IN4StopReact)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.IN4StopReact.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.IN4StopReact.NOT_SUPPORT);
                             break;
                         case "IN5 Stop Logic":
                             for (uint i = 0; i < (uint)Advantech.Motion.IN5StopLogic.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.IN5StopLogic)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.IN5StopLogic.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.IN5StopLogic.NOT_SUPPORT);
                             break;
                         case "IN5 Stop Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.IN5StopEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.IN5StopEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.IN5StopEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.IN5StopEnable.NOT_SUPPORT);
                             break;
                         case "IN5 Stop React":
                             for (uint i = 0; i < (uint)Advantech.Motion.IN5StopReact.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.IN5StopReact)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.IN5StopReact.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.IN5StopReact.NOT_SUPPORT);
                             break;
                         case "Inp Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.InPositionEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.InPositionEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.InPositionEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.InPositionEnable.NOT_SUPPORT);
                             break;
                         case "Inp Logic":
                             for (uint i = 0; i < (uint)Advantech.Motion.InPositionLogic.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.InPositionLogic)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.InPositionLogic.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.InPositionLogic.NOT_SUPPORT);
                             break;
                         case "Erc Logic":
                             for (uint i = 0; i < (uint)Advantech.Motion.ERCLogic.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.ERCLogic)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.ERCLogic.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.ERCLogic.NOT_SUPPORT);
                             break;
                         case "Erc On Time":
                             for (uint i = 0; i < (uint)Advantech.Motion.ERCOnTime.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.ERCOnTime)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.ERCOnTime.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.ERCOnTime.NOT_SUPPORT);
                             break;
                         case "Erc Off Time":
                             for (uint i = 0; i < (uint)Advantech.Motion.ERCOffTime.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.ERCOffTime)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.ERCOffTime.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.ERCOffTime.NOT_SUPPORT);
                             break;
                         case "Erc Enable Mode":
                             // Value 0 is always listed first, whatever FtErcEnableModeMap holds.
@@ -281,56 +281,56 @@ namespace Advantech.MotionComponent
                                     cmb_Temp.Items.Add((Advantech.Motion.ERCModeEnable)(i+1));
                                 }
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.ERCModeEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.ERCModeEnable.NOT_SUPPORT);
                             break;
                         case "Sd Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.SDEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.SDEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.SDEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.SDEnable.NOT_SUPPORT);
                             break;
                         case "Sd Logic":
                             for (uint i = 0; i < (uint)Advantech.Motion.SDLogic.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.SDLogic)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.SDLogic.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.SDLogic.NOT_SUPPORT);
                             break;
                         case "Sd React":
                             for (uint i = 0; i < (uint)Advantech.Motion.SDReact.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.SDReact)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.SDReact.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.SDReact.NOT_SUPPORT);
                             break;
                         case "Sd Latch":
                             for (uint i = 0; i < (uint)Advantech.Motion.SDLatch.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.SDLatch)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.SDLatch.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.SDLatch.NOT_SUPPORT);
                             break;
                         case "HLMT React":
                             for (uint i = 0; i < (uint)Advantech.Motion.HLmtReact.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.HLmtReact)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.HLmtReact.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.HLmtReact.NOT_SUPPORT);
                             break;
                         case "HLMT Logic":
                             for (uint i = 0; i < (uint)Advantech.Motion.HLmtLogic.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.HLmtLogic)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.HLmtLogic.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.HLmtLogic.NOT_SUPPORT);
                             break;
                         case "HLMT Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.HLmtEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.HLmtEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.HLmtEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.HLmtEnable.NOT_SUPPORT);
                             break;
                         case "HLMT+ Enable":
                             // HLMT+ and HLMT- Enable share the HLmtEnable choices with HLMT
@@ -339,28 +339,28 @@ namespace Advantech.MotionComponent
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.HLmtEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.HLmtEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.HLmtEnable.NOT_SUPPORT);
                             break;
                         case "HLMT- Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.HLmtEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.HLmtEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.HLmtEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.HLmtEnable.NOT_SUPPORT);
                             break;
                         case "HLMT- Tolerance Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.HLmtToleranceEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.HLmtToleranceEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.HLmtToleranceEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.HLmtToleranceEnable.NOT_SUPPORT);
                             break;
                         case "HLMT+ Tolerance Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.HLmtToleranceEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.HLmtToleranceEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.HLmtToleranceEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.HLmtToleranceEnable.NOT_SUPPORT);
                             break;
                         case "HLMT- Tolerance Value":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
@@ -377,28 +377,28 @@ namespace Advantech.MotionComponent
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.SwLmtEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.SwLmtEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.SwLmtEnable.NOT_SUPPORT);
                             break;
                         case "SLMT Pel Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.SwLmtEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.SwLmtEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.SwLmtEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.SwLmtEnable.NOT_SUPPORT);
                             break;
                         case "SLMT- Tolerance Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.SwLmtToleranceEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.SwLmtToleranceEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.SwLmtToleranceEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.SwLmtToleranceEnable.NOT_SUPPORT);
                             break;
                         case "SLMT+ Tolerance Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.SwLmtToleranceEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.SwLmtToleranceEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.SwLmtToleranceEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.SwLmtToleranceEnable.NOT_SUPPORT);
                             break;
                         case "SLMT- Tolerance Value":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
@@ -413,49 +413,49 @@ namespace Advantech.MotionComponent
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.SwLmtReact)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.SwLmtReact.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.SwLmtReact.NOT_SUPPORT);
                             break;
                         case "SLMTN React":
                             for (uint i = 0; i < (uint)Advantech.Motion.SwLmtReact.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.SwLmtReact)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.SwLmtReact.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.SwLmtReact.NOT_SUPPORT);
                             break;
                         case "Home Ex Switch Mode":
                             for (uint i = 0; i < (uint)Advantech.Motion.HomeExSwitchMode.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.HomeExSwitchMode)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.HomeExSwitchMode.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.HomeExSwitchMode.NOT_SUPPORT);
                             break;
                         case "ORG Logic":
                             for (uint i = 0; i < (uint)Advantech.Motion.ORGLogic.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.ORGLogic)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.ORGLogic.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.ORGLogic.NOT_SUPPORT);
                             break;
                         case "ORG React":
                             for (uint i = 0; i < (uint)Advantech.Motion.ORGReact.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.ORGReact)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.ORGReact.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.ORGReact.NOT_SUPPORT);
                             break;
                         case "EZ Logic":
                             for (uint i = 0; i < (uint)Advantech.Motion.EZLogic.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.EZLogic)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.EZLogic.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.EZLogic.NOT_SUPPORT);
                             break;
                         case "Home Reset Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.HomeReset.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.HomeReset)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.HomeReset.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.HomeReset.NOT_SUPPORT);
                             break;
                         case "Home Offset Distance":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
@@ -480,7 +480,7 @@ namespace Advantech.MotionComponent
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.BacklashEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.BacklashEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.BacklashEnable.NOT_SUPPORT);
                             break;
                         case "Backlash Pulses":
                             // Backlash pulse count and velocity both use the unsigned whole-number
@@ -497,7 +497,7 @@ namespace Advantech.MotionComponent
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.VIBRAEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.VIBRAEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.VIBRAEnable.NOT_SUPPORT);
                             break;
                         case "Vibration Reverse Time":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
@@ -560,21 +560,21 @@ namespace Advantech.MotionComponent
                                 }
                                 
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.ExtMasterSrc.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.ExtMasterSrc.NOT_SUPPORT);
                             break;
                         case "Ext Sel Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.ExtSelEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.ExtSelEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.ExtSelEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.ExtSelEnable.NOT_SUPPORT);
                             break;
                         case "Ext Pulse In Mode":
                             for (uint i = 0; i < (uint)Advantech.Motion.ExtPulseInMode.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.ExtPulseInMode)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.ExtPulseInMode.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.ExtPulseInMode.NOT_SUPPORT);
                             break;
                         case "Ext Preset Num":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
@@ -600,7 +600,7 @@ namespace Advantech.MotionComponent
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.AuxOutEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.AuxOutEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.AuxOutEnable.NOT_SUPPORT);
                             break;
                         case "AuxOut Time":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
@@ -611,28 +611,28 @@ namespace Advantech.MotionComponent
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.GenDoEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.GenDoEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.GenDoEnable.NOT_SUPPORT);
                             break;
                         case "Compare Source":
                             for (uint i = 0; i < (uint)Advantech.Motion.CmpSource.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.CmpSource)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.CmpSource.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.CmpSource.NOT_SUPPORT);
                             break;
                         case "Compare Method":
                             for (uint i = 0; i < (uint)Advantech.Motion.CmpMethod.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.CmpMethod)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.CmpMethod.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.CmpMethod.NOT_SUPPORT);
                             break;
                         case "Compare Pulse Mode":
                             for (uint i = 0; i < (uint)Advantech.Motion.CmpPulseMode.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.CmpPulseMode)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.CmpPulseMode.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.CmpPulseMode.NOT_SUPPORT);
                             break;
                         case "Compare Pulse Logic":
                             // These enums are bounded by Max instead of Unknown. Each index goes
@@ -644,14 +644,14 @@ namespace Advantech.MotionComponent
                             }
                             // Not_Used is still appended after the converted items, the same as in
                             // the Unknown-bounded cases.
-                            cmb_Temp.Items.Add(Advantech.Motion.CmpPulseLogic.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.CmpPulseLogic.NOT_SUPPORT);
                             break;
                         case "Compare Pulse Width":
                             for (int i = 0; i < (int)Advantech.Motion.CmpPulseWidth.Max; i++)
                             {
                                 cmb_Temp.Items.Add(GlobalCS.ConvertLatchEnumValue(typeof(Advantech.Motion.CmpPulseWidth), i));
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.CmpPulseWidth.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.CmpPulseWidth.NOT_SUPPORT);
                             break;
                         case "Compare Pulse Width Ex":
                             // The extended compare pulse width is typed in rather than chosen from
@@ -660,11 +660,11 @@ namespace Advantech.MotionComponent
                             flag = false;
                             break;
                         case "Compare Enable":
-                            for (uint i = 0; i < (uint)Advantech.Motion.CmpEnable.Unknown; i++)
+                            for (uint i = 0; i < (uint)Advantech.Motion.CmpEnable.CmpRing; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.CmpEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.CmpEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.CmpEnable.NOT_SUPPORT);
                             break;
 
 
@@ -675,77 +675,77 @@ namespace Advantech.MotionComponent
                             {
                                 cmb_Temp.Items.Add(GlobalCS.ConvertLatchEnumValue(typeof(Advantech.Motion.LatchEnable), i));
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.LatchEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.LatchEnable.NOT_SUPPORT);
                             break;
                         case "Latch Logic":
                             for (int i = 0; i < (int)Advantech.Motion.LatchLogic.Max; i++)
                             {
                                 cmb_Temp.Items.Add(GlobalCS.ConvertLatchEnumValue(typeof(Advantech.Motion.LatchLogic), i));
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.LatchLogic.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.LatchLogic.NOT_SUPPORT);
                             break;
                         case "Latch Buf Enable":
                             for (int i = 0; i < (int)Advantech.Motion.LatchBufEnable.Max; i++)
                             {
                                 cmb_Temp.Items.Add(GlobalCS.ConvertLatchEnumValue(typeof(Advantech.Motion.LatchBufEnable), i));
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.LatchBufEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.LatchBufEnable.NOT_SUPPORT);
                             break;
                         case "Latch Buf Source":
                             for (uint i = 0; i < (uint)Advantech.Motion.LatchBufSource.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.LatchBufSource)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.LatchBufSource.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.LatchBufSource.NOT_SUPPORT);
                             break;
                         case "Latch Buf AxisID":
                             for (int i = 0; i < (int)Advantech.Motion.LatchBufAxisID.Max; i++)
                             {
                                 cmb_Temp.Items.Add(GlobalCS.ConvertLatchEnumValue(typeof(Advantech.Motion.LatchBufAxisID), i));
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.LatchBufAxisID.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.LatchBufAxisID.NOT_SUPPORT);
                             break;
                         case "Latch Buf Edge":
                             for (int i = 0; i < (int)Advantech.Motion.LatchBufEdge.Max; i++)
                             {
                                 cmb_Temp.Items.Add(GlobalCS.ConvertLatchEnumValue(typeof(Advantech.Motion.LatchBufEdge), i));
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.LatchBufEdge.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.LatchBufEdge.NOT_SUPPORT);
                             break;
                         case "CamDO Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.CamDOEnable.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.CamDOEnable)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.CamDOEnable.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.CamDOEnable.NOT_SUPPORT);
                             break;
                         case "CamDO Logic":
                             for (uint i = 0; i < (uint)Advantech.Motion.CamDOLogic.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.CamDOLogic)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.CamDOLogic.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.CamDOLogic.NOT_SUPPORT);
                             break;
                         case "CamDO Compare Source":
                             for (uint i = 0; i < (uint)Advantech.Motion.CamDOCmpSrc.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.CamDOCmpSrc)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.CamDOCmpSrc.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.CamDOCmpSrc.NOT_SUPPORT);
                             break;
                         case "CamDO Mode":
                             for (uint i = 0; i < (uint)Advantech.Motion.CamDOMode.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.CamDOMode)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.CamDOMode.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.CamDOMode.NOT_SUPPORT);
                             break;
                         case "CamDO Direction":
                             for (uint i = 0; i < (uint)Advantech.Motion.CamDODir.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.CamDODir)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.CamDODir.Not_Used); 
+                            cmb_Temp.Items.Add(Advantech.Motion.CamDODir.NOT_SUPPORT); 
                             break;
                         case "CamDO Low Limit":
                             // CamDO limits use the unsigned keypad, so negative limits cannot be
@@ -777,8 +777,8 @@ namespace Advantech.MotionComponent
                             }
                             // ExSvOn is listed whether or not any bit in FtSimStartSourceMap
                             // allows it.
-                            cmb_Temp.Items.Add(Advantech.Motion.SimStartSource.ExSvOn);
-                            cmb_Temp.Items.Add(Advantech.Motion.SimStartSource.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.SimStartSource.NOT_SUPPORT);
+                            cmb_Temp.Items.Add(Advantech.Motion.SimStartSource.NOT_SUPPORT);
                             break;
                         case "ALM Filter Time":
                             // All filter time rows share the DIFilterTime choice list.
@@ -786,56 +786,56 @@ namespace Advantech.MotionComponent
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         case "LMT+ Filter Time":
                             for (uint i = 0; i < (uint)Advantech.Motion.DIFilterTime.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         case "LMT- Filter Time":
                             for (uint i = 0; i < (uint)Advantech.Motion.DIFilterTime.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         case "IN1 Filter Time":
                             for (uint i = 0; i < (uint)Advantech.Motion.DIFilterTime.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         case "IN2 Filter Time":
                             for (uint i = 0; i < (uint)Advantech.Motion.DIFilterTime.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         case "ORG Filter Time":
                             for (uint i = 0; i < (uint)Advantech.Motion.DIFilterTime.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         case "IN4 Filter Time":
                             for (uint i = 0; i < (uint)Advantech.Motion.DIFilterTime.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         case "IN5 Filter Time":
                             for (uint i = 0; i < (uint)Advantech.Motion.DIFilterTime.Unknown; i++)
                             {
                                 cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.Not_Used);
+                            cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         default:
                             // A row with no matching case gets no editor. The list stays empty and

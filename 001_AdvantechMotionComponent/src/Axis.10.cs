@@ -154,7 +154,7 @@ namespace Advantech.MotionComponent
             if ((FtCompareMap & ((uint)FeatureBit.FB_COMPARE_ENABLE)) <= 0)
                 CompareEnable = CmpEnable.NOT_SUPPORT;
             else
-                CompareEnable = CmpEnable.NONE;
+                CompareEnable = CmpEnable.CMP_DIS;
         }
         /// <summary>
         /// Determines whether the CompareEnable property values should be persisted.
@@ -172,7 +172,7 @@ namespace Advantech.MotionComponent
             }
             // Reading CompareEnable here goes through the getter. At run time that performs a
             // hardware read.
-            return CmpEnable.NONE != this.CompareEnable;
+            return CmpEnable.CMP_DIS != this.CompareEnable;
         }
 
         /// <summary>
@@ -228,7 +228,7 @@ namespace Advantech.MotionComponent
             if ((FtLatchMap & ((uint)FeatureBit.FB_LATCH_LOGIC)) <= 0)
                 LatchLogic = LatchLogic.NOT_SUPPORT;
             else
-                LatchLogic = LatchLogic.Normal;
+                LatchLogic = LatchLogic.LATCH_ACT_LOW;
         }
         /// <summary>
         /// The value is persisted only when it differs from the reset value for this card's feature
@@ -240,7 +240,7 @@ namespace Advantech.MotionComponent
             {
                 return LatchLogic.NOT_SUPPORT != this.LatchLogic;
             }
-            return LatchLogic.Normal != this.LatchLogic;
+            return LatchLogic.LATCH_ACT_LOW != this.LatchLogic;
         }
         /// <summary>
         /// Enables/Disables latch function for specified axis.
@@ -293,7 +293,7 @@ namespace Advantech.MotionComponent
             if ((FtLatchMap & ((uint)FeatureBit.FB_LATCH_ENABLE)) <= 0)
                 LatchEnable = LatchEnable.NOT_SUPPORT;
             else
-                LatchEnable = LatchEnable.NONE;
+                LatchEnable = LatchEnable.LATCH_DIS;
         }
         /// <summary>
         /// The value is persisted only when it differs from the reset value chosen by
@@ -305,7 +305,7 @@ namespace Advantech.MotionComponent
             {
                 return LatchEnable.NOT_SUPPORT != this.LatchEnable;
             }
-            return LatchEnable.NONE != this.LatchEnable;
+            return LatchEnable.LATCH_DIS != this.LatchEnable;
         }
 
         /// <summary>
@@ -361,7 +361,7 @@ namespace Advantech.MotionComponent
             if ((FtLatchMap & ((uint)FeatureBit.FB_LATCH_BUF_ENABLE)) <= 0)
                 LatchBufEnable = LatchBufEnable.NOT_SUPPORT;
             else
-                LatchBufEnable = LatchBufEnable.NONE;
+                LatchBufEnable = LatchBufEnable.LATCH_BUF_DIS;
         }
         /// <summary>
         /// This mirrors ResetLatchBufEnable, so a reset value is never persisted.
@@ -372,7 +372,7 @@ namespace Advantech.MotionComponent
             {
                 return LatchBufEnable.NOT_SUPPORT != this.LatchBufEnable;
             }
-            return LatchBufEnable.NONE != this.LatchBufEnable;
+            return LatchBufEnable.LATCH_BUF_DIS != this.LatchBufEnable;
         }
         /// <summary>
         /// Sets the minimal interval(Unit:PPU) of latch buffer for current axis.
@@ -519,7 +519,7 @@ namespace Advantech.MotionComponent
             if ((FtLatchMap & ((uint)FeatureBit.FB_LATCH_BUF_SOURCE)) <= 0)
                 LatchBufSource = LatchBufSource.NOT_SUPPORT;
             else
-                LatchBufSource = LatchBufSource.PhysicalCmd;
+                LatchBufSource = LatchBufSource.SRC_COMMAND_POSITION;
         }
         /// <summary>
         /// The value is persisted only when it differs from the reset value for the current feature
@@ -531,7 +531,7 @@ namespace Advantech.MotionComponent
             {
                 return LatchBufSource.NOT_SUPPORT != this.LatchBufSource;
             }
-            return LatchBufSource.PhysicalCmd != this.LatchBufSource;
+            return LatchBufSource.SRC_COMMAND_POSITION != this.LatchBufSource;
         }
         /// <summary>
         /// Sets Axis ID of which data to latch from of latch buffer for current axis.
@@ -586,7 +586,7 @@ namespace Advantech.MotionComponent
             if ((FtLatchMap & ((uint)FeatureBit.FB_LATCH_BUF_AXIS_ID)) <= 0)
                 LatchBufAxisID = LatchBufAxisID.NOT_SUPPORT;
             else
-                LatchBufAxisID = LatchBufAxisID.SameAsSource;
+                LatchBufAxisID = LatchBufAxisID.LATCH_BUF_AX0;
         }
         /// <summary>
         /// This mirrors ResetLatchBufAxisID, so only non-default values are written to the designer
@@ -598,7 +598,7 @@ namespace Advantech.MotionComponent
             {
                 return LatchBufAxisID.NOT_SUPPORT != this.LatchBufAxisID;
             }
-            return LatchBufAxisID.SameAsSource != this.LatchBufAxisID;
+            return LatchBufAxisID.LATCH_BUF_AX0 != this.LatchBufAxisID;
         }
         /// <summary>
         /// Sets trigger method of LatchBuf for specified axis.
@@ -652,7 +652,7 @@ namespace Advantech.MotionComponent
             if ((FtLatchMap & ((uint)FeatureBit.FB_LATCH_BUF_EDGE)) <= 0)
                 LatchBufEdge = LatchBufEdge.NOT_SUPPORT;
             else
-                LatchBufEdge = LatchBufEdge.FallingEdge;
+                LatchBufEdge = LatchBufEdge.LATCH_BUF_FALLING_EDGE;
         }
         /// <summary>
         /// This mirrors ResetLatchBufEdge.
@@ -663,7 +663,7 @@ namespace Advantech.MotionComponent
             {
                 return LatchBufEdge.NOT_SUPPORT != this.LatchBufEdge;
             }
-            return LatchBufEdge.FallingEdge != this.LatchBufEdge;
+            return LatchBufEdge.LATCH_BUF_FALLING_EDGE != this.LatchBufEdge;
         }
         #endregion
 
@@ -723,7 +723,7 @@ namespace Advantech.MotionComponent
             if ((FtExtDriveMap & ((uint)FeatureBit.FB_EXT_PULSE_IN_MODE)) <= 0)
                 ExtPulseInMode = ExtPulseInMode.NOT_SUPPORT;
             else
-                ExtPulseInMode = ExtPulseInMode.Encoder4X;
+                ExtPulseInMode = ExtPulseInMode.AB_4X;
         }
         /// <summary>
         /// The value is persisted only when it differs from ResetExtPulseInMode's choice.
@@ -734,7 +734,7 @@ namespace Advantech.MotionComponent
             {
                 return ExtPulseInMode.NOT_SUPPORT != this.ExtPulseInMode;
             }
-            return ExtPulseInMode.Encoder4X != this.ExtPulseInMode;
+            return ExtPulseInMode.AB_4X != this.ExtPulseInMode;
         }
         #endregion
         #region CAM DO property
@@ -791,7 +791,7 @@ namespace Advantech.MotionComponent
             if ((FtCamDOMap & ((uint)FeatureBit.FB_CAM_DO_ENABLE)) <= 0)
                 CamDOEnable = CamDOEnable.NOT_SUPPORT;
             else
-                CamDOEnable = CamDOEnable.NONE;
+                CamDOEnable = CamDOEnable.CAM_DO_DIS;
         }
         /// <summary>
         /// This mirrors ResetCamDOEnable.
@@ -802,7 +802,7 @@ namespace Advantech.MotionComponent
             {
                 return CamDOEnable.NOT_SUPPORT != this.CamDOEnable;
             }
-            return CamDOEnable.NONE != this.CamDOEnable;
+            return CamDOEnable.CAM_DO_DIS != this.CamDOEnable;
         }
 
         /// <summary>
@@ -856,7 +856,7 @@ namespace Advantech.MotionComponent
             if ((FtCamDOMap & ((uint)FeatureBit.FB_CAM_DO_LOGIC)) <= 0)
                 CamDOLogic = CamDOLogic.NOT_SUPPORT;
             else
-                CamDOLogic = CamDOLogic.Positive;
+                CamDOLogic = CamDOLogic.CAM_DO_HIGH;
         }
         /// <summary>
         /// This mirrors ResetCamDOLogic.
@@ -867,7 +867,7 @@ namespace Advantech.MotionComponent
             {
                 return CamDOLogic.NOT_SUPPORT != this.CamDOLogic;
             }
-            return CamDOLogic.Positive != this.CamDOLogic;
+            return CamDOLogic.CAM_DO_HIGH != this.CamDOLogic;
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace Advantech.MotionComponent
                     // OFF is the value that stands for "not supported", so it is never written to
                     // the card. Reset assigns it on cards without the feature, which makes that
                     // assignment a local change only.
-                    if (m_CamDOMode == (uint)CamDOMode.OFF)
+                    if (m_CamDOMode == (uint)CamDOMode.NOT_SUPPORT)
                     {
                         return;
                     }
@@ -129,7 +129,7 @@ namespace Advantech.MotionComponent
                 {
                     // Reporting OFF when the card lacks the feature makes ShouldSerializeCamDOMode
                     // return false, so nothing is written to the designer file for that card.
-                    return CamDOMode.OFF;
+                    return CamDOMode.NOT_SUPPORT;
                 }
                 if (this.Handle != IntPtr.Zero)
                 {
@@ -138,7 +138,7 @@ namespace Advantech.MotionComponent
                     // return the field as it is after the call.
                     if (Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropID.PAR_CamDOMode, ref m_CamDOMode, ref size) == (uint)ErrorCode.eMotionNotOpen)
                     {
-                        return CamDOMode.OFF;
+                        return CamDOMode.NOT_SUPPORT;
                     }
                 }
                 return (CamDOMode)m_CamDOMode;
@@ -154,11 +154,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtCamDOMap & (uint)CardFeature.FEATURE_CAMDO_MODE) <= 0)
             {
-                this.CamDOMode = Advantech.Motion.CamDOMode.OFF;
+                this.CamDOMode = Advantech.Motion.CamDOMode.NOT_SUPPORT;
             }
             else
             {
-                this.CamDOMode = Advantech.Motion.CamDOMode.DISABLE;
+                this.CamDOMode = Advantech.Motion.CamDOMode.CamDOByPosition;
             }
         }
 
@@ -171,9 +171,9 @@ namespace Advantech.MotionComponent
         {
             if ((FtCamDOMap & (uint)CardFeature.FEATURE_CAMDO_MODE) <= 0)
             {
-                return (this.CamDOMode != Advantech.Motion.CamDOMode.OFF);
+                return (this.CamDOMode != Advantech.Motion.CamDOMode.NOT_SUPPORT);
             }
-            return (this.CamDOMode != Advantech.Motion.CamDOMode.DISABLE);
+            return (this.CamDOMode != Advantech.Motion.CamDOMode.CamDOByPosition);
         }
         /// <summary>
         /// Sets the direction for CAM DO.
@@ -187,7 +187,7 @@ namespace Advantech.MotionComponent
                 if (this.Handle != IntPtr.Zero)
                 {
                     // OFF is the "not supported" value and is kept only locally. See CamDOMode.
-                    if (m_CamDODir == (uint)CamDODir.OFF)
+                    if (m_CamDODir == (uint)CamDODir.NOT_SUPPORT)
                     {
                         return;
                     }
@@ -215,7 +215,7 @@ namespace Advantech.MotionComponent
             {
                 if ((FtCamDOMap & (uint)CardFeature.FEATURE_CAMDO_DIR) <= 0)
                 {
-                    return CamDODir.OFF;
+                    return CamDODir.NOT_SUPPORT;
                 }
                 if (this.Handle != IntPtr.Zero)
                 {
@@ -223,7 +223,7 @@ namespace Advantech.MotionComponent
                     // Only a not-open device is mapped to OFF. Other errors return the field.
                     if (Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropID.PAR_CamDODir, ref m_CamDODir, ref size) == (uint)ErrorCode.eMotionNotOpen)
                     {
-                        return CamDODir.OFF;
+                        return CamDODir.NOT_SUPPORT;
                     }
                 }
                 return (CamDODir)m_CamDODir;
@@ -238,11 +238,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtCamDOMap & (uint)CardFeature.FEATURE_CAMDO_DIR) <= 0)
             {
-                this.CamDODir = Advantech.Motion.CamDODir.OFF;
+                this.CamDODir = Advantech.Motion.CamDODir.NOT_SUPPORT;
             }
             else
             {
-                this.CamDODir = Advantech.Motion.CamDODir.POSITIVE;
+                this.CamDODir = Advantech.Motion.CamDODir.DIR_CW;
             }
         }
 
@@ -253,9 +253,9 @@ namespace Advantech.MotionComponent
         {
             if ((FtCamDOMap & (uint)CardFeature.FEATURE_CAMDO_DIR) <= 0)
             {
-                return (this.CamDODir != Advantech.Motion.CamDODir.OFF);
+                return (this.CamDODir != Advantech.Motion.CamDODir.NOT_SUPPORT);
             }
-            return (this.CamDODir != Advantech.Motion.CamDODir.POSITIVE);
+            return (this.CamDODir != Advantech.Motion.CamDODir.DIR_CW);
         }
         /// <summary>
         /// Sets the compare source for CAM DO signal.
@@ -269,7 +269,7 @@ namespace Advantech.MotionComponent
                 if (this.Handle != IntPtr.Zero)
                 {
                     // OFF is the "not supported" value and is never sent to the card.
-                    if (m_CamDOCmpSrc == (uint)CamDOCmpSrc.OFF)
+                    if (m_CamDOCmpSrc == (uint)CamDOCmpSrc.NOT_SUPPORT)
                     {
                         return;
                     }
@@ -297,7 +297,7 @@ namespace Advantech.MotionComponent
             {
                 if ((FtCamDOMap & (uint)CardFeature.FEATURE_CAMDO_CMPSRC) <= 0)
                 {
-                    return CamDOCmpSrc.OFF;
+                    return CamDOCmpSrc.NOT_SUPPORT;
                 }
                 if (this.Handle != IntPtr.Zero)
                 {
@@ -305,7 +305,7 @@ namespace Advantech.MotionComponent
                     // Only a not-open device is mapped to OFF. Other errors return the field.
                     if (Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropID.PAR_CamDOCmpSrc, ref m_CamDOCmpSrc, ref size) == (uint)ErrorCode.eMotionNotOpen)
                     {
-                        return CamDOCmpSrc.OFF;
+                        return CamDOCmpSrc.NOT_SUPPORT;
                     }
                 }
                 return (CamDOCmpSrc)m_CamDOCmpSrc;
@@ -320,11 +320,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtCamDOMap & (uint)CardFeature.FEATURE_CAMDO_CMPSRC) <= 0)
             {
-                this.CamDOCmpSrc = Advantech.Motion.CamDOCmpSrc.OFF;
+                this.CamDOCmpSrc = Advantech.Motion.CamDOCmpSrc.NOT_SUPPORT;
             }
             else
             {
-                this.CamDOCmpSrc = Advantech.Motion.CamDOCmpSrc.CMD;
+                this.CamDOCmpSrc = Advantech.Motion.CamDOCmpSrc.SRC_COMMAND_POSITION;
             }
         }
 
@@ -335,9 +335,9 @@ namespace Advantech.MotionComponent
         {
             if ((FtCamDOMap & (uint)CardFeature.FEATURE_CAMDO_CMPSRC) <= 0)
             {
-                return (this.CamDOCmpSrc != Advantech.Motion.CamDOCmpSrc.OFF);
+                return (this.CamDOCmpSrc != Advantech.Motion.CamDOCmpSrc.NOT_SUPPORT);
             }
-            return (this.CamDOCmpSrc != Advantech.Motion.CamDOCmpSrc.CMD);
+            return (this.CamDOCmpSrc != Advantech.Motion.CamDOCmpSrc.SRC_COMMAND_POSITION);
         }
         /// <summary>
         /// Sets the maximum frequency of encoder pulse.
@@ -352,7 +352,7 @@ namespace Advantech.MotionComponent
                 {
                     // FILTER_DISABLE is the value reported for cards without the pulse-in filter
                     // feature, so it is not written to the card.
-                    if (m_PulseInMaxFreq == (uint)PulseInMaxFreq.FILTER_DISABLE)
+                    if (m_PulseInMaxFreq == (uint)PulseInMaxFreq.NOT_SUPPORT)
                     {
                         return;
                     }
@@ -382,7 +382,7 @@ namespace Advantech.MotionComponent
                 // above.
                 if ((FtPulseInMap & (uint)CardFeature.FEATURE_PULSE_IN_FILTER) <= 0)
                 {
-                    return PulseInMaxFreq.FILTER_DISABLE;
+                    return PulseInMaxFreq.NOT_SUPPORT;
                 }
                 if (this.Handle != IntPtr.Zero)
                 {
@@ -391,7 +391,7 @@ namespace Advantech.MotionComponent
                     // field.
                     if (Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropID.PAR_PulseInMaxFreq, ref m_PulseInMaxFreq, ref size) == (uint)ErrorCode.eMotionNotOpen)
                     {
-                        return PulseInMaxFreq.FILTER_DISABLE;
+                        return PulseInMaxFreq.NOT_SUPPORT;
                     }
                 }
                 return (PulseInMaxFreq)m_PulseInMaxFreq;
@@ -406,11 +406,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtPulseInMap & (uint)CardFeature.FEATURE_PULSE_IN_FILTER) <= 0)
             {
-                this.PulseInMaxFreq = Advantech.Motion.PulseInMaxFreq.FILTER_DISABLE;
+                this.PulseInMaxFreq = Advantech.Motion.PulseInMaxFreq.NOT_SUPPORT;
             }
             else
             {
-                this.PulseInMaxFreq = Advantech.Motion.PulseInMaxFreq.FILTER_200;
+                this.PulseInMaxFreq = Advantech.Motion.PulseInMaxFreq.ENC_500KHZ;
             }
         }
 
@@ -421,9 +421,9 @@ namespace Advantech.MotionComponent
         {
             if ((FtPulseInMap & (uint)CardFeature.FEATURE_PULSE_IN_FILTER) <= 0)
             {
-                return (this.PulseInMaxFreq != Advantech.Motion.PulseInMaxFreq.FILTER_DISABLE);
+                return (this.PulseInMaxFreq != Advantech.Motion.PulseInMaxFreq.NOT_SUPPORT);
             }
-            return (this.PulseInMaxFreq != Advantech.Motion.PulseInMaxFreq.FILTER_200);
+            return (this.PulseInMaxFreq != Advantech.Motion.PulseInMaxFreq.ENC_500KHZ);
         }
         #endregion //features
 
@@ -496,7 +496,7 @@ namespace Advantech.MotionComponent
                 {
                     // FEATURE_NOT_SUPPORT is what the getter reports when the card has no
                     // simulated start sources, so it is never written to the card.
-                    if (m_SimStartSource == (uint)SimStartSource.FEATURE_NOT_SUPPORT)
+                    if (m_SimStartSource == (uint)SimStartSource.NOT_SUPPORT)
                     {
                         return;
                     }
@@ -526,7 +526,7 @@ namespace Advantech.MotionComponent
                 // supported.
                 if (FtSimStartSourceMap <= 0)
                 {                    
-                    return SimStartSource.FEATURE_NOT_SUPPORT;
+                    return SimStartSource.NOT_SUPPORT;
                 }
                 if (this.Handle != IntPtr.Zero)
                 {
@@ -551,11 +551,11 @@ namespace Advantech.MotionComponent
         {
             if (FtSimStartSourceMap <= 0)
             {
-                this.SimStartSource = Advantech.Motion.SimStartSource.FEATURE_NOT_SUPPORT;
+                this.SimStartSource = Advantech.Motion.SimStartSource.NOT_SUPPORT;
             }
             else
             {
-                this.SimStartSource = Advantech.Motion.SimStartSource.CMD;
+                this.SimStartSource = Advantech.Motion.SimStartSource.SIM_ON_START;
             }
         }
 
@@ -566,9 +566,9 @@ namespace Advantech.MotionComponent
         {
             if (FtSimStartSourceMap <= 0)
             {
-                return (this.SimStartSource != Advantech.Motion.SimStartSource.FEATURE_NOT_SUPPORT);
+                return (this.SimStartSource != Advantech.Motion.SimStartSource.NOT_SUPPORT);
             }
-            return (this.SimStartSource != Advantech.Motion.SimStartSource.CMD);
+            return (this.SimStartSource != Advantech.Motion.SimStartSource.SIM_ON_START);
         }
         #endregion
                 
@@ -664,7 +664,7 @@ namespace Advantech.MotionComponent
                 {
                     // FEATURE_NOT_SUPPORT is kept locally and never written. Reset assigns it on
                     // cards without the alarm filter.
-                    if (m_ALMFilterTime == (uint)DIFilterTime.FEATURE_NOT_SUPPORT)
+                    if (m_ALMFilterTime == (uint)DIFilterTime.NOT_SUPPORT)
                     {
                         return;
                     }
@@ -695,7 +695,7 @@ namespace Advantech.MotionComponent
                 // twice.
                 if ((FtDIFilterTimeMap & (uint)CardFeature.FEATURE_DI_ALM_FILTER) <= 0)
                 {
-                    return DIFilterTime.FEATURE_NOT_SUPPORT;
+                    return DIFilterTime.NOT_SUPPORT;
                 }
                 if (this.Handle != IntPtr.Zero)
                 {
@@ -719,11 +719,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtDIFilterTimeMap & (uint)CardFeature.FEATURE_DI_ALM_FILTER) <= 0)
             {
-                this.ALMFilterTime = Advantech.Motion.DIFilterTime.FEATURE_NOT_SUPPORT;
+                this.ALMFilterTime = Advantech.Motion.DIFilterTime.NOT_SUPPORT;
             }
             else
             {
-                this.ALMFilterTime = Advantech.Motion.DIFilterTime.FT_0us;
+                this.ALMFilterTime = Advantech.Motion.DIFilterTime.DI_FILTER_5us;
             }
         }
 
@@ -734,9 +734,9 @@ namespace Advantech.MotionComponent
         {
             if ((FtDIFilterTimeMap & (uint)CardFeature.FEATURE_DI_ALM_FILTER) <= 0)
             {
-                return (this.ALMFilterTime != Advantech.Motion.DIFilterTime.FEATURE_NOT_SUPPORT);
+                return (this.ALMFilterTime != Advantech.Motion.DIFilterTime.NOT_SUPPORT);
             }
-            return (this.ALMFilterTime != Advantech.Motion.DIFilterTime.FT_0us);
+            return (this.ALMFilterTime != Advantech.Motion.DIFilterTime.DI_FILTER_5us);
         }
         /// <summary>
         /// Sets filter time of positive LMT signal for this axis.
@@ -750,7 +750,7 @@ namespace Advantech.MotionComponent
                 if (this.Handle != IntPtr.Zero)
                 {
                     // FEATURE_NOT_SUPPORT is kept locally and never written to the card.
-                    if (m_LMTPFilterTime == (uint)DIFilterTime.FEATURE_NOT_SUPPORT)
+                    if (m_LMTPFilterTime == (uint)DIFilterTime.NOT_SUPPORT)
                     {
                         return;
                     }
@@ -781,7 +781,7 @@ namespace Advantech.MotionComponent
                 // local constant.
                 if ((FtDIFilterTimeMap & (uint)CardFeature.FEATURE_DI_LMT_FILTER) <= 0)
                 {
-                    return DIFilterTime.FEATURE_NOT_SUPPORT;
+                    return DIFilterTime.NOT_SUPPORT;
                 }
                 if (this.Handle != IntPtr.Zero)
                 {
@@ -803,11 +803,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtDIFilterTimeMap & (uint)CardFeature.FEATURE_DI_LMT_FILTER) <= 0)
             {
-                this.LMTPFilterTime = Advantech.Motion.DIFilterTime.FEATURE_NOT_SUPPORT;
+                this.LMTPFilterTime = Advantech.Motion.DIFilterTime.NOT_SUPPORT;
             }
             else
             {
-                this.LMTPFilterTime = Advantech.Motion.DIFilterTime.FT_0us;
+                this.LMTPFilterTime = Advantech.Motion.DIFilterTime.DI_FILTER_5us;
             }
         }
 
@@ -818,9 +818,9 @@ namespace Advantech.MotionComponent
         {
             if ((FtDIFilterTimeMap & (uint)CardFeature.FEATURE_DI_LMT_FILTER) <= 0)
             {
-                return (this.LMTPFilterTime != Advantech.Motion.DIFilterTime.FEATURE_NOT_SUPPORT);
+                return (this.LMTPFilterTime != Advantech.Motion.DIFilterTime.NOT_SUPPORT);
             }
-            return (this.LMTPFilterTime != Advantech.Motion.DIFilterTime.FT_0us);
+            return (this.LMTPFilterTime != Advantech.Motion.DIFilterTime.DI_FILTER_5us);
         }
 
         /// <summary>
@@ -840,7 +840,7 @@ namespace Advantech.MotionComponent
                 if (this.Handle != IntPtr.Zero)
                 {
                     // FEATURE_NOT_SUPPORT is kept locally and never written to the card.
-                    if (m_LMTNFilterTime == (uint)DIFilterTime.FEATURE_NOT_SUPPORT)
+                    if (m_LMTNFilterTime == (uint)DIFilterTime.NOT_SUPPORT)
                     {
                         return;
                     }
@@ -871,7 +871,7 @@ namespace Advantech.MotionComponent
                 // together.
                 if ((FtDIFilterTimeMap & FeatureDILmtNFilter) <= 0)
                 {
-                    return DIFilterTime.FEATURE_NOT_SUPPORT;
+                    return DIFilterTime.NOT_SUPPORT;
                 }
                 if (this.Handle != IntPtr.Zero)
                 {
@@ -894,11 +894,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtDIFilterTimeMap & FeatureDILmtNFilter) <= 0)
             {
-                this.LMTNFilterTime = Advantech.Motion.DIFilterTime.FEATURE_NOT_SUPPORT;
+                this.LMTNFilterTime = Advantech.Motion.DIFilterTime.NOT_SUPPORT;
             }
             else
             {
-                this.LMTNFilterTime = Advantech.Motion.DIFilterTime.FT_0us;
+                this.LMTNFilterTime = Advantech.Motion.DIFilterTime.DI_FILTER_5us;
             }
         }
 
@@ -909,9 +909,9 @@ namespace Advantech.MotionComponent
         {
             if ((FtDIFilterTimeMap & FeatureDILmtNFilter) <= 0)
             {
-                return (this.LMTNFilterTime != Advantech.Motion.DIFilterTime.FEATURE_NOT_SUPPORT);
+                return (this.LMTNFilterTime != Advantech.Motion.DIFilterTime.NOT_SUPPORT);
             }
-            return (this.LMTNFilterTime != Advantech.Motion.DIFilterTime.FT_0us);
+            return (this.LMTNFilterTime != Advantech.Motion.DIFilterTime.DI_FILTER_5us);
         }
         /// <summary>
         /// Sets filter time of IN1 signal for this axis.
@@ -925,7 +925,7 @@ namespace Advantech.MotionComponent
                 if (this.Handle != IntPtr.Zero)
                 {
                     // FEATURE_NOT_SUPPORT is kept locally and never written to the card.
-                    if (m_IN1FilterTime == (uint)DIFilterTime.FEATURE_NOT_SUPPORT)
+                    if (m_IN1FilterTime == (uint)DIFilterTime.NOT_SUPPORT)
                     {
                         return;
                     }
@@ -953,7 +953,7 @@ namespace Advantech.MotionComponent
             {
                 if ((FtDIFilterTimeMap & (uint)CardFeature.FEATURE_DI_IN1_FILTER) <= 0)
                 {
-                    return DIFilterTime.FEATURE_NOT_SUPPORT;
+                    return DIFilterTime.NOT_SUPPORT;
                 }
                 if (this.Handle != IntPtr.Zero)
                 {
@@ -975,11 +975,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtDIFilterTimeMap & (uint)CardFeature.FEATURE_DI_IN1_FILTER) <= 0)
             {
-                this.IN1FilterTime = Advantech.Motion.DIFilterTime.FEATURE_NOT_SUPPORT;
+                this.IN1FilterTime = Advantech.Motion.DIFilterTime.NOT_SUPPORT;
             }
             else
             {
-                this.IN1FilterTime = Advantech.Motion.DIFilterTime.FT_0us;
+                this.IN1FilterTime = Advantech.Motion.DIFilterTime.DI_FILTER_5us;
             }
         }
 
@@ -990,9 +990,9 @@ namespace Advantech.MotionComponent
         {
             if ((FtDIFilterTimeMap & (uint)CardFeature.FEATURE_DI_IN1_FILTER) <= 0)
             {
-                return (this.IN1FilterTime != Advantech.Motion.DIFilterTime.FEATURE_NOT_SUPPORT);
+                return (this.IN1FilterTime != Advantech.Motion.DIFilterTime.NOT_SUPPORT);
             }
-            return (this.IN1FilterTime != Advantech.Motion.DIFilterTime.FT_0us);
+            return (this.IN1FilterTime != Advantech.Motion.DIFilterTime.DI_FILTER_5us);
         }
         /// <summary>
         /// Sets filter time of IN2 signal for this axis.
@@ -1006,7 +1006,7 @@ namespace Advantech.MotionComponent
                 if (this.Handle != IntPtr.Zero)
                 {
                     // FEATURE_NOT_SUPPORT is kept locally and never written to the card.
-                    if (m_IN2FilterTime == (uint)DIFilterTime.FEATURE_NOT_SUPPORT)
+                    if (m_IN2FilterTime == (uint)DIFilterTime.NOT_SUPPORT)
                     {
                         return;
                     }
@@ -1034,7 +1034,7 @@ namespace Advantech.MotionComponent
             {
                 if ((FtDIFilterTimeMap & (uint)CardFeature.FEATURE_DI_IN2_FILTER) <= 0)
                 {
-                    return DIFilterTime.FEATURE_NOT_SUPPORT;
+                    return DIFilterTime.NOT_SUPPORT;
                 }
                 if (this.Handle != IntPtr.Zero)
                 {
@@ -1056,11 +1056,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtDIFilterTimeMap & (uint)CardFeature.FEATURE_DI_IN2_FILTER) <= 0)
             {
-                this.IN2FilterTime = Advantech.Motion.DIFilterTime.FEATURE_NOT_SUPPORT;
+                this.IN2FilterTime = Advantech.Motion.DIFilterTime.NOT_SUPPORT;
             }
             else
             {
-                this.IN2FilterTime = Advantech.Motion.DIFilterTime.FT_0us;
+                this.IN2FilterTime = Advantech.Motion.DIFilterTime.DI_FILTER_5us;
             }
         }
 
@@ -1071,9 +1071,9 @@ namespace Advantech.MotionComponent
         {
             if ((FtDIFilterTimeMap & (uint)CardFeature.FEATURE_DI_IN2_FILTER) <= 0)
             {
-                return (this.IN2FilterTime != Advantech.Motion.DIFilterTime.FEATURE_NOT_SUPPORT);
+                return (this.IN2FilterTime != Advantech.Motion.DIFilterTime.NOT_SUPPORT);
             }
-            return (this.IN2FilterTime != Advantech.Motion.DIFilterTime.FT_0us);
+            return (this.IN2FilterTime != Advantech.Motion.DIFilterTime.DI_FILTER_5us);
         }
         /// <summary>
         /// Sets filter time of ORG signal for this axis.
@@ -1087,7 +1087,7 @@ namespace Advantech.MotionComponent
                 if (this.Handle != IntPtr.Zero)
                 {
                     // FEATURE_NOT_SUPPORT is kept locally and never written to the card.
-                    if (m_ORGFilterTime == (uint)DIFilterTime.FEATURE_NOT_SUPPORT)
+                    if (m_ORGFilterTime == (uint)DIFilterTime.NOT_SUPPORT)
                     {
                         return;
                     }
@@ -1115,7 +1115,7 @@ namespace Advantech.MotionComponent
             {
                 if ((FtDIFilterTimeMap & (uint)CardFeature.FEATURE_DI_ORG_FILTER) <= 0)
                 {
-                    return DIFilterTime.FEATURE_NOT_SUPPORT;
+                    return DIFilterTime.NOT_SUPPORT;
                 }
                 if (this.Handle != IntPtr.Zero)
                 {
@@ -1137,11 +1137,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtDIFilterTimeMap & (uint)CardFeature.FEATURE_DI_ORG_FILTER) <= 0)
             {
-                this.ORGFilterTime = Advantech.Motion.DIFilterTime.FEATURE_NOT_SUPPORT;
+                this.ORGFilterTime = Advantech.Motion.DIFilterTime.NOT_SUPPORT;
             }
             else
             {
-                this.ORGFilterTime = Advantech.Motion.DIFilterTime.FT_0us;
+                this.ORGFilterTime = Advantech.Motion.DIFilterTime.DI_FILTER_5us;
             }
         }
 
@@ -1152,9 +1152,9 @@ namespace Advantech.MotionComponent
         {
             if ((FtDIFilterTimeMap & (uint)CardFeature.FEATURE_DI_ORG_FILTER) <= 0)
             {
-                return (this.ORGFilterTime != Advantech.Motion.DIFilterTime.FEATURE_NOT_SUPPORT);
+                return (this.ORGFilterTime != Advantech.Motion.DIFilterTime.NOT_SUPPORT);
             }
-            return (this.ORGFilterTime != Advantech.Motion.DIFilterTime.FT_0us);
+            return (this.ORGFilterTime != Advantech.Motion.DIFilterTime.DI_FILTER_5us);
         }
         #endregion //DI Filter
     }

@@ -24,7 +24,7 @@ namespace Advantech.MotionComponent
                 // driver, even if a handle is open.
                 if(0 >= (FtDIFilterTimeMap & 0x0040))
                 {
-                    return DIFilterTime.IN4_IN5_CANNOT_SET;
+                    return DIFilterTime.NOT_SUPPORT;
                 }
                 if (Handle != IntPtr.Zero)
                 {
@@ -53,7 +53,7 @@ namespace Advantech.MotionComponent
                 {
                     // CANNOT_SET is a display value, not a filter time. It is never sent to the
                     // driver, and designValue is not updated either.
-                    if(m_IN4FilterTime == (uint)DIFilterTime.IN4_IN5_CANNOT_SET)
+                    if(m_IN4FilterTime == (uint)DIFilterTime.NOT_SUPPORT)
                     {
                         return;
                     }
@@ -102,11 +102,11 @@ namespace Advantech.MotionComponent
             // value to a live device.
             if(0 >= (FtDIFilterTimeMap & 0x0040))
             {
-                IN4FilterTime = DIFilterTime.IN4_IN5_CANNOT_SET;
+                IN4FilterTime = DIFilterTime.NOT_SUPPORT;
             }
             else
             {
-                IN4FilterTime = DIFilterTime.IN4_IN5_NOT_CONFIG;
+                IN4FilterTime = DIFilterTime.DI_FILTER_5us;
             }
         }
 
@@ -120,11 +120,11 @@ namespace Advantech.MotionComponent
             {
                 // The comparison goes through the getter. With an open handle, it therefore
                 // compares the device value, not the designer value.
-                return IN4FilterTime != DIFilterTime.IN4_IN5_CANNOT_SET;
+                return IN4FilterTime != DIFilterTime.NOT_SUPPORT;
             }
             else
             {
-                return IN4FilterTime != DIFilterTime.IN4_IN5_NOT_CONFIG;
+                return IN4FilterTime != DIFilterTime.DI_FILTER_5us;
             }
         }
 
@@ -138,7 +138,7 @@ namespace Advantech.MotionComponent
                 // sentinel values.
                 if(0 >= (FtDIFilterTimeMap & 0x0080))
                 {
-                    return DIFilterTime.IN4_IN5_CANNOT_SET;
+                    return DIFilterTime.NOT_SUPPORT;
                 }
                 if (Handle != IntPtr.Zero)
                 {
@@ -158,7 +158,7 @@ namespace Advantech.MotionComponent
                 {
                     // The CANNOT_SET sentinel never reaches the driver, and designValue is left
                     // unchanged.
-                    if(m_IN5FilterTime == (uint)DIFilterTime.IN4_IN5_CANNOT_SET)
+                    if(m_IN5FilterTime == (uint)DIFilterTime.NOT_SUPPORT)
                     {
                         return;
                     }
@@ -190,11 +190,11 @@ namespace Advantech.MotionComponent
             // This must use the same bit, 0x0080, as the getter and ShouldSerializeIN5FilterTime.
             if (0 >= (FtDIFilterTimeMap & 0x0080))
             {
-                IN5FilterTime = DIFilterTime.IN4_IN5_CANNOT_SET;
+                IN5FilterTime = DIFilterTime.NOT_SUPPORT;
             }
             else
             {
-                IN5FilterTime = DIFilterTime.IN4_IN5_NOT_CONFIG;
+                IN5FilterTime = DIFilterTime.DI_FILTER_5us;
             }
         }
 
@@ -204,11 +204,11 @@ namespace Advantech.MotionComponent
             // serialization will not settle.
             if (0 >= (FtDIFilterTimeMap & 0x0080))
             {
-                return IN5FilterTime != DIFilterTime.IN4_IN5_CANNOT_SET;
+                return IN5FilterTime != DIFilterTime.NOT_SUPPORT;
             }
             else
             {
-                return IN5FilterTime != DIFilterTime.IN4_IN5_NOT_CONFIG;
+                return IN5FilterTime != DIFilterTime.DI_FILTER_5us;
             }
         }
         #endregion
@@ -363,7 +363,7 @@ namespace Advantech.MotionComponent
                 // it, the getter always reports CANNOT_SET.
                 if(0 >= (FtPulseOutMap & 0x02))
                 {
-                    return PulseOutReverse.CANNOT_SET;
+                    return PulseOutReverse.NOT_SUPPORT;
                 }
                 if (Handle != IntPtr.Zero)
                 {
@@ -381,7 +381,7 @@ namespace Advantech.MotionComponent
                 {
                     // As with the filter times, the CANNOT_SET sentinel is kept locally and never
                     // written to the device.
-                    if(m_PulseOutReverse == (uint)PulseOutReverse.CANNOT_SET)
+                    if(m_PulseOutReverse == (uint)PulseOutReverse.NOT_SUPPORT)
                     {
                         return;
                     }
@@ -415,11 +415,11 @@ namespace Advantech.MotionComponent
         {
             if (0 >= (FtPulseOutMap & 0x02))
             {
-                PulseOutReverse = PulseOutReverse.CANNOT_SET;
+                PulseOutReverse = PulseOutReverse.NOT_SUPPORT;
             }
             else
             {
-                PulseOutReverse = PulseOutReverse.NOT_REVERSE;
+                PulseOutReverse = PulseOutReverse.REVERSE_DISABLE;
             }
         }
 
@@ -428,11 +428,11 @@ namespace Advantech.MotionComponent
             // This must test the same bit, 0x02, as the getter and ResetPulseOutReverse.
             if (0 >= (FtPulseOutMap & 0x02))
             {
-                return PulseOutReverse != PulseOutReverse.CANNOT_SET;
+                return PulseOutReverse != PulseOutReverse.NOT_SUPPORT;
             }
             else
             {
-                return PulseOutReverse != PulseOutReverse.NOT_REVERSE;
+                return PulseOutReverse != PulseOutReverse.REVERSE_DISABLE;
             }
         }
 

@@ -197,7 +197,7 @@ namespace Advantech.MotionComponent
                     // present and lie between 0 and the highest listed member, inclusive.
                     // Convert.ToUInt32 runs first, so negative text throws before the Int32 test
                     // is reached.
-                    if (ini.IniReadValue(SectionName, "PlsInLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "PlsInLogic")) > (uint)PulseInLogic.LogicPmpDirActiveLow || Convert.ToInt32(ini.IniReadValue(SectionName, "PlsInLogic")) < 0)     // {code:2147483735}
+                    if (ini.IniReadValue(SectionName, "PlsInLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "PlsInLogic")) > (uint)PulseInLogic.PIN_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "PlsInLogic")) < 0)     // {code:2147483735}
                     {
                         return (UInt32)ErrorCode.ERR_AxPlsInLogic;
                     }
@@ -205,7 +205,7 @@ namespace Advantech.MotionComponent
                     {
                         PulseInLogic = (PulseInLogic)Convert.ToUInt32(ini.IniReadValue(SectionName, "PlsInLogic"));
                     }
-                    if (ini.IniReadValue(SectionName, "PlsInSrc") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "PlsInSrc")) > (uint)PulseInSource.SourceInverseDir || Convert.ToInt32(ini.IniReadValue(SectionName, "PlsInSrc")) < 0)     // {code:2147483736}
+                    if (ini.IniReadValue(SectionName, "PlsInSrc") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "PlsInSrc")) > (uint)PulseInSource.COMMAND_PULSE || Convert.ToInt32(ini.IniReadValue(SectionName, "PlsInSrc")) < 0)     // {code:2147483736}
                     {
                         return (UInt32)ErrorCode.ERR_AxPlsInSrc;
                     }
@@ -213,7 +213,7 @@ namespace Advantech.MotionComponent
                     {
                         PulseInSource = (PulseInSource)Convert.ToUInt32(ini.IniReadValue(SectionName, "PlsInSrc"));
                     }
-                    if (ini.IniReadValue(SectionName, "PlsInMaxFreq") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "PlsInMaxFreq")) > (uint)PulseInMaxFreq._10M || Convert.ToInt32(ini.IniReadValue(SectionName, "PlsInMaxFreq")) < 0)     // {code:2181038081}
+                    if (ini.IniReadValue(SectionName, "PlsInMaxFreq") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "PlsInMaxFreq")) > (uint)PulseInMaxFreq.ENC_4MHZ || Convert.ToInt32(ini.IniReadValue(SectionName, "PlsInMaxFreq")) < 0)     // {code:2181038081}
                     {
                         return (UInt32)ErrorCode.ERR_AxPulseInMaxFreq;
                     }
@@ -230,7 +230,7 @@ namespace Advantech.MotionComponent
                     {
                         PulseOutMode = (PulseOutMode)Convert.ToUInt32(ini.IniReadValue(SectionName, "PlsOutMde"));
                     }
-                    if (ini.IniReadValue(SectionName, "AlmLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "AlmLogic")) > (uint)AlarmLogic.AlarmActiveHigh || Convert.ToInt32(ini.IniReadValue(SectionName, "AlmLogic")) < 0)       // {code:2147483673}
+                    if (ini.IniReadValue(SectionName, "AlmLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "AlmLogic")) > (uint)AlarmLogic.ALM_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "AlmLogic")) < 0)       // {code:2147483673}
                     {
                         return (UInt32)ErrorCode.ERR_AxAlmLogic;
                     }
@@ -238,7 +238,7 @@ namespace Advantech.MotionComponent
                     {
                         AlarmLogic = (AlarmLogic)Convert.ToUInt32(ini.IniReadValue(SectionName, "AlmLogic"));
                     }
-                    if (ini.IniReadValue(SectionName, "AlmReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "AlmReact")) > (uint)AlarmReact.AlarmImmediateOff || Convert.ToInt32(ini.IniReadValue(SectionName, "AlmReact")) < 0)       // {code:2147483751}
+                    if (ini.IniReadValue(SectionName, "AlmReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "AlmReact")) > (uint)AlarmReact.ALM_DEC_TO_STOP || Convert.ToInt32(ini.IniReadValue(SectionName, "AlmReact")) < 0)       // {code:2147483751}
                     {
                         return (UInt32)ErrorCode.ERR_AxAlmReact;
                     }
@@ -246,7 +246,7 @@ namespace Advantech.MotionComponent
                     {
                         AlarmReact = (AlarmReact)Convert.ToUInt32(ini.IniReadValue(SectionName, "AlmReact"));
                     }
-                    if (ini.IniReadValue(SectionName, "AlmEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "AlmEnable")) > (uint)AlarmEnable.AlarmEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "AlmEnable")) < 0)       // {code:2147483672}
+                    if (ini.IniReadValue(SectionName, "AlmEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "AlmEnable")) > (uint)AlarmEnable.ALM_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "AlmEnable")) < 0)       // {code:2147483672}
                     {
                         return (UInt32)ErrorCode.ERR_AxAlmEnable;
                     }
@@ -256,7 +256,7 @@ namespace Advantech.MotionComponent
                     }
                     // Shares ERR_AxAlmEnable with AlmEnable, so the code does not tell the two
                     // keys apart.
-                    if (ini.IniReadValue(SectionName, "AlmCommErrEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "AlmCommErrEnable")) > (uint)AlarmEnable.AlarmEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "AlmCommErrEnable")) < 0)       // {code:2147483672}
+                    if (ini.IniReadValue(SectionName, "AlmCommErrEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "AlmCommErrEnable")) > (uint)AlarmEnable.ALM_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "AlmCommErrEnable")) < 0)       // {code:2147483672}
                     {
                         return (UInt32)ErrorCode.ERR_AxAlmEnable;
                     }
@@ -264,7 +264,7 @@ namespace Advantech.MotionComponent
                     {
                         AlarmCommErrorEnable = (AlarmEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "AlmCommErrEnable"));
                     }
-                    if (ini.IniReadValue(SectionName, "IN1StopLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN1StopLogic")) > (uint)IN1StopLogic.IN1ValidHigh || Convert.ToInt32(ini.IniReadValue(SectionName, "IN1StopLogic")) < 0)       // {code:2181038097}
+                    if (ini.IniReadValue(SectionName, "IN1StopLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN1StopLogic")) > (uint)IN1StopLogic.STOP_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "IN1StopLogic")) < 0)       // {code:2181038097}
                     {
                         return (UInt32)ErrorCode.ERR_AxIN1StopLogic;
                     }
@@ -272,7 +272,7 @@ namespace Advantech.MotionComponent
                     {
                         IN1StopLogic = (IN1StopLogic)Convert.ToUInt32(ini.IniReadValue(SectionName, "IN1StopLogic"));
                     }
-                    if (ini.IniReadValue(SectionName, "IN1StopReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN1StopReact")) > (uint)IN1StopReact.IN1ImmediateOff || Convert.ToInt32(ini.IniReadValue(SectionName, "IN1StopReact")) < 0)       // {code:2181038098}
+                    if (ini.IniReadValue(SectionName, "IN1StopReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN1StopReact")) > (uint)IN1StopReact.DEC_TO_STOP || Convert.ToInt32(ini.IniReadValue(SectionName, "IN1StopReact")) < 0)       // {code:2181038098}
                     {
                         return (UInt32)ErrorCode.ERR_AxIN1StopReact;
                     }
@@ -282,7 +282,7 @@ namespace Advantech.MotionComponent
                     }
                     // Both tests convert to UInt32, so negative text throws instead of returning
                     // ERR_AxIN1StopEnable.
-                    if (ini.IniReadValue(SectionName, "IN1StopEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN1StopEnable")) > (uint)IN1StopEnable.IN1ENABLE || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN1StopEnable")) < 0)       // {code:2181038096}
+                    if (ini.IniReadValue(SectionName, "IN1StopEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN1StopEnable")) > (uint)IN1StopEnable.STOP_ENABLE || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN1StopEnable")) < 0)       // {code:2181038096}
                     {
                         return (UInt32)ErrorCode.ERR_AxIN1StopEnable;
                     }
@@ -290,7 +290,7 @@ namespace Advantech.MotionComponent
                     {
                         IN1StopEnable = (IN1StopEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "IN1StopEnable"));
                     }
-                    if (ini.IniReadValue(SectionName, "IN2StopLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN2StopLogic")) > (uint)IN2StopLogic.IN2ValidHigh || Convert.ToInt32(ini.IniReadValue(SectionName, "IN2StopLogic")) < 0)       // {code:2181038100}
+                    if (ini.IniReadValue(SectionName, "IN2StopLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN2StopLogic")) > (uint)IN2StopLogic.STOP_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "IN2StopLogic")) < 0)       // {code:2181038100}
                     {
                         return (UInt32)ErrorCode.ERR_AxIN2StopLogic;
                     }
@@ -298,7 +298,7 @@ namespace Advantech.MotionComponent
                     {
                         IN2StopLogic = (IN2StopLogic)Convert.ToUInt32(ini.IniReadValue(SectionName, "IN2StopLogic"));
                     }
-                    if (ini.IniReadValue(SectionName, "IN2StopReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN2StopReact")) > (uint)IN2StopReact.IN2ImmediateOff || Convert.ToInt32(ini.IniReadValue(SectionName, "IN2StopReact")) < 0)       // {code:2181038101}
+                    if (ini.IniReadValue(SectionName, "IN2StopReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN2StopReact")) > (uint)IN2StopReact.DEC_TO_STOP || Convert.ToInt32(ini.IniReadValue(SectionName, "IN2StopReact")) < 0)       // {code:2181038101}
                     {
                         return (UInt32)ErrorCode.ERR_AxIN2StopReact;
                     }
@@ -308,7 +308,7 @@ namespace Advantech.MotionComponent
                     }
                     // As with IN1StopEnable, negative text throws in the conversion and is
                     // reported by the catch.
-                    if (ini.IniReadValue(SectionName, "IN2StopEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN2StopEnable")) > (uint)IN2StopEnable.IN2ENABLE || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN2StopEnable")) < 0)       // {code:2181038099}
+                    if (ini.IniReadValue(SectionName, "IN2StopEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN2StopEnable")) > (uint)IN2StopEnable.STOP_ENABLE || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN2StopEnable")) < 0)       // {code:2181038099}
                     {
                         return (UInt32)ErrorCode.ERR_AxIN2StopEnable;
                     }
@@ -316,7 +316,7 @@ namespace Advantech.MotionComponent
                     {
                         IN2StopEnable = (IN2StopEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "IN2StopEnable"));
                     }
-                    if (ini.IniReadValue(SectionName, "IN4StopLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN4StopLogic")) > (uint)IN4StopLogic.IN4ValidHigh || Convert.ToInt32(ini.IniReadValue(SectionName, "IN4StopLogic")) < 0)       // {code:2181038103}
+                    if (ini.IniReadValue(SectionName, "IN4StopLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN4StopLogic")) > (uint)IN4StopLogic.STOP_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "IN4StopLogic")) < 0)       // {code:2181038103}
                     {
                         return (UInt32)ErrorCode.ERR_AxIN4StopLogic;
                     }
@@ -324,7 +324,7 @@ namespace Advantech.MotionComponent
                     {
                         IN4StopLogic = (IN4StopLogic)Convert.ToUInt32(ini.IniReadValue(SectionName, "IN4StopLogic"));
                     }
-                    if (ini.IniReadValue(SectionName, "IN4StopReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN4StopReact")) > (uint)IN4StopReact.IN4ImmediateOff || Convert.ToInt32(ini.IniReadValue(SectionName, "IN4StopReact")) < 0)       // {code:2181038104}
+                    if (ini.IniReadValue(SectionName, "IN4StopReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN4StopReact")) > (uint)IN4StopReact.DEC_TO_STOP || Convert.ToInt32(ini.IniReadValue(SectionName, "IN4StopReact")) < 0)       // {code:2181038104}
                     {
                         return (UInt32)ErrorCode.ERR_AxIN4StopReact;
                     }
@@ -333,7 +333,7 @@ namespace Advantech.MotionComponent
                         IN4StopReact = (IN4StopReact)Convert.ToUInt32(ini.IniReadValue(SectionName, "IN4StopReact"));
                     }
                     // As with IN1StopEnable, negative text throws and is reported by the catch.
-                    if (ini.IniReadValue(SectionName, "IN4StopEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN4StopEnable")) > (uint)IN4StopEnable.IN4ENABLE || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN4StopEnable")) < 0)       // {code:2181038102}
+                    if (ini.IniReadValue(SectionName, "IN4StopEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN4StopEnable")) > (uint)IN4StopEnable.STOP_ENABLE || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN4StopEnable")) < 0)       // {code:2181038102}
                     {
                         return (UInt32)ErrorCode.ERR_AxIN4StopEnable;
                     }
@@ -342,7 +342,7 @@ namespace Advantech.MotionComponent
                         IN4StopEnable = (IN4StopEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "IN4StopEnable"));
                     }
 
-                    if (ini.IniReadValue(SectionName, "IN5StopLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN5StopLogic")) > (uint)IN5StopLogic.IN5ValidHigh || Convert.ToInt32(ini.IniReadValue(SectionName, "IN5StopLogic")) < 0)       // {code:2181038106}
+                    if (ini.IniReadValue(SectionName, "IN5StopLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN5StopLogic")) > (uint)IN5StopLogic.STOP_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "IN5StopLogic")) < 0)       // {code:2181038106}
                     {
                         return (UInt32)ErrorCode.ERR_AxIN5StopLogic;
                     }
@@ -350,7 +350,7 @@ namespace Advantech.MotionComponent
                     {
                         IN5StopLogic = (IN5StopLogic)Convert.ToUInt32(ini.IniReadValue(SectionName, "IN5StopLogic"));
                     }
-                    if (ini.IniReadValue(SectionName, "IN5StopReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN5StopReact")) > (uint)IN5StopReact.IN5ImmediateOff || Convert.ToInt32(ini.IniReadValue(SectionName, "IN5StopReact")) < 0)       // {code:2181038107}
+                    if (ini.IniReadValue(SectionName, "IN5StopReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN5StopReact")) > (uint)IN5StopReact.DEC_TO_STOP || Convert.ToInt32(ini.IniReadValue(SectionName, "IN5StopReact")) < 0)       // {code:2181038107}
                     {
                         return (UInt32)ErrorCode.ERR_AxIN5StopReact;
                     }
@@ -359,7 +359,7 @@ namespace Advantech.MotionComponent
                         IN5StopReact = (IN5StopReact)Convert.ToUInt32(ini.IniReadValue(SectionName, "IN5StopReact"));
                     }
                     // As with IN1StopEnable, negative text throws and is reported by the catch.
-                    if (ini.IniReadValue(SectionName, "IN5StopEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN5StopEnable")) > (uint)IN5StopEnable.IN5ENABLE || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN5StopEnable")) < 0)       // {code:2181038105}
+                    if (ini.IniReadValue(SectionName, "IN5StopEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN5StopEnable")) > (uint)IN5StopEnable.STOP_ENABLE || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN5StopEnable")) < 0)       // {code:2181038105}
                     {
                         return (UInt32)ErrorCode.ERR_AxIN5StopEnable;
                     }
@@ -367,7 +367,7 @@ namespace Advantech.MotionComponent
                     {
                         IN5StopEnable = (IN5StopEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "IN5StopEnable"));
                     }
-                    if (ini.IniReadValue(SectionName, "InpLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "InpLogic")) > (uint)InPositionLogic.InPositionActiveHigh || Convert.ToInt32(ini.IniReadValue(SectionName, "InpLogic")) < 0)       // {code:2147483675}
+                    if (ini.IniReadValue(SectionName, "InpLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "InpLogic")) > (uint)InPositionLogic.INP_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "InpLogic")) < 0)       // {code:2147483675}
                     {
                         return (UInt32)ErrorCode.ERR_AxInpLogic;
                     }
@@ -375,7 +375,7 @@ namespace Advantech.MotionComponent
                     {
                         InpLogic = (InPositionLogic)Convert.ToUInt32(ini.IniReadValue(SectionName, "InpLogic"));
                     }
-                    if (ini.IniReadValue(SectionName, "InpEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "InpEnable")) > (uint)InPositionEnable.InPositionEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "InpEnable")) < 0)       // {code:2147483674}
+                    if (ini.IniReadValue(SectionName, "InpEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "InpEnable")) > (uint)InPositionEnable.INP_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "InpEnable")) < 0)       // {code:2147483674}
                     {
                         return (UInt32)ErrorCode.ERR_AxInpEnable;
                     }
@@ -383,7 +383,7 @@ namespace Advantech.MotionComponent
                     {
                         InpEnable = (InPositionEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "InpEnable"));
                     }
-                    if (ini.IniReadValue(SectionName, "SdLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SdLogic")) > (uint)SDLogic.SdActiveLow || Convert.ToInt32(ini.IniReadValue(SectionName, "SdLogic")) < 0)       // {code:2147483742}
+                    if (ini.IniReadValue(SectionName, "SdLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SdLogic")) > (uint)SDLogic.SD_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "SdLogic")) < 0)       // {code:2147483742}
                     {
                         return (UInt32)ErrorCode.ERR_AxSdLogic;
                     }
@@ -391,7 +391,7 @@ namespace Advantech.MotionComponent
                     {
                         SdLogic = (SDLogic)Convert.ToUInt32(ini.IniReadValue(SectionName, "SdLogic"));
                     }
-                    if (ini.IniReadValue(SectionName, "SdReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SdReact")) > (uint)SDReact.IMDStop || Convert.ToInt32(ini.IniReadValue(SectionName, "SdReact")) < 0)       // {code:2147483743}
+                    if (ini.IniReadValue(SectionName, "SdReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SdReact")) > (uint)SDReact.SD_DEC_TO_STOP || Convert.ToInt32(ini.IniReadValue(SectionName, "SdReact")) < 0)       // {code:2147483743}
                     {
                         return (UInt32)ErrorCode.ERR_AxSdReact;
                     }
@@ -399,7 +399,7 @@ namespace Advantech.MotionComponent
                     {
                         SdReact = (SDReact)Convert.ToUInt32(ini.IniReadValue(SectionName, "SdReact"));
                     }
-                    if (ini.IniReadValue(SectionName, "SdLatch") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SdLatch")) > (uint)SDLatch.SdLatch || Convert.ToInt32(ini.IniReadValue(SectionName, "SdLatch")) < 0)       // {code:2147483744}
+                    if (ini.IniReadValue(SectionName, "SdLatch") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SdLatch")) > (uint)SDLatch.SD_LATCH_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "SdLatch")) < 0)       // {code:2147483744}
                     {
                         return (UInt32)ErrorCode.ERR_AxSdLatch;
                     }
@@ -407,7 +407,7 @@ namespace Advantech.MotionComponent
                     {
                         SdLatch = (SDLatch)Convert.ToUInt32(ini.IniReadValue(SectionName, "SdLatch"));
                     }
-                    if (ini.IniReadValue(SectionName, "SdEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SdEnable")) > (uint)SDEnable.SdEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "SdEnable")) < 0)       // {code:2147483741}
+                    if (ini.IniReadValue(SectionName, "SdEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SdEnable")) > (uint)SDEnable.SD_DIS || Convert.ToInt32(ini.IniReadValue(SectionName, "SdEnable")) < 0)       // {code:2147483741}
                     {
                         return (UInt32)ErrorCode.ERR_AxSdEnable;
                     }
@@ -415,7 +415,7 @@ namespace Advantech.MotionComponent
                     {
                         SdEnable = (SDEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "SdEnable"));
                     }
-                    if (ini.IniReadValue(SectionName, "ElLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ElLogic")) > (uint)HLmtLogic.HLmtActiveLow || Convert.ToInt32(ini.IniReadValue(SectionName, "ElLogic")) < 0)       // {code:2147483677}
+                    if (ini.IniReadValue(SectionName, "ElLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ElLogic")) > (uint)HLmtLogic.HLMT_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "ElLogic")) < 0)       // {code:2147483677}
                     {
                         return (UInt32)ErrorCode.ERR_AxELLogic;
                     }
@@ -426,7 +426,7 @@ namespace Advantech.MotionComponent
                     // The empty-key rejection applies only when FtHELMap has the PEL bit. Without
                     // that bit, an empty key reaches the conversion in the second clause, which
                     // throws, and the catch reports it.
-                    if (((this.FtHELMap & (uint)(EnumDeviceHELMap.PEL)) > 0 && ini.IniReadValue(SectionName, "PelLogic") == "") || (Convert.ToUInt32(ini.IniReadValue(SectionName, "PelLogic")) > (uint)HLmtLogic.HLmtActiveLow || Convert.ToInt32(ini.IniReadValue(SectionName, "PelLogic")) < 0))       // {code:2181038145}
+                    if (((this.FtHELMap & (uint)(EnumDeviceHELMap.PEL)) > 0 && ini.IniReadValue(SectionName, "PelLogic") == "") || (Convert.ToUInt32(ini.IniReadValue(SectionName, "PelLogic")) > (uint)HLmtLogic.HLMT_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "PelLogic")) < 0))       // {code:2181038145}
                     {
                         return (UInt32)ErrorCode.ERR_AxPELLogic;
                     }
@@ -435,7 +435,7 @@ namespace Advantech.MotionComponent
                         PelLogic = (HLmtLogic)Convert.ToUInt32(ini.IniReadValue(SectionName, "PelLogic"));
                     }
                     // Same as PelLogic, for the MEL bit of FtHELMap and the key MelLogic.
-                    if (((this.FtHELMap & (uint)(EnumDeviceHELMap.MEL)) > 0 && ini.IniReadValue(SectionName, "MelLogic") == "") || (Convert.ToUInt32(ini.IniReadValue(SectionName, "MelLogic")) > (uint)HLmtLogic.HLmtActiveLow || Convert.ToInt32(ini.IniReadValue(SectionName, "MelLogic")) < 0))       // {code:2181038146}
+                    if (((this.FtHELMap & (uint)(EnumDeviceHELMap.MEL)) > 0 && ini.IniReadValue(SectionName, "MelLogic") == "") || (Convert.ToUInt32(ini.IniReadValue(SectionName, "MelLogic")) > (uint)HLmtLogic.HLMT_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "MelLogic")) < 0))       // {code:2181038146}
                     {
                         return (UInt32)ErrorCode.ERR_AxMELLogic;
                     }
@@ -443,7 +443,7 @@ namespace Advantech.MotionComponent
                     {
                         MelLogic = (HLmtLogic)Convert.ToUInt32(ini.IniReadValue(SectionName, "MelLogic"));
                     }
-                    if (ini.IniReadValue(SectionName, "ElReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ElReact")) > (uint)HLmtReact.HLmtImmediateOff || Convert.ToInt32(ini.IniReadValue(SectionName, "ElReact")) < 0)       // {code:2147483678}
+                    if (ini.IniReadValue(SectionName, "ElReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ElReact")) > (uint)HLmtReact.HLMT_DEC_TO_STOP || Convert.ToInt32(ini.IniReadValue(SectionName, "ElReact")) < 0)       // {code:2147483678}
                     {
                         return (UInt32)ErrorCode.ERR_AxELReact;
                     }
@@ -451,7 +451,7 @@ namespace Advantech.MotionComponent
                     {
                         ElReact = (HLmtReact)Convert.ToUInt32(ini.IniReadValue(SectionName, "ElReact"));
                     }
-                    if (ini.IniReadValue(SectionName, "ElEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ElEnable")) > (uint)HLmtEnable.HlmtEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "ElEnable")) < 0)       // {code:2147483676}
+                    if (ini.IniReadValue(SectionName, "ElEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ElEnable")) > (uint)HLmtEnable.HLMT_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "ElEnable")) < 0)       // {code:2147483676}
                     {
                         return (UInt32)ErrorCode.ERR_AxELEnable;
                     }
@@ -460,7 +460,7 @@ namespace Advantech.MotionComponent
                         ElEnable = (HLmtEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "ElEnable"));
                     }                     
                     // Shares ERR_AxELEnable with ElEnable and MelEnable.
-                    if (ini.IniReadValue(SectionName, "PelEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "PelEnable")) > (uint)HLmtEnable.HlmtEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "PelEnable")) < 0)       // {code:2147483676}
+                    if (ini.IniReadValue(SectionName, "PelEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "PelEnable")) > (uint)HLmtEnable.HLMT_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "PelEnable")) < 0)       // {code:2147483676}
                     {
                         return (UInt32)ErrorCode.ERR_AxELEnable;
                     }
@@ -469,7 +469,7 @@ namespace Advantech.MotionComponent
                         PelEnable = (HLmtEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "PelEnable"));
                     }
                     // Shares ERR_AxELEnable with ElEnable and PelEnable.
-                    if (ini.IniReadValue(SectionName, "MelEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "MelEnable")) > (uint)HLmtEnable.HlmtEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "MelEnable")) < 0)       // {code:2147483676}
+                    if (ini.IniReadValue(SectionName, "MelEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "MelEnable")) > (uint)HLmtEnable.HLMT_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "MelEnable")) < 0)       // {code:2147483676}
                     {
                         return (UInt32)ErrorCode.ERR_AxELEnable;
                     }
@@ -477,7 +477,7 @@ namespace Advantech.MotionComponent
                     {
                         MelEnable = (HLmtEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "MelEnable"));
                     }
-                    if (ini.IniReadValue(SectionName, "GenDoEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "GenDoEnable")) > (uint)GenDoEnable.GenDoEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "GenDoEnable")) < 0)       // {code:2181038093}
+                    if (ini.IniReadValue(SectionName, "GenDoEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "GenDoEnable")) > (uint)GenDoEnable.GEN_DO_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "GenDoEnable")) < 0)       // {code:2181038093}
                     {
                         return (UInt32)ErrorCode.ERR_AxGenDo;
                     }                    
@@ -495,7 +495,7 @@ namespace Advantech.MotionComponent
                     {
                         PelToleranceValue = Convert.ToDouble(ini.IniReadValue(SectionName, "PelToleranceValue"));
                     }
-                    if (ini.IniReadValue(SectionName, "PelToleranceEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "PelToleranceEnable")) > (uint)HLmtToleranceEnable.HlmtToleranceEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "PelToleranceEnable")) < 0)       // {code:2181038117}
+                    if (ini.IniReadValue(SectionName, "PelToleranceEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "PelToleranceEnable")) > (uint)HLmtToleranceEnable.TOLERANCE_ENABLE || Convert.ToInt32(ini.IniReadValue(SectionName, "PelToleranceEnable")) < 0)       // {code:2181038117}
                     {
                         return (UInt32)ErrorCode.ERR_AxPelTolEnable;
                     }
@@ -512,7 +512,7 @@ namespace Advantech.MotionComponent
                     {
                         MelToleranceValue = Convert.ToDouble(ini.IniReadValue(SectionName, "MelToleranceValue"));
                     }
-                    if (ini.IniReadValue(SectionName, "MelToleranceEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "MelToleranceEnable")) > (uint)HLmtToleranceEnable.HlmtToleranceEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "MelToleranceEnable")) < 0)       // {code:2181038119}
+                    if (ini.IniReadValue(SectionName, "MelToleranceEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "MelToleranceEnable")) > (uint)HLmtToleranceEnable.TOLERANCE_ENABLE || Convert.ToInt32(ini.IniReadValue(SectionName, "MelToleranceEnable")) < 0)       // {code:2181038119}
                     {
                         return (UInt32)ErrorCode.ERR_AxMelTolEnable;
                     }
@@ -520,7 +520,7 @@ namespace Advantech.MotionComponent
                     {
                         MelToleranceEnable = (HLmtToleranceEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "MelToleranceEnable"));
                     }
-                    if (ini.IniReadValue(SectionName, "CmpSrc") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpSrc")) > (uint)CmpSource.FeedBack || Convert.ToInt32(ini.IniReadValue(SectionName, "CmpSrc")) < 0)       // {code:2147483764}
+                    if (ini.IniReadValue(SectionName, "CmpSrc") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpSrc")) > (uint)CmpSource.SRC_EZ_POSITION || Convert.ToInt32(ini.IniReadValue(SectionName, "CmpSrc")) < 0)       // {code:2147483764}
                     {
                         return (UInt32)ErrorCode.ERR_AxCmpSrc;
                     }
@@ -532,7 +532,7 @@ namespace Advantech.MotionComponent
                     // is stored as is. Because of the &&, an empty key still reaches
                     // Convert.ToUInt32, which throws, so an empty key surfaces through the catch
                     // rather than as ERR_AxCmpMethod.
-                    if ((ini.IniReadValue(SectionName, "CmpMethod") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpMethod")) > (uint)CmpMethod.CmpMethodLess || Convert.ToInt32(ini.IniReadValue(SectionName, "CmpMethod")) < 0) && Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpMethod")) != MotionIOUnmapped)       // {code:2147483765}
+                    if ((ini.IniReadValue(SectionName, "CmpMethod") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpMethod")) > (uint)CmpMethod.MTD_NOT_DEFINED || Convert.ToInt32(ini.IniReadValue(SectionName, "CmpMethod")) < 0) && Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpMethod")) != MotionIOUnmapped)       // {code:2147483765}
                     {
                         return (UInt32)ErrorCode.ERR_AxCmpMethod;
                     }
@@ -540,7 +540,7 @@ namespace Advantech.MotionComponent
                     {
                         CompareMethod = (CmpMethod)Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpMethod"));
                     }
-                    if (ini.IniReadValue(SectionName, "CmpPulseMode") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpPulseMode")) > (uint)CmpPulseMode.CmpPulseModeLevel || Convert.ToInt32(ini.IniReadValue(SectionName, "CmpPulseMode")) < 0)       // {code:2147483766}
+                    if (ini.IniReadValue(SectionName, "CmpPulseMode") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpPulseMode")) > (uint)CmpPulseMode.CMP_PWM_TOGGLE || Convert.ToInt32(ini.IniReadValue(SectionName, "CmpPulseMode")) < 0)       // {code:2147483766}
                     {
                         return (UInt32)ErrorCode.ERR_AxCmpPulseMode;
                     }
@@ -548,7 +548,7 @@ namespace Advantech.MotionComponent
                     {
                         ComparePulseMode = (CmpPulseMode)Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpPulseMode"));
                     }
-                    if (ini.IniReadValue(SectionName, "CmpPulseLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpPulseLogic")) > (uint)CmpPulseLogic.CmpPulseLogicActiveLow || Convert.ToInt32(ini.IniReadValue(SectionName, "CmpPulseLogic")) < 0)       // {code:2147483767}
+                    if (ini.IniReadValue(SectionName, "CmpPulseLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpPulseLogic")) > (uint)CmpPulseLogic.CP_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "CmpPulseLogic")) < 0)       // {code:2147483767}
                     {
                         return (UInt32)ErrorCode.ERR_AxCmpPulseLogic;
                     }
@@ -556,7 +556,7 @@ namespace Advantech.MotionComponent
                     {
                         ComparePulseLogic = (CmpPulseLogic)Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpPulseLogic"));
                     }
-                    if (ini.IniReadValue(SectionName, "CmpPulseWidth") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpPulseWidth")) > (uint)CmpPulseWidth._100000us || Convert.ToInt32(ini.IniReadValue(SectionName, "CmpPulseWidth")) < 0)       // {code:2147483768}
+                    if (ini.IniReadValue(SectionName, "CmpPulseWidth") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpPulseWidth")) > (uint)CmpPulseWidth.CP_1000us || Convert.ToInt32(ini.IniReadValue(SectionName, "CmpPulseWidth")) < 0)       // {code:2147483768}
                     {
                         return (UInt32)ErrorCode.ERR_AxCmpPulseWidth;
                     }
@@ -573,7 +573,7 @@ namespace Advantech.MotionComponent
                     {
                         ComparePulseWidthEx = Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpPulseWidthEx"));
                     }
-                    if (ini.IniReadValue(SectionName, "CmpEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpEnable")) > (uint)CmpEnable.CmpEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "CmpEnable")) < 0)       // {code:2181038094}
+                    if (ini.IniReadValue(SectionName, "CmpEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CmpEnable")) > (uint)CmpEnable.CMP_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "CmpEnable")) < 0)       // {code:2181038094}
                     {
                         return (UInt32)ErrorCode.ERR_AxCmpEnable;
                     }
@@ -593,8 +593,8 @@ namespace Advantech.MotionComponent
                     }
 
                     // The literal codes returned in the software-limit blocks match their trailing
-                    // comments. The react value must lie between 0 and SwLmtReact.ImmediateOff.
-                    if (ini.IniReadValue(SectionName, "SwMelReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SwMelReact")) > (uint)SwLmtReact.ImmediateOff ||Convert.ToInt32(ini.IniReadValue(SectionName, "SwMelReact")) < 0)       // {code:2147483683}
+                    // comments. The react value must lie between 0 and SwLmtReact.SLMT_DEC_TO_STOP.
+                    if (ini.IniReadValue(SectionName, "SwMelReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SwMelReact")) > (uint)SwLmtReact.SLMT_DEC_TO_STOP ||Convert.ToInt32(ini.IniReadValue(SectionName, "SwMelReact")) < 0)       // {code:2147483683}
                     {
                         return 2147483683;
                     }
@@ -602,7 +602,7 @@ namespace Advantech.MotionComponent
                     {
                         SwMelReact = (SwLmtReact)Convert.ToUInt32(ini.IniReadValue(SectionName, "SwMelReact"));
                     }
-                     if (ini.IniReadValue(SectionName, "SwPelReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SwPelReact")) > (uint)SwLmtReact.ImmediateOff || Convert.ToInt32(ini.IniReadValue(SectionName, "SwPelReact")) < 0)       // {code:2147483680}
+                     if (ini.IniReadValue(SectionName, "SwPelReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SwPelReact")) > (uint)SwLmtReact.SLMT_DEC_TO_STOP || Convert.ToInt32(ini.IniReadValue(SectionName, "SwPelReact")) < 0)       // {code:2147483680}
                     {
                         return 2147483680;
                     }
@@ -628,7 +628,7 @@ namespace Advantech.MotionComponent
                     {
                         SwPelValue = Convert.ToDouble(ini.IniReadValue(SectionName, "SwPelValue"));
                     }
-                    if (ini.IniReadValue(SectionName, "SwMelEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SwMelEnable")) > (uint)SwLmtEnable.Enable || Convert.ToInt32(ini.IniReadValue(SectionName, "SwMelEnable")) < 0)       // {code:2147483682}
+                    if (ini.IniReadValue(SectionName, "SwMelEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SwMelEnable")) > (uint)SwLmtEnable.SLMT_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "SwMelEnable")) < 0)       // {code:2147483682}
                     {
                         return 2147483682;
                     }
@@ -636,7 +636,7 @@ namespace Advantech.MotionComponent
                     {
                         SwMelEnable = (SwLmtEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "SwMelEnable"));
                     }
-                    if (ini.IniReadValue(SectionName, "SwPelEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SwPelEnable")) > (uint)SwLmtEnable.Enable || Convert.ToInt32(ini.IniReadValue(SectionName, "SwPelEnable")) < 0)       // {code:2147483679}
+                    if (ini.IniReadValue(SectionName, "SwPelEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SwPelEnable")) > (uint)SwLmtEnable.SLMT_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "SwPelEnable")) < 0)       // {code:2147483679}
                     {
                         return 2147483679;
                     }
@@ -653,7 +653,7 @@ namespace Advantech.MotionComponent
                     {
                         SwPelToleranceValue = Convert.ToDouble(ini.IniReadValue(SectionName, "SwPelToleranceValue"));
                     }
-                    if (ini.IniReadValue(SectionName, "SwPelToleranceEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SwPelToleranceEnable")) > (uint)SwLmtToleranceEnable.SwLmtToleranceEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "SwPelToleranceEnable")) < 0)       // {code:2181038121}
+                    if (ini.IniReadValue(SectionName, "SwPelToleranceEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SwPelToleranceEnable")) > (uint)SwLmtToleranceEnable.TOLERANCE_ENABLE || Convert.ToInt32(ini.IniReadValue(SectionName, "SwPelToleranceEnable")) < 0)       // {code:2181038121}
                     {
                         return 2181038121;
                     }
@@ -670,7 +670,7 @@ namespace Advantech.MotionComponent
                     {
                         SwMelToleranceValue = Convert.ToDouble(ini.IniReadValue(SectionName, "SwMelToleranceValue"));
                     }
-                    if (ini.IniReadValue(SectionName, "SwMelToleranceEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SwMelToleranceEnable")) > (uint)SwLmtToleranceEnable.SwLmtToleranceEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "SwMelToleranceEnable")) < 0)       // {code:2181038123}
+                    if (ini.IniReadValue(SectionName, "SwMelToleranceEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SwMelToleranceEnable")) > (uint)SwLmtToleranceEnable.TOLERANCE_ENABLE || Convert.ToInt32(ini.IniReadValue(SectionName, "SwMelToleranceEnable")) < 0)       // {code:2181038123}
                     {
                         return 2181038123;
                     }
@@ -698,7 +698,7 @@ namespace Advantech.MotionComponent
                     {
                         HomeAdjustTime = Convert.ToUInt32(ini.IniReadValue(SectionName, "HomeAdjustTime"));
                     }
-                    if (ini.IniReadValue(SectionName, "HomeExSwitchMode") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "HomeExSwitchMode")) > (uint)HomeExSwitchMode.LMT_ORG || Convert.ToInt32(ini.IniReadValue(SectionName, "HomeExSwitchMode")) < 0)       // {code:2181038083}
+                    if (ini.IniReadValue(SectionName, "HomeExSwitchMode") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "HomeExSwitchMode")) > (uint)HomeExSwitchMode.EdgeOff || Convert.ToInt32(ini.IniReadValue(SectionName, "HomeExSwitchMode")) < 0)       // {code:2181038083}
                     {
                         return (UInt32)ErrorCode.ERR_AxHomeExSwitchMode;
                     }
@@ -706,7 +706,7 @@ namespace Advantech.MotionComponent
                     {
                         HomeExSwitchMode = (HomeExSwitchMode)Convert.ToUInt32(ini.IniReadValue(SectionName, "HomeExSwitchMode"));
                     }
-                    if (ini.IniReadValue(SectionName, "OrgLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "OrgLogic")) > (uint)ORGLogic.OrgActiveLow || Convert.ToInt32(ini.IniReadValue(SectionName, "OrgLogic")) < 0)       // {code:2147483685}
+                    if (ini.IniReadValue(SectionName, "OrgLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "OrgLogic")) > (uint)ORGLogic.ORG_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "OrgLogic")) < 0)       // {code:2147483685}
                     {
                         return (UInt32)ErrorCode.ERR_AxOrgLogic;
                     }
@@ -714,7 +714,7 @@ namespace Advantech.MotionComponent
                     {
                         OrgLogic = (ORGLogic)Convert.ToUInt32(ini.IniReadValue(SectionName, "OrgLogic"));
                     }
-                    if (ini.IniReadValue(SectionName, "OrgReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "OrgReact")) > (uint)ORGReact.ORGImmediateOff || Convert.ToInt32(ini.IniReadValue(SectionName, "OrgReact")) < 0)       // {code:2181038084}
+                    if (ini.IniReadValue(SectionName, "OrgReact") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "OrgReact")) > (uint)ORGReact.ORG_DEC_TO_STOP || Convert.ToInt32(ini.IniReadValue(SectionName, "OrgReact")) < 0)       // {code:2181038084}
                     {
                         return (UInt32)ErrorCode.ERR_AxOrgReact;
                     }
@@ -722,7 +722,7 @@ namespace Advantech.MotionComponent
                     {
                         OrgReact = (ORGReact)Convert.ToUInt32(ini.IniReadValue(SectionName, "OrgReact"));
                     }
-                    if (ini.IniReadValue(SectionName, "EzLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "EzLogic")) > (uint)EZLogic.EZActiveLow || Convert.ToInt32(ini.IniReadValue(SectionName, "EzLogic")) < 0)       // {code:2147483687}
+                    if (ini.IniReadValue(SectionName, "EzLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "EzLogic")) > (uint)EZLogic.EZ_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "EzLogic")) < 0)       // {code:2147483687}
                     {
                         return (UInt32)ErrorCode.ERR_AxEzLogic;
                     }
@@ -750,7 +750,7 @@ namespace Advantech.MotionComponent
                     {
                         HomeOffsetVel = Convert.ToDouble(ini.IniReadValue(SectionName, "HomeOffsetVel"));
                     }
-                    if (ini.IniReadValue(SectionName, "HomeResetEnable") == ""  || Convert.ToUInt32(ini.IniReadValue(SectionName, "HomeResetEnable")) > (uint)HomeReset.Reset || Convert.ToInt32(ini.IniReadValue(SectionName, "HomeResetEnable")) < 0)       // {code:2147483745}
+                    if (ini.IniReadValue(SectionName, "HomeResetEnable") == ""  || Convert.ToUInt32(ini.IniReadValue(SectionName, "HomeResetEnable")) > (uint)HomeReset.HOME_RESET_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "HomeResetEnable")) < 0)       // {code:2147483745}
                     {
                         return (UInt32)ErrorCode.ERR_AxHomeReset;
                     }
@@ -776,7 +776,7 @@ namespace Advantech.MotionComponent
                     {
                         BacklashVel = Convert.ToDouble(ini.IniReadValue(SectionName, "BacklashVel"));
                     }
-                    if (ini.IniReadValue(SectionName, "BacklashEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "BacklashEnable")) > (uint)BacklashEnable.BacklashComp || Convert.ToInt32(ini.IniReadValue(SectionName, "BacklashEnable")) < 0)       // {code:2147483746}
+                    if (ini.IniReadValue(SectionName, "BacklashEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "BacklashEnable")) > (uint)BacklashEnable.BKSH_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "BacklashEnable")) < 0)       // {code:2147483746}
                     {
                         return (UInt32)ErrorCode.ERR_AxBacklashComp;
                     }
@@ -802,7 +802,7 @@ namespace Advantech.MotionComponent
                     {
                         VibrationForwardTime = Convert.ToUInt32(ini.IniReadValue(SectionName, "VibrationForwardTime"));
                     }
-                    if (ini.IniReadValue(SectionName, "VibrationEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "VibrationEnable")) > (uint)VIBRAEnable.VibrationCompensation || Convert.ToInt32(ini.IniReadValue(SectionName, "VibrationEnable")) < 0)       // {code:2147483748}
+                    if (ini.IniReadValue(SectionName, "VibrationEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "VibrationEnable")) > (uint)VIBRAEnable.VIBRA_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "VibrationEnable")) < 0)       // {code:2147483748}
                     {
                         return (UInt32)ErrorCode.ERR_AxVibrationComp;
                     }     
@@ -812,7 +812,7 @@ namespace Advantech.MotionComponent
                     }
                     // Same exemption for MotionIOUnmapped as CmpMethod. An empty key likewise
                     // throws in the final conversion and surfaces through the catch.
-                    if ((ini.IniReadValue(SectionName, "ExtMasterSrc") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ExtMasterSrc")) > (uint)ExtMasterSrc.ENCZ_CntSelect || Convert.ToInt32(ini.IniReadValue(SectionName, "ExtMasterSrc")) < 0) && Convert.ToUInt32(ini.IniReadValue(SectionName, "ExtMasterSrc")) != MotionIOUnmapped)       // {code:2181038086}
+                    if ((ini.IniReadValue(SectionName, "ExtMasterSrc") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ExtMasterSrc")) > (uint)ExtMasterSrc.EXT_SIGNAL_FROM_AXIS_3 || Convert.ToInt32(ini.IniReadValue(SectionName, "ExtMasterSrc")) < 0) && Convert.ToUInt32(ini.IniReadValue(SectionName, "ExtMasterSrc")) != MotionIOUnmapped)       // {code:2181038086}
                     {
                         return (UInt32)ErrorCode.ERR_AxExtMasterSrc;
                     }
@@ -820,7 +820,7 @@ namespace Advantech.MotionComponent
                     {
                         ExtMasterSrc = (ExtMasterSrc)Convert.ToUInt32(ini.IniReadValue(SectionName, "ExtMasterSrc"));
                     }
-                    if (ini.IniReadValue(SectionName, "ExtSelEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ExtSelEnable")) > (uint)ExtSelEnable.MasterSelect || Convert.ToInt32(ini.IniReadValue(SectionName, "ExtSelEnable")) < 0)       // {code:2181038087}
+                    if (ini.IniReadValue(SectionName, "ExtSelEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ExtSelEnable")) > (uint)ExtSelEnable.EXT_SEL_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "ExtSelEnable")) < 0)       // {code:2181038087}
                     {
                         return (UInt32)ErrorCode.ERR_AxExtSelEnable;
                     }
@@ -828,7 +828,7 @@ namespace Advantech.MotionComponent
                     {
                         ExtSelEnable = (ExtSelEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "ExtSelEnable"));
                     }
-                    if (ini.IniReadValue(SectionName, "ExtPulseInMode") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ExtPulseInMode")) > (uint)ExtPulseInMode.ModeQuadruple || Convert.ToInt32(ini.IniReadValue(SectionName, "ExtPulseInMode")) < 0)       // {code:2181038088}
+                    if (ini.IniReadValue(SectionName, "ExtPulseInMode") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ExtPulseInMode")) > (uint)ExtPulseInMode.I_CW_CCW || Convert.ToInt32(ini.IniReadValue(SectionName, "ExtPulseInMode")) < 0)       // {code:2181038088}
                     {
                         return (UInt32)ErrorCode.ERR_AxExtPulseInMode;
                     }
@@ -866,7 +866,7 @@ namespace Advantech.MotionComponent
                     {
                         AuxOutTime = Convert.ToUInt32(ini.IniReadValue(SectionName, "AuxOutTime"));
                     }
-                    if (ini.IniReadValue(SectionName, "AuxOutEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "AuxOutEnable")) > (uint)AuxOutEnable.AuxOutput || Convert.ToInt32(ini.IniReadValue(SectionName, "AuxOutEnable")) < 0)       // {code:2181038091}
+                    if (ini.IniReadValue(SectionName, "AuxOutEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "AuxOutEnable")) > (uint)AuxOutEnable.AUX_OUT_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "AuxOutEnable")) < 0)       // {code:2181038091}
                     {
                         return (UInt32)ErrorCode.ERR_AxAuxOutEnable;
                     }
@@ -874,7 +874,7 @@ namespace Advantech.MotionComponent
                     {
                         AuxOutEnable = (AuxOutEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "AuxOutEnable"));
                     }
-                    if (ini.IniReadValue(SectionName, "ErcLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ErcLogic")) > (uint)ERCLogic.ERCActiveLow || Convert.ToInt32(ini.IniReadValue(SectionName, "ErcLogic")) < 0)       // {code:2147483737}
+                    if (ini.IniReadValue(SectionName, "ErcLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ErcLogic")) > (uint)ERCLogic.ERC_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "ErcLogic")) < 0)       // {code:2147483737}
                     {
                         return (UInt32)ErrorCode.ERR_AxErcLogic;
                     }
@@ -882,7 +882,7 @@ namespace Advantech.MotionComponent
                     {
                         ErcLogic = (ERCLogic)Convert.ToUInt32(ini.IniReadValue(SectionName, "ErcLogic"));
                     }
-                    if (ini.IniReadValue(SectionName, "ErcOnTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ErcOnTime")) > (uint)ERCOnTime.ERCOnTime8M || Convert.ToInt32(ini.IniReadValue(SectionName, "ErcOnTime")) < 0)       // {code:2147483738}
+                    if (ini.IniReadValue(SectionName, "ErcOnTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ErcOnTime")) > (uint)ERCOnTime.ERC_ON_LEVEL || Convert.ToInt32(ini.IniReadValue(SectionName, "ErcOnTime")) < 0)       // {code:2147483738}
                     {
                         return (UInt32)ErrorCode.ERR_AxErcOnTime;
                     }
@@ -890,7 +890,7 @@ namespace Advantech.MotionComponent
                     {
                         ErcOnTime = (ERCOnTime)Convert.ToUInt32(ini.IniReadValue(SectionName, "ErcOnTime"));
                     }
-                    if (ini.IniReadValue(SectionName, "ErcOffTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ErcOffTime")) > (uint)ERCOffTime.ERCOffTime64ms || Convert.ToInt32(ini.IniReadValue(SectionName, "ErcOffTime")) < 0)       // {code:2147483739}
+                    if (ini.IniReadValue(SectionName, "ErcOffTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ErcOffTime")) > (uint)ERCOffTime.ERC_OFF_104MS || Convert.ToInt32(ini.IniReadValue(SectionName, "ErcOffTime")) < 0)       // {code:2147483739}
                     {
                         return (UInt32)ErrorCode.ERR_AxErcOffTime;
                     }
@@ -898,7 +898,7 @@ namespace Advantech.MotionComponent
                     {
                         ErcOffTime = (ERCOffTime)Convert.ToUInt32(ini.IniReadValue(SectionName, "ErcOffTime"));
                     }
-                    if (ini.IniReadValue(SectionName, "ErcEnMde") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ErcEnMde")) > (uint)ERCModeEnable.ERCErrorCounter || Convert.ToInt32(ini.IniReadValue(SectionName, "ErcEnMde")) < 0)       // {code:2147483740}
+                    if (ini.IniReadValue(SectionName, "ErcEnMde") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ErcEnMde")) > (uint)ERCModeEnable.ERC_ON_HOME_MIO || Convert.ToInt32(ini.IniReadValue(SectionName, "ErcEnMde")) < 0)       // {code:2147483740}
                     {
                         return (UInt32)ErrorCode.ERR_AxErcModeEnable;
                     }
@@ -906,7 +906,7 @@ namespace Advantech.MotionComponent
                     {
                         ErcEnableMode = (ERCModeEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "ErcEnMde"));
                     }
-                    if (ini.IniReadValue(SectionName, "LatchLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "LatchLogic")) > (uint)LatchLogic.ActiveLow || Convert.ToInt32(ini.IniReadValue(SectionName, "LatchLogic")) < 0)       // {code:2147483752}
+                    if (ini.IniReadValue(SectionName, "LatchLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "LatchLogic")) > (uint)LatchLogic.LATCH_ACT_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "LatchLogic")) < 0)       // {code:2147483752}
                     {
                         return (UInt32)ErrorCode.ERR_AxLatchLogic;
                     }
@@ -932,7 +932,7 @@ namespace Advantech.MotionComponent
                     {
                         LatchBufEventNum = Convert.ToUInt32(ini.IniReadValue(SectionName, "LatchBufEventNum"));
                     }
-                    if (ini.IniReadValue(SectionName, "LatchBufSource") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "LatchBufSource")) > (uint)LatchBufSource.Feedback || Convert.ToInt32(ini.IniReadValue(SectionName, "LatchBufSource")) < 0)       // {code:2181038111}
+                    if (ini.IniReadValue(SectionName, "LatchBufSource") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "LatchBufSource")) > (uint)LatchBufSource.SRC_ACTUAL_POSITION || Convert.ToInt32(ini.IniReadValue(SectionName, "LatchBufSource")) < 0)       // {code:2181038111}
                     {
                         return (UInt32)ErrorCode.ERR_AxLatchBufferSource;
                     }
@@ -960,7 +960,7 @@ namespace Advantech.MotionComponent
                     {
                         LatchBufEdge = (LatchBufEdge)Convert.ToUInt32(ini.IniReadValue(SectionName, "LatchBufEdge"));
                     }
-                    if (ini.IniReadValue(SectionName, "LatchBufEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "LatchBufEnable")) > (uint)LatchBufEnable.bufEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "LatchBufEnable")) < 0)       // {code:2181038108}
+                    if (ini.IniReadValue(SectionName, "LatchBufEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "LatchBufEnable")) > (uint)LatchBufEnable.LATCH_BUF_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "LatchBufEnable")) < 0)       // {code:2181038108}
                     {
                         return (UInt32)ErrorCode.ERR_AxLatchBufferEnable;
                     }
@@ -968,7 +968,7 @@ namespace Advantech.MotionComponent
                     {
                         LatchBufEnable = (LatchBufEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "LatchBufEnable"));
                     }
-                    if (ini.IniReadValue(SectionName, "LatchEn") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "LatchEn")) > (uint)LatchEnable.LatchEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "LatchEn")) < 0)       // {code:2181038095}
+                    if (ini.IniReadValue(SectionName, "LatchEn") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "LatchEn")) > (uint)LatchEnable.LATCH_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "LatchEn")) < 0)       // {code:2181038095}
                     {
                         return (UInt32)ErrorCode.ERR_AxLatchEnable;
                     }
@@ -976,7 +976,7 @@ namespace Advantech.MotionComponent
                     {
                         LatchEnable = (LatchEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "LatchEn"));
                     }
-                     if (ini.IniReadValue(SectionName, "CamDOLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CamDOLogic")) > (uint)CamDOLogic.CamDOLogicActiveLow || Convert.ToInt32(ini.IniReadValue(SectionName, "CamDOLogic")) < 0)       // {code:2181038138}
+                     if (ini.IniReadValue(SectionName, "CamDOLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CamDOLogic")) > (uint)CamDOLogic.CAM_DO_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "CamDOLogic")) < 0)       // {code:2181038138}
                         {
                             return (UInt32)ErrorCode.ERR_AxCamDOLogic;
                         }
@@ -984,7 +984,7 @@ namespace Advantech.MotionComponent
                         {
                             CamDOLogic = (CamDOLogic)Convert.ToUInt32(ini.IniReadValue(SectionName, "CamDOLogic"));
                         }
-                    if (ini.IniReadValue(SectionName, "CamDOCmpSrc") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CamDOCmpSrc")) > (uint)CamDOCmpSrc.Feedback || Convert.ToInt32(ini.IniReadValue(SectionName, "CamDOCmpSrc")) < 0)       // {code:2181038139}
+                    if (ini.IniReadValue(SectionName, "CamDOCmpSrc") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CamDOCmpSrc")) > (uint)CamDOCmpSrc.SRC_ACTUAL_POSITION || Convert.ToInt32(ini.IniReadValue(SectionName, "CamDOCmpSrc")) < 0)       // {code:2181038139}
                     {
                         return (UInt32)ErrorCode.ERR_AxCamDOCmpSrc;
                     }
@@ -992,7 +992,7 @@ namespace Advantech.MotionComponent
                     {
                         CamDOCmpSrc = (CamDOCmpSrc)Convert.ToUInt32(ini.IniReadValue(SectionName, "CamDOCmpSrc"));
                     }
-                    if (ini.IniReadValue(SectionName, "CamDOMode") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CamDOMode")) > (uint)CamDOMode.CamDOModePulse || Convert.ToInt32(ini.IniReadValue(SectionName, "CamDOMode")) < 0)       // {code:2181038140}
+                    if (ini.IniReadValue(SectionName, "CamDOMode") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CamDOMode")) > (uint)CamDOMode.CamDOByTime || Convert.ToInt32(ini.IniReadValue(SectionName, "CamDOMode")) < 0)       // {code:2181038140}
                     {
                         return (UInt32)ErrorCode.ERR_AxCamDOMode;
                     }
@@ -1000,7 +1000,7 @@ namespace Advantech.MotionComponent
                     {
                         CamDOMode = (CamDOMode)Convert.ToUInt32(ini.IniReadValue(SectionName, "CamDOMode"));
                     }
-                    if (ini.IniReadValue(SectionName, "CamDODir") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CamDODir")) > (uint)CamDODir.BiDirection || Convert.ToInt32(ini.IniReadValue(SectionName, "CamDODir")) < 0)       // {code:2181038141}
+                    if (ini.IniReadValue(SectionName, "CamDODir") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CamDODir")) > (uint)CamDODir.DIR_CCW || Convert.ToInt32(ini.IniReadValue(SectionName, "CamDODir")) < 0)       // {code:2181038141}
                     {
                         return (UInt32)ErrorCode.ERR_AxCamDODir;
                     }
@@ -1019,7 +1019,7 @@ namespace Advantech.MotionComponent
                             CamDOLoLimit = Convert.ToDouble(ini.IniReadValue(SectionName, "CamDOLoLimit"));
                             CamDOHiLimit = Convert.ToDouble(ini.IniReadValue(SectionName, "CamDOHiLimit"));
                         }                    
-                    if (ini.IniReadValue(SectionName, "CamDOEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CamDOEnable")) > (uint)CamDOEnable.CamDOEnable || Convert.ToInt32(ini.IniReadValue(SectionName, "CamDOEnable")) < 0)       // {code:2181038137}
+                    if (ini.IniReadValue(SectionName, "CamDOEnable") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "CamDOEnable")) > (uint)CamDOEnable.CAM_DO_EN || Convert.ToInt32(ini.IniReadValue(SectionName, "CamDOEnable")) < 0)       // {code:2181038137}
                     {
                         return (UInt32)ErrorCode.ERR_AxCamDOEnable;
                     }
@@ -1035,7 +1035,7 @@ namespace Advantech.MotionComponent
                     {
                         SimStartSource = (SimStartSource)Convert.ToUInt32(ini.IniReadValue(SectionName, "SimStartSource"));
                     }
-                    if (ini.IniReadValue(SectionName, "ALMFilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ALMFilterTime")) > (uint)DIFilterTime.Filter512ms || Convert.ToInt32(ini.IniReadValue(SectionName, "ALMFilterTime")) < 0)       // {code:2181038125}
+                    if (ini.IniReadValue(SectionName, "ALMFilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ALMFilterTime")) > (uint)DIFilterTime.DI_FILTER_500us || Convert.ToInt32(ini.IniReadValue(SectionName, "ALMFilterTime")) < 0)       // {code:2181038125}
                     {
                         return 2181038125;
                     }
@@ -1043,7 +1043,7 @@ namespace Advantech.MotionComponent
                     {
                         ALMFilterTime = (DIFilterTime)Convert.ToUInt32(ini.IniReadValue(SectionName, "ALMFilterTime"));
                     }
-                     if (ini.IniReadValue(SectionName, "LMTPFilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "LMTPFilterTime")) > (uint)DIFilterTime.Filter512ms || Convert.ToInt32(ini.IniReadValue(SectionName, "LMTPFilterTime")) < 0)       // {code:2181038126}
+                     if (ini.IniReadValue(SectionName, "LMTPFilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "LMTPFilterTime")) > (uint)DIFilterTime.DI_FILTER_500us || Convert.ToInt32(ini.IniReadValue(SectionName, "LMTPFilterTime")) < 0)       // {code:2181038126}
                     {
                         return 2181038126;
                     }
@@ -1051,7 +1051,7 @@ namespace Advantech.MotionComponent
                     {
                         LMTPFilterTime = (DIFilterTime)Convert.ToUInt32(ini.IniReadValue(SectionName, "LMTPFilterTime"));
                     }
-                    if (ini.IniReadValue(SectionName, "LMTNFilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "LMTNFilterTime")) > (uint)DIFilterTime.Filter512ms || Convert.ToInt32(ini.IniReadValue(SectionName, "LMTNFilterTime")) < 0)       // {code:2181038127}
+                    if (ini.IniReadValue(SectionName, "LMTNFilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "LMTNFilterTime")) > (uint)DIFilterTime.DI_FILTER_500us || Convert.ToInt32(ini.IniReadValue(SectionName, "LMTNFilterTime")) < 0)       // {code:2181038127}
                     {
                         return 2181038127;
                     }
@@ -1059,7 +1059,7 @@ namespace Advantech.MotionComponent
                     {
                         LMTNFilterTime = (DIFilterTime)Convert.ToUInt32(ini.IniReadValue(SectionName, "LMTNFilterTime"));
                     }
-                    if (ini.IniReadValue(SectionName, "IN1FilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN1FilterTime")) > (uint)DIFilterTime.Filter512ms || Convert.ToInt32(ini.IniReadValue(SectionName, "IN1FilterTime")) < 0)       // {code:2181038128}
+                    if (ini.IniReadValue(SectionName, "IN1FilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN1FilterTime")) > (uint)DIFilterTime.DI_FILTER_500us || Convert.ToInt32(ini.IniReadValue(SectionName, "IN1FilterTime")) < 0)       // {code:2181038128}
                     {
                         return 2181038128;
                     }
@@ -1067,7 +1067,7 @@ namespace Advantech.MotionComponent
                     {
                         IN1FilterTime = (DIFilterTime)Convert.ToUInt32(ini.IniReadValue(SectionName, "IN1FilterTime"));
                     }
-                    if (ini.IniReadValue(SectionName, "IN2FilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN2FilterTime")) > (uint)DIFilterTime.Filter512ms || Convert.ToInt32(ini.IniReadValue(SectionName, "IN2FilterTime")) < 0)       // {code:2181038129}
+                    if (ini.IniReadValue(SectionName, "IN2FilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN2FilterTime")) > (uint)DIFilterTime.DI_FILTER_500us || Convert.ToInt32(ini.IniReadValue(SectionName, "IN2FilterTime")) < 0)       // {code:2181038129}
                     {
                         return 2181038129;
                     }
@@ -1075,7 +1075,7 @@ namespace Advantech.MotionComponent
                     {
                         IN2FilterTime = (DIFilterTime)Convert.ToUInt32(ini.IniReadValue(SectionName, "IN2FilterTime"));
                     }
-                    if (ini.IniReadValue(SectionName, "ORGFilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ORGFilterTime")) > (uint)DIFilterTime.Filter512ms || Convert.ToInt32(ini.IniReadValue(SectionName, "ORGFilterTime")) < 0)       // {code:2181038130}
+                    if (ini.IniReadValue(SectionName, "ORGFilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "ORGFilterTime")) > (uint)DIFilterTime.DI_FILTER_500us || Convert.ToInt32(ini.IniReadValue(SectionName, "ORGFilterTime")) < 0)       // {code:2181038130}
                     {
                         return 2181038130;
                     }
@@ -1083,7 +1083,7 @@ namespace Advantech.MotionComponent
                     {
                         ORGFilterTime = (DIFilterTime)Convert.ToUInt32(ini.IniReadValue(SectionName, "ORGFilterTime"));
                     }
-                    if (ini.IniReadValue(SectionName, "IN4FilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN4FilterTime")) > (uint)DIFilterTime.Filter512ms || Convert.ToInt32(ini.IniReadValue(SectionName, "IN4FilterTime")) < 0)       // {code:2181038131}
+                    if (ini.IniReadValue(SectionName, "IN4FilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN4FilterTime")) > (uint)DIFilterTime.DI_FILTER_500us || Convert.ToInt32(ini.IniReadValue(SectionName, "IN4FilterTime")) < 0)       // {code:2181038131}
                     {
                         return 2181038131;
                     }
@@ -1091,7 +1091,7 @@ namespace Advantech.MotionComponent
                     {
                         IN4FilterTime = (DIFilterTime)Convert.ToUInt32(ini.IniReadValue(SectionName, "IN4FilterTime"));
                     }
-                    if (ini.IniReadValue(SectionName, "IN5FilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN5FilterTime")) > (uint)DIFilterTime.Filter512ms || Convert.ToInt32(ini.IniReadValue(SectionName, "IN5FilterTime")) < 0)       // {code:2181038132}
+                    if (ini.IniReadValue(SectionName, "IN5FilterTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "IN5FilterTime")) > (uint)DIFilterTime.DI_FILTER_500us || Convert.ToInt32(ini.IniReadValue(SectionName, "IN5FilterTime")) < 0)       // {code:2181038132}
                     {
                         return 2181038132;
                     }
@@ -1111,7 +1111,7 @@ namespace Advantech.MotionComponent
                     }
                     // The lower test on a uint cannot fail. Negative text throws in
                     // Convert.ToUInt32 and is reported by the catch.
-                    if (ini.IniReadValue(SectionName, "PulseOutReverse") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "PulseOutReverse")) < 0 || Convert.ToUInt32(ini.IniReadValue(SectionName, "PulseOutReverse")) > (uint)PulseOutReverse.Both)       // {code:2181038134}
+                    if (ini.IniReadValue(SectionName, "PulseOutReverse") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "PulseOutReverse")) < 0 || Convert.ToUInt32(ini.IniReadValue(SectionName, "PulseOutReverse")) > (uint)PulseOutReverse.REVERSE_ENABLE)       // {code:2181038134}
                     {
                         return (UInt32)ErrorCode.ERR_AxPulseOutReverse;
                     }
@@ -1240,7 +1240,7 @@ namespace Advantech.MotionComponent
                     }
                     // The code returned here is the same value that HomeAdjustTime returns. A
                     // caller cannot tell which of the two keys failed from the code alone.
-                    if (ini.IniReadValue(SectionName, "SvOnLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SvOnLogic")) > (uint)SvOnLogic.SvOnActiveLow || Convert.ToInt32(ini.IniReadValue(SectionName, "SvOnLogic")) < 0)       // {code:2147483657}
+                    if (ini.IniReadValue(SectionName, "SvOnLogic") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "SvOnLogic")) > (uint)SvOnLogic.SVON_HIGH || Convert.ToInt32(ini.IniReadValue(SectionName, "SvOnLogic")) < 0)       // {code:2147483657}
                     {
                         return 2147483657;
                     }

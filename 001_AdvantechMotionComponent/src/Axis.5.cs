@@ -21,7 +21,7 @@ namespace Advantech.MotionComponent
                 // The feature map is a uint, so "<= 0" is true only when the bit is clear. A
                 // cleared bit forces DONT_SUPPORT whatever the field or the hardware holds.
                 if ((FtInpMap & (uint)InPositionMapItem.InPositionEnableControl) <= 0)
-                    return InPositionEnable.DONT_SUPPORT;
+                    return InPositionEnable.NOT_SUPPORT;
                 if (Handle != IntPtr.Zero)
                 {
                     // The size is passed by ref to the driver as the buffer length of one uint (4
@@ -48,7 +48,7 @@ namespace Advantech.MotionComponent
                     // With a handle open, DONT_SUPPORT is never sent to the hardware. Reset
                     // assigns it when the feature bit is clear, so it must be filtered here. The
                     // field has already taken the value, but designValue has not.
-                    if (m_InpEnable == (uint)InPositionEnable.DONT_SUPPORT)
+                    if (m_InpEnable == (uint)InPositionEnable.NOT_SUPPORT)
                         return;
 
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_InPositionEnable, ref m_InpEnable, size);
@@ -79,11 +79,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtInpMap & (uint)InPositionMapItem.InPositionEnableControl) <= 0)
             {
-                InpEnable = InPositionEnable.DONT_SUPPORT;
+                InpEnable = InPositionEnable.NOT_SUPPORT;
                 return;
             }
             else
-                InpEnable = InPositionEnable.DISABLE;
+                InpEnable = InPositionEnable.INP_DIS;
         }
         /// <summary>
         /// The designer calls this to decide whether to persist InpEnable. It returns true only
@@ -93,9 +93,9 @@ namespace Advantech.MotionComponent
         public bool ShouldSerializeInpEnable()
         {
             if ((FtInpMap & (uint)InPositionMapItem.InPositionEnableControl) <= 0)
-                return (InpEnable != InPositionEnable.DONT_SUPPORT);
+                return (InpEnable != InPositionEnable.NOT_SUPPORT);
             else
-                return (InpEnable != InPositionEnable.DISABLE);
+                return (InpEnable != InPositionEnable.INP_DIS);
         }
 
         #endregion
@@ -109,7 +109,7 @@ namespace Advantech.MotionComponent
             get
             {
                 if ((FtInpMap & (uint)InPositionMapItem.InPositionLogicControl) <= 0)
-                    return InPositionLogic.DONT_SUPPORT;
+                    return InPositionLogic.NOT_SUPPORT;
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
@@ -129,7 +129,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
-                    if (m_InpLogic == (uint)InPositionLogic.DONT_SUPPORT)
+                    if (m_InpLogic == (uint)InPositionLogic.NOT_SUPPORT)
                         return;
 
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_InPositionLogic, ref m_InpLogic, size);
@@ -157,11 +157,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtInpMap & (uint)InPositionMapItem.InPositionLogicControl) <= 0)
             {
-                InpLogic = InPositionLogic.DONT_SUPPORT;
+                InpLogic = InPositionLogic.NOT_SUPPORT;
                 return;
             }
             else
-                InpLogic = InPositionLogic.LOGIC_ACTIVE_HI;
+                InpLogic = InPositionLogic.INP_ACT_HIGH;
         }
         /// <summary>
         /// This mirrors ResetInpLogic. It persists only values other than the default chosen for
@@ -170,9 +170,9 @@ namespace Advantech.MotionComponent
         public bool ShouldSerializeInpLogic()
         {
             if ((FtInpMap & (uint)InPositionMapItem.InPositionLogicControl) <= 0)
-                return (InpLogic != InPositionLogic.DONT_SUPPORT);
+                return (InpLogic != InPositionLogic.NOT_SUPPORT);
             else
-                return (InpLogic != InPositionLogic.LOGIC_ACTIVE_HI);
+                return (InpLogic != InPositionLogic.INP_ACT_HIGH);
         }
 
         #endregion
@@ -190,7 +190,7 @@ namespace Advantech.MotionComponent
             get
             {
                 if ((FtErcMap & (uint)ErcMap.ERCOutputLogicControl) <= 0)
-                    return ERCLogic.DONT_SUPPORT;
+                    return ERCLogic.NOT_SUPPORT;
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
@@ -210,7 +210,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
-                    if (m_ErcLogic == (uint)ERCLogic.DONT_SUPPORT)
+                    if (m_ErcLogic == (uint)ERCLogic.NOT_SUPPORT)
                         return;
 
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_ERCLogic, ref m_ErcLogic, size);
@@ -238,11 +238,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtErcMap & (uint)ErcMap.ERCOutputLogicControl) <= 0)
             {
-                ErcLogic = ERCLogic.DONT_SUPPORT;
+                ErcLogic = ERCLogic.NOT_SUPPORT;
                 return;
             }
             else
-                ErcLogic = ERCLogic.POSITIVE_LOGIC;
+                ErcLogic = ERCLogic.ERC_ACT_HIGH;
         }
         /// <summary>
         /// This persists ErcLogic only when it differs from the default ResetErcLogic would choose
@@ -251,9 +251,9 @@ namespace Advantech.MotionComponent
         public bool ShouldSerializeErcLogic()
         {
             if ((FtErcMap & (uint)ErcMap.ERCOutputLogicControl) <= 0)
-                return (ErcLogic != ERCLogic.DONT_SUPPORT);
+                return (ErcLogic != ERCLogic.NOT_SUPPORT);
             else
-                return (ErcLogic != ERCLogic.POSITIVE_LOGIC);
+                return (ErcLogic != ERCLogic.ERC_ACT_HIGH);
         }
 
         #endregion
@@ -267,7 +267,7 @@ namespace Advantech.MotionComponent
             get
             {
                 if ((FtErcMap & (uint)ErcMap.ERCOutputEnableControl) <= 0)
-                    return ERCModeEnable.DONT_SUPPORT;
+                    return ERCModeEnable.NOT_SUPPORT;
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
@@ -285,7 +285,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
-                    if (m_ErcEnableMode == (uint)ERCModeEnable.DONT_SUPPORT)
+                    if (m_ErcEnableMode == (uint)ERCModeEnable.NOT_SUPPORT)
                         return;
 
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_ERCEnableMode, ref m_ErcEnableMode, size);
@@ -312,11 +312,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtErcMap & (uint)ErcMap.ERCOutputEnableControl) <= 0)
             {
-                ErcEnableMode = ERCModeEnable.DONT_SUPPORT;
+                ErcEnableMode = ERCModeEnable.NOT_SUPPORT;
                 return;
             }
             else
-                ErcEnableMode = ERCModeEnable.DISABLE;
+                ErcEnableMode = ERCModeEnable.ERC_ON_DISABLE;
         }
         /// <summary>
         /// This persists ErcEnableMode only when it differs from the feature-dependent default.
@@ -324,9 +324,9 @@ namespace Advantech.MotionComponent
         public bool ShouldSerializeErcEnableMode()
         {
             if ((FtErcMap & (uint)ErcMap.ERCOutputEnableControl) <= 0)
-                return (ErcEnableMode != ERCModeEnable.DONT_SUPPORT);
+                return (ErcEnableMode != ERCModeEnable.NOT_SUPPORT);
             else
-                return (ErcEnableMode != ERCModeEnable.DISABLE);
+                return (ErcEnableMode != ERCModeEnable.ERC_ON_DISABLE);
         }
 
         #endregion
@@ -340,7 +340,7 @@ namespace Advantech.MotionComponent
             get
             {
                 if ((FtErcMap & (uint)ErcMap.ERCOutputOntimeControl) <= 0)
-                    return ERCOnTime.DONT_SUPPORT;
+                    return ERCOnTime.NOT_SUPPORT;
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
@@ -358,7 +358,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
-                    if (m_ErcOnTime == (uint)ERCOnTime.DONT_SUPPORT)
+                    if (m_ErcOnTime == (uint)ERCOnTime.NOT_SUPPORT)
                         return;
 
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_ERCOnTime, ref m_ErcOnTime, size);
@@ -386,11 +386,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtErcMap & (uint)ErcMap.ERCOutputOntimeControl) <= 0)
             {
-                ErcOnTime = ERCOnTime.DONT_SUPPORT;
+                ErcOnTime = ERCOnTime.NOT_SUPPORT;
                 return;
             }
             else
-                ErcOnTime = ERCOnTime._60_MicroSec;
+                ErcOnTime = ERCOnTime.ERC_ON_12US;
         }
         /// <summary>
         /// This persists ErcOnTime only when it differs from the feature-dependent default, using
@@ -399,9 +399,9 @@ namespace Advantech.MotionComponent
         public bool ShouldSerializeErcOnTime()
         {
             if ((FtErcMap & (uint)ErcMap.ERCOutputOntimeControl) <= 0)
-                return (ErcOnTime != ERCOnTime.DONT_SUPPORT);
+                return (ErcOnTime != ERCOnTime.NOT_SUPPORT);
             else
-                return (ErcOnTime != ERCOnTime._60_MicroSec);
+                return (ErcOnTime != ERCOnTime.ERC_ON_12US);
         }
 
         #endregion
@@ -415,7 +415,7 @@ namespace Advantech.MotionComponent
             get
             {
                 if ((FtErcMap & (uint)ErcMap.ERCOutputOfftimeControl) <= 0)
-                    return ERCOffTime.DONT_SUPPORT;
+                    return ERCOffTime.NOT_SUPPORT;
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
@@ -433,7 +433,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
-                    if (m_ErcOffTime == (uint)ERCOffTime.DONT_SUPPORT)
+                    if (m_ErcOffTime == (uint)ERCOffTime.NOT_SUPPORT)
                         return;
 
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_ERCOffTime, ref m_ErcOffTime, size);
@@ -461,11 +461,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtErcMap & (uint)ErcMap.ERCOutputOfftimeControl) <= 0)
             {
-                ErcOffTime = ERCOffTime.DONT_SUPPORT;
+                ErcOffTime = ERCOffTime.NOT_SUPPORT;
                 return;
             }
             else
-                ErcOffTime = ERCOffTime._60_MicroSec;
+                ErcOffTime = ERCOffTime.ERC_OFF_0US;
         }
         /// <summary>
         /// This persists ErcOffTime only when it differs from the feature-dependent default.
@@ -473,9 +473,9 @@ namespace Advantech.MotionComponent
         public bool ShouldSerializeErcOffTime()
         {
             if ((FtErcMap & (uint)ErcMap.ERCOutputOfftimeControl) <= 0)
-                return (ErcOffTime != ERCOffTime.DONT_SUPPORT);
+                return (ErcOffTime != ERCOffTime.NOT_SUPPORT);
             else
-                return (ErcOffTime != ERCOffTime._60_MicroSec);
+                return (ErcOffTime != ERCOffTime.ERC_OFF_0US);
         }
 
         #endregion
@@ -491,7 +491,7 @@ namespace Advantech.MotionComponent
                 // RstLogic is gated by the ERC output-logic bit, not by a bit of its own. If that
                 // bit is clear, both ErcLogic and RstLogic report DONT_SUPPORT together.
                 if ((FtErcMap & (uint)ErcMap.ERCOutputLogicControl) <= 0)
-                    return RstLogic.DONT_SUPPORT;
+                    return RstLogic.NOT_SUPPORT;
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
@@ -499,7 +499,7 @@ namespace Advantech.MotionComponent
                     // from the driver is reported as DONT_SUPPORT rather than as the stale field
                     // value.
                     if (Motion.Motion.mAcm_GetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_ResetLogic, ref m_RstLogic, ref size) != 0)
-                        return RstLogic.DONT_SUPPORT;
+                        return RstLogic.NOT_SUPPORT;
                     return (RstLogic)m_RstLogic;
                 }
                 else
@@ -514,7 +514,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
-                    if (m_RstLogic == (uint)RstLogic.DONT_SUPPORT)
+                    if (m_RstLogic == (uint)RstLogic.NOT_SUPPORT)
                         return;
 
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_ResetLogic, ref m_RstLogic, size);
@@ -542,11 +542,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtErcMap & (uint)ErcMap.ERCOutputLogicControl) <= 0)
             {
-                RstLogic = RstLogic.DONT_SUPPORT;
+                RstLogic = RstLogic.NOT_SUPPORT;
                 return;
             }
             else
-                RstLogic = RstLogic.LOGIC_ACTIVE_HI;
+                RstLogic = RstLogic.RST_ACT_HIGH;
         }
         /// <summary>
         /// This persists RstLogic only when it differs from the default. With a handle open, a
@@ -556,9 +556,9 @@ namespace Advantech.MotionComponent
         public bool ShouldSerializeRstLogic()
         {
             if ((FtErcMap & (uint)ErcMap.ERCOutputLogicControl) <= 0)
-                return (RstLogic != RstLogic.DONT_SUPPORT);
+                return (RstLogic != RstLogic.NOT_SUPPORT);
             else
-                return (RstLogic != RstLogic.LOGIC_ACTIVE_HI);
+                return (RstLogic != RstLogic.RST_ACT_HIGH);
         }
 
         #endregion
@@ -576,7 +576,7 @@ namespace Advantech.MotionComponent
             get
             {
                 if ((FtSdMap & (uint)SDMap.SDLogicControl) <= 0)
-                    return SDLogic.DONT_SUPPORT;
+                    return SDLogic.NOT_SUPPORT;
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
@@ -594,7 +594,7 @@ namespace Advantech.MotionComponent
                 m_SdLogic = (uint)value;
                 if (Handle != IntPtr.Zero)
                 {
-                    if (m_SdLogic == (uint)SDLogic.DONT_SUPPORT)
+                    if (m_SdLogic == (uint)SDLogic.NOT_SUPPORT)
                         return;
 
                     uint size = sizeof(uint);
@@ -623,11 +623,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtSdMap & (uint)SDMap.SDLogicControl) <= 0)
             {
-                SdLogic = SDLogic.DONT_SUPPORT;
+                SdLogic = SDLogic.NOT_SUPPORT;
                 return;
             }
             else
-                SdLogic = SDLogic.LOGIC_ACTIVE_LOW;
+                SdLogic = SDLogic.SD_ACT_LOW;
         }
         /// <summary>
         /// This persists SdLogic only when it differs from the feature-dependent default.
@@ -635,9 +635,9 @@ namespace Advantech.MotionComponent
         public bool ShouldSerializeSdLogic()
         {
             if ((FtSdMap & (uint)SDMap.SDLogicControl) <= 0)
-                return (SdLogic != SDLogic.DONT_SUPPORT);
+                return (SdLogic != SDLogic.NOT_SUPPORT);
             else
-                return (SdLogic != SDLogic.LOGIC_ACTIVE_LOW);
+                return (SdLogic != SDLogic.SD_ACT_LOW);
         }
 
         #endregion
@@ -651,7 +651,7 @@ namespace Advantech.MotionComponent
             get
             {
                 if ((FtSdMap & (uint)SDMap.SDEnableControl) <= 0)
-                    return SDEnable.DONT_SUPPORT;
+                    return SDEnable.NOT_SUPPORT;
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
@@ -666,7 +666,7 @@ namespace Advantech.MotionComponent
                 m_SdEnable = (uint)value;
                 if (Handle != IntPtr.Zero)
                 {
-                    if (m_SdEnable == (uint)SDEnable.DONT_SUPPORT)
+                    if (m_SdEnable == (uint)SDEnable.NOT_SUPPORT)
                         return;
 
                     uint size = sizeof(uint);
@@ -694,11 +694,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtSdMap & (uint)SDMap.SDEnableControl) <= 0)
             {
-                SdEnable = SDEnable.DONT_SUPPORT;
+                SdEnable = SDEnable.NOT_SUPPORT;
                 return;
             }
             else
-                SdEnable = SDEnable.ENABLE;
+                SdEnable = SDEnable.SD_EN;
         }
         /// <summary>
         /// This persists SdEnable only when it differs from the feature-dependent default.
@@ -706,9 +706,9 @@ namespace Advantech.MotionComponent
         public bool ShouldSerializeSdEnable()
         {
             if ((FtSdMap & (uint)SDMap.SDEnableControl) <= 0)
-                return (SdEnable != SDEnable.DONT_SUPPORT);
+                return (SdEnable != SDEnable.NOT_SUPPORT);
             else
-                return (SdEnable != SDEnable.ENABLE);
+                return (SdEnable != SDEnable.SD_EN);
         }
 
         #endregion
@@ -722,7 +722,7 @@ namespace Advantech.MotionComponent
             get
             {
                 if ((FtSdMap & (uint)SDMap.SDReactModeControl) <= 0)
-                    return SDReact.DONT_SUPPORT;
+                    return SDReact.NOT_SUPPORT;
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
@@ -739,7 +739,7 @@ namespace Advantech.MotionComponent
                 m_SdReact = (uint)value;
                 if (Handle != IntPtr.Zero)
                 {
-                    if (m_SdReact == (uint)SDReact.DONT_SUPPORT)
+                    if (m_SdReact == (uint)SDReact.NOT_SUPPORT)
                         return;
 
                     uint size = sizeof(uint);
@@ -768,11 +768,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtSdMap & (uint)SDMap.SDReactModeControl) <= 0)
             {
-                SdReact = SDReact.DONT_SUPPORT;
+                SdReact = SDReact.NOT_SUPPORT;
                 return;
             }
             else
-                SdReact = SDReact.SMOOTH_STOP;
+                SdReact = SDReact.SD_DEC_TO_STOP;
         }
         /// <summary>
         /// This persists SdReact only when it differs from the feature-dependent default.
@@ -780,9 +780,9 @@ namespace Advantech.MotionComponent
         public bool ShouldSerializeSdReact()
         {
             if ((FtSdMap & (uint)SDMap.SDReactModeControl) <= 0)
-                return (SdReact != SDReact.DONT_SUPPORT);
+                return (SdReact != SDReact.NOT_SUPPORT);
             else
-                return (SdReact != SDReact.SMOOTH_STOP);
+                return (SdReact != SDReact.SD_DEC_TO_STOP);
         }
 
         #endregion
@@ -796,7 +796,7 @@ namespace Advantech.MotionComponent
             get
             {
                 if ((FtSdMap & (uint)SDMap.SDLatchControl) <= 0)
-                    return SDLatch.DONT_SUPPORT;
+                    return SDLatch.NOT_SUPPORT;
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
@@ -811,7 +811,7 @@ namespace Advantech.MotionComponent
                 m_SdLatch = (uint)value;
                 if (Handle != IntPtr.Zero)
                 {
-                    if (m_SdLatch == (uint)SDLatch.DONT_SUPPORT)
+                    if (m_SdLatch == (uint)SDLatch.NOT_SUPPORT)
                         return;
 
                     uint size = sizeof(uint);
@@ -840,11 +840,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtSdMap & (uint)SDMap.SDLatchControl) <= 0)
             {
-                SdLatch = SDLatch.DONT_SUPPORT;
+                SdLatch = SDLatch.NOT_SUPPORT;
                 return;
             }
             else
-                SdLatch = SDLatch.CLEAR_REQUEST;
+                SdLatch = SDLatch.SD_LATCH_DIS;
         }
         /// <summary>
         /// This persists SdLatch only when it differs from the feature-dependent default.
@@ -852,9 +852,9 @@ namespace Advantech.MotionComponent
         public bool ShouldSerializeSdLatch()
         {
             if ((FtSdMap & (uint)SDMap.SDLatchControl) <= 0)
-                return (SdLatch != SDLatch.DONT_SUPPORT);
+                return (SdLatch != SDLatch.NOT_SUPPORT);
             else
-                return (SdLatch != SDLatch.CLEAR_REQUEST);
+                return (SdLatch != SDLatch.SD_LATCH_DIS);
         }
 
         #endregion
@@ -874,7 +874,7 @@ namespace Advantech.MotionComponent
                 // ElEnable, MelEnable and PelEnable all depend on the same HwLimitControl bit. A
                 // single cleared bit makes all three report DONT_SUPPORT.
                 if ((FtHELMap & (uint)HLmtMap.HwLimitControl) <= 0)
-                    return HLmtEnable.DONT_SUPPORT;
+                    return HLmtEnable.NOT_SUPPORT;
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
@@ -891,7 +891,7 @@ namespace Advantech.MotionComponent
                 m_ElEnable = (uint)value;
                 if (Handle != IntPtr.Zero)
                 {
-                    if (m_ElEnable == (uint)HLmtEnable.DONT_SUPPORT)
+                    if (m_ElEnable == (uint)HLmtEnable.NOT_SUPPORT)
                         return;
 
                     uint size = sizeof(uint);
@@ -923,11 +923,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtHELMap & (uint)HLmtMap.HwLimitControl) <= 0)
             {
-                ElEnable = HLmtEnable.DONT_SUPPORT;
+                ElEnable = HLmtEnable.NOT_SUPPORT;
                 return;
             }
             else
-                ElEnable = HLmtEnable.ENABLE;
+                ElEnable = HLmtEnable.HLMT_EN;
         }
         /// <summary>
         /// This persists ElEnable only when it differs from the feature-dependent default.
@@ -935,9 +935,9 @@ namespace Advantech.MotionComponent
         public bool ShouldSerializeElEnable()
         {
             if ((FtHELMap & (uint)HLmtMap.HwLimitControl) <= 0)
-                return (ElEnable != HLmtEnable.DONT_SUPPORT);
+                return (ElEnable != HLmtEnable.NOT_SUPPORT);
             else
-                return (ElEnable != HLmtEnable.ENABLE);
+                return (ElEnable != HLmtEnable.HLMT_EN);
         }
 
         #endregion
@@ -951,7 +951,7 @@ namespace Advantech.MotionComponent
             get
             {
                 if ((FtHELMap & (uint)HLmtMap.HwLimitControl) <= 0)
-                    return HLmtEnable.DONT_SUPPORT;
+                    return HLmtEnable.NOT_SUPPORT;
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
@@ -969,7 +969,7 @@ namespace Advantech.MotionComponent
                 m_MelEnable = (uint)value;
                 if (Handle != IntPtr.Zero)
                 {
-                    if (m_MelEnable == (uint)HLmtEnable.DONT_SUPPORT)
+                    if (m_MelEnable == (uint)HLmtEnable.NOT_SUPPORT)
                         return;
 
                     uint size = sizeof(uint);
@@ -998,11 +998,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtHELMap & (uint)HLmtMap.HwLimitControl) <= 0)
             {
-                MelEnable = HLmtEnable.DONT_SUPPORT;
+                MelEnable = HLmtEnable.NOT_SUPPORT;
                 return;
             }
             else
-                MelEnable = HLmtEnable.DISABLE;
+                MelEnable = HLmtEnable.HLMT_DIS;
         }
         /// <summary>
         /// This persists MelEnable only when it differs from the feature-dependent default.
@@ -1010,9 +1010,9 @@ namespace Advantech.MotionComponent
         public bool ShouldSerializeMelEnable()
         {
             if ((FtHELMap & (uint)HLmtMap.HwLimitControl) <= 0)
-                return (MelEnable != HLmtEnable.DONT_SUPPORT);
+                return (MelEnable != HLmtEnable.NOT_SUPPORT);
             else
-                return (MelEnable != HLmtEnable.DISABLE);
+                return (MelEnable != HLmtEnable.HLMT_DIS);
         }
 
         #endregion
@@ -1026,7 +1026,7 @@ namespace Advantech.MotionComponent
             get
             {
                 if ((FtHELMap & (uint)HLmtMap.HwLimitControl) <= 0)
-                    return HLmtEnable.DONT_SUPPORT;
+                    return HLmtEnable.NOT_SUPPORT;
                 if (Handle != IntPtr.Zero)
                 {
                     uint size = sizeof(uint);
@@ -1044,7 +1044,7 @@ namespace Advantech.MotionComponent
                 m_PelEnable = (uint)value;
                 if (Handle != IntPtr.Zero)
                 {
-                    if (m_PelEnable == (uint)HLmtEnable.DONT_SUPPORT)
+                    if (m_PelEnable == (uint)HLmtEnable.NOT_SUPPORT)
                         return;
 
                     uint size = sizeof(uint);
@@ -1073,11 +1073,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtHELMap & (uint)HLmtMap.HwLimitControl) <= 0)
             {
-                PelEnable = HLmtEnable.DONT_SUPPORT;
+                PelEnable = HLmtEnable.NOT_SUPPORT;
                 return;
             }
             else
-                PelEnable = HLmtEnable.DISABLE;
+                PelEnable = HLmtEnable.HLMT_DIS;
         }
         /// <summary>
         /// This persists PelEnable only when it differs from the feature-dependent default.
@@ -1085,9 +1085,9 @@ namespace Advantech.MotionComponent
         public bool ShouldSerializePelEnable()
         {
             if ((FtHELMap & (uint)HLmtMap.HwLimitControl) <= 0)
-                return (PelEnable != HLmtEnable.DONT_SUPPORT);
+                return (PelEnable != HLmtEnable.NOT_SUPPORT);
             else
-                return (PelEnable != HLmtEnable.DISABLE);
+                return (PelEnable != HLmtEnable.HLMT_DIS);
         }
 
         #endregion

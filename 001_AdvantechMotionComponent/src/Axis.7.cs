@@ -26,7 +26,7 @@ namespace Advantech.MotionComponent
 				// read is attempted.
 				if ((FtSwPelMap & 8) <= 0)
 				{
-					return SwLmtToleranceEnable.NoSupport;
+					return SwLmtToleranceEnable.NOT_SUPPORT;
 				}
 				
 				if (this.Handle != IntPtr.Zero)
@@ -90,11 +90,11 @@ namespace Advantech.MotionComponent
 			// reset to a value the getter cannot report.
 			if ((FtSwPelMap & 8) <= 0)
 			{
-				this.SwPelToleranceEnable = SwLmtToleranceEnable.NoSupport;
+				this.SwPelToleranceEnable = SwLmtToleranceEnable.NOT_SUPPORT;
 			}
 			else
 			{
-				this.SwPelToleranceEnable = SwLmtToleranceEnable.SwLmtToleranceDisable;
+				this.SwPelToleranceEnable = SwLmtToleranceEnable.TOLERANCE_DISABLE;
 			}
 		}
 		/// <summary>
@@ -105,9 +105,9 @@ namespace Advantech.MotionComponent
 		{
 			if ((FtSwPelMap & 8) <= 0)
 			{
-				return (SwPelToleranceEnable != SwLmtToleranceEnable.NoSupport);
+				return (SwPelToleranceEnable != SwLmtToleranceEnable.NOT_SUPPORT);
 			}
-			return (SwPelToleranceEnable != SwLmtToleranceEnable.SwLmtToleranceDisable);
+			return (SwPelToleranceEnable != SwLmtToleranceEnable.TOLERANCE_DISABLE);
 		}
 
 		#endregion
@@ -196,7 +196,7 @@ namespace Advantech.MotionComponent
 				// FtSwPelMap and 668/669.
 				if ((FtSwMelMap & 8) <= 0)
 				{
-					return SwLmtToleranceEnable.NoSupport;
+					return SwLmtToleranceEnable.NOT_SUPPORT;
 				}
 
 				if (this.Handle != IntPtr.Zero)
@@ -241,20 +241,20 @@ namespace Advantech.MotionComponent
 		{		
 			if ((FtSwMelMap & 8) <= 0)
 			{
-				this.SwMelToleranceEnable = SwLmtToleranceEnable.NoSupport;
+				this.SwMelToleranceEnable = SwLmtToleranceEnable.NOT_SUPPORT;
 			}
 			else
 			{
-				this.SwMelToleranceEnable = SwLmtToleranceEnable.SwLmtToleranceDisable;
+				this.SwMelToleranceEnable = SwLmtToleranceEnable.TOLERANCE_DISABLE;
 			}
 		}
 		public bool ShouldSerializeSwMelToleranceEnable()
 		{
 			if ((FtSwMelMap & 8) <= 0)
 			{
-				return (SwMelToleranceEnable != SwLmtToleranceEnable.NoSupport);
+				return (SwMelToleranceEnable != SwLmtToleranceEnable.NOT_SUPPORT);
 			}
-			return (SwMelToleranceEnable != SwLmtToleranceEnable.SwLmtToleranceDisable);
+			return (SwMelToleranceEnable != SwLmtToleranceEnable.TOLERANCE_DISABLE);
 		}
 		#endregion
 
@@ -332,7 +332,7 @@ namespace Advantech.MotionComponent
 				// React; each property checks only its own bit.
 				if ((FtIN1Map & 4) <= 0)
 				{
-					return IN1StopReact.NoSupport;
+					return IN1StopReact.NOT_SUPPORT;
 				}
 				
 				if (this.Handle != IntPtr.Zero)	
@@ -385,22 +385,22 @@ namespace Advantech.MotionComponent
 		{			
 			if ((FtIN1Map & 4) <= 0)
 			{
-				this.IN1StopReact = IN1StopReact.NoSupport;
+				this.IN1StopReact = IN1StopReact.NOT_SUPPORT;
 			}
 			else
 			{
 				// In1ActiveLevel is the reset target and the value ShouldSerializeIN1StopReact
 				// treats as default, so these two must name the same member.
-				this.IN1StopReact = IN1StopReact.In1ActiveLevel;
+				this.IN1StopReact = IN1StopReact.IMMED_STOP;
 			}
 		}
 		public bool ShouldSerializeIN1StopReact()
 		{
 			if ((FtIN1Map & 4) <= 0)
 			{
-				return (IN1StopReact != IN1StopReact.NoSupport);
+				return (IN1StopReact != IN1StopReact.NOT_SUPPORT);
 			}
-			return (IN1StopReact != IN1StopReact.In1ActiveLevel);
+			return (IN1StopReact != IN1StopReact.IMMED_STOP);
 		}
 		#endregion
 		
@@ -415,7 +415,7 @@ namespace Advantech.MotionComponent
 			{
 				if ((FtIN1Map & 1) <= 0)
 				{
-					return IN1StopEnable.NoSupport;
+					return IN1StopEnable.NOT_SUPPORT;
 				}
 				
 				if (this.Handle != IntPtr.Zero)
@@ -460,20 +460,20 @@ namespace Advantech.MotionComponent
 		{			
 			if ((FtIN1Map & 1) <= 0)
 			{
-				this.IN1StopEnable = IN1StopEnable.NoSupport;
+				this.IN1StopEnable = IN1StopEnable.NOT_SUPPORT;
 			}
 			else
 			{
-				this.IN1StopEnable = IN1StopEnable.IN1StopDisable;
+				this.IN1StopEnable = IN1StopEnable.STOP_DISABLE;
 			}
 		}
 		public bool ShouldSerializeIN1StopEnable()
 		{
 			if ((FtIN1Map & 1) <= 0)
 			{
-				return (IN1StopEnable != IN1StopEnable.NoSupport);
+				return (IN1StopEnable != IN1StopEnable.NOT_SUPPORT);
 			}
-			return (IN1StopEnable != IN1StopEnable.IN1StopDisable);
+			return (IN1StopEnable != IN1StopEnable.STOP_DISABLE);
 		}
 		#endregion
 
@@ -488,7 +488,7 @@ namespace Advantech.MotionComponent
 			{
 				if ((FtIN1Map & 2) <= 0)
 				{
-					return IN1StopLogic.NoSupport;
+					return IN1StopLogic.NOT_SUPPORT;
 				}
 				
 				if (this.Handle != IntPtr.Zero)
@@ -533,22 +533,22 @@ namespace Advantech.MotionComponent
 		{			
 			if ((FtIN1Map & 2) <= 0)
 			{
-				this.IN1StopLogic = IN1StopLogic.NoSupport;
+				this.IN1StopLogic = IN1StopLogic.NOT_SUPPORT;
 			}
 			else
 			{
 				// In1ActiveHigh is both the reset value and the non-serialized default for a
 				// supported axis.
-				this.IN1StopLogic = IN1StopLogic.In1ActiveHigh;
+				this.IN1StopLogic = IN1StopLogic.STOP_ACT_HIGH;
 			}
 		}
 		public bool ShouldSerializeIN1StopLogic()
 		{
 			if ((FtIN1Map & 2) <= 0)
 			{
-				return (IN1StopLogic != IN1StopLogic.NoSupport);
+				return (IN1StopLogic != IN1StopLogic.NOT_SUPPORT);
 			}
-			return (IN1StopLogic != IN1StopLogic.In1ActiveHigh);
+			return (IN1StopLogic != IN1StopLogic.STOP_ACT_HIGH);
 		}
 		#endregion
 		#region IN2StopReact
@@ -562,7 +562,7 @@ namespace Advantech.MotionComponent
 			{
 				if ((FtIN2Map & 4) <= 0)
 				{
-					return IN2StopReact.NoSupport;
+					return IN2StopReact.NOT_SUPPORT;
 				}
 				
 				if (this.Handle != IntPtr.Zero)
@@ -612,20 +612,20 @@ namespace Advantech.MotionComponent
 		{			
 			if ((FtIN2Map & 4) <= 0)
 			{
-				this.IN2StopReact = IN2StopReact.NoSupport;
+				this.IN2StopReact = IN2StopReact.NOT_SUPPORT;
 			}
 			else
 			{
-				this.IN2StopReact = IN2StopReact.In2ActiveLevel;
+				this.IN2StopReact = IN2StopReact.IMMED_STOP;
 			}
 		}
 		public bool ShouldSerializeIN2StopReact()
 		{
 			if ((FtIN2Map & 4) <= 0)
 			{
-				return (IN2StopReact != IN2StopReact.NoSupport);
+				return (IN2StopReact != IN2StopReact.NOT_SUPPORT);
 			}
-			return (IN2StopReact != IN2StopReact.In2ActiveLevel);
+			return (IN2StopReact != IN2StopReact.IMMED_STOP);
 		}
 		#endregion
 
@@ -640,7 +640,7 @@ namespace Advantech.MotionComponent
 			{
 				if ((FtIN2Map & 1) <= 0)
 				{
-					return IN2StopEnable.NoSupport;
+					return IN2StopEnable.NOT_SUPPORT;
 				}
 				
 				if (this.Handle != IntPtr.Zero)
@@ -685,20 +685,20 @@ namespace Advantech.MotionComponent
 		{			
 			if ((FtIN2Map & 1) <= 0)
 			{
-				this.IN2StopEnable = IN2StopEnable.NoSupport;
+				this.IN2StopEnable = IN2StopEnable.NOT_SUPPORT;
 			}
 			else
 			{
-				this.IN2StopEnable = IN2StopEnable.IN2StopDisable;
+				this.IN2StopEnable = IN2StopEnable.STOP_DISABLE;
 			}
 		}
 		public bool ShouldSerializeIN2StopEnable()
 		{
 			if ((FtIN2Map & 1) <= 0)
 			{
-				return (IN2StopEnable != IN2StopEnable.NoSupport);
+				return (IN2StopEnable != IN2StopEnable.NOT_SUPPORT);
 			}
-			return (IN2StopEnable != IN2StopEnable.IN2StopDisable);
+			return (IN2StopEnable != IN2StopEnable.STOP_DISABLE);
 		}
 		#endregion
 
@@ -713,7 +713,7 @@ namespace Advantech.MotionComponent
 			{
 				if ((FtIN2Map & 2) <= 0)
 				{
-					return IN2StopLogic.NoSupport;
+					return IN2StopLogic.NOT_SUPPORT;
 				}
 				
 				if (this.Handle != IntPtr.Zero)
@@ -758,20 +758,20 @@ namespace Advantech.MotionComponent
 		{			
 			if ((FtIN2Map & 2) <= 0)
 			{
-				this.IN2StopLogic = IN2StopLogic.NoSupport;
+				this.IN2StopLogic = IN2StopLogic.NOT_SUPPORT;
 			}
 			else
 			{
-				this.IN2StopLogic = IN2StopLogic.In2ActiveHigh;
+				this.IN2StopLogic = IN2StopLogic.STOP_ACT_HIGH;
 			}
 		}
 		public bool ShouldSerializeIN2StopLogic()
 		{
 			if ((FtIN2Map & 2) <= 0)
 			{
-				return (IN2StopLogic != IN2StopLogic.NoSupport);
+				return (IN2StopLogic != IN2StopLogic.NOT_SUPPORT);
 			}
-			return (IN2StopLogic != IN2StopLogic.In2ActiveHigh);
+			return (IN2StopLogic != IN2StopLogic.STOP_ACT_HIGH);
 		}
 		#endregion
 		#region IN4StopReact
@@ -785,7 +785,7 @@ namespace Advantech.MotionComponent
 			{
 				if ((FtIN4Map & 4) <= 0)
 				{
-					return IN4StopReact.NoSupport;
+					return IN4StopReact.NOT_SUPPORT;
 				}
 				
 				if (this.Handle != IntPtr.Zero)
@@ -835,20 +835,20 @@ namespace Advantech.MotionComponent
 		{			
 			if ((FtIN4Map & 4) <= 0)
 			{
-				this.IN4StopReact = IN4StopReact.NoSupport;
+				this.IN4StopReact = IN4StopReact.NOT_SUPPORT;
 			}
 			else
 			{
-				this.IN4StopReact = IN4StopReact.In4ActiveLevel;
+				this.IN4StopReact = IN4StopReact.IMMED_STOP;
 			}
 		}
 		public bool ShouldSerializeIN4StopReact()
 		{
 			if ((FtIN4Map & 4) <= 0)
 			{
-				return (IN4StopReact != IN4StopReact.NoSupport);
+				return (IN4StopReact != IN4StopReact.NOT_SUPPORT);
 			}
-			return (IN4StopReact != IN4StopReact.In4ActiveLevel);
+			return (IN4StopReact != IN4StopReact.IMMED_STOP);
 		}
 		#endregion
 
@@ -863,7 +863,7 @@ namespace Advantech.MotionComponent
 			{
 				if ((FtIN4Map & 1) <= 0)
 				{
-					return IN4StopEnable.NoSupport;
+					return IN4StopEnable.NOT_SUPPORT;
 				}
 				
 				if (this.Handle != IntPtr.Zero)
@@ -908,20 +908,20 @@ namespace Advantech.MotionComponent
 		{			
 			if ((FtIN4Map & 1) <= 0)
 			{
-				this.IN4StopEnable = IN4StopEnable.NoSupport;
+				this.IN4StopEnable = IN4StopEnable.NOT_SUPPORT;
 			}
 			else
 			{
-				this.IN4StopEnable = IN4StopEnable.IN4StopDisable;
+				this.IN4StopEnable = IN4StopEnable.STOP_DISABLE;
 			}
 		}
 		public bool ShouldSerializeIN4StopEnable()
 		{
 			if ((FtIN4Map & 1) <= 0)
 			{
-				return (IN4StopEnable != IN4StopEnable.NoSupport);
+				return (IN4StopEnable != IN4StopEnable.NOT_SUPPORT);
 			}
-			return (IN4StopEnable != IN4StopEnable.IN4StopDisable);
+			return (IN4StopEnable != IN4StopEnable.STOP_DISABLE);
 		}
 		#endregion
 
@@ -936,7 +936,7 @@ namespace Advantech.MotionComponent
 			{
 				if ((FtIN4Map & 2) <= 0)
 				{
-					return IN4StopLogic.NoSupport;
+					return IN4StopLogic.NOT_SUPPORT;
 				}
 				
 				if (this.Handle != IntPtr.Zero)
@@ -981,20 +981,20 @@ namespace Advantech.MotionComponent
 		{			
 			if ((FtIN4Map & 2) <= 0)
 			{
-				this.IN4StopLogic = IN4StopLogic.NoSupport;
+				this.IN4StopLogic = IN4StopLogic.NOT_SUPPORT;
 			}
 			else
 			{
-				this.IN4StopLogic = IN4StopLogic.In4ActiveHigh;
+				this.IN4StopLogic = IN4StopLogic.STOP_ACT_HIGH;
 			}
 		}
 		public bool ShouldSerializeIN4StopLogic()
 		{
 			if ((FtIN4Map & 2) <= 0)
 			{
-				return (IN4StopLogic != IN4StopLogic.NoSupport);
+				return (IN4StopLogic != IN4StopLogic.NOT_SUPPORT);
 			}
-			return (IN4StopLogic != IN4StopLogic.In4ActiveHigh);
+			return (IN4StopLogic != IN4StopLogic.STOP_ACT_HIGH);
 		}
 		#endregion
 
@@ -1014,7 +1014,7 @@ namespace Advantech.MotionComponent
 			{
 				if ((FtIN5Map & 4) <= 0)
 				{
-					return IN5StopReact.NoSupport;
+					return IN5StopReact.NOT_SUPPORT;
 				}
 				
 				if (this.Handle != IntPtr.Zero)

@@ -100,12 +100,12 @@ namespace Advantech.MotionComponent
                         // A read returning 0x8000000A maps to NONE instead of the raw field. Other
                         // failing codes fall through and return the cached m_ExtMasterSrc.
                         if (Motion.mAcm_GetProperty(Handle, 611, ref m_ExtMasterSrc, ref mSize) == 0x8000000A)
-                            return ExtMasterSrc.NONE;
+                            return ExtMasterSrc.NOT_SUPPORT;
                     }
                 }
                 else //Default
                 {
-                    return ExtMasterSrc.NONE;
+                    return ExtMasterSrc.NOT_SUPPORT;
                 }
                 return (ExtMasterSrc)m_ExtMasterSrc;
             }
@@ -116,12 +116,12 @@ namespace Advantech.MotionComponent
                 {
                     // NONE means the feature is absent. It is stored locally but never sent to the
                     // driver, and designValue is not touched.
-                    if (m_ExtMasterSrc == ((uint)ExtMasterSrc.NONE)) return;
+                    if (m_ExtMasterSrc == ((uint)ExtMasterSrc.NOT_SUPPORT)) return;
                     uint mSize = 4;
                     // An unmapped value is replaced by IO_OUT0 before the write. value is
                     // reassigned too, so designValue records what was actually sent rather than
                     // the unmapped marker.
-                    if (m_ExtMasterSrc == MotionIOUnmapped) { m_ExtMasterSrc = (uint)ExtMasterSrc.IO_OUT0; value = (ExtMasterSrc)m_ExtMasterSrc; }
+                    if (m_ExtMasterSrc == MotionIOUnmapped) { m_ExtMasterSrc = (uint)ExtMasterSrc.EXT_SIGNAL_FROM_AXIS_0; value = (ExtMasterSrc)m_ExtMasterSrc; }
 
                     result = Motion.mAcm_SetProperty(Handle, 611, ref m_ExtMasterSrc, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
@@ -151,11 +151,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtExtDriveMap & 1) <= 0)
             {
-                ExtMasterSrc = ExtMasterSrc.NONE;
+                ExtMasterSrc = ExtMasterSrc.NOT_SUPPORT;
             }
             else
             {
-                ExtMasterSrc = ExtMasterSrc.IO_OUT0;
+                ExtMasterSrc = ExtMasterSrc.EXT_SIGNAL_FROM_AXIS_0;
             }
         }//End ResetExtMasterSrc
         /// <summary>
@@ -166,11 +166,11 @@ namespace Advantech.MotionComponent
         {
             if ((FtExtDriveMap & 1) <= 0)
             {
-                return ExtMasterSrc == ExtMasterSrc.NONE ? false : true;
+                return ExtMasterSrc == ExtMasterSrc.NOT_SUPPORT ? false : true;
             }
             else
             {
-                return ExtMasterSrc == ExtMasterSrc.IO_OUT0 ? false : true;
+                return ExtMasterSrc == ExtMasterSrc.EXT_SIGNAL_FROM_AXIS_0 ? false : true;
             }
         }//End ShouldSerializeExtMasterSrc
 
@@ -255,7 +255,7 @@ namespace Advantech.MotionComponent
                 }
                 else //Default
                 {
-                    return ExtSelEnable.NONE;
+                    return ExtSelEnable.EXT_SEL_DIS;
                 }
                 return (ExtSelEnable)m_ExtSelEnable;
             }
@@ -265,7 +265,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     // NONE is kept locally and not written, as with the other enum properties.
-                    if (m_ExtSelEnable == ((uint)ExtSelEnable.NONE)) return;
+                    if (m_ExtSelEnable == ((uint)ExtSelEnable.EXT_SEL_DIS)) return;
                     uint mSize = 4;
 
                     result = Motion.mAcm_SetProperty(Handle, 612, ref m_ExtSelEnable, mSize);
@@ -296,22 +296,22 @@ namespace Advantech.MotionComponent
         {
             if ((FtExtDriveMap & 2) <= 0)
             {
-                ExtSelEnable = ExtSelEnable.NONE;
+                ExtSelEnable = ExtSelEnable.EXT_SEL_DIS;
             }
             else
             {
-                ExtSelEnable = ExtSelEnable.Disable;
+                ExtSelEnable = ExtSelEnable.EXT_SEL_DIS;
             }
         }//End ResetExtSelEnable
         public bool ShouldSerializeExtSelEnable()
         {
             if ((FtExtDriveMap & 2) <= 0)
             {
-                return ExtSelEnable == ExtSelEnable.NONE ? false : true;
+                return ExtSelEnable == ExtSelEnable.EXT_SEL_DIS ? false : true;
             }
             else
             {
-                return ExtSelEnable == ExtSelEnable.Disable ? false : true;
+                return ExtSelEnable == ExtSelEnable.EXT_SEL_DIS ? false : true;
             }
         }//End ShouldSerializeExtSelEnable
         /// <summary>
@@ -399,7 +399,7 @@ namespace Advantech.MotionComponent
                     // 0x8000000A on read means NONE is reported. Other failures return the cached
                     // m_AuxOutEnable.
                     if (Motion.mAcm_GetProperty(Handle, 620, ref m_AuxOutEnable, ref mSize) == 0x8000000A)
-                        return AuxOutEnable.NONE;
+                        return AuxOutEnable.AUX_OUT_DIS;
                 }
                 return (AuxOutEnable)m_AuxOutEnable;
             }
@@ -411,7 +411,7 @@ namespace Advantech.MotionComponent
                     uint mSize = 4;
                     // The NONE check comes after mSize but before the write, so NONE never reaches
                     // the driver or designValue while a handle exists.
-                    if (m_AuxOutEnable == ((uint)AuxOutEnable.NONE)) return;
+                    if (m_AuxOutEnable == ((uint)AuxOutEnable.AUX_OUT_DIS)) return;
                     result = Motion.mAcm_SetProperty(Handle, 620, ref m_AuxOutEnable, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
                     {
@@ -438,11 +438,11 @@ namespace Advantech.MotionComponent
         /// </summary>
         public void ResetAuxOutEnable()//for Design mode
         {
-            AuxOutEnable = AuxOutEnable.NONE;
+            AuxOutEnable = AuxOutEnable.AUX_OUT_DIS;
         }//End ResetAuxOutEnable
         public bool ShouldSerializeAuxOutEnable()
         {
-            return AuxOutEnable == AuxOutEnable.NONE ? false : true;
+            return AuxOutEnable == AuxOutEnable.AUX_OUT_DIS ? false : true;
         }//End ShouldSerializeAuxOutEnable
 
         /// <summary>
@@ -503,7 +503,7 @@ namespace Advantech.MotionComponent
                 // 1" rather than by a bit mask. Any non-zero value enables the property.
                 if (FtGenDOMap < 1)
                 {
-                    return GenDoEnable.NONE;
+                    return GenDoEnable.GEN_DO_DIS;
                 }
                 if (Handle != IntPtr.Zero)
                 {
@@ -521,7 +521,7 @@ namespace Advantech.MotionComponent
                     // NONE is not sent. The setter does not check FtGenDOMap, so a value other
                     // than NONE is written even when the feature is absent, and the driver's code
                     // decides the outcome.
-                    if (m_GenDoEnable == ((uint)GenDoEnable.NONE)) return;
+                    if (m_GenDoEnable == ((uint)GenDoEnable.GEN_DO_DIS)) return;
                     uint mSize = 4;
 
                     result = Motion.mAcm_SetProperty(Handle, 610, ref m_GenDoEnable, mSize);
@@ -552,22 +552,22 @@ namespace Advantech.MotionComponent
         {
             if (FtGenDOMap < 1)
             {
-                GenDoEnable = GenDoEnable.NONE;
+                GenDoEnable = GenDoEnable.GEN_DO_DIS;
             }
             else
             {
-                GenDoEnable = GenDoEnable.Disable;
+                GenDoEnable = GenDoEnable.GEN_DO_DIS;
             }
         }//End ResetGenDoEnable
         public bool ShouldSerializeGenDoEnable()
         {
             if (FtGenDOMap < 1)
             {
-                return GenDoEnable == GenDoEnable.NONE ? false : true;
+                return GenDoEnable == GenDoEnable.GEN_DO_DIS ? false : true;
             }
             else
             {
-                return GenDoEnable == GenDoEnable.Disable ? false : true;
+                return GenDoEnable == GenDoEnable.GEN_DO_DIS ? false : true;
             }
         }//End ShouldSerializeGenDoEnable
         //End AuxAndGen
@@ -589,12 +589,12 @@ namespace Advantech.MotionComponent
                         // 0x8000000A maps to NONE, and other failures fall back to the cached
                         // field.
                         if (Motion.mAcm_GetProperty(Handle, 603, ref m_CompareSource, ref mSize) == 0x8000000A)
-                            return CmpSource.NONE;
+                            return CmpSource.NOT_SUPPORT;
                     }
                 }
                 else //Default
                 {
-                    return CmpSource.NONE;
+                    return CmpSource.NOT_SUPPORT;
                 }
                 return (CmpSource)m_CompareSource;
             }
@@ -605,7 +605,7 @@ namespace Advantech.MotionComponent
                 {
                     // NONE is stored in the field only. No driver write and no designValue update
                     // happen.
-                    if (m_CompareSource == ((uint)CmpSource.NONE)) return;
+                    if (m_CompareSource == ((uint)CmpSource.NOT_SUPPORT)) return;
                     uint mSize = 4;
 
                     result = Motion.mAcm_SetProperty(Handle, 603, ref m_CompareSource, mSize);
@@ -636,22 +636,22 @@ namespace Advantech.MotionComponent
         {
             if ((FtCompareMap & 4) <= 0)
             {
-                CompareSource = CmpSource.NONE;
+                CompareSource = CmpSource.NOT_SUPPORT;
             }
             else
             {
-                CompareSource = CmpSource.Command;
+                CompareSource = CmpSource.SRC_COMMAND_POSITION;
             }
         }//End ResetCompareSource
         public bool ShouldSerializeCompareSource()
         {
             if ((FtCompareMap & 4) <= 0)
             {
-                return CompareSource == CmpSource.NONE ? false : true;
+                return CompareSource == CmpSource.NOT_SUPPORT ? false : true;
             }
             else
             {
-                return CompareSource == CmpSource.Command ? false : true;
+                return CompareSource == CmpSource.SRC_COMMAND_POSITION ? false : true;
             }
         }//End ShouldSerializeCompareSource
 
@@ -668,12 +668,12 @@ namespace Advantech.MotionComponent
                     {
                         uint mSize = 4;
                         if (Motion.mAcm_GetProperty(Handle, 604, ref m_CompareMethod, ref mSize) == 0x8000000A)
-                            return CmpMethod.NONE;
+                            return CmpMethod.NOT_SUPPORT;
                     }
                 }
                 else //Default
                 {
-                    return CmpMethod.NONE;
+                    return CmpMethod.NOT_SUPPORT;
                 }
                 return (CmpMethod)m_CompareMethod;
             }
@@ -682,11 +682,11 @@ namespace Advantech.MotionComponent
                 m_CompareMethod = (uint)value;
                 if (Handle != IntPtr.Zero)
                 {
-                    if (m_CompareMethod == ((uint)CmpMethod.NONE)) return;
+                    if (m_CompareMethod == ((uint)CmpMethod.NOT_SUPPORT)) return;
                     uint mSize = 4;
                     // An unmapped marker is substituted with LessPEqual before the write. value is
                     // updated so designValue records the substituted method.
-                    if (m_CompareMethod == MotionIOUnmapped) { m_CompareMethod = (uint)CmpMethod.LessPEqual; value = (CmpMethod)m_CompareMethod; }
+                    if (m_CompareMethod == MotionIOUnmapped) { m_CompareMethod = (uint)CmpMethod.MTD_SMALLER_POSITION; value = (CmpMethod)m_CompareMethod; }
 
                     result = Motion.mAcm_SetProperty(Handle, 604, ref m_CompareMethod, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
@@ -716,22 +716,22 @@ namespace Advantech.MotionComponent
         {
             if ((FtCompareMap & 8) <= 0)
             {
-                CompareMethod = CmpMethod.NONE;
+                CompareMethod = CmpMethod.NOT_SUPPORT;
             }
             else
             {
-                CompareMethod = CmpMethod.Disable;
+                CompareMethod = CmpMethod.MTD_GREATER_POSITION;
             }
         }//End ResetCompareMethod
         public bool ShouldSerializeCompareMethod()
         {
             if ((FtCompareMap & 8) <= 0)
             {
-                return CompareMethod == CmpMethod.NONE ? false : true;
+                return CompareMethod == CmpMethod.NOT_SUPPORT ? false : true;
             }
             else
             {
-                return CompareMethod == CmpMethod.Disable ? false : true;
+                return CompareMethod == CmpMethod.MTD_GREATER_POSITION ? false : true;
             }
         }//End ShouldSerializeCompareMethod
 
@@ -748,12 +748,12 @@ namespace Advantech.MotionComponent
                     {
                         uint mSize = 4;
                         if (Motion.mAcm_GetProperty(Handle, 605, ref m_ComparePulseMode, ref mSize) == 0x8000000A)
-                            return CmpPulseMode.NONE;
+                            return CmpPulseMode.NOT_SUPPORT;
                     }
                 }
                 else //Default
                 {
-                    return CmpPulseMode.NONE;
+                    return CmpPulseMode.NOT_SUPPORT;
                 }
                 return (CmpPulseMode)m_ComparePulseMode;
             }
@@ -762,7 +762,7 @@ namespace Advantech.MotionComponent
                 m_ComparePulseMode = (uint)value;
                 if (Handle != IntPtr.Zero)
                 {
-                    if (m_ComparePulseMode == ((uint)CmpPulseMode.NONE)) return;
+                    if (m_ComparePulseMode == ((uint)CmpPulseMode.NOT_SUPPORT)) return;
                     uint mSize = 4;
 
                     result = Motion.mAcm_SetProperty(Handle, 605, ref m_ComparePulseMode, mSize);
@@ -793,22 +793,22 @@ namespace Advantech.MotionComponent
         {
             if ((FtCompareMap & 16) <= 0)
             {
-                ComparePulseMode = CmpPulseMode.NONE;
+                ComparePulseMode = CmpPulseMode.NOT_SUPPORT;
             }
             else
             {
-                ComparePulseMode = CmpPulseMode.Width;
+                ComparePulseMode = CmpPulseMode.CMP_PULSE;
             }
         }//End ResetComparePulseMode
         public bool ShouldSerializeComparePulseMode()
         {
             if ((FtCompareMap & 16) <= 0)
             {
-                return ComparePulseMode == CmpPulseMode.NONE ? false : true;
+                return ComparePulseMode == CmpPulseMode.NOT_SUPPORT ? false : true;
             }
             else
             {
-                return ComparePulseMode == CmpPulseMode.Width ? false : true;
+                return ComparePulseMode == CmpPulseMode.CMP_PULSE ? false : true;
             }
         }//End ShouldSerializeComparePulseMode
 
@@ -825,12 +825,12 @@ namespace Advantech.MotionComponent
                     {
                         uint mSize = 4;
                         if (Motion.mAcm_GetProperty(Handle, 606, ref m_ComparePulseLogic, ref mSize) == 0x8000000A)
-                            return CmpPulseLogic.NONE;
+                            return CmpPulseLogic.NOT_SUPPORT;
                     }
                 }
                 else //Default
                 {
-                    return CmpPulseLogic.NONE;
+                    return CmpPulseLogic.NOT_SUPPORT;
                 }
                 return (CmpPulseLogic)m_ComparePulseLogic;
             }
@@ -839,7 +839,7 @@ namespace Advantech.MotionComponent
                 m_ComparePulseLogic = (uint)value;
                 if (Handle != IntPtr.Zero)
                 {
-                    if (m_ComparePulseLogic == ((uint)CmpPulseLogic.NONE)) return;
+                    if (m_ComparePulseLogic == ((uint)CmpPulseLogic.NOT_SUPPORT)) return;
                     uint mSize = 4;
 
                     result = Motion.mAcm_SetProperty(Handle, 606, ref m_ComparePulseLogic, mSize);
@@ -870,22 +870,22 @@ namespace Advantech.MotionComponent
         {
             if ((FtCompareMap & 2) <= 0)
             {
-                ComparePulseLogic = CmpPulseLogic.NONE;
+                ComparePulseLogic = CmpPulseLogic.NOT_SUPPORT;
             }
             else
             {
-                ComparePulseLogic = CmpPulseLogic.High;
+                ComparePulseLogic = CmpPulseLogic.CP_ACT_HIGH;
             }
         }//End ResetComparePulseLogic
         public bool ShouldSerializeComparePulseLogic()
         {
             if ((FtCompareMap & 2) <= 0)
             {
-                return ComparePulseLogic == CmpPulseLogic.NONE ? false : true;
+                return ComparePulseLogic == CmpPulseLogic.NOT_SUPPORT ? false : true;
             }
             else
             {
-                return ComparePulseLogic == CmpPulseLogic.High ? false : true;
+                return ComparePulseLogic == CmpPulseLogic.CP_ACT_HIGH ? false : true;
             }
         }//End ShouldSerializeComparePulseLogic
 
@@ -903,12 +903,12 @@ namespace Advantech.MotionComponent
                     {
                         uint mSize = 4;
                         if (Motion.mAcm_GetProperty(Handle, 607, ref m_ComparePulseWidth, ref mSize) == 0x8000000A)
-                            return CmpPulseWidth.NONE;
+                            return CmpPulseWidth.NOT_SUPPORT;
                     }
                 }
                 else //Default
                 {
-                    return CmpPulseWidth.NONE;
+                    return CmpPulseWidth.NOT_SUPPORT;
                 }
                 return (CmpPulseWidth)m_ComparePulseWidth;
             }
@@ -917,7 +917,7 @@ namespace Advantech.MotionComponent
                 m_ComparePulseWidth = (uint)value;
                 if (Handle != IntPtr.Zero)
                 {
-                    if (m_ComparePulseWidth == ((uint)CmpPulseWidth.NONE)) return;
+                    if (m_ComparePulseWidth == ((uint)CmpPulseWidth.NOT_SUPPORT)) return;
                     uint mSize = 4;
 
                     result = Motion.mAcm_SetProperty(Handle, 607, ref m_ComparePulseWidth, mSize);
@@ -948,22 +948,22 @@ namespace Advantech.MotionComponent
         {
             if ((FtCompareMap & 32) <= 0)
             {
-                ComparePulseWidth = CmpPulseWidth.NONE;
+                ComparePulseWidth = CmpPulseWidth.NOT_SUPPORT;
             }
             else
             {
-                ComparePulseWidth = CmpPulseWidth.Width500ns;
+                ComparePulseWidth = CmpPulseWidth.CP_5us;
             }
         }//End ResetComparePulseWidth
         public bool ShouldSerializeComparePulseWidth()
         {
             if ((FtCompareMap & 32) <= 0)
             {
-                return ComparePulseWidth == CmpPulseWidth.NONE ? false : true;
+                return ComparePulseWidth == CmpPulseWidth.NOT_SUPPORT ? false : true;
             }
             else
             {
-                return ComparePulseWidth == CmpPulseWidth.Width500ns ? false : true;
+                return ComparePulseWidth == CmpPulseWidth.CP_5us ? false : true;
             }
         }//End ShouldSerializeComparePulseWidth
 

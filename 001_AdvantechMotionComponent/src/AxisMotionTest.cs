@@ -1835,7 +1835,7 @@ namespace Advantech.MotionComponent
 
             if (rdoBackAndForth.Checked)
             {     
-                if (m_Axis.State == AxisState.Ready)
+                if (m_Axis.State == AxisState.STA_AX_READY)
                 {
                     m_AxisMotionComs.direction = direction;
                     // The worker thread is stored in a slot indexed by the axis PhyID, so the
@@ -1861,7 +1861,7 @@ namespace Advantech.MotionComponent
 
             if (rdoBackAndForth.Checked)
             {
-                if (m_Axis.State == AxisState.Ready)
+                if (m_Axis.State == AxisState.STA_AX_READY)
                 {
                     m_AxisMotionComs.direction = direction;
                     AxisMotion.BackandForthThread(ref m_ThreadArray[(int)m_Axis.PhyID], m_AxisMotionComs);
@@ -2018,7 +2018,7 @@ namespace Advantech.MotionComponent
 
             // ResetError is sent only when the axis is in the Error state. In any other state the
             // click does nothing.
-            if (m_Axis.State == AxisState.Error)
+            if (m_Axis.State == AxisState.STA_AX_ERROR_STOP)
             {
                   m_Axis.ResetError();               
             }

@@ -83,7 +83,7 @@ namespace Advantech.MotionComponent
                     else
                     {
                         // The offline physical id is the numeric value of the first axis.
-                        dr[1] = string.Format("{0:d}", AxID.AXIS_01);
+                        dr[1] = string.Format("{0:d}", AxID.AXIS_1);
                     }
                     DT.Rows.Add(dr);
 
@@ -257,7 +257,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = PulseInMode.AB_PHASE_4X;
+                        dr[1] = PulseInMode.AB_4X;
                     }
                     DT.Rows.Add(dr);
 
@@ -269,7 +269,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = PulseInLogic.LOGIC_POSITIVE;
+                        dr[1] = PulseInLogic.PIN_ACT_HIGH;
                     }
                     DT.Rows.Add(dr);
 
@@ -281,7 +281,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = PulseInSource.SRC_EXT;
+                        dr[1] = PulseInSource.EXTERNAL_FEEBACK;
                     }
                     DT.Rows.Add(dr);
 
@@ -293,7 +293,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = PulseInMaxFreq.LIMIT_8M_PULSEPERSEC;
+                        dr[1] = PulseInMaxFreq.ENC_4MHZ;
                     }
                     DT.Rows.Add(dr);
                     break;
@@ -316,7 +316,7 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            dr[1] = PulseOutMode.Reserved_4_65535;
+                            dr[1] = PulseOutMode.OUT_DIR;
                         }
 
                         // Finds the image index from the position of the highest set bit in the
@@ -343,7 +343,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = PulseOutMode.OUT_OB_LOWHIGH;
+                        dr[1] = PulseOutMode.OUT_DIR;
 
                         // Index 5 is hardcoded for the offline default mode. It has to stay in
                         // step with the picture order in imageList_Pic.
@@ -361,7 +361,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = AlarmEnable.EN_DISABLE;
+                        dr[1] = AlarmEnable.ALM_DIS;
                     }
                     DT.Rows.Add(dr);
 
@@ -373,7 +373,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = AlarmLogic.LOGIC_POSITIVE;
+                        dr[1] = AlarmLogic.ALM_ACT_HIGH;
                     }
                     DT.Rows.Add(dr);
 
@@ -385,7 +385,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = AlarmReact.SUDDEN_STOP;
+                        dr[1] = AlarmReact.ALM_IMMED_STOP;
                     }
                     DT.Rows.Add(dr);
 
@@ -397,7 +397,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = AlarmEnable.EN_DISABLE;
+                        dr[1] = AlarmEnable.ALM_DIS;
                     }
                     DT.Rows.Add(dr);
                     break;
@@ -410,7 +410,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = InPositionEnable.EN_STOP_CNT_CLR;
+                        dr[1] = InPositionEnable.INP_DIS;
                     }
                     DT.Rows.Add(dr);
 
@@ -422,7 +422,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = InPositionLogic.LOGIC_POSITIVE;
+                        dr[1] = InPositionLogic.INP_ACT_HIGH;
                     }
                     DT.Rows.Add(dr);
                     break;
@@ -435,7 +435,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = ERCLogic.LOGIC_POSITIVE;
+                        dr[1] = ERCLogic.ERC_ACT_HIGH;
                     }
                     DT.Rows.Add(dr);
 
@@ -448,7 +448,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = ERCOnTime.EN_800us;
+                        dr[1] = ERCOnTime.ERC_ON_12US;
                     }
                     DT.Rows.Add(dr);
 
@@ -460,7 +460,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = ERCOffTime.EN_800us;
+                        dr[1] = ERCOffTime.ERC_OFF_0US;
                     }
                     DT.Rows.Add(dr);
 
@@ -472,7 +472,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = ERCModeEnable.EN_SD;
+                        dr[1] = ERCModeEnable.ERC_ON_DISABLE;
                     }
                     DT.Rows.Add(dr);
 
@@ -484,7 +484,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = RstLogic.LOGIC_POSITIVE;
+                        dr[1] = RstLogic.RST_ACT_HIGH;
                     }
                     DT.Rows.Add(dr);
                     break;
@@ -498,7 +498,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = SDEnable.EN_HOME;
+                        dr[1] = SDEnable.SD_EN;
                     }
                     DT.Rows.Add(dr);
 
@@ -510,7 +510,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = SDLogic.LOGIC_POSITIVE;
+                        dr[1] = SDLogic.SD_ACT_HIGH;
                     }
                     DT.Rows.Add(dr);
 
@@ -522,7 +522,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = SDReact.REACT_DECELERATE;
+                        dr[1] = SDReact.SD_DEC;
                     }
                     DT.Rows.Add(dr);
 
@@ -534,7 +534,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = SDLatch.LATCH_FALLING_EDGE;
+                        dr[1] = SDLatch.SD_LATCH_EN;
                     }
                     DT.Rows.Add(dr);
 
@@ -549,7 +549,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = HLmtEnable.EN_DISABLE;
+                        dr[1] = HLmtEnable.HLMT_DIS;
                     }
                     DT.Rows.Add(dr);
 
@@ -562,7 +562,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = HLmtEnable.EN_DISABLE;
+                        dr[1] = HLmtEnable.HLMT_DIS;
                     }
                     DT.Rows.Add(dr);
 
@@ -574,7 +574,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = HLmtLogic.LOGIC_POSITIVE;
+                        dr[1] = HLmtLogic.HLMT_ACT_HIGH;
                     }
                     DT.Rows.Add(dr);
 
@@ -586,7 +586,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = HLmtReact.SUDDEN_STOP;
+                        dr[1] = HLmtReact.HLMT_IMMED_STOP;
                     }
                     DT.Rows.Add(dr);
 
@@ -600,7 +600,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = HLmtToleranceEnable.EN_DISABLE;
+                        dr[1] = HLmtToleranceEnable.TOLERANCE_DISABLE;
                     }
                     DT.Rows.Add(dr);
 
@@ -613,7 +613,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = HLmtToleranceEnable.EN_DISABLE;
+                        dr[1] = HLmtToleranceEnable.TOLERANCE_DISABLE;
                     }
                     DT.Rows.Add(dr);
 
@@ -655,7 +655,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = SwLmtEnable.EN_DISABLE;
+                        dr[1] = SwLmtEnable.SLMT_DIS;
                     }
                     DT.Rows.Add(dr);
                     // Pel
@@ -667,7 +667,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = SwLmtEnable.EN_DISABLE;
+                        dr[1] = SwLmtEnable.SLMT_DIS;
                     }
                     DT.Rows.Add(dr);
                     // Mel
@@ -679,7 +679,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = SwLmtReact.SUDDEN_STOP;
+                        dr[1] = SwLmtReact.SLMT_IMMED_STOP;
                     }
                     DT.Rows.Add(dr);
                     // Pel
@@ -691,7 +691,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = SwLmtReact.SUDDEN_STOP;
+                        dr[1] = SwLmtReact.SLMT_IMMED_STOP;
                     }
                     DT.Rows.Add(dr);
 
@@ -728,7 +728,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = SwLmtToleranceEnable.EN_DISABLE;
+                        dr[1] = SwLmtToleranceEnable.TOLERANCE_DISABLE;
                     }
                     DT.Rows.Add(dr);
 
@@ -741,7 +741,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = SwLmtToleranceEnable.EN_DISABLE;
+                        dr[1] = SwLmtToleranceEnable.TOLERANCE_DISABLE;
                     }
                     DT.Rows.Add(dr);
 
@@ -804,7 +804,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = HomeExSwitchMode.MODE2;
+                        dr[1] = HomeExSwitchMode.EdgeOn;
                     }
                     DT.Rows.Add(dr);
 
@@ -817,7 +817,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = ORGLogic.LOGIC_POSITIVE;
+                        dr[1] = ORGLogic.ORG_ACT_HIGH;
                     }
                     DT.Rows.Add(dr);
 
@@ -829,7 +829,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = ORGReact.SUDDEN_STOP;
+                        dr[1] = ORGReact.ORG_IMMED_STOP;
                     }
                     DT.Rows.Add(dr);
 
@@ -841,7 +841,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = EZLogic.LOGIC_POSITIVE;
+                        dr[1] = EZLogic.EZ_ACT_HIGH;
                     }
                     DT.Rows.Add(dr);
 
@@ -853,7 +853,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = HomeReset.DISABLE;
+                        dr[1] = HomeReset.HOME_RESET_DIS;
                     }
                     DT.Rows.Add(dr);
 
@@ -890,7 +890,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = BacklashEnable.EN_DISABLE;
+                        dr[1] = BacklashEnable.BKSH_DIS;
                     }
                     DT.Rows.Add(dr);
 
@@ -930,7 +930,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = VIBRAEnable.EN_DISABLE;
+                        dr[1] = VIBRAEnable.VIBRA_DIS;
                     }
                     DT.Rows.Add(dr);
 
@@ -970,7 +970,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = ExtMasterSrc.SRC_MASTER_AXIS;
+                        dr[1] = ExtMasterSrc.EXT_SIGNAL_FROM_AXIS_0;
                     }
                     DT.Rows.Add(dr);
 
@@ -983,7 +983,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = ExtSelEnable.EN_DISABLE;
+                        dr[1] = ExtSelEnable.EXT_SEL_DIS;
                     }
                     DT.Rows.Add(dr);
 
@@ -995,7 +995,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = ExtPulseInMode.PULSE_IN_PUSH_PULLCW;
+                        dr[1] = ExtPulseInMode.I_CW_CCW;
                     }
                     DT.Rows.Add(dr);
 
@@ -1036,7 +1036,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = AuxOutEnable.EN_DISABLE;
+                        dr[1] = AuxOutEnable.AUX_OUT_DIS;
                     }
                     DT.Rows.Add(dr);
 
@@ -1061,7 +1061,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = GenDoEnable.DISABLE;
+                        dr[1] = GenDoEnable.GEN_DO_DIS;
                     }
                     DT.Rows.Add(dr);
                     break;
@@ -1074,7 +1074,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = CmpEnable.DISABLE;
+                        dr[1] = CmpEnable.CMP_DIS;
                     }
                     DT.Rows.Add(dr);
 
@@ -1086,7 +1086,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = CmpSource.CMP_OnePhase;
+                        dr[1] = CmpSource.SRC_COMMAND_POSITION;
                     }
                     DT.Rows.Add(dr);
 
@@ -1098,7 +1098,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = CmpMethod.Method_Continuous;
+                        dr[1] = CmpMethod.MTD_DIRECTIONLESS;
                     }
                     DT.Rows.Add(dr);
 
@@ -1110,7 +1110,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = CmpPulseMode.PULSE;
+                        dr[1] = CmpPulseMode.CMP_PULSE;
                     }
                     DT.Rows.Add(dr);
 
@@ -1229,7 +1229,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = LatchBufSource.SRC_ACTUAL;
+                        dr[1] = LatchBufSource.SRC_ACTUAL_POSITION;
                     }
                     DT.Rows.Add(dr);
 
@@ -1267,7 +1267,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = CamDOEnable.DISABLE;
+                        dr[1] = CamDOEnable.CAM_DO_DIS;
                     }
                     DT.Rows.Add(dr);
 
@@ -1279,7 +1279,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = CamDOLogic.LOGIC_POSITIVE;
+                        dr[1] = CamDOLogic.CAM_DO_HIGH;
                     }
                     DT.Rows.Add(dr);
 
@@ -1293,7 +1293,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = CamDOCmpSrc.CMP_PDev;
+                        dr[1] = CamDOCmpSrc.SRC_COMMAND_POSITION;
                     }
                     DT.Rows.Add(dr);
 
@@ -1306,7 +1306,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = CamDOMode.Mode_Continuous_8Blk;
+                        dr[1] = CamDOMode.CamDOByPosition;
                     }
                     DT.Rows.Add(dr);
 
@@ -1318,7 +1318,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = CamDODir.Negative;
+                        dr[1] = CamDODir.DIR_CCW;
                     }
                     DT.Rows.Add(dr);
 
@@ -1358,7 +1358,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = SimStartSource.COMMAND;
+                        dr[1] = SimStartSource.SIM_ON_START;
                     }
                     DT.Rows.Add(dr);
                     break;
@@ -1371,7 +1371,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = IN1StopEnable.DISABLE;
+                        dr[1] = IN1StopEnable.STOP_DISABLE;
                     }
                     DT.Rows.Add(dr);
 
@@ -1383,7 +1383,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = IN1StopLogic.LOGIC_POSITIVE;
+                        dr[1] = IN1StopLogic.STOP_ACT_HIGH;
                     }
                     DT.Rows.Add(dr);
 
@@ -1395,7 +1395,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = IN1StopReact.SUDDEN_STOP;
+                        dr[1] = IN1StopReact.IMMED_STOP;
                     }
                     DT.Rows.Add(dr);
                     break;
@@ -1408,7 +1408,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = IN2StopEnable.DISABLE;
+                        dr[1] = IN2StopEnable.STOP_DISABLE;
                     }
                     DT.Rows.Add(dr);
 
@@ -1420,7 +1420,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = IN2StopLogic.LOGIC_POSITIVE;
+                        dr[1] = IN2StopLogic.STOP_ACT_HIGH;
                     }
                     DT.Rows.Add(dr);
 
@@ -1432,7 +1432,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = IN2StopReact.SUDDEN_STOP;
+                        dr[1] = IN2StopReact.IMMED_STOP;
                     }
                     DT.Rows.Add(dr);
                     break;
@@ -1445,7 +1445,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = IN4StopEnable.DISABLE;
+                        dr[1] = IN4StopEnable.STOP_DISABLE;
                     }
                     DT.Rows.Add(dr);
 
@@ -1457,7 +1457,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = IN4StopLogic.LOGIC_POSITIVE;
+                        dr[1] = IN4StopLogic.STOP_ACT_HIGH;
                     }
                     DT.Rows.Add(dr);
 
@@ -1469,7 +1469,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = IN4StopReact.SUDDEN_STOP;
+                        dr[1] = IN4StopReact.IMMED_STOP;
                     }
                     DT.Rows.Add(dr);
                     break;
@@ -1482,7 +1482,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = IN5StopEnable.DISABLE;
+                        dr[1] = IN5StopEnable.STOP_DISABLE;
                     }
                     DT.Rows.Add(dr);
 
@@ -1494,7 +1494,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = IN5StopLogic.LOGIC_POSITIVE;
+                        dr[1] = IN5StopLogic.STOP_ACT_HIGH;
                     }
                     DT.Rows.Add(dr);
 
@@ -1506,7 +1506,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = IN5StopReact.SUDDEN_STOP;
+                        dr[1] = IN5StopReact.IMMED_STOP;
                     }
                     DT.Rows.Add(dr);
 
@@ -1522,7 +1522,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = DIFilterTime.FT_1ms;
+                        dr[1] = DIFilterTime.DI_FILTER_5us;
                     }
                     DT.Rows.Add(dr);
 
@@ -1534,7 +1534,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = DIFilterTime.FT_1ms;
+                        dr[1] = DIFilterTime.DI_FILTER_5us;
                     }
                     DT.Rows.Add(dr);
 
@@ -1546,7 +1546,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = DIFilterTime.FT_1ms;
+                        dr[1] = DIFilterTime.DI_FILTER_5us;
                     }
                     DT.Rows.Add(dr);
 
@@ -1558,7 +1558,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = DIFilterTime.FT_1ms;
+                        dr[1] = DIFilterTime.DI_FILTER_5us;
                     }
                     DT.Rows.Add(dr);
 
@@ -1570,7 +1570,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = DIFilterTime.FT_1ms;
+                        dr[1] = DIFilterTime.DI_FILTER_5us;
                     }
                     DT.Rows.Add(dr);
 
@@ -1582,7 +1582,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = DIFilterTime.FT_1ms;
+                        dr[1] = DIFilterTime.DI_FILTER_5us;
                     }
                     DT.Rows.Add(dr);
 
@@ -1594,7 +1594,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = DIFilterTime.FT_1ms;
+                        dr[1] = DIFilterTime.DI_FILTER_5us;
                     }
                     DT.Rows.Add(dr);
 
@@ -1606,7 +1606,7 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        dr[1] = DIFilterTime.FT_1ms;
+                        dr[1] = DIFilterTime.DI_FILTER_5us;
                     }
                     DT.Rows.Add(dr);
                     break;

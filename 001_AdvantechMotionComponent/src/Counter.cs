@@ -41,10 +41,10 @@ namespace Advantech.MotionComponent
 		/// <summary>
 		/// These initializers are the defaults that the constructors copy into designValue.
 		/// </summary>
-		private uint			m_PulseInMode = (uint)DevPulseInMode.DevDir_1X;
+		private uint			m_PulseInMode = (uint)DevPulseInMode.AB_1X;
 		private uint			m_PulseInLogic;
 		private uint			m_PulseInMaxFreq;
-		private uint			m_ExtPulseInMode= (uint)ExtPulseInMode.PhaseAx4; 
+		private uint			m_ExtPulseInMode= (uint)ExtPulseInMode.AB_4X; 
 		private uint			m_ExtPulseNum = 1;
 		private uint			m_CmpDoEnable;
 		private uint			m_CmpDoOutputMode;
@@ -320,7 +320,7 @@ namespace Advantech.MotionComponent
 				// field holds.
 				if( (FtPulseInMap & (uint)SystemPulseInMap.PlsInMethod) == 0)					// not supported
 				{
-					return DevPulseInMode.InvalidVal;
+					return DevPulseInMode.NOT_SUPPORT;
 				}
 				if (Handle != IntPtr.Zero)
 				{
@@ -344,7 +344,7 @@ namespace Advantech.MotionComponent
 				{
 					double dValue = (double)m_PulseInMode;
 					// InvalidVal is stored in the field but never sent to the device.
-					if (m_PulseInMode == (uint)DevPulseInMode.InvalidVal)
+					if (m_PulseInMode == (uint)DevPulseInMode.NOT_SUPPORT)
 						return;
 					result = Motion.mAcm_SetChannelProperty(Handle, ChannelID, (uint)ChannelProperty.CH_PlsInMode, dValue);
 					if( result != (uint)ErrorCode.SUCCESS )
@@ -374,9 +374,9 @@ namespace Advantech.MotionComponent
 		public void ResetPulseInMode()
 		{
 			if( (FtPulseInMap & (uint)SystemPulseInMap.PlsInMethod) == 0)
-				PulseInMode = DevPulseInMode.InvalidVal;
+				PulseInMode = DevPulseInMode.NOT_SUPPORT;
 			else
-				PulseInMode = DevPulseInMode.DevDir_1X;
+				PulseInMode = DevPulseInMode.AB_1X;
 		}
 		/// <summary>
 		/// True only when the value differs from the default that ResetPulseInMode would set.
@@ -384,9 +384,9 @@ namespace Advantech.MotionComponent
 		public bool ShouldSerializePulseInMode()
 		{
 			if( (FtPulseInMap & (uint)SystemPulseInMap.PlsInMethod) == 0)
-				return ( PulseInMode != DevPulseInMode.InvalidVal );
+				return ( PulseInMode != DevPulseInMode.NOT_SUPPORT );
 			else
-				return ( PulseInMode != DevPulseInMode.DevDir_1X );
+				return ( PulseInMode != DevPulseInMode.AB_1X );
 		}
 		#endregion
 
@@ -400,7 +400,7 @@ namespace Advantech.MotionComponent
 			{
 				if( (FtPulseInMap & (uint)SystemPulseInMap.PlsInLogic) == 0)		// not supported
 				{
-					return PulseInLogic.InvalidVal;
+					return PulseInLogic.NOT_SUPPORT;
 				}
 				if (Handle != IntPtr.Zero)
 				{
@@ -420,7 +420,7 @@ namespace Advantech.MotionComponent
 				if (Handle != IntPtr.Zero)
 				{
 					double dValue = (double)m_PulseInLogic;
-					if (m_PulseInLogic == (uint)PulseInLogic.InvalidVal)
+					if (m_PulseInLogic == (uint)PulseInLogic.NOT_SUPPORT)
 						return;
 					result = Motion.mAcm_SetChannelProperty(Handle, ChannelID, (uint)ChannelProperty.CH_PlsInLogic, dValue);
 					if( result != (uint)ErrorCode.SUCCESS )
@@ -443,16 +443,16 @@ namespace Advantech.MotionComponent
 		public void ResetPulseInLogic()
 		{
 			if( (FtPulseInMap & (uint)SystemPulseInMap.PlsInLogic) == 0)		// not supported
-				PulseInLogic = PulseInLogic.InvalidVal;
+				PulseInLogic = PulseInLogic.NOT_SUPPORT;
 			else
-				PulseInLogic = PulseInLogic.ActiveHigh;
+				PulseInLogic = PulseInLogic.PIN_ACT_HIGH;
 		}
 		public bool ShouldSerializePulseInLogic()
 		{
 			if( (FtPulseInMap & (uint)SystemPulseInMap.PlsInLogic) == 0)		// not supported
-				return ( PulseInLogic != PulseInLogic.InvalidVal );
+				return ( PulseInLogic != PulseInLogic.NOT_SUPPORT );
 			else
-				return ( PulseInLogic != PulseInLogic.ActiveHigh );
+				return ( PulseInLogic != PulseInLogic.PIN_ACT_HIGH );
 		}
 		#endregion
 
@@ -466,7 +466,7 @@ namespace Advantech.MotionComponent
 			{
 				if( (FtPulseInMap & (uint)SystemPulseInMap.PlsInMaxFreq) == 0)		// not supported
 				{
-					return DevPulseInMaxFreq.InvalidVal;
+					return DevPulseInMaxFreq.NOT_SUPPORT;
 				}
 				if (Handle != IntPtr.Zero)
 				{
@@ -477,7 +477,7 @@ namespace Advantech.MotionComponent
 					// dValue. Only the returned value becomes InvalidVal.
 					if( result == (uint)ErrorCode.InvalidConfigAccess )
 					{
-						return DevPulseInMaxFreq.InvalidVal;
+						return DevPulseInMaxFreq.NOT_SUPPORT;
 					}
 				}
 				return (DevPulseInMaxFreq)m_PulseInMaxFreq;
@@ -518,7 +518,7 @@ namespace Advantech.MotionComponent
 			{
 				if( (FtExtDriveMap & (uint)SystemExtDriveMap.PhaseAx4) == 0)		// not supported
 				{
-					return ExtPulseInMode.InvalidVal;
+					return ExtPulseInMode.NOT_SUPPORT;
 				}
 				if (Handle != IntPtr.Zero)
 				{
@@ -527,7 +527,7 @@ namespace Advantech.MotionComponent
 					m_ExtPulseInMode = (uint)dValue;
 					if( result == (uint)ErrorCode.InvalidConfigAccess )
 					{
-						return ExtPulseInMode.InvalidVal;
+						return ExtPulseInMode.NOT_SUPPORT;
 					}
 				}
 				return (ExtPulseInMode)m_ExtPulseInMode;
@@ -537,7 +537,7 @@ namespace Advantech.MotionComponent
 				m_ExtPulseInMode = (uint)value;
 				if (Handle != IntPtr.Zero)
 				{
-					if (m_ExtPulseInMode == (uint)ExtPulseInMode.InvalidVal)
+					if (m_ExtPulseInMode == (uint)ExtPulseInMode.NOT_SUPPORT)
 						return;
 					double dValue = (double)m_ExtPulseInMode;
 					result = Motion.mAcm_SetChannelProperty(Handle, ChannelID, (uint)ChannelProperty.CH_ExtPulseInMode, dValue);
@@ -561,16 +561,16 @@ namespace Advantech.MotionComponent
 		public void ResetExtPulseInMode()
 		{
 			if( (FtExtDriveMap & (uint)SystemExtDriveMap.PhaseAx4) == 0)		// not supported
-				ExtPulseInMode = ExtPulseInMode.InvalidVal;
+				ExtPulseInMode = ExtPulseInMode.NOT_SUPPORT;
 			else
-				ExtPulseInMode = ExtPulseInMode.PhaseAx4;
+				ExtPulseInMode = ExtPulseInMode.AB_4X;
 		}
 		public bool ShouldSerializeExtPulseInMode()
 		{
 			if( (FtExtDriveMap & (uint)SystemExtDriveMap.PhaseAx4) == 0)		// not supported
-				return ( ExtPulseInMode != ExtPulseInMode.InvalidVal );
+				return ( ExtPulseInMode != ExtPulseInMode.NOT_SUPPORT );
 			else
-				return ( ExtPulseInMode != ExtPulseInMode.PhaseAx4 );
+				return ( ExtPulseInMode != ExtPulseInMode.AB_4X );
 		}
 		#endregion
 
@@ -649,7 +649,7 @@ namespace Advantech.MotionComponent
 			{
 				if ((FtCompareMap & (uint)SystemCompareMap.CmpArea) == 0)		// not supported
 				{
-					return CmpEnable.InvalidVal;
+					return CmpEnable.NOT_SUPPORT;
 				}
 				if (Handle != IntPtr.Zero)
 				{
@@ -658,7 +658,7 @@ namespace Advantech.MotionComponent
 					m_CmpDoEnable = (uint)dValue;
 					if( err == (uint)ErrorCode.InvalidConfigAccess )
 					{
-						return CmpEnable.InvalidVal;
+						return CmpEnable.NOT_SUPPORT;
 					}
 				}
 				return (CmpEnable)m_CmpDoEnable;
@@ -668,7 +668,7 @@ namespace Advantech.MotionComponent
 				m_CmpDoEnable = (uint)value;
 				if (Handle != IntPtr.Zero)
 				{
-					if( m_CmpDoEnable == (uint)CmpEnable.InvalidVal )
+					if( m_CmpDoEnable == (uint)CmpEnable.NOT_SUPPORT )
 						return;
 					double dValue = (double)m_CmpDoEnable;
 					result = Motion.mAcm_SetChannelProperty(Handle, ChannelID, (uint)ChannelProperty.CH_CmpDO, dValue);
@@ -696,16 +696,16 @@ namespace Advantech.MotionComponent
 		public void ResetCmpDoEnable()
 		{
 			if ((FtCompareMap & (uint)SystemCompareMap.CmpArea) == 0)		// not supported
-				CmpDoEnable = CmpEnable.InvalidVal;
+				CmpDoEnable = CmpEnable.NOT_SUPPORT;
 			else
-				CmpDoEnable = CmpEnable.Disable;
+				CmpDoEnable = CmpEnable.CMP_DIS;
 		}
 		public bool ShouldSerializeCmpDoEnable()
 		{
 			if ((FtCompareMap & (uint)SystemCompareMap.CmpArea) == 0)		// not supported
-				return (CmpDoEnable != CmpEnable.InvalidVal);
+				return (CmpDoEnable != CmpEnable.NOT_SUPPORT);
 			else
-				return (CmpDoEnable != CmpEnable.Disable);
+				return (CmpDoEnable != CmpEnable.CMP_DIS);
 		}
 		#endregion
 
@@ -719,7 +719,7 @@ namespace Advantech.MotionComponent
 			{
 				if ((FtCompareMap & (uint)SystemCompareMap.CmpPluseMode) == 0)		// not supported
 				{
-					return CmpPulseMode.InvalidVal;
+					return CmpPulseMode.NOT_SUPPORT;
 				}
 				if (Handle != IntPtr.Zero)
 				{
@@ -728,7 +728,7 @@ namespace Advantech.MotionComponent
 					m_CmpDoOutputMode = (uint)dValue;
 					if( err == (uint)ErrorCode.InvalidConfigAccess )
 					{
-						return CmpPulseMode.InvalidVal;
+						return CmpPulseMode.NOT_SUPPORT;
 					}
 				}
 				return (CmpPulseMode)m_CmpDoOutputMode;
@@ -738,7 +738,7 @@ namespace Advantech.MotionComponent
 				m_CmpDoOutputMode = (uint)value;
 				if (Handle != IntPtr.Zero)
 				{
-					if( m_CmpDoOutputMode == (uint)CmpPulseMode.InvalidVal )
+					if( m_CmpDoOutputMode == (uint)CmpPulseMode.NOT_SUPPORT )
 						return;
 					double dValue = (double)m_CmpDoOutputMode;
 					result = Motion.mAcm_SetChannelProperty(Handle, ChannelID, (uint)ChannelProperty.CH_DO_Pls_Mode, dValue);
@@ -762,16 +762,16 @@ namespace Advantech.MotionComponent
 		public void ResetCmpDoOutputMode()
 		{
 			if ((FtCompareMap & (uint)SystemCompareMap.CmpPluseMode) == 0)		// not supported
-				CmpDoOutputMode = CmpPulseMode.InvalidVal;
+				CmpDoOutputMode = CmpPulseMode.NOT_SUPPORT;
 			else
-				CmpDoOutputMode = CmpPulseMode.OneShotPulse;
+				CmpDoOutputMode = CmpPulseMode.CMP_PULSE;
 		}
 		public bool ShouldSerializeCmpDoOutputMode()
 		{
 			if ((FtCompareMap & (uint)SystemCompareMap.CmpPluseMode) == 0)		// not supported
-				return (CmpDoOutputMode != CmpPulseMode.InvalidVal);
+				return (CmpDoOutputMode != CmpPulseMode.NOT_SUPPORT);
 			else
-				return (CmpDoOutputMode != CmpPulseMode.OneShotPulse);
+				return (CmpDoOutputMode != CmpPulseMode.CMP_PULSE);
 		}
 		#endregion
 
@@ -785,7 +785,7 @@ namespace Advantech.MotionComponent
 			{
 				if ((FtCompareMap & (uint)SystemCompareMap.CmpPluseLogic) == 0)		// not supported
 				{
-					return CmpPulseLogic.InvalidVal;
+					return CmpPulseLogic.NOT_SUPPORT;
 				}
 				if (Handle != IntPtr.Zero)
 				{
@@ -794,7 +794,7 @@ namespace Advantech.MotionComponent
 					m_CmpDoLogic = (uint)dValue;
 					if( err == (uint)ErrorCode.InvalidConfigAccess )
 					{
-						return CmpPulseLogic.InvalidVal;
+						return CmpPulseLogic.NOT_SUPPORT;
 					}
 				}
 				return (CmpPulseLogic)m_CmpDoLogic;
@@ -804,7 +804,7 @@ namespace Advantech.MotionComponent
 				m_CmpDoLogic = (uint)value;
 				if (Handle != IntPtr.Zero)
 				{
-					if( m_CmpDoLogic == (uint)CmpPulseLogic.InvalidVal )
+					if( m_CmpDoLogic == (uint)CmpPulseLogic.NOT_SUPPORT )
 						return;
 					double dValue = (double)m_CmpDoLogic;
 					result = Motion.mAcm_SetChannelProperty(Handle, ChannelID, (uint)ChannelProperty.CH_DO_Pls_LogicV, dValue);
@@ -828,16 +828,16 @@ namespace Advantech.MotionComponent
 		public void ResetCmpDoLogic()
 		{
 			if ((FtCompareMap & (uint)SystemCompareMap.CmpPluseLogic) == 0)		// not supported
-				CmpDoLogic = CmpPulseLogic.InvalidVal;
+				CmpDoLogic = CmpPulseLogic.NOT_SUPPORT;
 			else
-				CmpDoLogic = CmpPulseLogic.DO_ActiveLow;
+				CmpDoLogic = CmpPulseLogic.CP_ACT_LOW;
 		}
 		public bool ShouldSerializeCmpDoLogic()
 		{
 			if ((FtCompareMap & (uint)SystemCompareMap.CmpPluseLogic) == 0)		// not supported
-				return (CmpDoLogic != CmpPulseLogic.InvalidVal);
+				return (CmpDoLogic != CmpPulseLogic.NOT_SUPPORT);
 			else
-				return (CmpDoLogic != CmpPulseLogic.DO_ActiveLow);
+				return (CmpDoLogic != CmpPulseLogic.CP_ACT_LOW);
 		}
 		#endregion
 
@@ -993,7 +993,7 @@ namespace Advantech.MotionComponent
 			{
 				if ((FtLatchMap & (uint)SystemLatchMap.LatchLogic)== 0)			// not supported
 				{
-					return LatchLogic.InvalidVal;
+					return LatchLogic.NOT_SUPPORT;
 				}
 				if (Handle != IntPtr.Zero)
 				{
@@ -1003,7 +1003,7 @@ namespace Advantech.MotionComponent
 					m_LatchLogic = (uint)dValue;
 					if( err == (uint)ErrorCode.InvalidConfigAccess )
 					{
-						return LatchLogic.InvalidVal;
+						return LatchLogic.NOT_SUPPORT;
 					}
 			
 				}
@@ -1014,7 +1014,7 @@ namespace Advantech.MotionComponent
 				m_LatchLogic = (uint)value;
 				if (Handle != IntPtr.Zero)
 				{
-					if( m_LatchLogic == (uint)LatchLogic.InvalidVal )
+					if( m_LatchLogic == (uint)LatchLogic.NOT_SUPPORT )
 						return;
 					double dValue = (double)m_LatchLogic;
 					result = Motion.mAcm_SetChannelProperty(Handle, ChannelID, (uint)ChannelProperty.CH_LIO_LatchLogic, dValue);
@@ -1038,16 +1038,16 @@ namespace Advantech.MotionComponent
 		public void ResetLatchLogic()
 		{
 			if ((FtLatchMap & (uint)SystemLatchMap.LatchLogic)== 0)			// not supported
-				LatchLogic = LatchLogic.InvalidVal;
+				LatchLogic = LatchLogic.NOT_SUPPORT;
 			else
-				LatchLogic = LatchLogic.ActiveLow;
+				LatchLogic = LatchLogic.LATCH_ACT_HIGH;
 		}
 		public bool ShouldSerializeLatchLogic()
 		{
 			if ((FtLatchMap & (uint)SystemLatchMap.LatchLogic)== 0)			// not supported
-				return( LatchLogic != LatchLogic.InvalidVal );
+				return( LatchLogic != LatchLogic.NOT_SUPPORT );
 			else
-				return( LatchLogic != LatchLogic.ActiveLow );
+				return( LatchLogic != LatchLogic.LATCH_ACT_HIGH );
 		}
 		#endregion
 
@@ -1061,7 +1061,7 @@ namespace Advantech.MotionComponent
 			{
 				if ((FtLatchMap & (uint)SystemLatchMap.Latch)== 0)			// not supported
 				{
-					return LatchEnable.InvalidVal;
+					return LatchEnable.NOT_SUPPORT;
 				}
 				if (Handle != IntPtr.Zero)
 				{
@@ -1070,7 +1070,7 @@ namespace Advantech.MotionComponent
 					m_LatchEnable = (uint)dValue;
 					if( err == (uint)ErrorCode.InvalidConfigAccess )
 					{
-						return LatchEnable.InvalidVal;
+						return LatchEnable.NOT_SUPPORT;
 					}
 				}
 				return (LatchEnable)m_LatchEnable;
@@ -1080,7 +1080,7 @@ namespace Advantech.MotionComponent
 				m_LatchEnable = (uint)value;
 				if (Handle != IntPtr.Zero)
 				{
-					if( m_LatchEnable == (uint)LatchEnable.InvalidVal )
+					if( m_LatchEnable == (uint)LatchEnable.NOT_SUPPORT )
 						return;
 					double dValue = (double)m_LatchEnable;
 					result = Motion.mAcm_SetChannelProperty(Handle, ChannelID, (uint)ChannelProperty.CH_LatchEnable, dValue);
@@ -1104,16 +1104,16 @@ namespace Advantech.MotionComponent
 		public void ResetLatchEnable()
 		{
 			if ((FtLatchMap & (uint)SystemLatchMap.Latch)== 0)			// not supported
-				LatchEnable = LatchEnable.InvalidVal;
+				LatchEnable = LatchEnable.NOT_SUPPORT;
 			else
-				LatchEnable = LatchEnable.Disable;
+				LatchEnable = LatchEnable.LATCH_DIS;
 		}
 		public bool ShouldSerializeLatchEnable()
 		{
 			if ((FtLatchMap & (uint)SystemLatchMap.Latch)== 0)			// not supported
-				return( LatchEnable != LatchEnable.InvalidVal );
+				return( LatchEnable != LatchEnable.NOT_SUPPORT );
 			else
-				return( LatchEnable != LatchEnable.Disable );
+				return( LatchEnable != LatchEnable.LATCH_DIS );
 		}
 		#endregion
 
@@ -1181,7 +1181,7 @@ namespace Advantech.MotionComponent
 			{
 				if ((FtLatchMap & (uint)SystemLatchMap.LatchTriggerMethod)== 0)			// not supported
 				{
-					return LatchBufEdge.InvalidVal;
+					return LatchBufEdge.NOT_SUPPORT;
 				}
 				if (Handle != IntPtr.Zero)
 				{
@@ -1193,7 +1193,7 @@ namespace Advantech.MotionComponent
 					// unsupported here.
 					if( err == (uint)ErrorCode.InvalidConfigAccess || err == (uint)ErrorCode.OneDevInvalidCfgAccess )
 					{
-						return LatchBufEdge.InvalidVal;
+						return LatchBufEdge.NOT_SUPPORT;
 					}
 				}
 				return (LatchBufEdge)m_LatchBufEdge;
@@ -1203,7 +1203,7 @@ namespace Advantech.MotionComponent
 				m_LatchBufEdge = (uint)value;
 				if (Handle != IntPtr.Zero)
 				{
-					if( m_LatchBufEdge == (uint)LatchBufEdge.InvalidVal )
+					if( m_LatchBufEdge == (uint)LatchBufEdge.NOT_SUPPORT )
 						return;
 					double dValue = (double)m_LatchBufEdge;
 					result = Motion.mAcm_SetChannelProperty(Handle, ChannelID, (uint)ChannelProperty.CH_LatchBufEdge, dValue);
@@ -1227,16 +1227,16 @@ namespace Advantech.MotionComponent
 		public void ResetLatchBufEdge()
 		{
 			if ((FtLatchMap & (uint)SystemLatchMap.LatchTriggerMethod)== 0)			// not supported
-				LatchBufEdge = LatchBufEdge.InvalidVal;
+				LatchBufEdge = LatchBufEdge.NOT_SUPPORT;
 			else
-				LatchBufEdge = LatchBufEdge.Positive;
+				LatchBufEdge = LatchBufEdge.LATCH_BUF_RISING_EDGE;
 		}
 		public bool ShouldSerializeLatchBufEdge()
 		{
 			if ((FtLatchMap & (uint)SystemLatchMap.LatchTriggerMethod)== 0)			// not supported
-				return( LatchBufEdge != LatchBufEdge.InvalidVal );
+				return( LatchBufEdge != LatchBufEdge.NOT_SUPPORT );
 			else
-				return( LatchBufEdge != LatchBufEdge.Positive );
+				return( LatchBufEdge != LatchBufEdge.LATCH_BUF_RISING_EDGE );
 		}
 		#endregion
 

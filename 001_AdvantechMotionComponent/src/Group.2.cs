@@ -222,7 +222,7 @@ namespace Advantech.MotionComponent
 		/// </summary>
 		public void ResetSFEnable()//重置返回値
 		{
-			SFEnable = Advantech.Motion.SFEnable.Disable;
+			SFEnable = Advantech.Motion.SFEnable.SF_DIS;
 		}
 		
 		/// <summary>
@@ -230,7 +230,7 @@ namespace Advantech.MotionComponent
 		/// </summary>
 		public bool ShouldSerializeSFEnable()//是否序列化
 		{
-			if( this.SFEnable != Advantech.Motion.SFEnable.Disable )
+			if( this.SFEnable != Advantech.Motion.SFEnable.SF_DIS )
 			{
 				return true;
 			}
@@ -253,7 +253,7 @@ namespace Advantech.MotionComponent
 					{
 						// On 0x8000000A the getter returns XYplane, the value ResetRefPlane sets,
 						// so nothing is serialized.
-						return (Advantech.Motion.RefPlane)Advantech.Motion.RefPlane.XYplane;
+						return (Advantech.Motion.RefPlane)Advantech.Motion.RefPlane.X_Y_PLANE;
 					}
 				}
 				return (Advantech.Motion.RefPlane)m_GpRefPlane;
@@ -275,7 +275,7 @@ namespace Advantech.MotionComponent
 		
 		public void ResetRefPlane()//重置返回值
 		{
-			RefPlane = Advantech.Motion.RefPlane.XYplane;
+			RefPlane = Advantech.Motion.RefPlane.X_Y_PLANE;
 		}
 		
 		/// <summary>
@@ -283,7 +283,7 @@ namespace Advantech.MotionComponent
 		/// </summary>
 		public bool ShouldSerializeRefPlane()//是否序列化
 		{
-			if( this.RefPlane != Advantech.Motion.RefPlane.XYplane )
+			if( this.RefPlane != Advantech.Motion.RefPlane.X_Y_PLANE )
 			{
 				return true;
 			}

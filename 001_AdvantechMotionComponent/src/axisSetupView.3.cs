@@ -695,7 +695,7 @@ namespace Advantech.MotionComponent
             // The reversed image list is chosen from the axis's current PulseOutReverse, not from
             // the grid. Changing Pulse Out Reverse only shows up in the picture after the next
             // Pulse Out Mode selection.
-            if (m_Axis.PulseOutReverse != Advantech.Motion.PulseOutReverse.REVERSE)
+            if (m_Axis.PulseOutReverse != Advantech.Motion.PulseOutReverse.REVERSE_ENABLE)
             {
                // An index that is out of range leaves whatever picture was shown before, while the
                // panel is still opened.

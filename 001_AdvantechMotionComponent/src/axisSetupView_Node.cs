@@ -245,7 +245,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.PulseInMode;
                             }
                             else
-                                theRow[1] = PulseInMode.URDown;
+                                theRow[1] = PulseInMode.I_CW_CCW;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -256,7 +256,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.PulseInLogic;
                             }
                             else
-                                theRow[1] = PulseInLogic.Disable;
+                                theRow[1] = PulseInLogic.PIN_ACT_LOW;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -267,7 +267,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.PulseInSource;
                             }
                             else
-                                theRow[1] = PulseInSource.x1;
+                                theRow[1] = PulseInSource.EXTERNAL_FEEBACK;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -294,7 +294,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.PulseOutMode;
                             }
                             else
-                                theRow[1] = PulseOutMode.OneLow_OneHigh;
+                                theRow[1] = PulseOutMode.OUT_DIR;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -305,7 +305,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.PulseOutReverse;
                             }
                             else
-                                theRow[1] = PulseOutReverse.Disable;
+                                theRow[1] = PulseOutReverse.REVERSE_DISABLE;
                             DT.Rows.Add(theRow);
 
                             // 0 selects the first picture and is used whenever no mode can be
@@ -315,7 +315,7 @@ namespace Advantech.MotionComponent
                             // guard used for the rows. The mode is therefore read even when the
                             // rows above show defaults. Keep skips the conversion and leaves
                             // selection 0.
-                            if(m_Axis != null && m_Axis.PulseOutMode != PulseOutMode.Keep)
+                            if(m_Axis != null && m_Axis.PulseOutMode != PulseOutMode.NOT_SUPPORT)
                             {
                                 selBtn = (int)m_Axis.PulseOutMode;
                                 // The mode value is treated as a single bit and converted to its
@@ -340,7 +340,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.AlarmEnable;
                             }
                             else
-                                theRow[1] = AlarmEnable.Disable;
+                                theRow[1] = AlarmEnable.ALM_DIS;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -351,7 +351,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.AlarmLogic;
                             }
                             else
-                                theRow[1] = AlarmLogic.LevelLow;
+                                theRow[1] = AlarmLogic.ALM_ACT_LOW;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -362,7 +362,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.AlarmReact;
                             }
                             else
-                                theRow[1] = AlarmReact.Immediately_STOP;
+                                theRow[1] = AlarmReact.ALM_IMMED_STOP;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -373,7 +373,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.AlarmCommErrorEnable;
                             }
                             else
-                                theRow[1] = AlarmEnable.Disable;
+                                theRow[1] = AlarmEnable.ALM_DIS;
                             DT.Rows.Add(theRow);
                         } break;
 
@@ -387,7 +387,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.InpEnable;
                             }
                             else
-                                theRow[1] = InPositionEnable.Disable;
+                                theRow[1] = InPositionEnable.INP_DIS;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -398,7 +398,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.InpLogic;
                             }
                             else
-                                theRow[1] = InPositionLogic.LevelLow;
+                                theRow[1] = InPositionLogic.INP_ACT_LOW;
                             DT.Rows.Add(theRow);
                         } break;
 
@@ -412,7 +412,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.ErcLogic;
                             }
                             else
-                                theRow[1] = ERCLogic.Low;
+                                theRow[1] = ERCLogic.ERC_ACT_LOW;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -423,7 +423,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.ErcOnTime;
                             }
                             else
-                                theRow[1] = ERCOnTime.x_1ms;
+                                theRow[1] = ERCOnTime.ERC_ON_12US;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -434,7 +434,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.ErcOffTime;
                             }
                             else
-                                theRow[1] = ERCOffTime.x_1ms;
+                                theRow[1] = ERCOffTime.ERC_OFF_0US;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -445,7 +445,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.ErcEnableMode;
                             }
                             else
-                                theRow[1] = ERCModeEnable.Disable;
+                                theRow[1] = ERCModeEnable.ERC_ON_DISABLE;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -456,7 +456,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.RstLogic;
                             }
                             else
-                                theRow[1] = RstLogic.Low;
+                                theRow[1] = RstLogic.RST_ACT_LOW;
                             DT.Rows.Add(theRow);
                         } break;
 
@@ -470,7 +470,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.SdEnable;
                             }
                             else
-                                theRow[1] = SDEnable.Enable;
+                                theRow[1] = SDEnable.SD_EN;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -481,7 +481,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.SdLogic;
                             }
                             else
-                                theRow[1] = SDLogic.LevelLow;
+                                theRow[1] = SDLogic.SD_ACT_LOW;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -492,7 +492,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.SdReact;
                             }
                             else
-                                theRow[1] = SDReact.Immediately_STOP;
+                                theRow[1] = SDReact.SD_DEC;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -503,7 +503,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.SdLatch;
                             }
                             else
-                                theRow[1] = SDLatch.Immediately;
+                                theRow[1] = SDLatch.SD_LATCH_DIS;
                             DT.Rows.Add(theRow);
                         } break;
                     
@@ -517,7 +517,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.PelEnable;
                             }
                             else
-                                theRow[1] = HLmtEnable.Disable;
+                                theRow[1] = HLmtEnable.HLMT_DIS;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -528,7 +528,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.MelEnable;
                             }
                             else
-                                theRow[1] = HLmtEnable.Disable;
+                                theRow[1] = HLmtEnable.HLMT_DIS;
                             DT.Rows.Add(theRow);
 
                             // The combined "HLMT Logic" row is added only when PelLogic reads
@@ -548,7 +548,7 @@ namespace Advantech.MotionComponent
                                     theRow[1] = m_Axis.ElLogic;
                                 }
                                 else
-                                    theRow[1] = HLmtLogic.LevelLOW;
+                                    theRow[1] = HLmtLogic.HLMT_ACT_LOW;
                                 DT.Rows.Add(theRow);
                             }
 
@@ -560,7 +560,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.PelLogic;
                             }
                             else
-                                theRow[1] = HLmtLogic.LevelLOW;
+                                theRow[1] = HLmtLogic.HLMT_ACT_LOW;
                             DT.Rows.Add(theRow);
                             
                             theRow = DT.NewRow();
@@ -571,7 +571,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.MelLogic;
                             }
                             else
-                                theRow[1] = HLmtLogic.LevelLOW;
+                                theRow[1] = HLmtLogic.HLMT_ACT_LOW;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -582,7 +582,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.ElReact;
                             }
                             else
-                                theRow[1] = HLmtReact.Immediately_STOP;
+                                theRow[1] = HLmtReact.HLMT_IMMED_STOP;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -593,7 +593,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.MelToleranceEnable;
                             }
                             else
-                                theRow[1] = HLmtToleranceEnable.Disable;
+                                theRow[1] = HLmtToleranceEnable.TOLERANCE_DISABLE;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -604,7 +604,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.PelToleranceEnable;
                             }
                             else
-                                theRow[1] = HLmtToleranceEnable.Disable;
+                                theRow[1] = HLmtToleranceEnable.TOLERANCE_DISABLE;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -640,7 +640,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.SwMelEnable;
                             }
                             else
-                                theRow[1] = SwLmtEnable.Disable;
+                                theRow[1] = SwLmtEnable.SLMT_DIS;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -651,7 +651,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.SwPelEnable;
                             }
                             else
-                                theRow[1] = SwLmtEnable.Disable;
+                                theRow[1] = SwLmtEnable.SLMT_DIS;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -662,7 +662,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.SwMelReact;
                             }
                             else
-                                theRow[1] = SwLmtReact.Immediately_STOP;
+                                theRow[1] = SwLmtReact.SLMT_IMMED_STOP;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -673,7 +673,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.SwPelReact;
                             }
                             else
-                                theRow[1] = SwLmtReact.Immediately_STOP;
+                                theRow[1] = SwLmtReact.SLMT_IMMED_STOP;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -706,7 +706,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.SwMelToleranceEnable;
                             }
                             else
-                                theRow[1] = SwLmtToleranceEnable.Disable;
+                                theRow[1] = SwLmtToleranceEnable.TOLERANCE_DISABLE;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -717,7 +717,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.SwPelToleranceEnable;
                             }
                             else
-                                theRow[1] = SwLmtToleranceEnable.Disable;
+                                theRow[1] = SwLmtToleranceEnable.TOLERANCE_DISABLE;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -775,7 +775,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.HomeExSwitchMode;
                             }
                             else
-                                theRow[1] = HomeExSwitchMode.Ex_DI01;
+                                theRow[1] = HomeExSwitchMode.LevelOn;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -786,7 +786,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.OrgLogic;
                             }
                             else
-                                theRow[1] = ORGLogic.ORG_Logic_NO;
+                                theRow[1] = ORGLogic.ORG_ACT_LOW;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -797,7 +797,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.OrgReact;
                             }
                             else
-                                theRow[1] = ORGReact.Sudden;
+                                theRow[1] = ORGReact.ORG_IMMED_STOP;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -808,7 +808,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.EzLogic;
                             }
                             else
-                                theRow[1] = EZLogic.EZ_Logic_Disable;
+                                theRow[1] = EZLogic.EZ_ACT_LOW;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -819,7 +819,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.HomeResetEnable;
                             }
                             else
-                                theRow[1] = HomeReset.Disable;
+                                theRow[1] = HomeReset.HOME_RESET_DIS;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -855,7 +855,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.BacklashEnable;
                             }
                             else
-                                theRow[1] = BacklashEnable.Disable;
+                                theRow[1] = BacklashEnable.BKSH_DIS;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -895,7 +895,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.VibrationEnable;
                             }
                             else
-                                theRow[1] = VIBRAEnable.Disable;
+                                theRow[1] = VIBRAEnable.VIBRA_DIS;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -931,7 +931,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.ExtMasterSrc;
                             }
                             else
-                                theRow[1] = ExtMasterSrc.Enc;
+                                theRow[1] = ExtMasterSrc.EXT_SIGNAL_FROM_AXIS_0;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -942,7 +942,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.ExtSelEnable;
                             }
                             else
-                                theRow[1] = ExtSelEnable.Disable;
+                                theRow[1] = ExtSelEnable.EXT_SEL_DIS;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -953,7 +953,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.ExtPulseInMode;
                             }
                             else
-                                theRow[1] = ExtPulseInMode.OneXMode;
+                                theRow[1] = ExtPulseInMode.AB_1X;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -989,7 +989,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.AuxOutEnable;
                             }
                             else
-                                theRow[1] = AuxOutEnable.Disable;
+                                theRow[1] = AuxOutEnable.AUX_OUT_DIS;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1011,7 +1011,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.GenDoEnable;
                             }
                             else
-                                theRow[1] = GenDoEnable.Disable;
+                                theRow[1] = GenDoEnable.GEN_DO_DIS;
                             DT.Rows.Add(theRow);
                         } break;
 
@@ -1025,7 +1025,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.CompareEnable;
                             }
                             else
-                                theRow[1] = CmpEnable.Disable;
+                                theRow[1] = CmpEnable.CMP_DIS;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1036,7 +1036,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.CompareSource;
                             }
                             else
-                                theRow[1] = CmpSource.Cmd;
+                                theRow[1] = CmpSource.SRC_COMMAND_POSITION;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1047,7 +1047,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.CompareMethod;
                             }
                             else
-                                theRow[1] = CmpMethod.Less;
+                                theRow[1] = CmpMethod.MTD_SMALLER_POSITION;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1058,7 +1058,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.ComparePulseMode;
                             }
                             else
-                                theRow[1] = CmpPulseMode.Toggle;
+                                theRow[1] = CmpPulseMode.CMP_TOGGLE;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1166,7 +1166,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.LatchBufSource;
                             }
                             else
-                                theRow[1] = LatchBufSource.Enc;
+                                theRow[1] = LatchBufSource.SRC_ACTUAL_POSITION;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1202,7 +1202,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.CamDOEnable;
                             }
                             else
-                                theRow[1] = CamDOEnable.Disable;
+                                theRow[1] = CamDOEnable.CAM_DO_DIS;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1213,7 +1213,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.CamDOLogic;
                             }
                             else
-                                theRow[1] = CamDOLogic.Disable;
+                                theRow[1] = CamDOLogic.CAM_DO_LOW;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1224,7 +1224,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.CamDOCmpSrc;
                             }
                             else
-                                theRow[1] = CamDOCmpSrc.Enc;
+                                theRow[1] = CamDOCmpSrc.SRC_ACTUAL_POSITION;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1235,7 +1235,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.CamDOMode;
                             }
                             else
-                                theRow[1] = CamDOMode.Toggle;
+                                theRow[1] = CamDOMode.CamDOByPosition;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1246,7 +1246,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.CamDODir;
                             }
                             else
-                                theRow[1] = CamDODir.Positive;
+                                theRow[1] = CamDODir.DIR_CW;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1282,7 +1282,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.SimStartSource;
                             }
                             else
-                                theRow[1] = SimStartSource.Simulate_Off;
+                                theRow[1] = SimStartSource.SIM_DISABLE;
                             DT.Rows.Add(theRow);
                         } break;
 
@@ -1296,7 +1296,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN1StopEnable;
                             }
                             else
-                                theRow[1] = IN1StopEnable.Disable;
+                                theRow[1] = IN1StopEnable.STOP_DISABLE;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1307,7 +1307,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN1StopLogic;
                             }
                             else
-                                theRow[1] = IN1StopLogic.Low;
+                                theRow[1] = IN1StopLogic.STOP_ACT_LOW;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1318,7 +1318,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN1StopReact;
                             }
                             else
-                                theRow[1] = IN1StopReact.Immediately;
+                                theRow[1] = IN1StopReact.IMMED_STOP;
                             DT.Rows.Add(theRow);
                         } break;
 
@@ -1332,7 +1332,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN2StopEnable;
                             }
                             else
-                                theRow[1] = IN2StopEnable.Disable;
+                                theRow[1] = IN2StopEnable.STOP_DISABLE;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1343,7 +1343,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN2StopLogic;
                             }
                             else
-                                theRow[1] = IN2StopLogic.Low;
+                                theRow[1] = IN2StopLogic.STOP_ACT_LOW;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1354,7 +1354,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN2StopReact;
                             }
                             else
-                                theRow[1] = IN2StopReact.Immediately;
+                                theRow[1] = IN2StopReact.IMMED_STOP;
                             DT.Rows.Add(theRow);
                         } break;
 
@@ -1368,7 +1368,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN4StopEnable;
                             }
                             else
-                                theRow[1] = IN4StopEnable.Disable;
+                                theRow[1] = IN4StopEnable.STOP_DISABLE;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1379,7 +1379,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN4StopLogic;
                             }
                             else
-                                theRow[1] = IN4StopLogic.Low;
+                                theRow[1] = IN4StopLogic.STOP_ACT_LOW;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1390,7 +1390,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN4StopReact;
                             }
                             else
-                                theRow[1] = IN4StopReact.Immediately;
+                                theRow[1] = IN4StopReact.IMMED_STOP;
                             DT.Rows.Add(theRow);
                         } break;
 
@@ -1404,7 +1404,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN5StopEnable;
                             }
                             else
-                                theRow[1] = IN5StopEnable.Disable;
+                                theRow[1] = IN5StopEnable.STOP_DISABLE;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1415,7 +1415,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN5StopLogic;
                             }
                             else
-                                theRow[1] = IN5StopLogic.Low;
+                                theRow[1] = IN5StopLogic.STOP_ACT_LOW;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1426,7 +1426,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN5StopReact;
                             }
                             else
-                                theRow[1] = IN5StopReact.Immediately;
+                                theRow[1] = IN5StopReact.IMMED_STOP;
                             DT.Rows.Add(theRow);
                         } break;
 
@@ -1442,7 +1442,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.ALMFilterTime;
                             }
                             else
-                                theRow[1] = DIFilterTime.DI_FILTER_disable;
+                                theRow[1] = DIFilterTime.DI_FILTER_5us;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1453,7 +1453,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.LMTPFilterTime;
                             }
                             else
-                                theRow[1] = DIFilterTime.DI_FILTER_disable;
+                                theRow[1] = DIFilterTime.DI_FILTER_5us;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1464,7 +1464,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.LMTNFilterTime;
                             }
                             else
-                                theRow[1] = DIFilterTime.DI_FILTER_disable;
+                                theRow[1] = DIFilterTime.DI_FILTER_5us;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1475,7 +1475,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN1FilterTime;
                             }
                             else
-                                theRow[1] = DIFilterTime.DI_FILTER_disable;
+                                theRow[1] = DIFilterTime.DI_FILTER_5us;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1486,7 +1486,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN2FilterTime;
                             }
                             else
-                                theRow[1] = DIFilterTime.DI_FILTER_disable;
+                                theRow[1] = DIFilterTime.DI_FILTER_5us;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1497,7 +1497,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.ORGFilterTime;
                             }
                             else
-                                theRow[1] = DIFilterTime.DI_FILTER_disable;
+                                theRow[1] = DIFilterTime.DI_FILTER_5us;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1508,7 +1508,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN4FilterTime;
                             }
                             else
-                                theRow[1] = DIFilterTime.DI_FILTER_disable;
+                                theRow[1] = DIFilterTime.DI_FILTER_5us;
                             DT.Rows.Add(theRow);
 
                             theRow = DT.NewRow();
@@ -1519,7 +1519,7 @@ namespace Advantech.MotionComponent
                                 theRow[1] = m_Axis.IN5FilterTime;
                             }
                             else
-                                theRow[1] = DIFilterTime.DI_FILTER_disable;
+                                theRow[1] = DIFilterTime.DI_FILTER_5us;
                             DT.Rows.Add(theRow);
                         } break;
 

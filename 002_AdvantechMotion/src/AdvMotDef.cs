@@ -446,7 +446,7 @@ namespace Advantech.Motion
     {
         ORG_ACT_LOW = 0,
         ORG_ACT_HIGH = 1,
-        LOGIC_POSITIVE = ORG_ACT_HIGH, Not_Used = NOT_SUPPORT, OrgActiveLow = ORG_ACT_HIGH, Unknown = 2, ORG_Logic_NO = ORG_ACT_LOW, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 65535
     }
 
@@ -454,7 +454,7 @@ namespace Advantech.Motion
     {
         ORG_IMMED_STOP = 0,
         ORG_DEC_TO_STOP = 1,
-        Not_Used = NOT_SUPPORT, ORGImmediateOff = ORG_DEC_TO_STOP, SUDDEN_STOP = ORG_IMMED_STOP, Sudden = ORG_IMMED_STOP, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 65535
     }
 

@@ -355,10 +355,6 @@ namespace Advantech.Motion
         STA_AX_DISABLE, STA_AX_READY, STA_AX_STOPPING, STA_AX_ERROR_STOP, STA_AX_HOMING, STA_AX_PTP_MOT, STA_AX_CONTI_MOT, STA_AX_SYNC_MOT,
         STA_AX_EXT_JOG, STA_AX_EXT_MPG, AxisStatePause, AxisStateBusy, AxisStateWaitDiTrigger, AxisStateDiTriggerPTP, AxisStateDiTriggerActive,
         STA_AX_JOG_READY, STA_AX_MPG_MOVE_POS_SP, STA_AX_MPG_MOVE_NEG_SP, STA_AX_MPG_MOVE_POS_HARD, STA_AX_MPG_MOVE_NEG_HARD, STA_AX_MPG_MOVE_TH, STA_AX_MPG_CATCH_UP,
-        STA_AX_PTP_MOVE = STA_AX_PTP_MOT, STA_AX_CONTI_MOVE = STA_AX_CONTI_MOT, STA_AX_SYNC_MOVE = STA_AX_SYNC_MOT, STA_AX_JOG_MOVE = STA_AX_EXT_JOG, STA_AX_MPG_MODE = STA_AX_EXT_MPG,
-        AxisStateDisable = STA_AX_DISABLE, AxisStateReady = STA_AX_READY, AxisStateStopping = STA_AX_STOPPING, AxisStateErrorStop = STA_AX_ERROR_STOP,
-        AxisStateHoming = STA_AX_HOMING, AxisStatePtp = STA_AX_PTP_MOT, AxisStateActive = STA_AX_CONTI_MOT, AxisStateSynchronous = STA_AX_SYNC_MOT,
-        AxisStateJOG = STA_AX_EXT_JOG, AxisStateJogReady = STA_AX_JOG_READY, AxisStateMpgMode = STA_AX_EXT_MPG, Ready = STA_AX_READY, Error = STA_AX_ERROR_STOP,
     }
 
     // Group states as ushort constants (FormOperate.cs compares and switches a ushort state against them).

@@ -101,7 +101,7 @@ namespace Advantech.Motion
         ALM_DIS = 0x0,
         ALM_EN = 0x1,
         NOT_SUPPORT = 0xFFFF,
-        AlarmEnable = ALM_EN, Disable = ALM_DIS, EN_DISABLE = ALM_DIS, EnableAlarm = ALM_EN, Not_Used = NOT_SUPPORT, SIGNAL_ENABLE = ALM_EN, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
     }
 
     public enum AlarmLogic : UInt32
@@ -109,7 +109,7 @@ namespace Advantech.Motion
         ALM_ACT_LOW = 0x0,
         ALM_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0xFFFF,
-        AlarmActiveHigh = ALM_ACT_HIGH, LOGIC_POSITIVE = ALM_ACT_HIGH, LevelLow = ALM_ACT_LOW, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
     }
 
     /// <summary>
@@ -129,7 +129,7 @@ namespace Advantech.Motion
         ALM_IMMED_STOP = 0x0,
         ALM_DEC_TO_STOP = 0x1,
         NOT_SUPPORT = 0xFFFF,
-        AlarmImmediateOff = ALM_DEC_TO_STOP, Immediately_STOP = ALM_IMMED_STOP, Not_Used = NOT_SUPPORT, SUDDEN_STOP = ALM_IMMED_STOP, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
     }
 
     public enum AoRange : UInt32
@@ -185,7 +185,7 @@ namespace Advantech.Motion
         AUX_OUT_DIS = 0x0,
         AUX_OUT_EN = 0x1,
         NOT_SUPPORT = 0xFFFF,
-        AuxOutput = AUX_OUT_EN, Disable = AUX_OUT_DIS, EN_DISABLE = AUX_OUT_DIS, NONE = AUX_OUT_DIS, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
     }
 
     /// <summary>
@@ -225,7 +225,6 @@ namespace Advantech.Motion
         AXIS_29 = 0x1d,
         AXIS_30 = 0x1e,
         AXIS_31 = 0x1f,
-        AXIS_01 = AXIS_1, // names the callers use
     }
 
     /// <summary>
@@ -250,7 +249,7 @@ namespace Advantech.Motion
         BKSH_DIS = 0x0,
         BKSH_EN = 0x1,
         NOT_SUPPORT = 0xFFFF,
-        BacklashComp = BKSH_EN, Disable = BKSH_DIS, EN_DISABLE = BKSH_DIS, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
     }
 
     /// <summary>
@@ -311,7 +310,7 @@ namespace Advantech.Motion
         SRC_COMMAND_POSITION = 0x0,
         SRC_ACTUAL_POSITION = 0x1,
         NOT_SUPPORT = 0xFFFF,
-        Feedback = SRC_ACTUAL_POSITION, Not_Used = NOT_SUPPORT, Unknown = 2, CMD = SRC_COMMAND_POSITION, CMP_PDev = SRC_COMMAND_POSITION, Enc = SRC_ACTUAL_POSITION, OFF = NOT_SUPPORT, // names the callers use
+        Unknown = 2, // names the callers use
     }
 
     public enum CamDODir : UInt32
@@ -319,7 +318,7 @@ namespace Advantech.Motion
         DIR_CW = 0x0,
         DIR_CCW = 0x1,
         NOT_SUPPORT = 0xFFFF,
-        BiDirection = DIR_CCW, Not_Used = NOT_SUPPORT, Unknown = 2, Negative = DIR_CCW, OFF = NOT_SUPPORT, POSITIVE = DIR_CW, Positive = DIR_CW, // names the callers use
+        Unknown = 2, // names the callers use
     }
 
     public enum CamDOEnable : UInt32
@@ -327,7 +326,7 @@ namespace Advantech.Motion
         CAM_DO_DIS = 0x0,
         CAM_DO_EN = 0x1,
         NOT_SUPPORT = 0xFFFF,
-        CamDOEnable = CAM_DO_EN, DISABLE = CAM_DO_DIS, Disable = CAM_DO_DIS, Enable = CAM_DO_EN, NONE = CAM_DO_DIS, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
     }
 
     public enum CamDOLogic : UInt32
@@ -335,7 +334,7 @@ namespace Advantech.Motion
         CAM_DO_LOW = 0x0,
         CAM_DO_HIGH = 0x1,
         NOT_SUPPORT = 0xFFFF,
-        CamDOLogicActiveLow = CAM_DO_HIGH, LOGIC_POSITIVE = CAM_DO_HIGH, Not_Used = NOT_SUPPORT, Unknown = 2, Disable = CAM_DO_LOW, Positive = CAM_DO_HIGH, // names the callers use
+        Unknown = 2, // names the callers use
     }
 
     public enum CamDOMap : UInt32
@@ -355,7 +354,7 @@ namespace Advantech.Motion
         CamDOByPosition = 0x0,
         CamDOByTime = 0x1,
         NOT_SUPPORT = 0xFFFF,
-        CamDOModePulse = CamDOByTime, Not_Used = NOT_SUPPORT, Unknown = 2, DISABLE = CamDOByPosition, Mode_Continuous_8Blk = CamDOByPosition, OFF = NOT_SUPPORT, Toggle = CamDOByPosition, // names the callers use
+        Unknown = 2, // names the callers use
     }
 
     /// <summary>
@@ -408,7 +407,7 @@ namespace Advantech.Motion
         CMP_DIS = 0x0,
         CMP_EN = 0x1,
         NOT_SUPPORT = 0xFFFF,
-        CmpEnable = CMP_EN, DISABLE = CMP_DIS, Disable = CMP_DIS, Enable = CMP_EN, NONE = CMP_DIS, Not_Used = NOT_SUPPORT, Off = CMP_DIS, Unknown = 2, CmpRing = 2, InvalidVal = NOT_SUPPORT, // names the callers use
+        CmpRing = 2, // names the callers use
     }
 
     /// <summary>
@@ -423,7 +422,7 @@ namespace Advantech.Motion
         MTD_DIRECTIONLESS = 0x2,
         MTD_NOT_DEFINED = 0x3,
         NOT_SUPPORT = 0xFFFF,
-        CmpMethodLess = MTD_NOT_DEFINED, Not_Used = NOT_SUPPORT, Unknown = 4, Disable = MTD_GREATER_POSITION, Less = MTD_SMALLER_POSITION, LessPEqual = MTD_SMALLER_POSITION, Method_Continuous = MTD_DIRECTIONLESS, NONE = NOT_SUPPORT, // names the callers use
+        Unknown = 4, // names the callers use
     }
 
     public enum CmpPulseLogic : UInt32
@@ -431,7 +430,7 @@ namespace Advantech.Motion
         CP_ACT_LOW = 0x0,
         CP_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0xFFFF,
-        Active_High = CP_ACT_HIGH, CmpPulseLogicActiveLow = CP_ACT_HIGH, DO_ActiveLow = CP_ACT_LOW, High = CP_ACT_HIGH, Not_Used = NOT_SUPPORT, InvalidVal = NOT_SUPPORT, Max = 2, NONE = NOT_SUPPORT, // names the callers use
+        Max = 2, // names the callers use
     }
 
     public enum CmpPulseMode : UInt32
@@ -441,7 +440,7 @@ namespace Advantech.Motion
         CMP_PWM = 0x2,
         CMP_PWM_TOGGLE = 0x3,
         NOT_SUPPORT = 0xFFFF,
-        CmpPulseModeLevel = CMP_PWM_TOGGLE, Not_Used = NOT_SUPPORT, Unknown = 4, InvalidVal = NOT_SUPPORT, NONE = NOT_SUPPORT, OneOut_TwoPul = CMP_PULSE, OneShotPulse = CMP_PULSE, PULSE = CMP_PULSE, Toggle = CMP_TOGGLE, Width = CMP_PULSE, // names the callers use
+        Unknown = 4, // names the callers use
     }
 
     public enum CmpPulseWidth : UInt32
@@ -455,7 +454,7 @@ namespace Advantech.Motion
         CP_500us = 0x6,
         CP_1000us = 0x7,
         NOT_SUPPORT = 0xFFFF,
-        Not_Used = NOT_SUPPORT, _100000us = CP_1000us, Max = 8, NONE = NOT_SUPPORT, Width500ns = CP_5us, // names the callers use
+        Max = 8, // names the callers use
     }
 
     public enum CmpSource : UInt32
@@ -467,7 +466,7 @@ namespace Advantech.Motion
         SRC_LMTN_POSITION = 0x4,
         SRC_EZ_POSITION = 0x5,
         NOT_SUPPORT = 0xFFFF,
-        FeedBack = SRC_EZ_POSITION, Not_Used = NOT_SUPPORT, Unknown = 6, CMP_OnePhase = SRC_COMMAND_POSITION, Cmd = SRC_COMMAND_POSITION, Command = SRC_COMMAND_POSITION, NONE = NOT_SUPPORT, // names the callers use
+        Unknown = 6, // names the callers use
     }
 
     /// <summary>
@@ -583,7 +582,7 @@ namespace Advantech.Motion
         DI_FILTER_200us = 0x2,
         DI_FILTER_500us = 0x3,
         NOT_SUPPORT = 0xFFFF,
-        FEATURE_NOT_SUPPORT = NOT_SUPPORT, Filter512ms = DI_FILTER_500us, Not_Used = NOT_SUPPORT, Unknown = 4, DI_FILTER_disable = DI_FILTER_5us, FT_0us = DI_FILTER_5us, FT_1ms = DI_FILTER_5us, IN4_IN5_CANNOT_SET = NOT_SUPPORT, IN4_IN5_NOT_CONFIG = DI_FILTER_5us, // names the callers use
+        Unknown = 4, // names the callers use
     }
 
     /// <summary>
@@ -695,7 +694,6 @@ namespace Advantech.Motion
         FREQ_1MHZ = 0x3,
         FREQ_500KHZ = 0x4,
         NOT_SUPPORT = 0xFFFF,
-        InvalidVal = NOT_SUPPORT, PULSEIN_MAXPULL_150K = FILTER_OFF, // names the callers use
     }
 
     public enum DevPulseInMode : UInt32
@@ -706,7 +704,6 @@ namespace Advantech.Motion
         I_CW_CCW = 0x3,
         I_PULSE_DIR = 0x4,
         NOT_SUPPORT = 0xFFFF,
-        DevDir_1X = AB_1X, InvalidVal = NOT_SUPPORT, // names the callers use
     }
     /// <summary>
     /// Declared UInt16, so every code, UNDEFINED (0xffff) included, must fit in 16 bits.
@@ -871,7 +868,7 @@ namespace Advantech.Motion
         ERC_ACT_LOW = 0x0,
         ERC_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0xFFFF,
-        DONT_SUPPORT = NOT_SUPPORT, ERCActiveLow = ERC_ACT_HIGH, LOGIC_POSITIVE = ERC_ACT_HIGH, Low = ERC_ACT_LOW, Not_Used = NOT_SUPPORT, POSITIVE_LOGIC = ERC_ACT_HIGH, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
     }
 
     public enum ERCMap : UInt32
@@ -889,7 +886,7 @@ namespace Advantech.Motion
         ERC_ON_MIO = 0x2,
         ERC_ON_HOME_MIO = 0x3,
         NOT_SUPPORT = 0xFFFF,
-        DISABLE = ERC_ON_DISABLE, DONT_SUPPORT = NOT_SUPPORT, Disable = ERC_ON_DISABLE, ERCErrorCounter = ERC_ON_HOME_MIO, Not_Used = NOT_SUPPORT, Unknown = 4, EN_SD = ERC_ON_DISABLE, // names the callers use
+        Unknown = 4, // names the callers use
     }
 
     public enum ERCOffTime : UInt32
@@ -899,7 +896,7 @@ namespace Advantech.Motion
         ERC_OFF_1600US = 0x2,
         ERC_OFF_104MS = 0x3,
         NOT_SUPPORT = 0xFFFF,
-        DONT_SUPPORT = NOT_SUPPORT, ERCOffTime64ms = ERC_OFF_104MS, Not_Used = NOT_SUPPORT, Unknown = 4, EN_800us = ERC_OFF_0US, _60_MicroSec = ERC_OFF_0US, x_1ms = ERC_OFF_0US, // names the callers use
+        Unknown = 4, // names the callers use
     }
 
     public enum ERCOnTime : UInt32
@@ -913,7 +910,7 @@ namespace Advantech.Motion
         ERC_ON_104MS = 0x6,
         ERC_ON_LEVEL = 0x7,
         NOT_SUPPORT = 0xFFFF,
-        DONT_SUPPORT = NOT_SUPPORT, ERCOnTime8M = ERC_ON_LEVEL, Not_Used = NOT_SUPPORT, Unknown = 8, EN_800us = ERC_ON_12US, _60_MicroSec = ERC_ON_12US, x_1ms = ERC_ON_12US, // names the callers use
+        Unknown = 8, // names the callers use
     }
 
     /// <summary>
@@ -981,7 +978,7 @@ namespace Advantech.Motion
         EZ_ACT_LOW = 0x0,
         EZ_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0xFFFF,
-        EZActiveLow = EZ_ACT_HIGH, LOGIC_POSITIVE = EZ_ACT_HIGH, Not_Used = NOT_SUPPORT, Unknown = 2, EZ_Logic_Disable = EZ_ACT_LOW, // names the callers use
+        Unknown = 2, // names the callers use
     }
 
     public enum EmgLogic : UInt32
@@ -1052,7 +1049,6 @@ namespace Advantech.Motion
         _83_9ms = 0x16,
         [System.ComponentModel.Description("168ms")]
         _168ms = 0x17,
-        PulseWidth_10us = _10_2us, // names the callers use
     }
 
     public enum EncoderDirectionInverse : Int32

@@ -601,7 +601,6 @@ namespace Advantech.Motion
 		NO_INV_DIR = 0,
 		INV_DIR = 1,
 		NOT_SUPPORT = 0xFFFF,
-		Off = NO_INV_DIR, // names the callers use
 
 	};
 
@@ -614,10 +613,12 @@ namespace Advantech.Motion
 
 		PIN_ACT_LOW = 0,
 		PIN_ACT_HIGH = 1,
+		[System.ComponentModel.Browsable(false)] // a drop-down lists 0 and 1 once, as PIN_ACT_LOW and PIN_ACT_HIGH
 		NO_INV_DIR = 0,
+		[System.ComponentModel.Browsable(false)]
 		INV_DIR = 1,
 		NOT_SUPPORT = 0xFFFF,
-		ActiveHigh = PIN_ACT_HIGH, Active_High = PIN_ACT_HIGH, LOGIC_POSITIVE = PIN_ACT_HIGH, LogicPmpDirActiveLow = PIN_ACT_HIGH, Not_Used = NOT_SUPPORT, Unknown = 2, Disable = NO_INV_DIR, InvalidVal = NOT_SUPPORT, // names the callers use
+		Unknown = 2, // names the callers use
 
 	};
 
@@ -646,7 +647,7 @@ namespace Advantech.Motion
 		ENC_2MHZ = 2,
 		ENC_4MHZ = 3,
 		NOT_SUPPORT = 0xFFFF,
-		Not_Used = NOT_SUPPORT, Unknown = 4, _10M = ENC_4MHZ, FILTER_200 = ENC_500KHZ, FILTER_DISABLE = NOT_SUPPORT, LIMIT_8M_PULSEPERSEC = ENC_4MHZ, // names the callers use
+		Unknown = 4, // names the callers use
 
 	};
 
@@ -665,7 +666,7 @@ namespace Advantech.Motion
 		I_PULSE_GATE = 5,
 		I_PULSE_UP = 6,
 		NOT_SUPPORT = 0xFFFF,
-		Not_Used = NOT_SUPPORT, Unknown = 7, AB_PHASE_4X = AB_4X, OneAB_Phase = AB_1X, OneCW_OneCCW = I_CW_CCW, URDown = I_CW_CCW, // names the callers use
+		Unknown = 7, // names the callers use
 
 	};
 
@@ -687,7 +688,7 @@ namespace Advantech.Motion
 		EXTERNAL_FEEBACK = 0,
 		COMMAND_PULSE = 1,
 		NOT_SUPPORT = 0xFFFF,
-		Not_Used = NOT_SUPPORT, SourceInverseDir = COMMAND_PULSE, Unknown = 2, SRC_EXT = EXTERNAL_FEEBACK, x1 = EXTERNAL_FEEBACK, // names the callers use
+		Unknown = 2, // names the callers use
 
 	};
 
@@ -716,7 +717,7 @@ namespace Advantech.Motion
 		CW_CCW_OUT_NEG = 0x00000100,
 		CW_CCW_DIR_NEG = 0x00000200,
 		NOT_SUPPORT = 0xFFFF,
-		Not_Used = NOT_SUPPORT, Keep = NOT_SUPPORT, OUT_OB_LOWHIGH = OUT_DIR, OneLow_OneHigh = OUT_DIR, Reserved_4_65535 = OUT_DIR, Unknown = 10, // names the callers use
+		Unknown = 10, // names the callers use
 
 	};
 
@@ -741,7 +742,6 @@ namespace Advantech.Motion
 		REVERSE_DISABLE = 0,
 		REVERSE_ENABLE = 1,
 		NOT_SUPPORT = 0xFFFF,
-		Both = REVERSE_ENABLE, Disable = REVERSE_DISABLE, CANNOT_SET = NOT_SUPPORT, NOT_REVERSE = REVERSE_DISABLE, REVERSE = REVERSE_ENABLE, // names the callers use
 
 	};
 
@@ -751,7 +751,6 @@ namespace Advantech.Motion
 		X_Y_PLANE = 0,
 		Y_Z_PLANE = 1,
 		X_Z_PLANE = 2,
-		XYplane = X_Y_PLANE, // names the callers use
 
 	};
 
@@ -809,7 +808,6 @@ namespace Advantech.Motion
 		RST_ACT_LOW = 0,
 		RST_ACT_HIGH = 1,
 		NOT_SUPPORT = 0xFFFF,
-		DONT_SUPPORT = NOT_SUPPORT, LOGIC_ACTIVE_HI = RST_ACT_HIGH, LOGIC_POSITIVE = RST_ACT_HIGH, Low = RST_ACT_LOW, // names the callers use
 	};
 
 	/// <summary>
@@ -822,7 +820,7 @@ namespace Advantech.Motion
 		SD_EN = 0,
 		SD_DIS = 1,
 		NOT_SUPPORT = 0xFFFF,
-		DONT_SUPPORT = NOT_SUPPORT, ENABLE = SD_EN, Enable = SD_EN, Not_Used = NOT_SUPPORT, SdEnable = SD_DIS, Unknown = 2, EN_HOME = SD_EN, // names the callers use
+		Unknown = 2, // names the callers use
 
 	};
 
@@ -832,7 +830,7 @@ namespace Advantech.Motion
 		SD_LATCH_DIS = 0,
 		SD_LATCH_EN = 1,
 		NOT_SUPPORT = 0xFFFF,
-		DONT_SUPPORT = NOT_SUPPORT, Not_Used = NOT_SUPPORT, SdLatch = SD_LATCH_EN, Unknown = 2, CLEAR_REQUEST = SD_LATCH_DIS, Immediately = SD_LATCH_DIS, LATCH_FALLING_EDGE = SD_LATCH_EN, // names the callers use
+		Unknown = 2, // names the callers use
 
 	};
 
@@ -842,7 +840,7 @@ namespace Advantech.Motion
 		SD_ACT_LOW = 0,
 		SD_ACT_HIGH = 1,
 		NOT_SUPPORT = 0xFFFF,
-		DONT_SUPPORT = NOT_SUPPORT, LOGIC_ACTIVE_LOW = SD_ACT_LOW, LOGIC_POSITIVE = SD_ACT_HIGH, LevelLow = SD_ACT_LOW, Not_Used = NOT_SUPPORT, SdActiveLow = SD_ACT_HIGH, Unknown = 2, // names the callers use
+		Unknown = 2, // names the callers use
 
 	};
 
@@ -852,7 +850,7 @@ namespace Advantech.Motion
 		SD_DEC = 0,
 		SD_DEC_TO_STOP = 1,
 		NOT_SUPPORT = 0xFFFF,
-		DONT_SUPPORT = NOT_SUPPORT, IMDStop = SD_DEC_TO_STOP, Not_Used = NOT_SUPPORT, Unknown = 2, Immediately_STOP = SD_DEC, REACT_DECELERATE = SD_DEC, SMOOTH_STOP = SD_DEC_TO_STOP, // names the callers use
+		Unknown = 2, // names the callers use
 
 	};
 
@@ -862,7 +860,6 @@ namespace Advantech.Motion
 		SF_DIS = 0,
 		SF_EN = 1,
 		NOT_SUPPORT = 0xFFFF,
-		Disable = SF_DIS, SF_Disable = SF_DIS, SF_Enable = SF_EN, // names the callers use
 
 	};
 

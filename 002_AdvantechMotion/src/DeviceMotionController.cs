@@ -167,7 +167,7 @@ namespace Advantech.Motion
         EXT_SIGNAL_FROM_AXIS_2 = 2,
         EXT_SIGNAL_FROM_AXIS_3 = 3,
         NOT_DEFINE = uint.MaxValue,
-        ENCZ_CntSelect = EXT_SIGNAL_FROM_AXIS_3, Not_Used = NOT_SUPPORT, Unknown = 4, Enc = EXT_SIGNAL_FROM_AXIS_0, IO_OUT0 = EXT_SIGNAL_FROM_AXIS_0, NONE = NOT_SUPPORT, SRC_MASTER_AXIS = EXT_SIGNAL_FROM_AXIS_0, // names the callers use
+        Unknown = 4, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -189,7 +189,7 @@ namespace Advantech.Motion
         AB_2X = 1,
         AB_4X = 2,
         I_CW_CCW = 3,
-        ModeQuadruple = I_CW_CCW, Not_Used = NOT_SUPPORT, Unknown = 4, Encoder4X = AB_4X, InvalidVal = NOT_SUPPORT, OneXMode = AB_1X, PULSE_IN_PUSH_PULLCW = I_CW_CCW, PhaseAx4 = AB_4X, // names the callers use
+        Unknown = 4, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -197,7 +197,7 @@ namespace Advantech.Motion
     {
         EXT_SEL_DIS = 0,
         EXT_SEL_EN = 1,
-        Disable = EXT_SEL_DIS, EN_DISABLE = EXT_SEL_DIS, MasterSelect = EXT_SEL_EN, NONE = EXT_SEL_DIS, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 

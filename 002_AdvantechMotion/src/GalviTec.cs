@@ -35,7 +35,6 @@ namespace Advantech.Motion
         SIM_STOP_AX5 = 2097152,
         SIM_STOP_AX6 = 4194304,
         SIM_STOP_AX7 = 8388608,
-        FEATURE_NOT_SUPPORT = NOT_SUPPORT, Not_Used = NOT_SUPPORT, CMD = SIM_ON_START, COMMAND = SIM_ON_START, ExSvOn = NOT_SUPPORT, Simulate_Off = SIM_DISABLE, // names the callers use
         /// <summary>
         /// NOT_SUPPORT equals 65535, which is bits 0 to 15 all set, so it overlaps SIM_ON_START and
         /// every SIM_TRIGP bit; test for it by equality before decoding any bits.
@@ -103,7 +102,6 @@ namespace Advantech.Motion
     {
         SVON_LOW = 0,
         SVON_HIGH = 1,
-        SvOnActiveLow = SVON_HIGH, // names the callers use
         NOT_SUPPORT = 65535
     }
 
@@ -111,7 +109,7 @@ namespace Advantech.Motion
     {
         SLMT_DIS = 0,
         SLMT_EN = 1,
-        Disable = SLMT_DIS, EN_DISABLE = SLMT_DIS, Enable = SLMT_EN, Not_Used = NOT_SUPPORT, SWLMT_ENABLE = SLMT_EN, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 65535
     }
 
@@ -119,7 +117,7 @@ namespace Advantech.Motion
     {
         SLMT_IMMED_STOP = 0,
         SLMT_DEC_TO_STOP = 1,
-        ImmediateOff = SLMT_DEC_TO_STOP, Immediately_STOP = SLMT_IMMED_STOP, Not_Used = NOT_SUPPORT, SUDDEN_STOP = SLMT_IMMED_STOP, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 65535
     }
 
@@ -127,7 +125,7 @@ namespace Advantech.Motion
     {
         TOLERANCE_DISABLE = 0,
         TOLERANCE_ENABLE = 1,
-        Disable = TOLERANCE_DISABLE, EN_DISABLE = TOLERANCE_DISABLE, NoSupport = NOT_SUPPORT, Not_Used = NOT_SUPPORT, SwLmtToleranceEnable = TOLERANCE_ENABLE, Unknown = 2, SwLmtToleranceDisable = TOLERANCE_DISABLE, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 65535
     }
 
@@ -229,7 +227,7 @@ namespace Advantech.Motion
     {
         VIBRA_DIS = 0,
         VIBRA_EN = 1,
-        Disable = VIBRA_DIS, EN_DISABLE = VIBRA_DIS, Not_Used = NOT_SUPPORT, Unknown = 2, VibrationCompensation = VIBRA_EN, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 65535
     }
 

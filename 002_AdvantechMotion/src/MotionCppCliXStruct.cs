@@ -105,7 +105,7 @@ namespace Advantech.Motion
     {
         GEN_DO_DIS = 0,
         GEN_DO_EN = 1,
-        DISABLE = GEN_DO_DIS, Disable = GEN_DO_DIS, GenDoEnable = GEN_DO_EN, NONE = GEN_DO_DIS, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -129,7 +129,7 @@ namespace Advantech.Motion
     {
         HLMT_DIS = 0,
         HLMT_EN = 1,
-        DISABLE = HLMT_DIS, DONT_SUPPORT = NOT_SUPPORT, Disable = HLMT_DIS, ENABLE = HLMT_EN, EN_DISABLE = HLMT_DIS, Enable = HLMT_EN, HlmtEnable = HLMT_EN, Not_Used = NOT_SUPPORT, SIGNAL_ENABLE = HLMT_EN, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -137,7 +137,7 @@ namespace Advantech.Motion
     {
         HLMT_ACT_HIGH = 1,
         HLMT_ACT_LOW = 0,
-        HLmtActiveLow = HLMT_ACT_HIGH, LOGIC_POSITIVE = HLMT_ACT_HIGH, LevelLOW = HLMT_ACT_LOW, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -160,7 +160,7 @@ namespace Advantech.Motion
     {
         HLMT_DEC_TO_STOP = 1,
         HLMT_IMMED_STOP = 0,
-        HLmtImmediateOff = HLMT_DEC_TO_STOP, Immediately_STOP = HLMT_IMMED_STOP, Not_Used = NOT_SUPPORT, SUDDEN_STOP = HLMT_IMMED_STOP, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -168,7 +168,7 @@ namespace Advantech.Motion
     {
         NOT_SUPPORT = 0xffff,
         TOLERANCE_DISABLE = 0,
-        Disable = TOLERANCE_DISABLE, EN_DISABLE = TOLERANCE_DISABLE, HlmtToleranceEnable = TOLERANCE_ENABLE, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         TOLERANCE_ENABLE = 1
     }
 
@@ -221,7 +221,7 @@ namespace Advantech.Motion
         EdgeOn = 2,
         LevelOff = 1,
         LevelOn = 0,
-        LMT_ORG = EdgeOff, Not_Used = NOT_SUPPORT, Unknown = 4, Ex_DI01 = LevelOn, MODE2 = EdgeOn, // names the callers use
+        Unknown = 4, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -329,7 +329,7 @@ namespace Advantech.Motion
     {
         HOME_RESET_DIS = 0,
         HOME_RESET_EN = 1,
-        DISABLE = HOME_RESET_DIS, Disable = HOME_RESET_DIS, Not_Used = NOT_SUPPORT, Reset = HOME_RESET_EN, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -349,7 +349,7 @@ namespace Advantech.Motion
     {
         NOT_SUPPORT = 0xffff,
         STOP_DISABLE = 0,
-        DISABLE = STOP_DISABLE, Disable = STOP_DISABLE, IN1ENABLE = STOP_ENABLE, NoSupport = NOT_SUPPORT, Not_Used = NOT_SUPPORT, Unknown = 2, IN1StopDisable = STOP_DISABLE, // names the callers use
+        Unknown = 2, // names the callers use
         STOP_ENABLE = 1
     }
 
@@ -357,7 +357,7 @@ namespace Advantech.Motion
     {
         NOT_SUPPORT = 0xffff,
         STOP_ACT_HIGH = 1,
-        IN1ValidHigh = STOP_ACT_HIGH, In1ActiveHigh = STOP_ACT_HIGH, LOGIC_POSITIVE = STOP_ACT_HIGH, Low = STOP_ACT_LOW, NoSupport = NOT_SUPPORT, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         STOP_ACT_LOW = 0
     }
 
@@ -365,7 +365,7 @@ namespace Advantech.Motion
     {
         DEC_TO_STOP = 1,
         IMMED_STOP = 0,
-        IN1ImmediateOff = DEC_TO_STOP, Immediately = IMMED_STOP, NoSupport = NOT_SUPPORT, Not_Used = NOT_SUPPORT, SUDDEN_STOP = IMMED_STOP, Unknown = 2, In1ActiveLevel = IMMED_STOP, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -380,7 +380,7 @@ namespace Advantech.Motion
     {
         NOT_SUPPORT = 0xffff,
         STOP_DISABLE = 0,
-        DISABLE = STOP_DISABLE, Disable = STOP_DISABLE, IN2ENABLE = STOP_ENABLE, NoSupport = NOT_SUPPORT, Not_Used = NOT_SUPPORT, Unknown = 2, IN2StopDisable = STOP_DISABLE, // names the callers use
+        Unknown = 2, // names the callers use
         STOP_ENABLE = 1
     }
 
@@ -388,7 +388,7 @@ namespace Advantech.Motion
     {
         NOT_SUPPORT = 0xffff,
         STOP_ACT_HIGH = 1,
-        IN2ValidHigh = STOP_ACT_HIGH, In2ActiveHigh = STOP_ACT_HIGH, LOGIC_POSITIVE = STOP_ACT_HIGH, Low = STOP_ACT_LOW, NoSupport = NOT_SUPPORT, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         STOP_ACT_LOW = 0
     }
 
@@ -396,7 +396,7 @@ namespace Advantech.Motion
     {
         DEC_TO_STOP = 1,
         IMMED_STOP = 0,
-        IN2ImmediateOff = DEC_TO_STOP, Immediately = IMMED_STOP, NoSupport = NOT_SUPPORT, Not_Used = NOT_SUPPORT, SUDDEN_STOP = IMMED_STOP, Unknown = 2, In2ActiveLevel = IMMED_STOP, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -411,7 +411,7 @@ namespace Advantech.Motion
     {
         NOT_SUPPORT = 0xffff,
         STOP_DISABLE = 0,
-        DISABLE = STOP_DISABLE, Disable = STOP_DISABLE, IN4ENABLE = STOP_ENABLE, NoSupport = NOT_SUPPORT, Not_Used = NOT_SUPPORT, Unknown = 2, IN4StopDisable = STOP_DISABLE, // names the callers use
+        Unknown = 2, // names the callers use
         STOP_ENABLE = 1
     }
 
@@ -419,7 +419,7 @@ namespace Advantech.Motion
     {
         NOT_SUPPORT = 0xffff,
         STOP_ACT_HIGH = 1,
-        IN4ValidHigh = STOP_ACT_HIGH, In4ActiveHigh = STOP_ACT_HIGH, LOGIC_POSITIVE = STOP_ACT_HIGH, Low = STOP_ACT_LOW, NoSupport = NOT_SUPPORT, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         STOP_ACT_LOW = 0
     }
 
@@ -427,7 +427,7 @@ namespace Advantech.Motion
     {
         DEC_TO_STOP = 1,
         IMMED_STOP = 0,
-        IN4ImmediateOff = DEC_TO_STOP, Immediately = IMMED_STOP, NoSupport = NOT_SUPPORT, Not_Used = NOT_SUPPORT, SUDDEN_STOP = IMMED_STOP, Unknown = 2, In4ActiveLevel = IMMED_STOP, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -442,7 +442,7 @@ namespace Advantech.Motion
     {
         NOT_SUPPORT = 0xffff,
         STOP_DISABLE = 0,
-        DISABLE = STOP_DISABLE, Disable = STOP_DISABLE, IN5ENABLE = STOP_ENABLE, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         STOP_ENABLE = 1
     }
 
@@ -450,7 +450,7 @@ namespace Advantech.Motion
     {
         NOT_SUPPORT = 0xffff,
         STOP_ACT_HIGH = 1,
-        IN5ValidHigh = STOP_ACT_HIGH, LOGIC_POSITIVE = STOP_ACT_HIGH, Low = STOP_ACT_LOW, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         STOP_ACT_LOW = 0
     }
 
@@ -458,7 +458,7 @@ namespace Advantech.Motion
     {
         DEC_TO_STOP = 1,
         IMMED_STOP = 0,
-        IN5ImmediateOff = DEC_TO_STOP, Immediately = IMMED_STOP, NoSupport = NOT_SUPPORT, Not_Used = NOT_SUPPORT, SUDDEN_STOP = IMMED_STOP, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -472,7 +472,7 @@ namespace Advantech.Motion
     {
         INP_DIS = 0,
         INP_EN = 1,
-        DISABLE = INP_DIS, DONT_SUPPORT = NOT_SUPPORT, Disable = INP_DIS, Enable = INP_EN, InPositionEnable = INP_EN, Not_Used = NOT_SUPPORT, Unknown = 2, EN_STOP_CNT_CLR = INP_DIS, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -480,7 +480,7 @@ namespace Advantech.Motion
     {
         INP_ACT_HIGH = 1,
         INP_ACT_LOW = 0,
-        DONT_SUPPORT = NOT_SUPPORT, InPositionActiveHigh = INP_ACT_HIGH, LOGIC_ACTIVE_HI = INP_ACT_HIGH, LOGIC_POSITIVE = INP_ACT_HIGH, LevelLow = INP_ACT_LOW, Not_Used = NOT_SUPPORT, Unknown = 2, // names the callers use
+        Unknown = 2, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -520,7 +520,6 @@ namespace Advantech.Motion
         _19_2us = 10,
         [System.ComponentModel.Description("28.8us")]
         _28_8us = 11,
-        NoFilter = Disable, // names the callers use
         [System.ComponentModel.Description("38.4us")]
         _38_4us = 12
     }
@@ -538,7 +537,6 @@ namespace Advantech.Motion
         _10_24us = 2,
         [System.ComponentModel.Description("163.84us")]
         _163_84us = 3,
-        NoFilter = Disable, // names the callers use
         [System.ComponentModel.Description("1.31ms")]
         _1_31ms = 4
     }
@@ -596,7 +594,6 @@ namespace Advantech.Motion
         _41_9ms = 22,
         [System.ComponentModel.Description("83.9ms")]
         _83_9ms = 23,
-        NoFilter = Disable, // names the callers use
         [System.ComponentModel.Description("168ms")]
         _168ms = 24
     }
@@ -672,7 +669,7 @@ namespace Advantech.Motion
         LATCH_BUF_AX5 = 5,
         LATCH_BUF_AX6 = 6,
         LATCH_BUF_AX7 = 7,
-        Not_Used = NOT_SUPPORT, Max = 8, SameAsSource = LATCH_BUF_AX0, // names the callers use
+        Max = 8, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -681,7 +678,7 @@ namespace Advantech.Motion
         LATCH_BUF_BOTH_EDGE = 2,
         LATCH_BUF_FALLING_EDGE = 1,
         LATCH_BUF_RISING_EDGE = 0,
-        Not_Used = NOT_SUPPORT, FallingEdge = LATCH_BUF_FALLING_EDGE, InvalidVal = NOT_SUPPORT, Max = 3, Positive = LATCH_BUF_RISING_EDGE, RisingEdge = LATCH_BUF_RISING_EDGE, // names the callers use
+        Max = 3, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -689,7 +686,7 @@ namespace Advantech.Motion
     {
         LATCH_BUF_DIS = 0,
         LATCH_BUF_EN = 1,
-        NONE = LATCH_BUF_DIS, Not_Used = NOT_SUPPORT, bufEnable = LATCH_BUF_EN, Max = 2, // names the callers use
+        Max = 2, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -697,7 +694,7 @@ namespace Advantech.Motion
     {
         NOT_SUPPORT = 0xffff,
         SRC_ACTUAL_POSITION = 1,
-        Feedback = SRC_ACTUAL_POSITION, Not_Used = NOT_SUPPORT, Unknown = 2, Enc = SRC_ACTUAL_POSITION, PhysicalCmd = SRC_COMMAND_POSITION, SRC_ACTUAL = SRC_ACTUAL_POSITION, // names the callers use
+        Unknown = 2, // names the callers use
         SRC_COMMAND_POSITION = 0
     }
 
@@ -705,7 +702,7 @@ namespace Advantech.Motion
     {
         LATCH_DIS = 0,
         LATCH_EN = 1,
-        Disable = LATCH_DIS, Enable = LATCH_EN, LatchEnable = LATCH_EN, NONE = LATCH_DIS, Not_Used = NOT_SUPPORT, InvalidVal = NOT_SUPPORT, Max = 2, // names the callers use
+        Max = 2, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 
@@ -713,7 +710,7 @@ namespace Advantech.Motion
     {
         LATCH_ACT_HIGH = 1,
         LATCH_ACT_LOW = 0,
-        ActiveLow = LATCH_ACT_HIGH, Active_High = LATCH_ACT_HIGH, Not_Used = NOT_SUPPORT, InvalidVal = NOT_SUPPORT, Max = 2, Normal = LATCH_ACT_LOW, // names the callers use
+        Max = 2, // names the callers use
         NOT_SUPPORT = 0xffff
     }
 

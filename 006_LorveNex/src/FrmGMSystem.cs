@@ -1007,7 +1007,7 @@ namespace LorveNex
                 WatchGridView.SetCellValue(4, uAxisIndex + 1, 0, imageLEDList.Images[0], ITEMDATATYPE.IMAGE);
             }
             // Indicate the PEL Switch Status
-            if (CmyAxis[uAxisIndex].PelEnable == HLmtEnable.SIGNAL_ENABLE)
+            if (CmyAxis[uAxisIndex].PelEnable == HLmtEnable.HLMT_EN)
             {
                 WatchGridView.Rows[5].Cells[uAxisIndex + 1].Style.BackColor = WatchGridView.ColumnHeadersDefaultCellStyle.BackColor;
                 if (Bits[2])
@@ -1021,7 +1021,7 @@ namespace LorveNex
                 }
             }
             // Indicate the MEL Switch Status
-            if (CmyAxis[uAxisIndex].MelEnable == HLmtEnable.SIGNAL_ENABLE)
+            if (CmyAxis[uAxisIndex].MelEnable == HLmtEnable.HLMT_EN)
             {
                 WatchGridView.Rows[6].Cells[uAxisIndex + 1].Style.BackColor = WatchGridView.ColumnHeadersDefaultCellStyle.BackColor;
                 if (Bits[3])
@@ -1034,7 +1034,7 @@ namespace LorveNex
                 }
             }
             // Indicate the SWPEL Switch Status
-            if (CmyAxis[uAxisIndex].SwPelEnable != SwLmtEnable.SWLMT_ENABLE)
+            if (CmyAxis[uAxisIndex].SwPelEnable != SwLmtEnable.SLMT_EN)
             {
                 WatchGridView.Rows[7].Cells[uAxisIndex + 1].Style.BackColor = Color.LightGray;
                 WatchGridView.SetCellValue(7, uAxisIndex + 1, 2, imageLEDList.Images[2], ITEMDATATYPE.IMAGE);
@@ -1053,7 +1053,7 @@ namespace LorveNex
                 }
             }
             // Indicate the SWMEL Switch Status
-            if (CmyAxis[uAxisIndex].SwMelEnable != SwLmtEnable.SWLMT_ENABLE)
+            if (CmyAxis[uAxisIndex].SwMelEnable != SwLmtEnable.SLMT_EN)
             {
                 WatchGridView.Rows[8].Cells[uAxisIndex + 1].Style.BackColor = Color.LightGray;
                 WatchGridView.SetCellValue(8, uAxisIndex + 1, 2, imageLEDList.Images[2], ITEMDATATYPE.IMAGE);
@@ -1072,7 +1072,7 @@ namespace LorveNex
                 }
             }
             // Indicate the ALARM Switch Status
-            if (CmyAxis[uAxisIndex].AlarmEnable != Advantech.Motion.AlarmEnable.SIGNAL_ENABLE)
+            if (CmyAxis[uAxisIndex].AlarmEnable != Advantech.Motion.AlarmEnable.ALM_EN)
             {
                 WatchGridView.Rows[9].Cells[uAxisIndex + 1].Style.BackColor = Color.LightGray;
                 WatchGridView.SetCellValue(9, uAxisIndex + 1, 2, imageLEDList.Images[2], ITEMDATATYPE.IMAGE);

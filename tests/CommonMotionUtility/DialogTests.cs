@@ -148,9 +148,14 @@ namespace Tests.CommonMotionUtility
             FrmAxisState st = new FrmAxisState();
             dialog = st;
             Call(st, "servoOnToolStripMenuItem_Click", null, null);
-            Assert.All(GlobalVar.myAxis, a => Assert.Equal(AxisState.AxisStateReady, a.State));
+            Assert.All(GlobalVar.myAxis, a => Assert.Equal(AxisState.STA_AX_READY, a.State));
             Call(st, "servoOffToolStripMenuItem_Click", null, null);
-            Assert.All(GlobalVar.myAxis, a => Assert.Equal(AxisState.AxisStateDisable, a.State));
+            Assert.All(GlobalVar.myAxis, a => Assert.Equal(AxisState.STA_AX_DISABLE, a.State));
+            Call(st, "timer1_Tick", null, EventArgs.Empty);     // the grid shows each state by the name it compares
+            DataGridViewRow axis1 = Get<DataGridView>(st, "dgvState").Rows[1];
+            Assert.Equal("AXIS_1", axis1.Cells[0].Value);
+            Assert.Equal("DISABLE", axis1.Cells[2].Value);
+            Assert.Equal(System.Drawing.Color.Red, axis1.Cells[2].Style.BackColor);
         }
 
         [Fact]
@@ -215,6 +220,12 @@ namespace Tests.CommonMotionUtility
             FormCounterConfig cfg = new FormCounterConfig(cnt);
             dialog = cfg;
             Assert.Same(cnt, Get<Advantech.MotionComponent.counterSetupView>(cfg, "counterSetupView1").Counter);
+            foreach (System.ComponentModel.PropertyDescriptor p in System.ComponentModel.TypeDescriptor.GetProperties(cnt))
+                if (p.PropertyType.IsEnum)                      // each drop-down of the grid lists each value once
+                {
+                    var names = p.Converter.GetStandardValues().Cast<object>().Select(v => p.Converter.ConvertToString(v)).ToList();
+                    Assert.Equal(names.Distinct(), names);
+                }
         }
 
         [Fact]

@@ -159,7 +159,7 @@ namespace Tests.CommonMotionUtility
             }
             Call(sync, "btnCamIn_Click", null, EventArgs.Empty);
             Assert.Equal("Slave CAM-ed in.", status.Text);
-            Assert.Equal(Advantech.Motion.AxisState.AxisStateSynchronous, GlobalVar.myAxis[2].State);
+            Assert.Equal(Advantech.Motion.AxisState.STA_AX_SYNC_MOT, GlobalVar.myAxis[2].State);
             double start = 0, moved = 0;
             GlobalVar.myAxis[2].GetCmdPosition(ref start);
             ServoOn(0);

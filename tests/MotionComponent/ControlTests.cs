@@ -65,7 +65,7 @@ namespace Tests.MotionComponent
             Find<TextBox>(panel, "txtDistance").Text = "40";
 
             Find<Button>(panel, "btnGoPositive").PerformClick();
-            for (int i = 0; i < 100 && axis.State != AxisState.Ready; i++) Thread.Sleep(10);
+            for (int i = 0; i < 100 && axis.State != AxisState.STA_AX_READY; i++) Thread.Sleep(10);
             panel.Refresh();
 
             double cmd = 0;

@@ -136,28 +136,28 @@ namespace Common_Motion_Utility
             // counterSetupViewNew1
             // 
             this.counterSetupViewNew1.CmpDoDelay = 0D;
-            this.counterSetupViewNew1.CmpDoEnable = Advantech.Motion.CmpEnable.Off;
-            this.counterSetupViewNew1.CmpDoLogic = Advantech.Motion.CmpPulseLogic.Active_High;
-            this.counterSetupViewNew1.CmpDoOutputMode = Advantech.Motion.CmpPulseMode.OneOut_TwoPul;
-            this.counterSetupViewNew1.CmpDoPulseWidth = Advantech.Motion.EncoderCmpOutWidth.PulseWidth_10us;
+            this.counterSetupViewNew1.CmpDoEnable = Advantech.Motion.CmpEnable.CMP_DIS;
+            this.counterSetupViewNew1.CmpDoLogic = Advantech.Motion.CmpPulseLogic.CP_ACT_HIGH;
+            this.counterSetupViewNew1.CmpDoOutputMode = Advantech.Motion.CmpPulseMode.CMP_PULSE;
+            this.counterSetupViewNew1.CmpDoPulseWidth = Advantech.Motion.EncoderCmpOutWidth._10_2us;
             this.counterSetupViewNew1.ComparatorVisible = true;
             resources.ApplyResources(this.counterSetupViewNew1, "counterSetupViewNew1");
-            this.counterSetupViewNew1.LatchEdge = Advantech.Motion.LatchBufEdge.RisingEdge;
-            this.counterSetupViewNew1.LatchEnabled = Advantech.Motion.LatchEnable.Disable;
-            this.counterSetupViewNew1.LatchLogic = Advantech.Motion.LatchLogic.Active_High;
+            this.counterSetupViewNew1.LatchEdge = Advantech.Motion.LatchBufEdge.LATCH_BUF_RISING_EDGE;
+            this.counterSetupViewNew1.LatchEnabled = Advantech.Motion.LatchEnable.LATCH_DIS;
+            this.counterSetupViewNew1.LatchLogic = Advantech.Motion.LatchLogic.LATCH_ACT_HIGH;
             this.counterSetupViewNew1.LatchMinDist = 0D;
             this.counterSetupViewNew1.LatchVisible = true;
             this.counterSetupViewNew1.MultiCmpDeviation = ((uint)(0u));
             this.counterSetupViewNew1.Name = "counterSetupViewNew1";
-            this.counterSetupViewNew1.PulseInDirReverse = Advantech.Motion.PulseInDirReverse.Off;
-            this.counterSetupViewNew1.PulseInFilter4270 = Advantech.Motion.Input_Filter_TimeFor4270.NoFilter;
-            this.counterSetupViewNew1.PulseInFilter5080 = Advantech.Motion.Input_Filter_TimeFor5080.NoFilter;
-            this.counterSetupViewNew1.PulseInFilter5081 = Advantech.Motion.Input_Filter_TimeFor5081.NoFilter;
-            this.counterSetupViewNew1.PulseInLogic = Advantech.Motion.PulseInLogic.Active_High;
-            this.counterSetupViewNew1.PulseInMaxFreq = Advantech.Motion.DevPulseInMaxFreq.PULSEIN_MAXPULL_150K;
-            this.counterSetupViewNew1.PulseInMode4270 = Advantech.Motion.PulseInMode.OneAB_Phase;
-            this.counterSetupViewNew1.PulseInMode5080 = Advantech.Motion.PulseInMode.OneCW_OneCCW;
-            this.counterSetupViewNew1.PulseInMode5081 = Advantech.Motion.PulseInMode.OneCW_OneCCW;
+            this.counterSetupViewNew1.PulseInDirReverse = Advantech.Motion.PulseInDirReverse.NO_INV_DIR;
+            this.counterSetupViewNew1.PulseInFilter4270 = Advantech.Motion.Input_Filter_TimeFor4270.Disable;
+            this.counterSetupViewNew1.PulseInFilter5080 = Advantech.Motion.Input_Filter_TimeFor5080.Disable;
+            this.counterSetupViewNew1.PulseInFilter5081 = Advantech.Motion.Input_Filter_TimeFor5081.Disable;
+            this.counterSetupViewNew1.PulseInLogic = Advantech.Motion.PulseInLogic.PIN_ACT_HIGH;
+            this.counterSetupViewNew1.PulseInMaxFreq = Advantech.Motion.DevPulseInMaxFreq.FILTER_OFF;
+            this.counterSetupViewNew1.PulseInMode4270 = Advantech.Motion.PulseInMode.AB_1X;
+            this.counterSetupViewNew1.PulseInMode5080 = Advantech.Motion.PulseInMode.I_CW_CCW;
+            this.counterSetupViewNew1.PulseInMode5081 = Advantech.Motion.PulseInMode.I_CW_CCW;
             this.counterSetupViewNew1.PulseInVisible = true;
             this.counterSetupViewNew1.SelectedNodeIndex = 0;
             // 

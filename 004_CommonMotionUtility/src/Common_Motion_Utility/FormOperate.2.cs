@@ -309,7 +309,7 @@ namespace Common_Motion_Utility
 
                     if (!(GlobalVar.DeviceType == "PCI1220" || GlobalVar.DeviceType == "PCI1240"))
                     {
-                        if (group1.SFEnable == SFEnable.SF_Enable)              // New feature
+                        if (group1.SFEnable == SFEnable.SF_EN)              // New feature
                             cbx_SpeedForward.Checked = true;
                         else
                             cbx_SpeedForward.Checked = false;
@@ -389,7 +389,7 @@ namespace Common_Motion_Utility
 
                                 if (cbx_SpeedForward.Checked == true)                   // New feature
                                 {
-                                    group1.SFEnable = SFEnable.SF_Enable;
+                                    group1.SFEnable = SFEnable.SF_EN;
                                 }
                             }
                         }

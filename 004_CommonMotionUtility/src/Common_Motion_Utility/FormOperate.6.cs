@@ -505,7 +505,7 @@ namespace Common_Motion_Utility
                 group1.Acc = Convert.ToDouble(txb_GpAcc.Text);
                 group1.Dec = Convert.ToDouble(txb_GpDec.Text);
                 group1.Jerk = rdo_GpSCurve.Checked ? 1 : 0;
-                group1.SFEnable = cbx_SpeedForward.Checked ? SFEnable.SF_Enable : SFEnable.SF_Disable;
+                group1.SFEnable = cbx_SpeedForward.Checked ? SFEnable.SF_EN : SFEnable.SF_DIS;
                 group1.BldTime = Convert.ToUInt32(txb_blendTime.Text);
             }
             catch (FormatException ex)

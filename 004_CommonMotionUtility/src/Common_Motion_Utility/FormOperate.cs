@@ -95,37 +95,37 @@ namespace Common_Motion_Utility
                 // States not listed here leave the previous text in the box unchanged.
                 switch (ax_state)
                 {
-                    case AxisState.AxisStateActive:
+                    case AxisState.STA_AX_CONTI_MOT:
                         txb_AxisState.Text = "Continuous Driving";
                         break;
-                    case AxisState.AxisStateDisable:
+                    case AxisState.STA_AX_DISABLE:
                         txb_AxisState.Text = "Disable";
                         break;
-                    case AxisState.AxisStateErrorStop:
+                    case AxisState.STA_AX_ERROR_STOP:
                         txb_AxisState.Text = "Error Stop";
                         break;
-                    case AxisState.AxisStateHoming:
+                    case AxisState.STA_AX_HOMING:
                         txb_AxisState.Text = "Homing";
                         break;
-                    case AxisState.AxisStatePtp:
+                    case AxisState.STA_AX_PTP_MOT:
                         txb_AxisState.Text = "PTP Driving";
                         break;
-                    case AxisState.AxisStateReady:
+                    case AxisState.STA_AX_READY:
                         txb_AxisState.Text = "Ready";
                         break;
-                    case AxisState.AxisStateStopping:
+                    case AxisState.STA_AX_STOPPING:
                         txb_AxisState.Text = "Stopping";
                         break;
-                    case AxisState.AxisStateSynchronous:
+                    case AxisState.STA_AX_SYNC_MOT:
                         txb_AxisState.Text = "Synchronous Driving";
                         break;
-                    case AxisState.AxisStateJOG:
+                    case AxisState.STA_AX_EXT_JOG:
                         txb_AxisState.Text = "JOG moving";
                         break;
-                    case AxisState.AxisStateJogReady:
+                    case AxisState.STA_AX_JOG_READY:
                         txb_AxisState.Text = "JOG ready";
                         break;
-                    case AxisState.AxisStateMpgMode:
+                    case AxisState.STA_AX_EXT_MPG:
                         txb_AxisState.Text = "MPG mode motion";
                         break;
                     case AxisState.AxisStatePause:
@@ -680,11 +680,11 @@ namespace Common_Motion_Utility
 
                     foreach (Axis ax in group1.AxisList)
                     {
-                        if (ax.State == AxisState.AxisStateErrorStop)
+                        if (ax.State == AxisState.STA_AX_ERROR_STOP)
                         {
                             ax.ResetError();
                         }
-                        else if (ax.State >= AxisState.AxisStateHoming && ax.State <= AxisState.AxisStateSynchronous)
+                        else if (ax.State >= AxisState.STA_AX_HOMING && ax.State <= AxisState.STA_AX_SYNC_MOT)
                         {
                             ax.StopDec();
                         }
@@ -860,33 +860,33 @@ namespace Common_Motion_Utility
 
         public void UpdatedIOText(Axis axis)
         {
-            if (axis.AlarmEnable == AlarmEnable.EnableAlarm)
+            if (axis.AlarmEnable == AlarmEnable.ALM_EN)
                 this.lbl_ALM.ForeColor = SystemColors.ControlText;
             else
                 this.lbl_ALM.ForeColor = SystemColors.GrayText;
 
             // 0xffff is treated the same as Disable for the ERC label.
-            if (axis.ErcEnableMode == ERCModeEnable.Disable || (int)axis.ErcEnableMode == 0xffff)
+            if (axis.ErcEnableMode == ERCModeEnable.ERC_ON_DISABLE || (int)axis.ErcEnableMode == 0xffff)
                 this.lbl_ERC.ForeColor = SystemColors.GrayText;
             else
                 this.lbl_ERC.ForeColor = SystemColors.ControlText;
 
-            if (axis.SwMelEnable == SwLmtEnable.Enable)
+            if (axis.SwMelEnable == SwLmtEnable.SLMT_EN)
                 this.lbl_SLMTM.ForeColor = SystemColors.ControlText;
             else
                 this.lbl_SLMTM.ForeColor = SystemColors.GrayText;
 
-            if (axis.SwPelEnable == SwLmtEnable.Enable)
+            if (axis.SwPelEnable == SwLmtEnable.SLMT_EN)
                 this.lbl_SLMTP.ForeColor = SystemColors.ControlText;
             else
                 this.lbl_SLMTP.ForeColor = SystemColors.GrayText;
 
-            if (axis.InpEnable == InPositionEnable.Enable)
+            if (axis.InpEnable == InPositionEnable.INP_EN)
                 this.lbl_INP.ForeColor = SystemColors.ControlText;
             else
                 this.lbl_INP.ForeColor = SystemColors.GrayText;
 
-            if (axis.LatchEnable == LatchEnable.Enable)
+            if (axis.LatchEnable == LatchEnable.LATCH_EN)
                 this.lbl_Latch.ForeColor = SystemColors.ControlText;
             else
                 this.lbl_Latch.ForeColor = SystemColors.GrayText;
@@ -904,10 +904,10 @@ namespace Common_Motion_Utility
             // colours.
             if (GlobalVar.DeviceType != "PCI1220" && GlobalVar.DeviceType != "PCI1240")
             {
-                if (axis.MelEnable == HLmtEnable.Enable || axis.PelEnable == HLmtEnable.Enable)
+                if (axis.MelEnable == HLmtEnable.HLMT_EN || axis.PelEnable == HLmtEnable.HLMT_EN)
                 {
-                    this.lbl_ELM.ForeColor = axis.MelEnable == HLmtEnable.Enable ? SystemColors.ControlText : SystemColors.GrayText;
-                    this.lbl_ELP.ForeColor = axis.PelEnable == HLmtEnable.Enable ? SystemColors.ControlText : SystemColors.GrayText;
+                    this.lbl_ELM.ForeColor = axis.MelEnable == HLmtEnable.HLMT_EN ? SystemColors.ControlText : SystemColors.GrayText;
+                    this.lbl_ELP.ForeColor = axis.PelEnable == HLmtEnable.HLMT_EN ? SystemColors.ControlText : SystemColors.GrayText;
                 }
                 else
                 {
@@ -915,12 +915,12 @@ namespace Common_Motion_Utility
                     this.lbl_ELP.ForeColor = SystemColors.GrayText;
                 }
 
-                if (axis.CompareEnable == CmpEnable.Enable)
+                if (axis.CompareEnable == CmpEnable.CMP_EN)
                     this.lbl_TRIG.ForeColor = SystemColors.ControlText;
                 else
                     this.lbl_TRIG.ForeColor = SystemColors.GrayText;
 
-                if (axis.CamDOEnable == CamDOEnable.Enable)
+                if (axis.CamDOEnable == CamDOEnable.CAM_DO_EN)
                     this.lbl_CAMDO.ForeColor = SystemColors.ControlText;
                 else
                     this.lbl_CAMDO.ForeColor = SystemColors.GrayText;

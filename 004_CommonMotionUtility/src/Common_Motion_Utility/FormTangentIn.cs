@@ -187,7 +187,7 @@ namespace Common_Motion_Utility
             // the box keeps its previous text.
             switch (GlobalVar.myAxis[myAxisNo[cmb_Axis.SelectedIndex]].State)
             {
-                case Advantech.Motion.AxisState.STA_AX_CONTI_MOVE:     //the axis is moving continuously
+                case Advantech.Motion.AxisState.STA_AX_CONTI_MOT:     //the axis is moving continuously
                     txb_AxisState.Text = "Continuous Driving";
                     break;
                 case Advantech.Motion.AxisState.STA_AX_DISABLE:        //the axis is disable
@@ -199,7 +199,7 @@ namespace Common_Motion_Utility
                 case Advantech.Motion.AxisState.STA_AX_HOMING:         //the axis is homing
                     txb_AxisState.Text = "Homing";
                     break;
-                case Advantech.Motion.AxisState.STA_AX_PTP_MOVE:       //the axis is moving point-to-point
+                case Advantech.Motion.AxisState.STA_AX_PTP_MOT:       //the axis is moving point-to-point
                     txb_AxisState.Text = "PTP Driving";
                     break;
                 case Advantech.Motion.AxisState.STA_AX_READY:          //the axis is ready state
@@ -208,16 +208,16 @@ namespace Common_Motion_Utility
                 case Advantech.Motion.AxisState.STA_AX_STOPPING:       //the axis is stopping
                     txb_AxisState.Text = "Stopping";
                     break;
-                case Advantech.Motion.AxisState.STA_AX_SYNC_MOVE:      //the axis is moving synchronously
+                case Advantech.Motion.AxisState.STA_AX_SYNC_MOT:      //the axis is moving synchronously
                     txb_AxisState.Text = "Synchronous Driving";
                     break;
-                case Advantech.Motion.AxisState.STA_AX_JOG_MOVE:
+                case Advantech.Motion.AxisState.STA_AX_EXT_JOG:
                     txb_AxisState.Text = "JOG moving";
                     break;
                 case Advantech.Motion.AxisState.STA_AX_JOG_READY:
                     txb_AxisState.Text = "JOG ready";
                     break;
-                case Advantech.Motion.AxisState.STA_AX_MPG_MODE:
+                case Advantech.Motion.AxisState.STA_AX_EXT_MPG:
                     txb_AxisState.Text = "MPG mode motion ";
                     break;
                 case Advantech.Motion.AxisState.STA_AX_MPG_MOVE_POS_SP: /*!< MPG mode axis is driving along positive software limit direction. */
