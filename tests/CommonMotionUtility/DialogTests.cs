@@ -207,7 +207,7 @@ namespace Tests.CommonMotionUtility
         }
 
         [Fact]
-        public void CounterConfigShowsTheCounter()
+        public void CounterConfigShowsTheCounterAndKeepsItsSettings()
         {
             Open();
             Advantech.MotionComponent.Counter cnt = new Advantech.MotionComponent.Counter { MotionDevice = GlobalVar.SelectedMotionDevice, ChannelID = 0 };
@@ -215,6 +215,12 @@ namespace Tests.CommonMotionUtility
             FormCounterConfig cfg = new FormCounterConfig(cnt);
             dialog = cfg;
             Assert.Same(cnt, Get<Advantech.MotionComponent.counterSetupView>(cfg, "counterSetupView1").Counter);
+            cnt.PulseInMode = DevPulseInMode.I_PULSE_DIR;     // as the dialog's grid sets them
+            cnt.LatchLogic = LatchLogic.LATCH_ACT_HIGH;
+            Advantech.MotionComponent.Counter back = new Advantech.MotionComponent.Counter { MotionDevice = GlobalVar.SelectedMotionDevice, ChannelID = 0 };
+            back.Open();                                      // read back from the card, not from cnt's fields
+            Assert.Equal(DevPulseInMode.I_PULSE_DIR, back.PulseInMode);
+            Assert.Equal(LatchLogic.LATCH_ACT_HIGH, back.LatchLogic);
         }
 
         [Fact]
