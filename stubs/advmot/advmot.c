@@ -41,7 +41,7 @@ enum { K_DEV = 1, K_AX, K_GP, K_RB, K_GM, K_PATH };
 typedef struct kv { uint64_t key; U32 len; F64 v; U8 *raw; struct kv *next; } kv;      /* property or stored data */
 typedef struct { U16 ring, id; U32 vendor, product, rev, axes, io[4]; char name[64]; } slave;     /* io: DI DO AI AO */
 typedef struct { U32 num, type, axes, di, dout, ai, ao; char name[50]; int nsl; slave sl[64];
-                 U8 diin[NCH / 8], axdi[64]; F32 aiin[NCH]; struct kv *props; int busy, keep; } card;
+                 U8 diin[NCH / 8], axdi[64]; F32 aiin[NCH]; struct kv *props; int busy, keep, ngone; slave gone[16]; } card;
 typedef struct { U16 cmd, mode; F64 fh, fl, end[16], cen[16]; U32 n; } pathseg;
 
 typedef struct obj {
@@ -88,9 +88,10 @@ static void loadcards(void)
     int stale = 0; for (int i = 0; i < ncards; i++) stale |= cards[i]->keep && !findopen(cards[i]->num);   /* a kept card closed: take its lines now */
     if (have && !stale && st.st_mtim.tv_sec == seen.tv_sec && st.st_mtim.tv_nsec == seen.tv_nsec) return;
     have = 1; seen = st.st_mtim;
-    for (int i = 0; i < ncards; i++) { int used = 0; for (int j = 0; j < 64; j++) used |= opened[j] && opened[j]->c == cards[i]; if (!used) free(cards[i]); }
+    card *old[64]; int nold = 0;                            /* freed once the file is read: see the slaves gone below */
+    for (int i = 0; i < ncards; i++) { int used = 0; for (int j = 0; j < 64; j++) used |= opened[j] && opened[j]->c == cards[i]; if (!used) old[nold++] = cards[i]; }
     ncards = 0;                                             /* a card still open keeps its own record, and takes the new inputs */
-    FILE *f = fopen(path, "r"); if (!f) return;
+    FILE *f = fopen(path, "r"); if (!f) { while (nold) free(old[--nold]); return; }
     char line[512], w[13][80];
     while (fgets(line, sizeof line, f)) {
         int n = sscanf(line, "%79s %79s %79s %79s %79s %79s %79s %79s %79s %79s %79s %79s %79s",
@@ -122,6 +123,16 @@ static void loadcards(void)
         }
     }
     fclose(f);
+    /* a slave that left the ring while its card was open stays in that card's I/O table (defmap) until the file is read with the card closed */
+    for (int i = 0; i < nold; i++) {
+        card *c = findcard(old[i]->num);
+        for (int j = 0; old[i]->keep && c && j < old[i]->nsl + old[i]->ngone; j++) {
+            slave *s = j < old[i]->nsl ? &old[i]->sl[j] : &old[i]->gone[j - old[i]->nsl]; int there = 0;
+            for (int k = 0; k < c->nsl; k++) there |= c->sl[k].ring == s->ring && c->sl[k].id == s->id;
+            if (!there && c->ngone < 16) c->gone[c->ngone++] = *s;
+        }
+        free(old[i]);
+    }
 }
 
 /* ---------- objects and their key/value tables ---------- */
@@ -890,8 +901,8 @@ static U32 defmap(obj *o, U16 type, U8 *d, U32 max)
     card *c = o->c; U32 k = 0, total = 0, own[4] = { c->di, c->dout, c->ai, c->ao }, io = 1 ^ type;   /* type 0 DO 1 DI 2 AO 3 AI -> io 1 0 3 2 */
     if (type > 3) return 0;
     U32 unit = type < 2 ? 8 : 1;
-    for (int i = 0; i <= c->nsl; i++) {
-        slave *s = i < c->nsl ? &c->sl[i] : NULL;
+    for (int i = 0; i <= c->nsl + c->ngone; i++) {
+        slave *s = i < c->nsl ? &c->sl[i] : i < c->nsl + c->ngone ? &c->gone[i - c->nsl] : NULL;
         U32 cnt = s ? s->io[io] / unit : (own[io] > total * unit ? own[io] / unit - total : 0);
         for (U32 j = 0; j < cnt; j++, k++, total++) if (d && k < max) {
             U8 *e = d + 192 * k; memset(e, 0, 192);

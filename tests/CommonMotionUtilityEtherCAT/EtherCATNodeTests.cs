@@ -133,14 +133,17 @@ namespace Tests.CommonMotionUtilityEtherCAT
         }
 
         [Fact]
-        public void RevisionChangedWhileTheCardIsOpenIsReadWhenItOpensAgain()
+        public void SlavesChangedWhileTheCardIsOpenAreReadWhenItOpensAgain()
         {
             f = new FormOperate();
             Select(Card);
-            File.WriteAllText(cards, original.Replace("0x00002001 0x00010002 DIO-16", "0x00002001 0x00020000 DIO-16"));
+            File.WriteAllText(cards, string.Join("\n", original.Replace("0x00010000 Servo-Drive-1", "0x00020000 Servo-Drive-1").Split('\n').Where(l => !l.Contains("DIO-16"))));
             Get<ToolStripMenuItem>(f, "menuFile").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "&Refresh devices").PerformClick();   // the card, still open, reads the file
+            Func<string> message = AnswerMessageBox();
             Select(Card);                                             // closed and opened again, and scanned
-            Assert.Equal(0x20000u, ((SlaveInfo)((IECATNodeTag)Slave("DIO-16").Tag).DeviceInfo).RevisionNo);
+            Assert.Equal(0x20000u, ((SlaveInfo)((IECATNodeTag)Slave("Servo-Drive-1").Tag).DeviceInfo).RevisionNo);
+            Assert.DoesNotContain(Card.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text.EndsWith("DIO-16"));
+            Assert.Contains("IO table doesn't match the EtherCAT network.", message());    // DIO-16 left the ring, not the card's I/O table
         }
 
         [Fact]
