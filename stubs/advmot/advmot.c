@@ -626,7 +626,7 @@ static U32 loadpath(obj *g, const char *file, H *ph, U32 *total)
     obj *p = mk(K_PATH, g->dev); I32 hd[2] = { -1 }; U8 r[112]; F64 d[13], c[16] = { 0 }; I32 n = 0;
     if (fread(hd, 8, 1, f)) for (; n <= hd[0] && fread(r, 112, 1, f); n++) { memcpy(d, r + 8, 104); memcpy(c, d + 2, 24); addpath(p, r[0], r[1], d[0], d[1], d + 5, c, 8); }
     fclose(f);
-    if (hd[0] < 0 || n <= hd[0]) { free(p->path); drop(p); return E_PARAM; }   /* a file shorter than its count is no path */
+    if (hd[0] < 0 || n <= hd[0]) { gpclose(p); return E_PARAM; }   /* a file shorter than its count is no path */
     *ph = p; *total = hd[0]; return OK;
 }
 static U32 movepath(obj *g, H ph)
@@ -636,7 +636,7 @@ static U32 movepath(obj *g, H ph)
     return r;
 }
 API U32 Acm_GpLoadPath(H h, const char *file, H *ph, U32 *total) GP(h, r = loadpath(o, file, ph, total))
-API U32 Acm_GpUnloadPath(H h, H *ph) GP(h, obj *p = get(*ph, K_PATH); if (p) { free(p->path); drop(p); } *ph = NULL)
+API U32 Acm_GpUnloadPath(H h, H *ph) GP(h, obj *p = get(*ph, K_PATH); if (p) gpclose(p); *ph = NULL)
 #undef GPM
 #define GPM(name, args, call) API U32 Acm_Gp##name args GP(h, r = call)
 API U32 Acm_GpMoveAllPath(H *gps, U32 n) { LK; U32 r = OK; for (U32 i = 0; i < n && !r; i++) { obj *g = get(gps[i], K_GP); r = g ? runpath(g, 0, 0xFFFFFFFF) : E_HANDLE; } return done(NULL, r); }
@@ -713,7 +713,7 @@ RBM(MoveSelPath, (H h, H path, U32 s, U32 e, U8 rep), runpath(o, s, e))
 RBM(GetPathStatus, (H h, U32 *cur, U32 *cmd, U32 *rem, U32 *space), (*cur = o->curpath, *cmd = o->npath ? o->path[o->curpath].cmd : 0, *rem = 0, *space = 10000 - o->npath, OK))
 RBM(GetPathIndexStatus, (H h, U32 i, U16 *cmd, U16 *mode, F64 *fh, F64 *fl, F64 *e, F64 *c, U32 *n), pathidx(o, i, cmd, mode, fh, fl, e, c, n))
 API U32 Acm_RbLoadPath(H h, const char *file, H *ph, U32 *total) GP(h, r = loadpath(o, file, ph, total))
-API U32 Acm_RbUnloadPath(H h, H *ph) GP(h, obj *p = get(*ph, K_PATH); if (p) { free(p->path); drop(p); } *ph = NULL)
+API U32 Acm_RbUnloadPath(H h, H *ph) GP(h, obj *p = get(*ph, K_PATH); if (p) gpclose(p); *ph = NULL)
 #undef RBM
 #undef GPM
 
