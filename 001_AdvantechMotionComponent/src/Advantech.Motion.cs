@@ -109,10 +109,10 @@ namespace Advantech.MotionComponent
         public uint ModuleRange { get { if (this.GMSHandle != IntPtr.Zero) Motion.mAcm_GmGetModuleRange(this.GMSHandle, ref m_ModuleRange); return m_ModuleRange; } set { m_ModuleRange = value; if (this.GMSHandle != IntPtr.Zero) { result = Motion.mAcm_GmSetModuleRange(this.GMSHandle, m_ModuleRange); if (result == (uint)ErrorCode.SUCCESS) designValue.ModuleRange = value; } else designValue.ModuleRange = value; } }
 
         /// <summary>
-        /// Values that Open pushes to a new handle. The struct starts as all zeros and changes only
-        /// through the setters. The initial values of m_FeedRateRatio, m_FeedRate, m_FastFeedRate
-        /// and m_ModuleRange (1.0, -1, -1, 3600) are never copied into it, so a property that was
-        /// never set is replayed as 0.
+        /// Values that Open pushes to a new handle. The struct starts with FeedRateRatio 1.0 and
+        /// ModuleRange 3600, other fields zero, and changes only through the setters. The initial
+        /// values of m_FeedRate and m_FastFeedRate (-1) are not copied into it, so those are
+        /// replayed as 0 if never set.
         /// </summary>
         struct DesignValue
         {
@@ -123,7 +123,7 @@ namespace Advantech.MotionComponent
             public PauseType OptionPause;
             public SkipType OptionSkip;
         }
-        DesignValue designValue;
+        DesignValue designValue = new DesignValue { FeedRateRatio = 1.0, ModuleRange = 3600 };
         /// <summary>
         /// Status of the most recent setter call to the device. Each setter overwrites it, and it
         /// is not returned to callers.
