@@ -40,8 +40,11 @@ namespace Advantech.MotionComponent
 		
 		public ArcObj Clone()
 		{
-			// Copies only the box state; the start and sweep angles are not carried over.
-			return new ArcObj((BoxObj) this);
+			// Copies the box state, then the start and sweep angles.
+			ArcObj copy = new ArcObj((BoxObj) this);
+			copy.m_startAngel = m_startAngel;
+			copy.m_sweepAngel = m_sweepAngel;
+			return copy;
 		}
 		
 		public override void  Draw(Graphics g, PaneBase pane, float scaleFactor)
