@@ -366,7 +366,7 @@ namespace Advantech.MotionComponent
             // The fraction is in [0,1), so its text starts with "0" followed by the separator.
             // Dropping one character leaves ".25" for 0.25. A zero fraction prints as "0", which
             // leaves an empty string, so whole numbers get no separator.
-            string strDecimalPart = decimalPart.ToString().Substring(1);
+            string strDecimalPart = decimalPart.ToString("0.###################").Substring(1);
 
             // Floor would pull a negative value away from zero, giving a positive fraction.
             // Ceiling keeps the whole part toward zero so the fraction carries the same sign. For
@@ -375,14 +375,14 @@ namespace Advantech.MotionComponent
             {
                 WholeNumberPart = Math.Ceiling(dValue);
                 decimalPart = (dValue - WholeNumberPart);
-                string strNegDecimal = decimalPart.ToString();
+                string strNegDecimal = decimalPart.ToString("0.###################");
                 // The negative fraction prints as "-0.5", so two characters are dropped to keep
                 // ".5". A zero fraction prints as "0", which is shorter than 3, so nothing is
                 // appended. This guard keeps Substring(2) from throwing.
                 strDecimalPart = strNegDecimal.Length > 2 ? strNegDecimal.Substring(2) : string.Empty;
             }
             // For -2.5 this is "-2" plus ".5", which makes "-2.5".
-            string strTmpValue = WholeNumberPart.ToString() + strDecimalPart;
+            string strTmpValue = (dValue < 0.0 && WholeNumberPart == 0 ? "-0" : WholeNumberPart.ToString()) + strDecimalPart;
             // Up to 16 characters the default ToString is used. Between 17 and 20 the joined text
             // is used. Anything longer is cut to its first 20 characters, so trailing digits
             // beyond that are lost.

@@ -113,6 +113,27 @@ namespace Tests.MotionComponent
         }
 
         [Fact]
+        public void SaveConfigWritesTinyAndNegativeFractionsAsTheyAre()
+        {
+            Axis axis = OpenAxis(AxID.AXIS_3);
+            string ini = Path.Combine(Path.GetTempPath(), "h001_frac_" + Guid.NewGuid().ToString("N") + ".ini");
+            try
+            {
+                axis.VelHigh = 1000.00001;                       // its fraction prints as 1.00000000003174E-05
+                axis.SwMelValue = -0.12345678901234567;          // between -1 and 0, longer than 16 characters
+                Assert.Equal(0u, axis.SaveConfig(ini, "AXIS 3 Config"));
+
+                string[] lines = File.ReadAllLines(ini);
+                Assert.Equal(1000.00001, Convert.ToDouble(Array.Find(lines, l => l.StartsWith("VelHigh=")).Substring(8)), 9);
+                Assert.Equal(-0.123456789012346, Convert.ToDouble(Array.Find(lines, l => l.StartsWith("SwMelValue=")).Substring(11)), 12);
+            }
+            finally
+            {
+                File.Delete(ini);
+            }
+        }
+
+        [Fact]
         public void GroupLineMoveEndsAtItsTarget()
         {
             Axis x = OpenAxis(AxID.AXIS_0), y = OpenAxis(AxID.AXIS_1);
