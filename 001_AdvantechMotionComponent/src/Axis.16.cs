@@ -1027,7 +1027,7 @@ namespace Advantech.MotionComponent
                     {
                         CamDOEnable = (CamDOEnable)Convert.ToUInt32(ini.IniReadValue(SectionName, "CamDOEnable"));
                     }
-                    if (ini.IniReadValue(SectionName, "SimStartSource") == "" || (Convert.ToUInt32(ini.IniReadValue(SectionName, "SimStartSource")) & (this.FtSimStartSourceMap)) > this.FtSimStartSourceMap)       // {code:2181038144}
+                    if (ini.IniReadValue(SectionName, "SimStartSource") == "" || ((Convert.ToUInt32(ini.IniReadValue(SectionName, "SimStartSource")) | (this.FtSimStartSourceMap)) > this.FtSimStartSourceMap && Convert.ToUInt32(ini.IniReadValue(SectionName, "SimStartSource")) != (uint)SimStartSource.NOT_SUPPORT))       // {code:2181038144}
                     {
                         return (UInt32)ErrorCode.ERR_AxSimStartSource;
                     }

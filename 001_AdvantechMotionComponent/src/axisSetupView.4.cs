@@ -1265,7 +1265,7 @@ namespace Advantech.MotionComponent
                     }
                     if (this.m_SimulateStartVisible)
                     {
-                        if (iniFile.IniReadValue(IniSection, "SimStartSource") == "" || (Convert.ToUInt32(iniFile.IniReadValue(IniSection, "SimStartSource")) & this.m_Axis.FtSimStartSourceMap) > this.m_Axis.FtSimStartSourceMap)
+                        if (iniFile.IniReadValue(IniSection, "SimStartSource") == "" || ((Convert.ToUInt32(iniFile.IniReadValue(IniSection, "SimStartSource")) | this.m_Axis.FtSimStartSourceMap) > this.m_Axis.FtSimStartSourceMap && Convert.ToUInt32(iniFile.IniReadValue(IniSection, "SimStartSource")) != (uint)SimStartSource.NOT_SUPPORT))
                         {
                             return (uint)(ErrorCode.ERR_InvalidSimSrc);
                         }
