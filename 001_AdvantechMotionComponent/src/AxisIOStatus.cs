@@ -53,6 +53,9 @@ namespace Advantech.MotionComponent
 
             uint MotionIO = 0;
             uint errCode = axis.GetMotionIO(ref MotionIO);
+            // Models without RDY and DIR keep the not-available image on LEDs 0 and 5.
+            string deviceName = axis.MotionDevice.DeviceType;
+            bool lacksRdyDir = (deviceName == "PCI1240" || deviceName == "PCI1220");
             // If the read fails, no LED changes, so the display keeps the last good state.
             if (errCode == 0)
             {
@@ -61,17 +64,18 @@ namespace Advantech.MotionComponent
                     // Each LED's current image is disposed before a new one is assigned, so all
                     // twelve must already hold an image. The constructor gives every LED Images[0]
                     // for this reason.
+                    if (lacksRdyDir && (i == 0 || i == 5)) continue;
                     ledArray[i].Image.Dispose();
                 }
                 // LEDs 0 to 6 read bits 0 to 6 in order, but LEDs 7 to 11 read bits 9, 13, 14, 16
                 // and 17. For example, MotionIO 0x2001 sets bits 0 and 13, which lights RDY (LED
                 // 0) and INP (LED 8) and leaves the other ten off.
-                ledArray[0].Image = ((MotionIO & (0x01 << 0)) > 0x0 ? imageLEDList.Images[1] : imageLEDList.Images[0]);
+                if (!lacksRdyDir) ledArray[0].Image = ((MotionIO & (0x01 << 0)) > 0x0 ? imageLEDList.Images[1] : imageLEDList.Images[0]);
                 ledArray[1].Image = ((MotionIO & (0x01 << 1)) > 0x0 ? imageLEDList.Images[1] : imageLEDList.Images[0]);
                 ledArray[2].Image = ((MotionIO & (0x01 << 2)) > 0x0 ? imageLEDList.Images[1] : imageLEDList.Images[0]);
                 ledArray[3].Image = ((MotionIO & (0x01 << 3)) > 0x0 ? imageLEDList.Images[1] : imageLEDList.Images[0]);
                 ledArray[4].Image = ((MotionIO & (0x01 << 4)) > 0x0 ? imageLEDList.Images[1] : imageLEDList.Images[0]);
-                ledArray[5].Image = ((MotionIO & (0x01 << 5)) > 0x0 ? imageLEDList.Images[1] : imageLEDList.Images[0]);
+                if (!lacksRdyDir) ledArray[5].Image = ((MotionIO & (0x01 << 5)) > 0x0 ? imageLEDList.Images[1] : imageLEDList.Images[0]);
                 ledArray[6].Image = ((MotionIO & (0x01 << 6)) > 0x0 ? imageLEDList.Images[1] : imageLEDList.Images[0]);
                 ledArray[7].Image = ((MotionIO & (0x01 << 9)) > 0x0 ? imageLEDList.Images[1] : imageLEDList.Images[0]);
                 ledArray[8].Image = ((MotionIO & (0x01 << 13)) > 0x0 ? imageLEDList.Images[1] : imageLEDList.Images[0]);
