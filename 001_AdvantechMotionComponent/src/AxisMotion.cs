@@ -189,6 +189,14 @@ namespace Advantech.MotionComponent
             if (thread.ThreadState == ThreadState.Unstarted)
                 thread.Start(data);
         }
+        private static string ReadText(Control control)
+        {
+            if (!control.InvokeRequired)
+                return control.Text;
+            string text = null;
+            control.Invoke(new MethodInvoker(delegate { text = control.Text; }));
+            return text;
+        }
         /// <summary>
         /// Worker loop for back-and-forth. It alternates an outbound and a return move, waiting
         /// msToSleep between them. It runs until the device handle becomes zero or the thread is
@@ -205,20 +213,22 @@ namespace Advantech.MotionComponent
 
             // Validation runs on the worker thread. On bad input the thread ends without moving
             // the axis.
-            if (data.txtName[0].Text == "" || !Regex.IsMatch(data.txtName[0].Text, GlobalCS.regularToDouble))
+            string distanceText = ReadText(data.txtName[0]);
+            string waitText = ReadText(data.txtName[1]);
+            if (distanceText == "" || !Regex.IsMatch(distanceText, GlobalCS.regularToDouble))
             {
                 MessageBox.Show("Illegal input", "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 return;
             }
-            if (data.txtName[1].Text == "" || !Regex.IsMatch(data.txtName[1].Text, GlobalCS.regularToUInt))
+            if (waitText == "" || !Regex.IsMatch(waitText, GlobalCS.regularToUInt))
             {
                 MessageBox.Show("Illegal input", "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 return;
             }
-            double distance = Convert.ToDouble(data.txtName[0].Text);
+            double distance = Convert.ToDouble(distanceText);
             // If the pattern accepts digits beyond int range, Convert.ToInt32 throws
             // OverflowException here.
-            int msToSleep = Convert.ToInt32(data.txtName[1].Text);
+            int msToSleep = Convert.ToInt32(waitText);
             bool bHandled = false;
             bool bFirst = false;
             while (axis.MotionDevice.Handle != System.IntPtr.Zero)
