@@ -76,10 +76,9 @@ namespace Advantech.MotionComponent
 					this.dataGridView1.CurrentCell.Value = (Advantech.Motion.AlarmEnable)this.m_Axis.AlarmEnable;
 					break;
 				case "Alarm Comm Err Enable":
-					// The descriptor name here is AlarmCommErrEnable, while the read-back uses
-					// AlarmCommErrorEnable. Both spellings are needed as written for this row to
-					// store and display.
-					TypeDescriptor.GetProperties(typeof(Axis))["AlarmCommErrEnable"].SetValue(this.m_Axis, (Advantech.Motion.AlarmEnable)((System.Windows.Forms.ComboBox)sender).SelectedItem);
+					// The descriptor name and the read-back both use AlarmCommErrorEnable, the
+					// property's name, while the row label is shorter.
+					TypeDescriptor.GetProperties(typeof(Axis))["AlarmCommErrorEnable"].SetValue(this.m_Axis, (Advantech.Motion.AlarmEnable)((System.Windows.Forms.ComboBox)sender).SelectedItem);
 					this.dataGridView1.CurrentCell.Value = (Advantech.Motion.AlarmEnable)this.m_Axis.AlarmCommErrorEnable;
 					break;
 				case "Alarm React":
