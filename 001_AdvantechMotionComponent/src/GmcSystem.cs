@@ -76,6 +76,7 @@ namespace Advantech.MotionComponent
     {
         this.CurrentRow = 0;
         this.LengthUnits = true;
+        this.StackTopper = 0;
         for (int i = 0; i < this.AXIS_NUM; i++)
         {
             // Clears only the first work offset set (index 1); the other five keep earlier values
@@ -157,6 +158,7 @@ namespace Advantech.MotionComponent
     /// </summary>
     public void NotedNWord(string[] Lines)
     {
+        this.JumpedRow = new bool[Math.Max(JOB_MAX_ROW, Lines.Length)];
         for (int i = 0; i < JOB_MAX_ROW; i++)
         {
             this.NWordToRow[i] = -1;
@@ -439,9 +441,9 @@ namespace Advantech.MotionComponent
                             Path.AddLine((float)this.CurrentLocation[OrdinateAxis], (float)this.CurrentLocation[OrdinateAxis], (float)this.AxisEnds[OrdinateAxis], (float)this.AxisEnds[OrdinateAxis]);
                     }
                     else if (flag)
-                        Path.AddLine((float)MinPoint.X, (float)this.CurrentLocation[OrdinateAxis], (float)MaxPoint.X, (float)this.AxisEnds[OrdinateAxis]);
+                        Path.AddLine((float)MinPoint.X, (float)this.CurrentLocation[OrdinateAxis] + (float)this.OriginOffset[OrdinateAxis], (float)MaxPoint.X, (float)this.AxisEnds[OrdinateAxis]);
                     else if (flag2)
-                        Path.AddLine((float)this.CurrentLocation[AbscissaAxis], (float)MaxPoint.X, (float)this.AxisEnds[AbscissaAxis], (float)MaxPoint.Y);
+                        Path.AddLine((float)this.CurrentLocation[AbscissaAxis] + (float)this.OriginOffset[AbscissaAxis], (float)MinPoint.Y, (float)this.AxisEnds[AbscissaAxis], (float)MaxPoint.Y);
                 }
                 break;
 
@@ -450,7 +452,7 @@ namespace Advantech.MotionComponent
                 break;
 
             case _ADVANTECH_GMCODE_CMD_CODE.CMD_G28:
-                Path.AddLine((float) this.CurrentLocation[AbscissaAxis], (float) this.CurrentLocation[OrdinateAxis], (float) this.AxisEnds[AbscissaAxis], (float) this.AxisEnds[OrdinateAxis]);
+                Path.AddLine((float) this.CurrentLocation[AbscissaAxis] + (float) this.OriginOffset[AbscissaAxis], (float) this.CurrentLocation[OrdinateAxis] + (float) this.OriginOffset[OrdinateAxis], (float) this.AxisEnds[AbscissaAxis], (float) this.AxisEnds[OrdinateAxis]);
                 // For G28, named axes store the intermediate point and go to 0; other axes keep
                 // both their stored point and their position.
                 for (int j = 0; j < this.AXIS_NUM; j++)
@@ -463,14 +465,14 @@ namespace Advantech.MotionComponent
                     else
                     {
                         this.G28Location[j] = this.G28Location[j];
-                        this.AxisEnds[j] = this.CurrentLocation[j];
+                        this.AxisEnds[j] = this.CurrentLocation[j] + this.OriginOffset[j];
                     }
                 }
                 Path.AddLine((float) this.G28Location[AbscissaAxis], (float) this.G28Location[OrdinateAxis], (float) this.AxisEnds[AbscissaAxis], (float) this.AxisEnds[OrdinateAxis]);
                 break;
 
             case _ADVANTECH_GMCODE_CMD_CODE.CMD_G29:
-                Path.AddLine((float) this.CurrentLocation[AbscissaAxis], (float) this.CurrentLocation[OrdinateAxis], (float) this.G28Location[AbscissaAxis], (float) this.G28Location[OrdinateAxis]);
+                Path.AddLine((float) this.CurrentLocation[AbscissaAxis] + (float) this.OriginOffset[AbscissaAxis], (float) this.CurrentLocation[OrdinateAxis] + (float) this.OriginOffset[OrdinateAxis], (float) this.G28Location[AbscissaAxis], (float) this.G28Location[OrdinateAxis]);
                 Path.AddLine((float) this.G28Location[AbscissaAxis], (float) this.G28Location[OrdinateAxis], (float) this.AxisEnds[AbscissaAxis], (float) this.AxisEnds[OrdinateAxis]);
                 break;
 

@@ -71,6 +71,19 @@ namespace Tests.MotionComponent
         }
 
         [Fact]
+        public void ReferenceReturnUnderAWorkOffsetKeepsTheUnnamedAxis()
+        {
+            GmcSystem gmc = new GmcSystem(2);
+            GmcPathList path = new GmcPathList();
+            string[] program = { "G10 P54 X5 Y5", "G1 X10 Y10", "G28 X20" };   // work offset 5, 5; G28 names X only
+
+            gmc.GetPath(program, path, 0, 1);
+
+            Assert.Equal(new double[] { 15, 15, 25, 15 }, Curves(path)[1]);   // first leg, in machine coordinates
+            Assert.Equal(10, gmc.CurrentLocation[1]);
+        }
+
+        [Fact]
         public void SubprogramCallReturnsAfterTheCall()
         {
             GmcSystem gmc = new GmcSystem(2);
