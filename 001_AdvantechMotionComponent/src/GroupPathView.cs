@@ -74,9 +74,9 @@ namespace Advantech.MotionComponent
                     }
                     else
                     {
-                        // Only the title is cleared here; a vertical source set earlier stays
-                        // assigned.
+                        // The title and any vertical source set earlier are both cleared.
                         myPane.YAxis.Title.Text = "V axis: ";
+                        m_VerticalSource = null;
                     }
                 }
             }
