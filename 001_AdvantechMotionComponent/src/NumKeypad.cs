@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Advantech.MotionComponent
@@ -64,7 +65,7 @@ namespace Advantech.MotionComponent
                 NLimit = temp;
             }
             labelLimit.Text = NLimit.ToString() + "-" + PLimit.ToString();
-            textBoxNum.Text = NumValue.ToString();
+            textBoxNum.Text = NumValue.ToString(CultureInfo.InvariantCulture);
             // Give whole values the trailing point, e.g. 5 becomes "5.".
             if (textBoxNum.Text.IndexOf('.') == -1)
             {
@@ -213,7 +214,8 @@ namespace Advantech.MotionComponent
                 return;
             }
             // A zero value gets no minus sign.
-            if (Convert.ToDouble(textBoxNum.Text) != 0d)
+            double value;
+            if (double.TryParse(textBoxNum.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value) && value != 0d)
             {
                 textBoxNum.Text = textBoxNum.Text.Insert(0, "-");
             }
@@ -227,7 +229,7 @@ namespace Advantech.MotionComponent
             }
             // On failure TryParse sets NumValue to 0. A rejected entry therefore still changes
             // NumValue even if the dialog is later cancelled.
-            if (!double.TryParse(textBoxNum.Text, out NumValue))
+            if (!double.TryParse(textBoxNum.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out NumValue))
             {
                 textBoxNum.Font = ErrorFont;
                 textBoxNum.ForeColor = Color.Red;

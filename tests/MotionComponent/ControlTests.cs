@@ -131,6 +131,39 @@ namespace Tests.MotionComponent
         }
 
         [Fact]
+        public void NumKeypadSignOnALonePointLeavesIt()
+        {
+            NumKeypad pad = new NumKeypad();
+            pad.Show();
+            foreach (string key in new[] { "button5", "buttonSign", "buttonBK", "buttonSign", "buttonSign" })   // "5." "-5." "-." "." then sign again
+                Find<Button>(pad, key).PerformClick();
+
+            Assert.Equal(".", Find<TextBox>(pad, "textBoxNum").Text);
+            pad.Dispose();
+        }
+
+        [Fact]
+        public void NumKeypadReadsATypedFractionUnderACommaCulture()
+        {
+            System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                NumKeypad pad = new NumKeypad { PLimit = 100, NLimit = -100 };
+                pad.Show();
+                foreach (string key in new[] { "button2", "buttonPoint", "button5", "buttonOK" })
+                    Find<Button>(pad, key).PerformClick();
+
+                Assert.Equal(2.5, pad.NumValue);
+                pad.Dispose();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void DIControlShowsThePortOfTheStandInCard()
         {
             DIControl port = Show(new DIControl());
