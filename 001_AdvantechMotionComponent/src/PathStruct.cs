@@ -26,8 +26,8 @@ namespace Advantech.MotionComponent
         public PathStruct(IntPtr pData, int offset)
             : base(600 * (48 + 8 * MaxIpoAxesNum) + 8)
         {
-            // ToInt32 truncates the pointer address to 32 bits.
-            int myOffset = pData.ToInt32() + offset;
+            // ToInt64 keeps the full pointer address.
+            long myOffset = pData.ToInt64() + offset;
             System.Runtime.InteropServices.Marshal.Copy(new IntPtr(myOffset),
                                                                this.data, 0, 600 * (48 + 8 * MaxIpoAxesNum) + 8);
 
@@ -122,7 +122,7 @@ namespace Advantech.MotionComponent
         public _PathData(IntPtr pData, int offset)
             : base(48 + 8 * MaxIpoAxesNum)
         {
-            int myOffset = pData.ToInt32() + offset;
+            long myOffset = pData.ToInt64() + offset;
             System.Runtime.InteropServices.Marshal.Copy(new IntPtr(myOffset),
                                                                this.data, 0, 48 + 8 * MaxIpoAxesNum);
 
@@ -191,7 +191,7 @@ namespace Advantech.MotionComponent
         public Line_Arc_End(IntPtr pData, int offset)
             : base(8)
         {
-            int myOffset = pData.ToInt32() + offset;
+            long myOffset = pData.ToInt64() + offset;
             System.Runtime.InteropServices.Marshal.Copy(new IntPtr(myOffset),
                                                                this.data, 0, 8);
         }
@@ -216,7 +216,7 @@ namespace Advantech.MotionComponent
         public Arc_Center(IntPtr pData, int offset)
             : base(8)
         {
-            int myOffset = pData.ToInt32() + offset;
+            long myOffset = pData.ToInt64() + offset;
             System.Runtime.InteropServices.Marshal.Copy(new IntPtr(myOffset),
                                                                this.data, 0, 8);
 

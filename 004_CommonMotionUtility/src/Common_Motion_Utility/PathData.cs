@@ -13,8 +13,7 @@ namespace Common_Motion_Utility
         public _PathData(byte[] data, int offset) : base(data, offset) { }
         public _PathData(IntPtr pData, int offset) : base(48 + 8 * MaxIpoAxesNum)
         {
-            // ToInt32 keeps only 32 bits of the address, so this copy relies on a 32-bit process.
-            Marshal.Copy(new IntPtr(pData.ToInt32() + offset), data, 0, 48 + 8 * MaxIpoAxesNum);
+            Marshal.Copy(new IntPtr(pData.ToInt64() + offset), data, 0, 48 + 8 * MaxIpoAxesNum);
         }
         /// <summary>
         /// Read when each block is sized, so changing it affects only blocks built afterwards.
@@ -49,7 +48,7 @@ namespace Common_Motion_Utility
         public Arc_Center(byte[] data, int offset) : base(data, offset) { }
         public Arc_Center(IntPtr pData, int offset) : base(8)
         {
-            Marshal.Copy(new IntPtr(pData.ToInt32() + offset), data, 0, 8);
+            Marshal.Copy(new IntPtr(pData.ToInt64() + offset), data, 0, 8);
         }
         public double CenterValue { get { return GetDouble(0); } set { SetDouble(0, value); } }
     }
@@ -59,7 +58,7 @@ namespace Common_Motion_Utility
         public Line_Arc_End(byte[] data, int offset) : base(data, offset) { }
         public Line_Arc_End(IntPtr pData, int offset) : base(8)
         {
-            Marshal.Copy(new IntPtr(pData.ToInt32() + offset), data, 0, 8);
+            Marshal.Copy(new IntPtr(pData.ToInt64() + offset), data, 0, 8);
         }
         public double EndValue { get { return GetDouble(0); } set { SetDouble(0, value); } }
     }
