@@ -400,12 +400,13 @@ namespace Advantech.MotionComponent
                 }
                 
             }
-            string RetVAlue = integer.ToString() + RString;
+            string RetVAlue = (dValue < 0 && integer == 0 ? "-0" : integer.ToString()) + RString;
             
             // Up to 16 characters, the rebuilt text is only used as a length test, and
             // dValue.ToString() is returned instead. Between 17 and 20 characters the rebuilt text
-            // is returned. Beyond 20 characters it is cut to its first 20.
-            if (RetVAlue.Length <= 16)
+            // is returned. Beyond 20 characters it is cut to its first 20. A remainder in exponent
+            // form always returns dValue.ToString().
+            if (RetVAlue.Length <= 16 || RString.Contains("E"))
                 return (dValue.ToString());
             else if (RetVAlue.Length <= 20)
                 return (RetVAlue);
