@@ -24,12 +24,10 @@ namespace Advantech.EtherCAT
 
         public static Bitmap StringToBitmap(string str)
         {
-            using (MemoryStream ms = new MemoryStream(GetBytes(str)))
-            {
-                // The stream is disposed on return, yet the image decoded from it may still read
-                // from its stream later.
-                return (Bitmap)Image.FromStream(ms);
-            }
+            MemoryStream ms = new MemoryStream(GetBytes(str));
+            // The stream is left open, since the image decoded from it may still read from its
+            // stream later.
+            return (Bitmap)Image.FromStream(ms);
         }
 
         /// <summary>
