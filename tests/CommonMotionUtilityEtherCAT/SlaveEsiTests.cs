@@ -37,11 +37,11 @@ namespace Tests.CommonMotionUtilityEtherCAT
   </Modules>
 </EtherCATModule>";
 
-        static ESIList Catalogue(bool withModules)
+        static ESIList Catalogue(bool withModules, string esi = Esi)
         {
             string dir = Path.Combine(Path.GetTempPath(), "esi_" + Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "dio.xml"), Esi);
+            File.WriteAllText(Path.Combine(dir, "dio.xml"), esi);
             if (withModules)
                 File.WriteAllText(Path.Combine(dir, "modules.xml"), Modules);
             return ESIList.CreateByFolder(dir);
@@ -70,6 +70,16 @@ namespace Tests.CommonMotionUtilityEtherCAT
 
             Assert.False(slave.ImportESI(Catalogue(true), 0x13FE, 0x2001, 0x10003));
             Assert.Equal(0x10003u, slave.RevisionNo);
+        }
+
+        [Fact]
+        public void ImportESI_ReadsTheProfileAfterAnInfoWithADeviceFeature()
+        {
+            SlaveInfo slave = new SlaveInfo();
+            string esi = Esi.Replace("<GroupType>", "<Info><DeviceFeature><Name>Feature</Name><Register><StartAddress>#x1000</StartAddress></Register></DeviceFeature></Info><GroupType>");
+
+            Assert.True(slave.ImportESI(Catalogue(true, esi), 0x13FE, 0x2001, 0x10002));
+            Assert.True(slave.IsMDPDevice);
         }
 
         [Fact]

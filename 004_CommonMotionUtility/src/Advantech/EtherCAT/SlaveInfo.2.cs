@@ -405,6 +405,7 @@ namespace Advantech.EtherCAT
                             }
                             else if (current.Name.Equals("DeviceFeature"))
                             {
+                                ESI.EtherCATInfo.Descriptions.Device.Info.DeviceFeature[_DeviceFeature_Count] = new DetailESI.InfoTypeS.DeviceFeatureS();
                                 // DeviceFeature gets its own count pass so its Register array can
                                 // be sized before Registers are stored.
                                 foreach (System.Xml.XmlElement xe_DF in current.ChildNodes)
@@ -415,7 +416,7 @@ namespace Advantech.EtherCAT
                                     }
                                     catch (Exception) { }
                                 }
-                                ESI.EtherCATInfo.Descriptions.Device.Info.DeviceFeature[_DeviceFeature_Count].Register = new DetailESI.InfoTypeS.DeviceFeatureS.RegisterS[ESI.EtherCATInfo.Descriptions.Device.Info.DeviceFeature[_DeviceFeature_Count].Content.Count[Array.IndexOf(ESI.EtherCATInfo.Descriptions.Device.Info.DeviceFeature[_DeviceFeature_Count].Content.Name, "DeviceFeature")]];
+                                ESI.EtherCATInfo.Descriptions.Device.Info.DeviceFeature[_DeviceFeature_Count].Register = new DetailESI.InfoTypeS.DeviceFeatureS.RegisterS[ESI.EtherCATInfo.Descriptions.Device.Info.DeviceFeature[_DeviceFeature_Count].Content.Count[Array.IndexOf(ESI.EtherCATInfo.Descriptions.Device.Info.DeviceFeature[_DeviceFeature_Count].Content.Name, "Register")]];
 
                                 // Register slots are filled in document order from 0.
                                 int _Register_Count = 0;
@@ -1100,6 +1101,7 @@ namespace Advantech.EtherCAT
                                             current = current.ChildNodes.Item(k) as System.Xml.XmlElement;
                                             if (current.Name.Equals("Text"))
                                             {
+                                                ESI.EtherCATInfo.Descriptions.Device.Profile[_Profile_Count].DiagMessages.DiagReaction[_DiagReaction_Count].Text[_DRText_Count] = new DetailESI.NameTypeS();
                                                 foreach (System.Xml.XmlAttribute attr in current.Attributes)
                                                 {
                                                     try
@@ -1123,6 +1125,7 @@ namespace Advantech.EtherCAT
                                                 }
                                                 else if (current.Name.Equals("Comment"))
                                                 {
+                                                    ESI.EtherCATInfo.Descriptions.Device.Profile[_Profile_Count].DiagMessages.DiagReaction[_DiagReaction_Count].Comment[_DRComment_Count] = new DetailESI.NameTypeS();
                                                     foreach (System.Xml.XmlAttribute attr in current.Attributes)
                                                     {
                                                         try
