@@ -1170,6 +1170,8 @@ namespace Advantech.EtherCAT
                                                     }
                                                     catch (Exception) { }
                                                 }
+                                                ESI.EtherCATInfo.Descriptions.Device.Profile[_Profile_Count].DiagMessages.DiagType[_DiagType_Count].Text[_DTText_Count].Title = current.InnerText;
+                                                _DTText_Count++;
                                             }
                                             else if (current.Name.Equals("Enum"))
                                             {

@@ -1537,6 +1537,7 @@ namespace Advantech.EtherCAT
                                             current = current.ChildNodes.Item(j3) as XmlElement;
                                             if (current.Name.Equals("Text"))
                                             {
+                                                ESI.EtherCATInfo.Descriptions.Module[i].Profile.DiagMessages.DiagType[DiagTypeVal].Text[TextVal3] = new DetailESI.NameTypeS();
                                                 foreach (XmlAttribute attr in current.Attributes)
                                                 {
                                                     try
@@ -1546,6 +1547,8 @@ namespace Advantech.EtherCAT
                                                     catch (Exception)
                                                     { }
                                                 }
+                                                ESI.EtherCATInfo.Descriptions.Module[i].Profile.DiagMessages.DiagType[DiagTypeVal].Text[TextVal3].Title = current.InnerText;
+                                                TextVal3++;
                                             }
                                             else if (current.Name.Equals("Enum"))
                                             {
