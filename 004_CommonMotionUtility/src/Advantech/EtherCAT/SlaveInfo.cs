@@ -181,14 +181,14 @@ namespace Advantech.EtherCAT
                 }
             }
 
-            // On failure the detail data is dropped, so the SDO list below is built only from a
-            // file that imported.
+            // On failure the detail data is reset to empty, and the SDO list below is built only
+            // from a file that imported.
             if (result == false)
             {
-                m_esi = null;
+                m_esi = new DetailESI();
             }
 
-            if (m_esi != null)
+            if (result)
             {
                 InitSdoList();
             }
