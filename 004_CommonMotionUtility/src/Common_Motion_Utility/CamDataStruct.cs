@@ -11,9 +11,9 @@ namespace Common_Motion_Utility
         public CamData(Byte[] data, int offset) : base(data, offset) { }
         public CamData(IntPtr pData, int offset) : base(32)
         {
-            // Adds the offset to a 32-bit integer view of the pointer, so addresses above the
-            // 32-bit range do not survive this conversion.
-            Marshal.Copy(new IntPtr(pData.ToInt32() + offset), data, 0, 32);
+            // Adds the offset to a 64-bit integer view of the pointer, so addresses above the
+            // 32-bit range survive this conversion.
+            Marshal.Copy(new IntPtr(pData.ToInt64() + offset), data, 0, 32);
         }
 
         public double XPos
@@ -44,7 +44,7 @@ namespace Common_Motion_Utility
         public CamDataStruct(Byte[] data, int offset) : base(data, offset) {}
         public CamDataStruct(IntPtr pData, int offset) : base(4104)
         {
-            Marshal.Copy(new IntPtr(pData.ToInt32() + offset), data, 0, 4104);
+            Marshal.Copy(new IntPtr(pData.ToInt64() + offset), data, 0, 4104);
         }
 
         public UInt32 PointCount
@@ -92,11 +92,13 @@ namespace Common_Motion_Utility
             {
                 BinaryReader br = new BinaryReader(new FileStream(filename, FileMode.Open,
              FileAccess.Read, FileShare.Read));
-                // A file shorter than the buffer yields a shorter array, and the table then holds
-                // only that many bytes.
+                // A file shorter than the buffer yields a shorter array, which is copied into a
+                // full-size table with the remaining bytes left zero.
                 byte[] tmpData = br.ReadBytes(Data.Length);
                 br.Close();
-                data = tmpData;
+                byte[] fullData = new byte[Data.Length];
+                Array.Copy(tmpData, fullData, tmpData.Length);
+                data = fullData;
                 // The new array holds the table from its first byte, so earlier offsets into a
                 // shared buffer no longer apply.
                 baseOffset = 0;

@@ -340,7 +340,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             public TorquePoint(IntPtr pData, int offset)
                 : base(Size)
             {
-                Marshal.Copy(new IntPtr(pData.ToInt32() + offset), data, 0, Size);
+                Marshal.Copy(new IntPtr(pData.ToInt64() + offset), data, 0, Size);
             }
             public Double Position
             {
@@ -379,7 +379,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             public TorqueTable(IntPtr pData, int offset)
                 : base(Size)
             {
-                Marshal.Copy(new IntPtr(pData.ToInt32() + offset), data, 0, Size);
+                Marshal.Copy(new IntPtr(pData.ToInt64() + offset), data, 0, Size);
             }
 
             public UInt32 PointCount
