@@ -103,9 +103,10 @@ namespace Common_Motion_Utility.EtherCAT
             for (int i = 0; i < spline.CtrlPoint.Count; i++)
             {
                 // One "X,Y,tightness," line per point. Load reads the first three fields and
-                // ignores the trailing empty one. Numbers use the current culture on both sides.
-                lines.Add(spline.CtrlPoint[i].X + "," + spline.CtrlPoint[i].Y + "," +
-                    spline.Tightness[i] + ",");
+                // ignores the trailing empty one. Numbers use the invariant culture on both sides.
+                lines.Add(spline.CtrlPoint[i].X.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
+                    spline.CtrlPoint[i].Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
+                    spline.Tightness[i].ToString(System.Globalization.CultureInfo.InvariantCulture) + ",");
             }
 
             System.IO.File.WriteAllLines(path, lines.ToArray());
@@ -120,8 +121,9 @@ namespace Common_Motion_Utility.EtherCAT
             foreach (var line in lines)
             {
                 string[] words = line.Split(',');
-                ctrl.Add(new PointD(double.Parse(words[0].Trim()), double.Parse(words[1].Trim())));
-                tightness.Add(double.Parse(words[2].Trim()));
+                ctrl.Add(new PointD(double.Parse(words[0].Trim(), System.Globalization.CultureInfo.InvariantCulture),
+                    double.Parse(words[1].Trim(), System.Globalization.CultureInfo.InvariantCulture)));
+                tightness.Add(double.Parse(words[2].Trim(), System.Globalization.CultureInfo.InvariantCulture));
             }
 
             // Set keeps the parsed lists even when invalid, so after this throw the spline holds
