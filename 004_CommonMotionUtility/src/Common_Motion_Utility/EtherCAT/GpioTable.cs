@@ -215,10 +215,11 @@ namespace Common_Motion_Utility.EtherCAT
         public void ExportCSV(StreamWriter swOut)
         {
             swOut.WriteLine(indexName + ",Ring,ID,Slot,Position");
-            // Every slot is read, including empty ones; Save rejects empty slots but export does
-            // not check.
+            // Empty slots are skipped, so the CSV can have gaps in the numbering.
             for (int i = this.StartOffset; i <= this.EndIndex; i++)
             {
+                if (this[i] == null)
+                    continue;
                 string Count = i.ToString();
                 Count += "," + this[i].RingString;
                 Count += "," + this[i].IDString;
