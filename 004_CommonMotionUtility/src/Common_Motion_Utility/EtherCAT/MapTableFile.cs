@@ -67,6 +67,7 @@ namespace Common_Motion_Utility.EtherCAT
             // unique, and from here on temp refers to the renamed file.
             string temp = Path.GetTempFileName();
             File.Move(temp, temp += ".xml");
+            bool wasChanged = IsDataChanged;
 
             try
             {
@@ -88,8 +89,10 @@ namespace Common_Motion_Utility.EtherCAT
             }
             catch
             {
-                // Removes the temp file on any failure, then rethrows the original exception.
+                // Removes the temp file on any failure, restores the changed flag, then rethrows
+                // the original exception.
                 File.Delete(temp);
+                IsDataChanged = wasChanged;
                 throw;
             }
         }
