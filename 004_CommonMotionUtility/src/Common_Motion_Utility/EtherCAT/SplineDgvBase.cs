@@ -53,6 +53,11 @@ namespace Common_Motion_Utility.EtherCAT
                 value = dgv.Rows.Count - 1;
             }
 
+            if (value < 0)
+            {
+                return;
+            }
+
             dgv.Rows[value].Cells[0].Selected = true;
             dgv.FirstDisplayedScrollingRowIndex = value;
 
