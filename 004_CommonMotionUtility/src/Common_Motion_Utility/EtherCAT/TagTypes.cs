@@ -820,9 +820,12 @@ namespace Common_Motion_Utility.EtherCAT
                     return ret;
                 }
 
-                // ret is overwritten on every sibling, so a match found deep in an earlier subtree
-                // is not returned early from this loop.
+                // A match found deep in a subtree is returned at once; otherwise ret keeps the
+                // last recursive result.
                 ret = FindNode(slave, n);
+                SlaveTag foundTag = ret.Tag as SlaveTag;
+                if (foundTag != null && foundTag.SlaveInfo == slave)
+                    return ret;
             }
 
             return ret;
