@@ -82,9 +82,12 @@ namespace Common_Motion_Utility.EtherCAT.View
         protected virtual void dgvCtrlPoint_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             DataGridViewRow dr = dgvCtrlPoint.Rows[e.RowIndex];
-            // Both coordinate cells are read, so editing one column resends the whole point. If X
-            // was stored as 1.234, it is shown as "1.23", and editing Y sends X back as 1.23.
-            PointD newPt = new PointD(Convert.ToDouble(dr.Cells[colXAxis.Index].Value), Convert.ToDouble(dr.Cells[colYAxis.Index].Value));
+            // Only the edited cell is read; the other coordinate is taken from the stored control
+            // point, because the grid shows values rounded to two decimals.
+            PointD oldPt = presenter.Spline.CtrlPoint[e.RowIndex];
+            double x = e.ColumnIndex == colXAxis.Index ? Convert.ToDouble(dr.Cells[colXAxis.Index].Value) : oldPt.X;
+            double y = e.ColumnIndex == colYAxis.Index ? Convert.ToDouble(dr.Cells[colYAxis.Index].Value) : oldPt.Y;
+            PointD newPt = new PointD(x, y);
 
             // Presenter must be set before the user edits a cell.
             presenter.SetControlPoint(e.RowIndex, newPt);

@@ -77,9 +77,9 @@ namespace Common_Motion_Utility.EtherCAT.View
         {
             DataGridViewRow dr = dgvCtrlPoint.Rows[e.RowIndex];
 
-            // A tightness edit is sent alone and returns here. Any other column rebuilds the point
-            // from both coordinate cells, so untouched coordinates are resent at their displayed
-            // two-decimal value.
+            // A tightness edit is sent alone and returns here. A coordinate edit reads only the
+            // edited cell; the other coordinate is taken from the stored control point, because
+            // the grid shows values rounded to two decimals.
             if (e.ColumnIndex == colTightness.Index)
             {
                 // No range is checked here. The tightness bar maps 0..1 onto its slider, so other
@@ -88,7 +88,10 @@ namespace Common_Motion_Utility.EtherCAT.View
                 return;
             }
 
-            PointD newPt = new PointD(Convert.ToDouble(dr.Cells[colXAxis.Index].Value), Convert.ToDouble(dr.Cells[colYAxis.Index].Value));
+            PointD oldPt = presenter.Spline.CtrlPoint[e.RowIndex];
+            double x = e.ColumnIndex == colXAxis.Index ? Convert.ToDouble(dr.Cells[colXAxis.Index].Value) : oldPt.X;
+            double y = e.ColumnIndex == colYAxis.Index ? Convert.ToDouble(dr.Cells[colYAxis.Index].Value) : oldPt.Y;
+            PointD newPt = new PointD(x, y);
 
             // Presenter must be set before the user edits a cell.
             presenter.SetControlPoint(e.RowIndex, newPt);
