@@ -52,7 +52,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             string[] tokens = System.Text.RegularExpressions.Regex.Split(textKnot.Text, @"\s*,\s*");
 
             foreach (string s in tokens)
-                knot.Add(Convert.ToDouble(s));
+                knot.Add(Convert.ToDouble(s, System.Globalization.CultureInfo.InvariantCulture));
 
             presenter.SetKnotList(knot);
         }
@@ -91,7 +91,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             textKnot.Text = sender.BSpline.Knot[0].ToString("0");
 
             for (int i = 1; i < sender.BSpline.Knot.Count; i++)
-                textKnot.Text += string.Concat(", ", sender.BSpline.Knot[i]);
+                textKnot.Text += string.Concat(", ", sender.BSpline.Knot[i].ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         // Summary:
