@@ -79,6 +79,33 @@ namespace Tests.CommonMotionUtilityEtherCAT
         }
 
         [Fact]
+        public void AutoMapUnderAStartOffsetPutsTheEntryLeftWithoutAPortOnTheEmptyPort()
+        {
+            PageMapTable page = Page<PageMapTable>();
+            CtrlMapTable ctrl = All(page).OfType<CtrlMapTable>().First();
+            GpioTable table = Get<GpioTable>(ctrl, "table");
+            DataGridView unmapped = Get<DataGridView>(ctrl, "dgvUnmapped");
+            try
+            {
+                Get<TextBox>(ctrl, "tbStartOffset").Text = "2";
+                Call(ctrl, "btnStartOffset_Click", null, null);            // ports 2 and 3
+                MapEntry port2 = table[2], port3 = table[3];
+                Call(ctrl, "EditRow", Get<DataGridView>(ctrl, "dgvTable").Rows[0], port3);    // port 3's entry put on port 2
+                ctrl.RefreshTable();
+                Assert.Equal(1, unmapped.Rows.Count);                     // port 2's old entry
+
+                Call(ctrl, "btnAutoMap_Click", null, null);
+                Assert.Same(port3, table[2]);
+                Assert.Same(port2, table[3]);
+                Assert.Equal(0, unmapped.Rows.Count);
+            }
+            finally
+            {
+                Get<MapTableFile>(page, "mapFile").LoadCard();            // the card's map, from port 0
+            }
+        }
+
+        [Fact]
         public void SlaveDOButtonSetsTheCardPortThatTheCardDOPageShows()
         {
             PageMainDIO cardDO = Page<PageMainDIO>(p => ((TabPage)p.Parent).Text == "DO");

@@ -144,12 +144,12 @@ namespace Common_Motion_Utility.EtherCAT
         }
 
         /// <summary>
-        /// Gives StartOffset - 1 when the entry is not in the table, since Array.IndexOf returns
-        /// -1.
+        /// Gives -1 when the entry is not in the table.
         /// </summary>
         public int IndexOf(MapEntry data)
         {
-            return Array.IndexOf(map, data) + StartOffset;
+            int i = Array.IndexOf(map, data);
+            return i < 0 ? i : i + StartOffset;
         }
 
         public MapEntry SysMap(uint sysIndex)

@@ -551,11 +551,11 @@ namespace Common_Motion_Utility.EtherCAT.View
             { 
                 MapEntry entry = (MapEntry)dgvUnmapped.Rows[0].Cells[unmapEntry.Index].Value;
                 bool mapped = false;
-                for (int i = 0; i < table.Length; i++)
+                for (int i = table.StartOffset; i <= table.EndIndex; i++)
                 {
                     if (table[i] == null)
                     {
-                        EditRow(dgvTable.Rows[i], entry);
+                        EditRow(GetRowByMapIndex(i), entry);
                         mapped = true;
                         break;
                     }
