@@ -973,7 +973,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                         // hide the new color.
                         dgv_ChannelSettings.CurrentCell = dgv_ChannelSettings[e.ColumnIndex - 1, e.RowIndex];
                         listChannelColor[e.RowIndex] = tempColor;
-                        if (pathPane.CurveList.Count > 0)
+                        if (e.RowIndex < pathPane.CurveList.Count)
                         {
                             // Relies on curve i belonging to row i, as DrawCure builds it.
                             pathPane.CurveList[e.RowIndex].Color= tempColor;
@@ -1100,7 +1100,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                 int count = int.Parse(tbxCount.Text);
                 tbx_IndexStart.Text = int.Parse(tbx_IndexStart.Text) - count >= 0 ? (int.Parse(tbx_IndexStart.Text) - count).ToString() : "0";
                 // Computed from the start written just above.
-                tbx_IndexEnd.Text = (int.Parse(tbx_IndexStart.Text) + count).ToString();
+                tbx_IndexEnd.Text = Math.Min(int.Parse(tbx_IndexStart.Text) + count, lAllTimesAllRegisterInfors.Count - 1).ToString();
 
                 startTime.Value = Convert.ToDateTime(lAllTimesAllRegisterInfors.Keys.ElementAt(int.Parse(tbx_IndexStart.Text)));
                 endTime.Value = Convert.ToDateTime(lAllTimesAllRegisterInfors.Keys.ElementAt(int.Parse(tbx_IndexEnd.Text)));
@@ -1110,8 +1110,8 @@ namespace Common_Motion_Utility.EtherCAT.View
         }
         /// <summary>
         /// Pages forward by count, with the end clamped to the last index. Example: count 100, end
-        /// 250 and 500 timestamps give end 350 and start 250. Start can go negative when count
-        /// exceeds the end, and then ElementAt throws.
+        /// 250 and 500 timestamps give end 350 and start 250. Start is clamped at 0 when count
+        /// exceeds the end.
         /// </summary>
         private void btn_Next_Click(object sender, EventArgs e)
         {
@@ -1121,7 +1121,7 @@ namespace Common_Motion_Utility.EtherCAT.View
 
                 tbx_IndexEnd.Text = int.Parse(tbx_IndexEnd.Text) + Count >= lAllTimesAllRegisterInfors.Count - 1 ?
                                                                 (lAllTimesAllRegisterInfors.Count - 1).ToString() : (int.Parse(tbx_IndexEnd.Text) + Count).ToString();
-                tbx_IndexStart.Text = (int.Parse(tbx_IndexEnd.Text) - Count).ToString();
+                tbx_IndexStart.Text = Math.Max(int.Parse(tbx_IndexEnd.Text) - Count, 0).ToString();
 
                 startTime.Value = Convert.ToDateTime(lAllTimesAllRegisterInfors.Keys.ElementAt(int.Parse(tbx_IndexStart.Text)));
                 endTime.Value = Convert.ToDateTime(lAllTimesAllRegisterInfors.Keys.ElementAt(int.Parse(tbx_IndexEnd.Text)));
