@@ -57,5 +57,21 @@ namespace Tests.CommonMotionUtilityEtherCAT
             Assert.Contains(lines, l => l.StartsWith("0x002,DIO-16,000013FE,00002001"));
             Assert.Contains(lines, l => l.StartsWith("DateTime,"));
         }
+
+        [Fact]
+        public void SettingsOfTheIORingStoreItsOwnStopFlag()
+        {
+            GlobalVar.StopReach255_Motion = GlobalVar.StopReach255_IO = false;
+            using (FormErrorCounterSetting form = new FormErrorCounterSetting(RingType.IORing, 1))
+            {
+                form.Show();
+                ((CheckBox)form.Controls.Find("cbx_ErrorStop", true).Single()).Checked = true;
+                form.GetType().GetMethod("btn_OK_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+
+            Assert.True(GlobalVar.StopReach255_IO);
+            Assert.False(GlobalVar.StopReach255_Motion);
+            GlobalVar.StopReach255_IO = false;
+        }
     }
 }

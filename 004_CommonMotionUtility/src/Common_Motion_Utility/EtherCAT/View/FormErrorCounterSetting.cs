@@ -99,8 +99,8 @@ namespace Common_Motion_Utility.EtherCAT.View
             }
             else
             {
-                // Both branches write the Motion stop flag.
-                GlobalVar.StopReach255_Motion = cbx_ErrorStop.Checked;
+                // Each branch writes the stop flag of its own ring.
+                GlobalVar.StopReach255_IO = cbx_ErrorStop.Checked;
                 GlobalVar.ToSaveFileFullName_IO = txb_FolderPath.Text.Trim() + txb_MotionRingPath.Text.Trim();
             }
         }
