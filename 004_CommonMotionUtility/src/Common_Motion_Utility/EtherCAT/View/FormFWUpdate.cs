@@ -89,8 +89,8 @@ namespace Common_Motion_Utility.EtherCAT.View
                 Advantech.FWPacker.PackInfo.FileInfo fileInfo = pack.Info.FileInfos[i];
                 foreach (Advantech.FWPacker.PackInfo.FileInfo.DeviceType deviceType in fileInfo.SupportedDevices)
                 {
-                    // When DiffDeviceType is false, every device-type entry adds its own row, so
-                    // one file can appear more than once. Tag holds the index into
+                    // When DiffDeviceType is false, the first device-type entry adds the row, so
+                    // each file appears once. Tag holds the index into
                     // pack.Info.FileInfos, which ExtractPackage relies on.
                     if (deviceType.Type == GlobalVar.DeviceType || !GlobalVar.DiffDeviceType)
                     {
@@ -106,6 +106,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                         row.Cells[colVersion.Index].Value = fileInfo.Version;
                         row.Cells[colDescrip.Index].Value = fileInfo.Description;
                         row.Tag = i;
+                        break;
                     }
                 }
             }
