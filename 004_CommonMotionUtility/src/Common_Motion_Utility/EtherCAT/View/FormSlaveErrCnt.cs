@@ -196,6 +196,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             d.Filter = "txt (*.txt)|*.txt";
             if (d.ShowDialog() != DialogResult.OK)
             {
+                timer1.Enabled = true;
                 return;
             }
 
@@ -306,7 +307,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                 // A setting of 0 means cycle-time measurement is off. It is then switched on and
                 // reset for the export, and switched off again once this ring is done. A
                 // measurement that was already running is left running.
-                if (Setting[0] == 0)
+                if (Setting[0] != 0)
                 {
                     bFrerun = true;
                 }
@@ -1811,6 +1812,10 @@ namespace Common_Motion_Utility.EtherCAT.View
             {
                 dllPath = Environment.SystemDirectory + "\\" + "PCM26R1EC.dll";
             }
+            else if (this.DeviceType.StartsWith("AMAX357"))
+            {
+                dllPath = Environment.SystemDirectory + "\\" + "AMAX357.dll";
+            }
             str.AppendLine("User Driver Version," + FileVersionInfo.GetVersionInfo(dllPath).FileVersion);
 
             if (this.DeviceType.StartsWith("PCIE1203"))
@@ -1824,6 +1829,10 @@ namespace Common_Motion_Utility.EtherCAT.View
             else if (this.DeviceType.StartsWith("PCM26R1EC"))
             {
                 dllPath = Environment.SystemDirectory + "\\" + "drivers\\" + "PCM26R1ECs.sys";
+            }
+            else if (this.DeviceType.StartsWith("AMAX357"))
+            {
+                dllPath = Environment.SystemDirectory + "\\" + "drivers\\" + "AMAX357s.sys";
             }
             str.AppendLine("Kernel Driver Version," + FileVersionInfo.GetVersionInfo(dllPath).FileVersion);
 
@@ -1853,6 +1862,8 @@ namespace Common_Motion_Utility.EtherCAT.View
                 SI.SerialNo = SlvInternalInfo.SerialNo;
                 SI.SlaveID = SlvInternalInfo.SlaveID;
                 SI.SlaveName = SlvInternalInfo.Name;
+                SI.AssignActivate = SlvInternalInfo.AssignActivate;
+                SI.MissWkc = SlvInternalInfo.MissWKC;
 
                 string slavestr = "0x" + SI.SlaveID.ToString("X3") + "," + SI.SlaveName + "," +
                     SI.VendorID.ToString("X8") + "," + SI.ProductCode.ToString("X8") + "," + SI.RevisionNo.ToString("X8") + "," + SI.SerialNo.ToString("X8") + ","
