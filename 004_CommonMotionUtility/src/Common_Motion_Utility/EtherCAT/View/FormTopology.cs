@@ -553,6 +553,11 @@ namespace Common_Motion_Utility.EtherCAT.View
 
         void Node_SlaveStateChange(SlaveNode slaveNode)
         {
+            if (this.pnlCanvas.InvokeRequired)
+            {
+                this.pnlCanvas.BeginInvoke(new Action(() => this.pnlCanvas.Refresh()));
+                return;
+            }
             this.pnlCanvas.Refresh();
         }
 
