@@ -120,5 +120,24 @@ namespace Tests.CommonMotionUtilityEtherCAT
             tq.Close();
             Assert.False(tq.Visible);
         }
+
+        [Fact]
+        public void TorqueTableCellLeftEmptyStaysEmpty()
+        {
+            f = new FormOperate();
+            SelectEtherCATCard(f);
+            FormTorqueTable tq = new FormTorqueTable { Axis = GlobalVar.myAxis[0] };
+            tq.Show();
+            Get<TextBox>(tq, "textPosi").Text = "1000";
+            Get<TextBox>(tq, "textTorque").Text = "50";
+            Call(tq, "btnInsert_Click", null, null);
+            DataGridView dgv = Get<DataGridView>(tq, "dgvTorqueTable");
+
+            dgv[1, 0].Value = null;                        // the user clears the torque cell
+            Call(tq, "dgvTorqueTable_CellEndEdit", dgv, new DataGridViewCellEventArgs(1, 0));
+            Assert.Null(dgv[1, 0].Value);
+            Assert.Equal("1000", dgv[0, 0].Value);
+            tq.Close();
+        }
     }
 }

@@ -77,7 +77,7 @@ namespace Common_Motion_Utility.EtherCAT.View
         private void dgvTorqueTable_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             DataGridViewCell cell = dgvTorqueTable.Rows[e.RowIndex].Cells[e.ColumnIndex];
-            if (e.ColumnIndex == colPosi.Index)
+            if (e.ColumnIndex == colPosi.Index && cell.Value != null)
             {
                 double result;
                 if (!double.TryParse(cell.Value.ToString(), out result))
@@ -91,7 +91,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                     cell.Value = ((int)result).ToString();
                 }
             }
-            if (e.ColumnIndex == colToqLimit.Index)
+            if (e.ColumnIndex == colToqLimit.Index && cell.Value != null)
             {
                 double result;
                 if (!double.TryParse(cell.Value.ToString(), out result))
@@ -477,7 +477,12 @@ namespace Common_Motion_Utility.EtherCAT.View
                     table.Point(i).Torque = Convert.ToDouble(dgvTorqueTable.Rows[i].Cells[colToqLimit.Index].Value);
                 }
 
-                table.WriteToBinaryFile(saveFileDialog.FileName);
+                if (!table.WriteToBinaryFile(saveFileDialog.FileName))
+                {
+                    System.Windows.Forms.MessageBox.Show("Save Binary File Failed",
+                        "CAM Editor", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                    return false;
+                }
 
             }
             catch (IOException ex)
