@@ -201,7 +201,8 @@ namespace Common_Motion_Utility.EtherCAT.View
         // An empty cell is allowed and means unmapped.
         if (obj == null) return;
         ushort id;
-        if (ushort.TryParse(obj.ToString(), out id)==false)
+        if (ushort.TryParse(obj.ToString(), out id)==false ||
+            (e.ColumnIndex==bit.Index && id >= 8))
         {
           MessageBox.Show("Invalid input value");
           dgvTable.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = null;
