@@ -77,5 +77,15 @@ namespace Tests.CommonMotionUtilityEtherCAT
             Assert.Equal("Profile velocity", grid.Rows[0].Cells[1].Value);
             Assert.Equal("1234 (0x4D2)", grid.Rows[0].Cells[3].Value.ToString());
         }
+
+        [Fact]
+        public void CoePage_DoubleClickOnTheEmptyGridOfANonSlaveDoesNothing()
+        {
+            PageCoeOnline page = new PageCoeOnline();
+            page.Initialize(new ECATCardTag(0x63000000));
+
+            page.GetType().GetMethod("coeDataGrid_DoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty });
+            Assert.Equal(0, ((DataGridView)page.Controls.Find("coeDataGrid", true).Single()).Rows.Count);
+        }
     }
 }

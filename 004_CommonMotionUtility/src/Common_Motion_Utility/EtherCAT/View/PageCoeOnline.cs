@@ -622,6 +622,9 @@ namespace Common_Motion_Utility.EtherCAT.View
             Advantech.EtherCAT.SdoEntryInfo entry;
             Advantech.EtherCAT.SdoInfo info;
 
+            if (coeDataGrid.SelectedCells.Count == 0)
+                return;
+
             if (!GetSelectedSdoInfo(coeDataGrid.Rows[coeDataGrid.SelectedCells[0].RowIndex], 
                                 slaveTag.SlaveInfo, out info, out entry))
                 return;
