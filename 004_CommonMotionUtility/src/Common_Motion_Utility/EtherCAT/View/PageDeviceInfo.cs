@@ -217,8 +217,6 @@ namespace Common_Motion_Utility.EtherCAT.View
                     targetFullPath = Environment.SystemDirectory + @"\drivers\" + @"AMAX357s.sys";
                 else
                     targetFullPath = Environment.SystemDirectory + @"\drivers\" + GlobalVar.DeviceType + @"s.sys";
-                // FileVersionInfo.GetVersionInfo throws FileNotFoundException when the file is
-                // absent, which leaves this setter before the master rows are built.
                 this.textKernelDriver.Text = FileVersionInfo.GetVersionInfo(targetFullPath).FileVersion;
 
                 if (GlobalVar.DeviceType.StartsWith("PCI1203"))
@@ -321,12 +319,16 @@ namespace Common_Motion_Utility.EtherCAT.View
 
         private void btn_EditWaitTime_Click(object sender, EventArgs e)
         {
-            WaitStableTime = Convert.ToUInt32(this.txb_WaitStableTime.Text);
+            uint waitValue;
+            if (uint.TryParse(this.txb_WaitStableTime.Text, out waitValue))
+                WaitStableTime = waitValue;
         }
 
         private void btn_EditRecTimeout_Click(object sender, EventArgs e)
         {
-            RecoveryFail = Convert.ToUInt32(this.txb_WaitRecoveryTimeout.Text);
+            uint failValue;
+            if (uint.TryParse(this.txb_WaitRecoveryTimeout.Text, out failValue))
+                RecoveryFail = failValue;
         }
 
         private void txb_KeyPress(object sender, KeyPressEventArgs e)
@@ -388,8 +390,11 @@ namespace Common_Motion_Utility.EtherCAT.View
             // logEvent is cleared, which also stops a running loop.
             if (autoRecovery && advRet == (uint)ErrorCode.SUCCESS)
             {
-                logEvent = true;
-                ThreadPool.QueueUserWorkItem(LogAutoRecoveryEvent);
+                if (!logEvent)
+                {
+                    logEvent = true;
+                    ThreadPool.QueueUserWorkItem(LogAutoRecoveryEvent);
+                }
             }
             else
             {
@@ -416,6 +421,8 @@ namespace Common_Motion_Utility.EtherCAT.View
                             dateAndTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:fff");
                             // Bit n here matches mask 1<<n in EnableEvent. For example, isEvent
                             // 0x14 logs EVE_DEV_MODE_CHANGE and EVE_DEV_COMM_RECOVERY.
+                            lock (LogEventInfo)
+                            {
                             if (((isEvent >> 2) & 0x1) == 1)
                                 LogEventInfo.Add(dateAndTime + " Event Invoke: EVE_DEV_MODE_CHANGE " + Environment.NewLine);
                             if (((isEvent >> 3) & 0x1) == 1)
@@ -428,6 +435,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                                 LogEventInfo.Add(dateAndTime + " Event Invoke: EVE_DEV_RECOVERY_FAIL " + Environment.NewLine);
                             if (((isEvent >> 7) & 0x1) == 1)
                                 LogEventInfo.Add(dateAndTime + " Event Invoke: EVE_DEV_IO_RECOVERY_FAIL " + Environment.NewLine);
+                            }
                         }
                         oldEvent = isEvent;
                     }
@@ -435,9 +443,12 @@ namespace Common_Motion_Utility.EtherCAT.View
                     // after its lines are appended.
                     this.BeginInvoke(new Action(() =>
                     {
-                        foreach (string temp in LogEventInfo)
-                            this.tbxEventInvoke.AppendText(temp);
-                        LogEventInfo.Clear();
+                        lock (LogEventInfo)
+                        {
+                            foreach (string temp in LogEventInfo)
+                                this.tbxEventInvoke.AppendText(temp);
+                            LogEventInfo.Clear();
+                        }
                     }));
                     // Together with the 1000 ms wait in mAcm_DevCheckEvent, one pass can take
                     // about two seconds. Clearing logEvent ends the loop only after the current
@@ -447,6 +458,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             }
             catch (Exception)
             {
+                logEvent = false;
             }
         }
 	}
