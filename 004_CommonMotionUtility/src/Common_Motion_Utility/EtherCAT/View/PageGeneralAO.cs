@@ -405,6 +405,8 @@ namespace Common_Motion_Utility.EtherCAT.View
         /// </summary>
         private void btnApplyRange_Click(object sender, System.EventArgs e)
         {
+            if (cmbRange.SelectedIndex == -1)
+                return;
             FormNowLoading.ShowForm("Please Wait...");
             if (cbApplyToAll.Checked)
             {
