@@ -49,7 +49,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                 throw new Exception("System Error");
             }
             //Select Node Changed then Intialize PortNo
-            InitControlPortNo(cbxPortNo.SelectedIndex);
+            InitControlPortNo(Math.Max(cbxPortNo.SelectedIndex, 0));
 
             this.devTag = devTag;
             tmrRefresh.Enabled = true;
@@ -106,7 +106,8 @@ namespace Common_Motion_Utility.EtherCAT.View
                 cbxPortNo.Items.Add(string.Format("PortNo {0}~{1}", arraysnum*MaxDIORows, portNum - 1));
             }
             //Combo SetDefault Value 0
-            cbxPortNo.SelectedIndex = 0;
+            if (cbxPortNo.Items.Count > 0)
+                cbxPortNo.SelectedIndex = 0;
         }
         //创建DIO Button
         public void Creat_DIOButtons(bool IsDI)
