@@ -267,8 +267,11 @@ namespace Common_Motion_Utility.EtherCAT.View
                     }
                 }
 
-                dgvRxPdo.DataSource = DicRxPdoContent[selAxisIndex];
-                dgvTxPdo.DataSource = DicTxPdoContent[selAxisIndex];
+                if (DicRxPdoContent.ContainsKey(selAxisIndex))
+                {
+                    dgvRxPdo.DataSource = DicRxPdoContent[selAxisIndex];
+                    dgvTxPdo.DataSource = DicTxPdoContent[selAxisIndex];
+                }
             }
             catch (Exception)
             {
@@ -615,13 +618,15 @@ namespace Common_Motion_Utility.EtherCAT.View
                 string[] lines = File.ReadAllLines(openFileDialog.FileName);
 
                 // Data row k+1 goes to axis k. Any flag other than "0" counts as checked. The
-                // assignment text is stored as read, and the combo follows it only for the
-                // selected axis.
+                // assignment text must match a list entry and is stored as read, and the combo
+                // follows it only for the selected axis.
                 for (int k = 0; k < lines.Length - 1; k++)
                 {
                     string str = lines[k + 1];//skip title
 
                     string[] s = str.Split(',');
+                    if (!lstPDOAssignment.Contains(s[1]))
+                        throw new FormatException("Unknown PDO assignment: " + s[1]);
                     DicAssignment[k] = s[1];
                     if (selAxisIndex == k)
                         cbxPdoAssignment.SelectedIndex = lstPDOAssignment.FindIndex(m => m == s[1]);
@@ -800,7 +805,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             copyToEnd = cmbToEnd.SelectedIndex;
 
             if (cmbToEnd.SelectedIndex < copyToStart)
-                cmbToStart.SelectedIndex = cmbToStart.SelectedIndex;
+                cmbToStart.SelectedIndex = cmbToEnd.SelectedIndex;
         }
 
         private void cmbToEnd_Validated(object sender, EventArgs e)
