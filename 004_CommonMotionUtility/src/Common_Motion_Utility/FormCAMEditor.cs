@@ -352,6 +352,7 @@ namespace Common_Motion_Utility
                 uint_ScaleY = GlobalVar.ScaleYRange / PosYRange;
 
                 m = 0;
+                SelectedRowIndex = -1;
                 RemoveSelectedFlag();
 
                 // Starts at row 1 and stops before the last row, so the fixed start and end points
@@ -424,11 +425,12 @@ namespace Common_Motion_Utility
                 RemoveSelectedFlag();
             }
 
-            // Inserts before the first row whose X is ≥ the new X, so rows stay in ascending X.
-            for (m = 0; m < dgv_CAM.Rows.Count; m++)
+            // Inserts after the start point, before the first row whose X is ≥ the new X or else
+            // before the end point, so rows stay in ascending X.
+            for (m = 1; m < dgv_CAM.Rows.Count; m++)
             {
                 //Sort
-                if (double.Parse(txb_X.Text) <= double.Parse(dgv_CAM.Rows[m].Cells[1].Value.ToString()))
+                if ((double.Parse(txb_X.Text) <= double.Parse(dgv_CAM.Rows[m].Cells[1].Value.ToString())) || (m == dgv_CAM.Rows.Count - 1))
                 {
                     double smaller_PositionRange_X = 0;
                     double smaller_PointRange_X = 0;
@@ -1757,6 +1759,7 @@ namespace Common_Motion_Utility
                         }
                         else
                         {
+                            btn_ClearPoints_Click(null, null);
                             MessageBox.Show("The column title is not correct", "CAM Editor", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                             return;
                         }
@@ -1770,6 +1773,7 @@ namespace Common_Motion_Utility
                         // Every field, including the serial number, must be numeric.
                         if (NumericFunction.IsNumeric(str[j]) == false)
                         {
+                            btn_ClearPoints_Click(null, null);
                             MessageBox.Show("The data value must be numeric.", "CAM Editor", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                             return;
                         }
@@ -1792,7 +1796,14 @@ namespace Common_Motion_Utility
                     //Get data and draw cam midcurve
                     InitCAMTableArray();
                     //display curve
-                    btn_TestCam_Click(null, null);
+                    if (GlobalVar.CamPointNum > 2)
+                    {
+                        btn_TestCam_Click(null, null);
+                    }
+                    else
+                    {
+                        btn_Clear_Click(null, null);
+                    }
                     rdo_SelectPoint.Checked = true;
                 }
                 else
@@ -1866,7 +1877,14 @@ namespace Common_Motion_Utility
                     //Get data and draw cam midcurve
                     InitCAMTableArray();
                     //display curve
-                    btn_TestCam_Click(null, null);
+                    if (GlobalVar.CamPointNum > 2)
+                    {
+                        btn_TestCam_Click(null, null);
+                    }
+                    else
+                    {
+                        btn_Clear_Click(null, null);
+                    }
                     rdo_SelectPoint.Checked = true;
                 }
                 else
@@ -2268,10 +2286,10 @@ namespace Common_Motion_Utility
                     switch (e.KeyData)
                     {
                         case Keys.U:	//"u" key: incresase Range
-                            // Range grows only while the next neighbour's control points stay
+                            // Range grows only while both neighbours' control points stay
                             // clear. Example: X 3000, range 100, next at 4000 with range 200
                             // allows growth while 4000 > 3000 + 100 + 200 + 1.
-                            if (xValue_p > (xValue + offset + offset_p + precision))
+                            if ((xValue_p > (xValue + offset + offset_p + precision)) && (xValue > (xValue_m + offset_m + offset + precision)))
                             {
                                 dgv_CAM.SelectedRows[0].Cells[3].Value = Convert.ToString(Convert.ToDouble(dgv_CAM.SelectedRows[0].Cells[3].Value) + precision);
                                 if (GlobalVar.CamPointNum > 2)
@@ -2323,7 +2341,7 @@ namespace Common_Motion_Utility
                             break;
                         case Keys.D:	//"d" key: decresase Range
                             // Range cannot drop below the step of 1.
-                            if (offset < precision)
+                            if (offset <= precision)
                             {
                                 MessageBox.Show(this, "The Range must be greater than or equal with" + Convert.ToString(precision), "CAM Editor", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 return;
