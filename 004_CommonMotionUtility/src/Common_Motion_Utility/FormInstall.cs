@@ -1429,7 +1429,11 @@ namespace Common_Motion_Utility
             if ((int)DeviceTree.SelectedNode.Tag != -1)
             {
                 uint deviceNum = GlobalVar.CurAvailableDevs[(int)DeviceTree.SelectedNode.Tag].DeviceNum;
-                motionDevice1.DeviceNumber = deviceNum;
+                bool deviceInUse = errCntList != null && !errCntList.IsDisposed && errCntList.Visible && motionDevice1.Handle != IntPtr.Zero;
+                if (!deviceInUse)
+                {
+                    motionDevice1.DeviceNumber = deviceNum;
+                }
                 // The device number packs the type code in bits 24 to 31 and the board ID in bits
                 // 12 to 23. For example, 0x12345678 gives a type code of 0x12 and a board ID of
                 // 0x345. Bits 0 to 11 are not used here.
@@ -1439,13 +1443,17 @@ namespace Common_Motion_Utility
                 // match no branch, so only the basic rows appear.
                 DeviceType = ((DevTypeID)(UInt16)devtype).ToString();
                 uint boardID = deviceNum >> 12 & 0xFFF;
-                motionDevice1.DeviceType = this.DeviceType;
-                motionDevice1.BoardID = boardID;
+                if (!deviceInUse)
+                {
+                    motionDevice1.DeviceType = this.DeviceType;
+                    motionDevice1.BoardID = boardID;
+                }
 
                 // The card rows are rebuilt only after Open succeeds, because DeviceInstallInfo
                 // reads the firmware values from motionDevice1. Close comes right after, so this
                 // dialog does not hold the card open. If Open fails, the list is left as it was.
-                if (motionDevice1.Open() == (uint)ErrorCode.SUCCESS)
+                // While the error counter window holds motionDevice1 open, the list is left as it was.
+                if (!deviceInUse && motionDevice1.Open() == (uint)ErrorCode.SUCCESS)
                 {
                     lV_InstallInfo.Items.Clear(); BasicInstallInfo(); DeviceInstallInfo(); motionDevice1.Close();
 
