@@ -1518,13 +1518,12 @@ namespace Common_Motion_Utility
 
             // The card number is passed as uppercase hex with no leading zeros. For example,
             // 0x10345000 gives "-UNInstall 0x10345000". The service reports "0" for success. Any
-            // other reply is read as a number and shown as its VMErrorCode name, and
-            // Convert.ToUInt32 throws if the reply is not numeric.
+            // other reply is shown as its VMErrorCode name, or as it is when it is not a number.
             string result = CommandDo.Execute("AdvVirtualMotionCardSvc.exe -UNInstall 0x" + deviceNum.ToString("X"));
             if (result != "0")
             {
                 MessageBox.Show(
-                   "Uninstall Virtual Device Service failed with error:" + ((VMErrorCode)Convert.ToUInt32(result)).ToString(), "Error",
+                   "Uninstall Virtual Device Service failed with error:" + FormInstallVitualDevice.ErrorText(result), "Error",
                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 

@@ -70,7 +70,7 @@ namespace Common_Motion_Utility
             // name, and the service start below still runs.
             if (("0" != retString) && (retString != "1"))
             {
-                MessageBox.Show("Install Virtual Device failed with error:" + ((VMErrorCode)Convert.ToUInt32(retString)).ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Install Virtual Device failed with error:" + ErrorText(retString), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             
             // The service name is the model without hyphens plus "M(board)". For PCI-1245 on board
@@ -78,12 +78,22 @@ namespace Common_Motion_Utility
             retString = CommandDo.Execute(System.Environment.SystemDirectory + "\\net.exe start AdvVMCardSvc" + selectText.Replace("-", "") + "M(" +  cmb_BoardID.Text + ")");
             if ((retString != "0") && (retString != "2"))
             {
-                MessageBox.Show("Start Virtual Device Service failed with error:" + ((VMErrorCode)Convert.ToUInt32(retString)).ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Start Virtual Device Service failed with error:" + ErrorText(retString), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            // The combo's SelectedIndex is passed here as the board ID, not its text.
-            uint devNumber = this.GetDeviceNumber(selectText, (uint)cmb_BoardID.SelectedIndex);
+            // The combo's selected board number is passed here as the board ID.
+            uint devNumber = this.GetDeviceNumber(selectText, Convert.ToUInt32(cmb_BoardID.SelectedItem));
             GlobalVar.MainFrm.AddIntoVMList(devNumber);      
+        }
+
+        internal static string ErrorText(string retString)
+        {
+            uint code;
+            if (uint.TryParse(retString, out code))
+            {
+                return ((VMErrorCode)code).ToString();
+            }
+            return retString;
         }
 
         /// <summary>
@@ -315,7 +325,12 @@ namespace Common_Motion_Utility
                         break;
                     default:
                         // The root or an unknown node moves the selection to the first model node.
+                        // When the selection moves, the nested AfterSelect has already filled the combo.
                         this.VMTreeView.SelectedNode = this.VMTreeView.Nodes[0].Nodes[0];
+                        if (this.VMTreeView.SelectedNode != e.Node)
+                        {
+                            return;
+                        }
                         if (false == GlobalVar.l_VMotion_1245UsedBoardID.Contains((uint)i))
                         {
                             cmb_BoardID.Items.Add(i);
