@@ -82,6 +82,31 @@ namespace Tests.CommonMotionUtility
         }
 
         [Fact]
+        public void ScaraManualMoveWithoutAnEndPointStaysPut()
+        {
+            f = new FormOperate();
+            SelectCard(f, "PCI-1245S");
+            GlobalVar.frmScara = new FormScara();
+            GlobalVar.l_strTeachingPoint.Add("P9=60.000  40.000  0.000  0.000  ");
+            FormManualOperation man = new FormManualOperation(GlobalVar.SelectedScara);
+            dialog = man;
+            man.Show();
+            double[] before = new double[4], after = new double[4];
+            GlobalVar.SelectedScara.GetCmdPosition(before, 4);
+            ComboBox end = Get<ComboBox>(man, "cmb_EndPoint");
+            end.SelectedIndex = end.Items.Count - 1;
+            end.SelectedIndex = -1;                       // the selection cleared
+
+            Call(man, "btn_Move_Click", null, null);
+            ushort state = 1;
+            for (int i = 0; i < 100 && (GlobalVar.SelectedScara.GetState(ref state) != 0 || state != 1); i++) System.Threading.Thread.Sleep(20);
+            GlobalVar.SelectedScara.GetCmdPosition(after, 4);
+            Assert.Equal(before, after);
+            GlobalVar.l_strTeachingPoint.RemoveAt(GlobalVar.l_strTeachingPoint.Count - 1);
+            GlobalVar.frmScara.Dispose();
+        }
+
+        [Fact]
         public void ScaraExternalDriveJogsWhileTheButtonIsHeldAndTeachesThePosition()
         {
             f = new FormOperate();

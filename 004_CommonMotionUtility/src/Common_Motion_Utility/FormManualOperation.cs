@@ -550,7 +550,7 @@ namespace Common_Motion_Utility
             uint ret = 0;
             string ErrMsg = "";
 
-            ParseEndPoint();
+            if (!ParseEndPoint()) { return; }
             if (rdo_RbAbsolute.Checked == true)
             {
                 ret = robot.MoveDirectAbs(EndPointArry, ref GlobalVar.deviceAxisCount);
@@ -574,7 +574,7 @@ namespace Common_Motion_Utility
             uint ret = 0;
             string ErrMsg = "";
 
-            ParseEndPoint();
+            if (!ParseEndPoint()) { return; }
             if (rdo_RbAbsolute.Checked == true)
             {
                 ret = robot.MoveLineAbs(EndPointArry, ref GlobalVar.deviceAxisCount);
@@ -600,7 +600,7 @@ namespace Common_Motion_Utility
             uint ret = 0;
             string ErrMsg = "";
 
-            ParseEndPoint();
+            if (!ParseEndPoint()) { return; }
             ParseRefPoint();
             if (rdo_RbAbsolute.Checked == true)
             {
