@@ -124,6 +124,17 @@ namespace Common_Motion_Utility
         {
             // This runs before the dialog closes, so the properties hold the entered values once
             // it returns OK.
+            short sx, sy, sz;
+            if (!short.TryParse(txb_XPos.Text, out sx) || !short.TryParse(txb_YPos.Text, out sy) || !short.TryParse(txb_ZPos.Text, out sz))
+            {
+                MessageBox.Show("Start vector must be 16-bit integer.", "Tangent In Config", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                this.DialogResult = DialogResult.None;
+                return;
+            }
+            // Enter in the range box presses OK without leaving it, so its check runs here.
+            if (this.ActiveControl == txb_ModuleRange) txb_ModuleRange_Leave(sender, e);
+            this.DialogResult = btnOK.DialogResult;
+            if (this.DialogResult == DialogResult.Cancel) return;
             m_TanAxisPhyID = myAxisNo[cmb_Axis.SelectedIndex];
             // Convert.ToInt16 throws on text that is not a whole number within -32768 to 32767.
             m_StartVector[0] =System.Convert.ToInt16(txb_XPos.Text);
