@@ -308,7 +308,17 @@ namespace Common_Motion_Utility
         //
         private void btn_Add_Click(object sender, EventArgs e)
         {
-            string NewPoint = GetNewPoint();
+            string NewPoint;
+            try
+            {
+                NewPoint = GetNewPoint();
+            }
+            catch (FormatException ex)
+            {
+                MessageBox.Show(ex.Message, "Teaching Point",
+                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                return;
+            }
             //
             this.dgv_TeachingPoint.Rows.Add();
             int CurrentRow = this.dgv_TeachingPoint.Rows.Count - 1;
@@ -330,7 +340,17 @@ namespace Common_Motion_Utility
         //
         private void btn_Update_Click(object sender, EventArgs e)
         {
-            string NewPoint = GetNewPoint();
+            string NewPoint;
+            try
+            {
+                NewPoint = GetNewPoint();
+            }
+            catch (FormatException ex)
+            {
+                MessageBox.Show(ex.Message, "Teaching Point",
+                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                return;
+            }
             int CurRowIndex = this.dgv_TeachingPoint.CurrentRow.Index;
             string PreviousPoint = this.dgv_TeachingPoint.Rows[CurRowIndex].Cells[0].Value.ToString() +
                                    this.dgv_TeachingPoint.Rows[CurRowIndex].Cells[1].Value.ToString();
