@@ -527,9 +527,9 @@ namespace EthercatTool
                                                     }
                                                     else if (v.GetType() == typeof(string))
                                                     {
-                                                        // The string is always set to empty here, so this
-                                                        // branch always gives "16#0".
-                                                        string ar = "";
+                                                        // A hex literal is kept as hex, and decimal text is
+                                                        // shown in hex.
+                                                        string ar = (string)v;
                                                         if (ar.Contains("x"))
                                                         {
                                                             String[] items_temp = ar.Split('x');
@@ -538,7 +538,7 @@ namespace EthercatTool
                                                         else
                                                         {
                                                             int decimal_data = 0;
-                                                            if (IsNumber(ar)) { decimal_data = Int32.Parse(ar); }
+                                                            if (IsNumber(ar)) { Int32.TryParse(ar, out decimal_data); }
                                                             value = "16#" + decimal_data.ToString("x");
                                                         }
                                                     }
@@ -701,7 +701,7 @@ namespace EthercatTool
                                                         }
                                                         else if (v.GetType() == typeof(string))
                                                         {
-                                                            string ar = "";
+                                                            string ar = (string)v;
                                                             if (ar.Contains("x"))
                                                             {
                                                                 String[] items_temp = ar.Split('x');
@@ -710,7 +710,7 @@ namespace EthercatTool
                                                             else
                                                             {
                                                                 int decimal_data = 0;
-                                                                if (IsNumber(ar)) { decimal_data = Int32.Parse(ar); }
+                                                                if (IsNumber(ar)) { Int32.TryParse(ar, out decimal_data); }
                                                                 value = "16#" + decimal_data.ToString("x");
                                                             }
                                                         }
