@@ -66,12 +66,17 @@ namespace EthercatTool
                     if (defaults != "" && !eflag)
                     {
                         // Assumes every non-empty default carries a three-character prefix and
-                        // parses as hex; if the default does not parse, the exception leaves the
-                        // constructor.
-                        if (Convert.ToInt32(defaults.Remove(0, 3), 16) == value[i])
+                        // parses as hex; if the default does not parse, the value set above is kept.
+                        try
                         {
-                            Coevalue = text[i];
-                            eflag = true;
+                            if (Convert.ToInt32(defaults.Remove(0, 3), 16) == value[i])
+                            {
+                                Coevalue = text[i];
+                                eflag = true;
+                            }
+                        }
+                        catch (Exception)
+                        {
                         }
                     }
                 }
