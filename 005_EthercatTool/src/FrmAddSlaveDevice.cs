@@ -55,6 +55,11 @@ namespace EthercatTool
             //Check deviceTreeViewAdv
             if (((BaseItem)deviceTreeViewAdv.SelectedNode.Tag).LocalFile == "")
                 return;
+            if (!File.Exists(GlobalVar.GetConfigDirectory() + @"Cache\EsiFiles\" + ((BaseItem)deviceTreeViewAdv.SelectedNode.Tag).LocalFile))
+            {
+                MessageBox.Show("该Slave Esi文件已丢失，需重新安装", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // Insert mode. new_slvindex starts at the current count, so when the anchor is the
             // last device, or past it, the new device is appended. Example: count 3, slvindex 2,
             // so it lands in slot 3.
@@ -83,9 +88,9 @@ namespace EthercatTool
                         GlobalVar.AM3120.Config.Slave[i].Info = (EtherCATConfigConfigSlaveInfo)GlobalVar.AM3120.Config.Slave[i - 1].Info.Clone();
                         // A moved device takes its new position as the auto-increment address. Its
                         // physical address is rebuilt from it: slot 4 gets AutoIncAddr 4 and
-                        // PhysAddr 1005.
+                        // PhysAddr 1004.
                         GlobalVar.AM3120.Config.Slave[i].Info.AutoIncAddr = i;
-                        GlobalVar.AM3120.Config.Slave[i].Info.PhysAddr = i + 1001;
+                        GlobalVar.AM3120.Config.Slave[i].Info.PhysAddr = i + 1000;
                         GlobalVar.SlaveDeviceEsiInfo[i] = GlobalVar.SlaveDeviceEsiInfo[i - 1];
                     }
                     // The new device goes directly after the anchor, into the slot freed by the
@@ -121,7 +126,7 @@ namespace EthercatTool
             GlobalVar.slaveDevice[new_slvindex].esiExitFlag = false;
             //Update ENI slave Item Info
             string sFile = GlobalVar.GetConfigDirectory() + @"Cache\EsiFiles\" + GlobalVar.slaveDevice[new_slvindex].localfile;
-            // Returning here leaves the slot shifts and the fields written above in place. It does
+            // The file was already checked before any slot was shifted. Returning here does
             // not increment the device count or refresh the main tree.
             if (!File.Exists(sFile))
             {
@@ -212,6 +217,8 @@ namespace EthercatTool
 
             // Rx and Tx PDOs share one Items array: Rx first, Tx after them. Example: 2 Rx and 3
             // Tx give 5 items, with Tx PDO 0 at Items[2].
+            device.RxPdo = OrEmpty(device.RxPdo);
+            device.TxPdo = OrEmpty(device.TxPdo);
             int pdocount = device.RxPdo.Length + device.TxPdo.Length;
             GlobalVar.AM3120.Config.Slave[new_slvindex].ProcessData = new EtherCATConfigConfigSlaveProcessData();
             GlobalVar.AM3120.Config.Slave[new_slvindex].ProcessData.Items = new PdoType[pdocount];
@@ -944,7 +951,7 @@ namespace EthercatTool
                     Type itemType = device.Profile[0].Items[0].GetType();
                     // This is matched by full type name as a string. Renaming or moving the type's
                     // namespace silently skips this branch.
-                    if (itemType.FullName == "EtherCAT.ESI.ProfileTypeChannelInfo")
+                    if (itemType.FullName == "EthercatTool.EtherCAT.ESI.ProfileTypeChannelInfo")
                     {
                         GlobalVar.AM3120.Config.Slave[new_slvindex].Mailbox.CoE.Profile.ChannelInfo = new ProfileTypeChannelInfo[1];
                         GlobalVar.AM3120.Config.Slave[new_slvindex].Mailbox.CoE.Profile.ChannelInfo[0] = new ProfileTypeChannelInfo();
@@ -1061,6 +1068,11 @@ namespace EthercatTool
         {
         }      
 
+        private static T[] OrEmpty<T>(T[] items)
+        {
+            return items ?? new T[0];
+        }
+
         /// <summary>
         /// Fills the info labels for the clicked node. Only nodes deeper than level 1 are treated
         /// as devices; group nodes leave the labels unchanged.
@@ -1071,9 +1083,9 @@ namespace EthercatTool
             {
                 label_name.Text = ((BaseItem)deviceTreeViewAdv.SelectedNode.Tag).Name;
                 label_slvvendor.Text = ((BaseItem)deviceTreeViewAdv.SelectedNode.Tag).Vendor;
-                // The first two characters of vendor id and product id are dropped, and the two
-                // are shown joined by '_'. Example: "#x2" and "#x10" show as "2_10".
-                label_slvid.Text = ((BaseItem)deviceTreeViewAdv.SelectedNode.Tag).VendorId.Remove(0, 2) + "_" + ((BaseItem)deviceTreeViewAdv.SelectedNode.Tag).Id.Remove(0, 2);
+                // Vendor id and product id are shown as 8-digit hex without prefix, and the two
+                // are shown joined by '_'. Example: "#x2" and "#x10" show as "00000002_00000010".
+                label_slvid.Text = Convert.ToInt64(EsiUtilities.ParseHexDecString(((BaseItem)deviceTreeViewAdv.SelectedNode.Tag).VendorId)).ToString("X8") + "_" + Convert.ToInt64(EsiUtilities.ParseHexDecString(((BaseItem)deviceTreeViewAdv.SelectedNode.Tag).Id)).ToString("X8");
                 label_slvversion.Text = "Revision=" + 16 + ((BaseItem)deviceTreeViewAdv.SelectedNode.Tag).Version;
                 label_slvdescription.Text = "EtherCat Slave imported from Slave XML:" + ((BaseItem)deviceTreeViewAdv.SelectedNode.Tag).LocalFile;
             }

@@ -1071,9 +1071,9 @@ namespace EthercatTool
                     GlobalVar.AM3120.Config.Slave[i].Info = (EtherCATConfigConfigSlaveInfo)GlobalVar.AM3120.Config.Slave[i - 1].Info.Clone();
 
                     GlobalVar.AM3120.Config.Slave[i].Info.AutoIncAddr = i;
-                    // Shifted slaves here get PhysAddr 1001 + i, where delete and reorder use 1000
-                    // + i. For example, slot 2 gets 1003 here.
-                    GlobalVar.AM3120.Config.Slave[i].Info.PhysAddr = 1001 + i;
+                    // Shifted slaves get PhysAddr 1000 + i, as in add, delete and reorder. For
+                    // example, slot 2 gets 1002.
+                    GlobalVar.AM3120.Config.Slave[i].Info.PhysAddr = 1000 + i;
 
                     GlobalVar.SlaveDeviceEsiInfo[i] = GlobalVar.SlaveDeviceEsiInfo[i - 1];
                 }

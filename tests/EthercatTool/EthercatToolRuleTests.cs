@@ -70,7 +70,17 @@ namespace Tests.EthercatTool
             Sandbox.AddDevice(main, 0, "CIO-16 Digital IO");
             Assert.Equal(new long[] { 0x1001, 0x2001, 0x1001, 0x1001 }, Enumerable.Range(0, 4).Select(i => GlobalVar.AM3120.Config.Slave[i].Info.ProductCode).ToArray());
             Assert.Equal(new[] { 0, 1, 2, 3 }, Enumerable.Range(0, 4).Select(i => GlobalVar.AM3120.Config.Slave[i].Info.AutoIncAddr).ToArray());
-            Assert.Equal(1004, GlobalVar.AM3120.Config.Slave[3].Info.PhysAddr);   // shifted slaves take 1001 + slot
+            Assert.Equal(1003, GlobalVar.AM3120.Config.Slave[3].Info.PhysAddr);   // shifted slaves take 1000 + slot
+        }
+
+        [Fact]
+        public void OutputOnlyDevice_IsAddedWithItsRxPdo()
+        {
+            string esi = System.Text.RegularExpressions.Regex.Replace(Samples.Esi, "<TxPdo Sm=\"1\">.*</TxPdo>", "");
+            Assert.True(FrmDeviceRepository.ImportEsi(box.Write(Samples.EsiFileName, esi)));
+            Sandbox.AddDevice(new MainForm(), 0, "CIO-16 Digital IO");
+            Assert.Equal(1, GlobalVar.slvdDviceCount);
+            Assert.Single(GlobalVar.AM3120.Config.Slave[0].ProcessData.Items);
         }
 
         [Fact]
