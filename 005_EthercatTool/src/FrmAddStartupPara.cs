@@ -60,9 +60,9 @@ namespace EthercatTool
                 startupParatreeViewAdv.SelectedNode = null;
                 foreach (TreeNodeAdv Child in startupParatreeViewAdv.AllNodes)
                 {
-                    // The first three characters of the index text are dropped before comparing.
+                    // The 16# or 0x prefix of the index text is dropped before comparing.
                     // Subindex is compared as text, ignoring case.
-                    if ((((StartupParaItem)Child.Tag).Parentindex.Equals(strindex[0].Remove(0, 3), StringComparison.InvariantCultureIgnoreCase) && 
+                    if ((((StartupParaItem)Child.Tag).Parentindex.Equals(strindex[0].Remove(0, strindex[0].IndexOf("0x") != -1 ? 2 : 3), StringComparison.InvariantCultureIgnoreCase) && 
                         (((StartupParaItem)Child.Tag).Subindex.Equals(strindex[1], StringComparison.InvariantCultureIgnoreCase))))
                     {
                         startupParatreeViewAdv.SelectedNode = Child;
@@ -145,9 +145,9 @@ namespace EthercatTool
                 // bitlength 8, 0xFF passes and 0x1FF (3 digits) fails. A negative long prints as
                 // 16 hex digits, so it passes only when bitlength/4 is 16 or more.
                 string strvalue = Convert.ToString(value,16);
-                if((int)numericUpDown_length.Value == 1)
+                if((int)numericUpDown_length.Value < 4)
                 {
-                    if(value > 1)
+                    if(value > ((1L << (int)numericUpDown_length.Value) - 1))
                     {
                         flag = true;
                     }
@@ -161,9 +161,9 @@ namespace EthercatTool
             if(flag == true)
             {
                 ulong bytemax = 0;
-                if((int)numericUpDown_length.Value == 1)
+                if((int)numericUpDown_length.Value < 4)
                 {
-                    bytemax = 1;
+                    bytemax = (1UL << (int)numericUpDown_length.Value) - 1;
                 }
                 else
                 {
@@ -212,6 +212,10 @@ namespace EthercatTool
                 // index, and its text goes along as svalue.
                 if (((StartupParaItem)startupParatreeViewAdv.SelectedNode.Tag).SdoEnumNum > 0)
                 {
+                    if (comboBox_value.SelectedIndex < 0)
+                    {
+                        return;
+                    }
                     numericUpDown_value.Value = ((StartupParaItem)startupParatreeViewAdv.SelectedNode.Tag).SdoValueEnum[comboBox_value.SelectedIndex].value;
                     svalue = ((StartupParaItem)startupParatreeViewAdv.SelectedNode.Tag).SdoValueEnum[comboBox_value.SelectedIndex].text;
                 }
@@ -239,15 +243,15 @@ namespace EthercatTool
                 string subindex = "16#0";
                 string defaultval = ((StartupParaItem)startupParatreeViewAdv.SelectedNode.Tag).Default;
                 numericUpDown_subindex.Value = Convert.ToInt32(subindex.Remove(0, 3),16);
+                numericUpDown_length.Value = ((StartupParaItem)startupParatreeViewAdv.SelectedNode.Tag).Bitsize;      
                 if (defaultval.Contains("16#"))
                 {
-                    numericUpDown_value.Value = Convert.ToInt32(defaultval.Remove(0, 3), 16);
+                    numericUpDown_value.Value = Convert.ToInt64(defaultval.Remove(0, 3), 16);
                 }
                 else
                 {
                     numericUpDown_value.Value = 0;
                 }
-                numericUpDown_length.Value = ((StartupParaItem)startupParatreeViewAdv.SelectedNode.Tag).Bitsize;      
             }
             else if (startupParatreeViewAdv.SelectedNode.Level == 2)
             {
@@ -267,7 +271,7 @@ namespace EthercatTool
                     comboBox_value.Visible = false;
                     if (defaultval.Contains("16#"))
                     {
-                        numericUpDown_value.Value = Convert.ToInt32(defaultval.Remove(0, 3), 16);
+                        numericUpDown_value.Value = Convert.ToInt64(defaultval.Remove(0, 3), 16);
                     }
                     else
                     {
@@ -310,9 +314,9 @@ namespace EthercatTool
                     value = Convert.ToInt64(numericUpDown_value.Value);
                 }
                 string strvalue = Convert.ToString(value, 16);
-                if ((int)numericUpDown_length.Value == 1)
+                if ((int)numericUpDown_length.Value < 4)
                 {
-                    if (value > 1)
+                    if (value > ((1L << (int)numericUpDown_length.Value) - 1))
                     {
                         numericUpDown_value.Value = lastvalue;
                     }

@@ -144,6 +144,19 @@ namespace Tests.EthercatTool
         }
 
         [Fact]
+        public void StartupParameter_TwoBitValueIsSentAsTyped()
+        {
+            MainWithSlaves("CD-100 Servo Drive");
+            var slave = new FrmSlaveCig(0);
+            var add = new FrmAddStartupPara(slave, 0, -1, "", "", "", "2");
+            Sandbox.Get<TextBox>(add, "txb_name").Text = "Mode";
+            Sandbox.Get<NumericUpDown>(add, "numericUpDown_index").Value = 0x6060;
+            Sandbox.Get<NumericUpDown>(add, "numericUpDown_value").Value = 3;
+            Sandbox.Call(add, "btn_ok_Click", null, EventArgs.Empty);
+            Assert.Equal(new byte[] { 3 }, GlobalVar.AM3120.Config.Slave[0].Mailbox.CoE.InitCmds[1].Data);
+        }
+
+        [Fact]
         public void DcMode_SelectingFreeRunClearsSyncSettings()
         {
             MainWithSlaves("CD-100 Servo Drive");
