@@ -180,7 +180,7 @@ namespace EthercatTool
                     dataGridView_pdocontent.Rows[s].Cells[0].Value = index1;
                     if ((GlobalVar.AM3120.Config.Slave[slvindex].ProcessData.Items[index].Entry[j].BitLen % 8) != 0)
                     {
-                        BitLen = GlobalVar.AM3120.Config.Slave[slvindex].ProcessData.Items[index].Entry[j].BitLen / (10.0);
+                        BitLen = GlobalVar.AM3120.Config.Slave[slvindex].ProcessData.Items[index].Entry[j].BitLen / (8.0);
                     }
                     else
                     {
@@ -223,6 +223,8 @@ namespace EthercatTool
             // empty and is not left stale.
             cbl_pdoAssigment.Items.Clear();
             if (dataGridView_syncmanger.CurrentRow == null)  
+                return;
+            if (GlobalVar.AM3120.Config.Slave[slvindex].ProcessData.Items == null)
                 return;
             {
                 // c counts RxPdo items and d counts TxPdo items. The loops below read Items[i] for
@@ -391,6 +393,11 @@ namespace EthercatTool
 
         private void dataGridView_syncmanger_MouseClick(object sender, MouseEventArgs e)
         {
+            if (GlobalVar.AM3120.Config.Slave[slvindex].ProcessData.Items == null)
+            {
+                cbl_pdoAssigment.Items.Clear();
+                return;
+            }
             int c = 0;
             int d = 0;
             // Same Rx/Tx count as UpdateExpertOutputPdoChecklist, and the same order is assumed:
@@ -622,7 +629,7 @@ namespace EthercatTool
                         dataGridView_pdocontent.Rows[s].Cells[0].Value = index1;
                         if ((GlobalVar.AM3120.Config.Slave[slvindex].ProcessData.Items[index].Entry[j].BitLen % 8) != 0)
                         {
-                            BitLen = GlobalVar.AM3120.Config.Slave[slvindex].ProcessData.Items[index].Entry[j].BitLen / (10.0);
+                            BitLen = GlobalVar.AM3120.Config.Slave[slvindex].ProcessData.Items[index].Entry[j].BitLen / (8.0);
                         }
                         else
                         {

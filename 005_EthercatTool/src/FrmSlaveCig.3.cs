@@ -229,7 +229,7 @@ namespace EthercatTool
 
                 if (GlobalVar.AM3120.Config.Slave[slvindex].ProcessData.Items[pdoindex].Entry[j].BitLen % 8 != 0)
                 {
-                    everybitlen = GlobalVar.AM3120.Config.Slave[slvindex].ProcessData.Items[pdoindex].Entry[j].BitLen / 10.0;
+                    everybitlen = GlobalVar.AM3120.Config.Slave[slvindex].ProcessData.Items[pdoindex].Entry[j].BitLen / 8.0;
                 }
                 else
                 {
