@@ -830,8 +830,8 @@ namespace EthercatTool
         }
 
         /// <summary>
-        /// Chooses a key filter by type. REAL and LREAL use the numeric filter, and types exactly
-        /// named "STRING" accept any key. Other sizes up to 8 bytes use the integer filter, and
+        /// Chooses a key filter by type. REAL and LREAL use the numeric filter, and types whose
+        /// name starts with "STRING" accept any key. Other sizes up to 8 bytes use the integer filter, and
         /// larger entries take hex digits, because their decimal box holds hex bytes.
         /// </summary>
         private void txb_Dec_KeyPress(object sender, KeyPressEventArgs e)
@@ -841,9 +841,9 @@ namespace EthercatTool
                 GlobalVar.OnlyEnterNumber(sender, e);
                 return;
             }
-            // This test is exact, so "STRING(20)" style types fall through to the later filters
-            // even though other handlers treat them as strings by prefix.
-            if (strType == "STRING")
+            // This test matches by prefix, so "STRING(20)" style types accept any key, as the
+            // other handlers treat them as strings by prefix.
+            if (strType.ToUpper().StartsWith("STRING"))
             {
                 return;
             }
