@@ -71,6 +71,7 @@ namespace EthercatTool
             }
             this.LocalFile = localfile;
             this.Name = group;
+            this.NameLcId = group;
             this.Vendor = vendor;
             this.Parent = parent;
             this.Owner = owner;
