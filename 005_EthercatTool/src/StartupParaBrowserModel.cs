@@ -162,10 +162,11 @@ namespace EthercatTool
                                                 {
                                                     int yy = 0;
                                                     // Text that fails IsNumber falls back to 0 and is
-                                                    // shown as "16#0". Decimal text with a fraction
-                                                    // passes IsNumber, yet int.Parse throws on it.
+                                                    // shown as "16#0". Decimal text with a fraction or
+                                                    // outside int range passes IsNumber, yet int.TryParse
+                                                    // rejects it and it also falls back to 0.
                                                     if (IsNumber(ss4 as string))
-                                                        yy = int.Parse(ss4);
+                                                        int.TryParse(ss4, out yy);
                                                     ss4 = "16#" + yy.ToString("x");
                                                 }
                                             }
@@ -316,7 +317,7 @@ namespace EthercatTool
                                                             {
                                                                 int yy = 0;
                                                                 if (IsNumber(obj3 as string))
-                                                                    yy = int.Parse(obj3 as string);
+                                                                    int.TryParse(obj3 as string, out yy);
                                                                 ss8 = "16#" + yy.ToString("x");
                                                             }
                                                         }
