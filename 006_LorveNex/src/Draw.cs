@@ -69,8 +69,8 @@ namespace LorveNex
             Pen p;
 
             p = new Pen(System.Drawing.Color.Red, 1);
-            GX.DrawArc(p, (float)CenterX, (float)CenterY, (float)Radiu,
-                (float)Radiu, (float)SAngle, (float)EAngle);
+            GX.DrawArc(p, (float)(CenterX - Radiu), (float)(CenterY - Radiu), (float)(Radiu * 2),
+                (float)(Radiu * 2), (float)SAngle, (float)(EAngle - SAngle));
         }
 
     }
@@ -103,11 +103,11 @@ namespace LorveNex
             // SAngle 30 and EAngle 90, the start is 330 and the sweep 300. With SAngle 90 and
             // EAngle 30, the start is 270 and the sweep 60.
             if (EAngle > SAngle)
-                GX.DrawArc(p, (float)(startx - Radiu), (float)(starty + Radiu),
+                GX.DrawArc(p, (float)(startx - Radiu), (float)(starty - Radiu),
                     (float)(Radiu * 2),
                     (float)(Radiu * 2), (float)(360.0 - SAngle), (float)(360 - (EAngle - SAngle)));
             else
-                GX.DrawArc(p, (float)(startx - Radiu), (float)(starty + Radiu),
+                GX.DrawArc(p, (float)(startx - Radiu), (float)(starty - Radiu),
                     (float)(Radiu * 2),
                     (float)(Radiu * 2), (float)(360 - SAngle), (float)(SAngle - EAngle));
 
