@@ -48,6 +48,7 @@ namespace LorveNex
             //
             this.RowTemplate.Height = 23;
             this.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.CustomDataGridView_RowsAdded);
+            this.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.CustomDataGridView_RowsRemoved);
             this.ColumnAdded += new System.Windows.Forms.DataGridViewColumnEventHandler(this.CustomDataGridView_ColumnAdded);
             this.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.CustomDataGridView_CellPainting);
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
@@ -80,6 +81,10 @@ namespace LorveNex
                     else if (objType == ITEMDATATYPE.NUMBER)
                     {
                         this.Rows[iRowIndex].Cells[iColumnIndex].Value = objCellValue.ToString();
+                    }
+                    else if (objType == ITEMDATATYPE.IMAGE)
+                    {
+                        this.InvalidateCell(iColumnIndex, iRowIndex);
                     }
                 }
             }
@@ -121,14 +126,23 @@ namespace LorveNex
             if (iData == null)
                 iData = new ArrayList();
             // Adds entries only for rows beyond those already tracked. Example: 5 tracked, grid
-            // now 7, gives 2 new lists of ColumnCount items each. Existing entries keep their
-            // positions.
+            // now 7, gives 2 new lists of ColumnCount items each, inserted where the grid added
+            // the rows. Existing entries keep their order.
+            int iInsertAt = System.Math.Min(e.RowIndex, iData.Count);
             for (i = iData.Count; i < RowCount; i++)
             {
-                iData.Add(new ArrayList(ColumnCount));
-                for (j = ((ArrayList)iData[i]).Count; j < ColumnCount; j++)
-                    ((ArrayList)iData[i]).Add(new itemData());
+                ArrayList rowData = new ArrayList(ColumnCount);
+                for (j = 0; j < ColumnCount; j++)
+                    rowData.Add(new itemData());
+                iData.Insert(iInsertAt, rowData);
             }
+        }
+
+        private void CustomDataGridView_RowsRemoved(object sender, System.Windows.Forms.DataGridViewRowsRemovedEventArgs e)
+        {
+            if (iData == null || e.RowIndex < 0 || e.RowIndex >= iData.Count)
+                return;
+            iData.RemoveRange(e.RowIndex, System.Math.Min(e.RowCount, iData.Count - e.RowIndex));
         }
 
         private void CustomDataGridView_CellPainting(object sender, System.Windows.Forms.DataGridViewCellPaintingEventArgs e)
