@@ -2186,7 +2186,7 @@ namespace LorveNex
             {
                 int tempNum = startNumber - increment;
                 int i;
-                System.Text.RegularExpressions.Regex re = new System.Text.RegularExpressions.Regex("^N[0-9]*");
+                System.Text.RegularExpressions.Regex re = new System.Text.RegularExpressions.Regex("^N[0-9]+");
                 for (i = 1; i <= lineCount; i++)
                 {
                     System.Text.RegularExpressions.Match m = re.Match(GcodeEditorScintilla.Lines[lineCount - i].Text.Trim());
