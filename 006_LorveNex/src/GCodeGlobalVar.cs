@@ -71,9 +71,8 @@ namespace LorveNex
 
                 //GCODE PARAMETERS
                 Form_Option_Param.OperateAxisID_X = Convert.ToInt32(op.IniReadValue(appName, "OperateAxisID_Abs", "0"));
-                // A missing key gives 0, so both axis IDs fall back to axis 0, unlike the
-                // constructor's default of 0 and 1.
-                Form_Option_Param.OperateAxisID_Y = Convert.ToInt32(op.IniReadValue(appName, "OperateAxisID_Ord", "0"));
+                // A missing key gives 1, matching the constructor's default of 0 and 1.
+                Form_Option_Param.OperateAxisID_Y = Convert.ToInt32(op.IniReadValue(appName, "OperateAxisID_Ord", "1"));
                 Form_Option_Param.OperateCommOrFeedBack = Convert.ToInt32(op.IniReadValue(appName, "OperateComOrFedBack", "0"));
 
                 // An AxisCount above 8 overruns PPU; the exception is caught and the method
