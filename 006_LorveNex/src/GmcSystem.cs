@@ -99,6 +99,7 @@ namespace LorveNex
 		{
 			CurrentRow = 0;
 			LengthUnits = UNITS_MM;
+			StackTopper = 0;
 			
 			for( int i = 0; i < AXIS_NUM; i++ )
 			{
@@ -180,6 +181,8 @@ namespace LorveNex
 		{
 			int		NNum;
 
+			JumpedRow = new bool[ System.Math.Max( JOB_MAX_ROW, Lines.Length ) ];
+
 			for( int i = 0; i < JOB_MAX_ROW; i++ )
 			{
 				NWordToRow[ i ]	= -1;
@@ -255,6 +258,7 @@ namespace LorveNex
 					OriginOffset[ i ]   *= MM_PER_INCH;
 				}
 			}
+			LengthUnits = bUnits;
 		}
 
 		/// <summary>
@@ -438,11 +442,11 @@ namespace LorveNex
 							Path.AddArc( rectf, startAngle, sweepAngle, MaxPoint, MinPoint );
 						else if(AbscissaAxisMove)
 							Path.AddLine( (float)MaxPoint.X, 
-								(float)CurrentLocation[OrdinateAxis],
+								(float)CurrentLocation[OrdinateAxis] + (float)OriginOffset[OrdinateAxis],
 								(float)MinPoint.X, 
 								(float)AxisEnds[OrdinateAxis] );
 						else if(OrdinateAxisMove)
-							Path.AddLine( (float)CurrentLocation[AbscissaAxis],	
+							Path.AddLine( (float)CurrentLocation[AbscissaAxis] + (float)OriginOffset[AbscissaAxis],
 								(float)MaxPoint.Y,
 								(float)AxisEnds[AbscissaAxis],
 								(float)MinPoint.Y );
@@ -457,8 +461,8 @@ namespace LorveNex
 				// Records the intermediate point in G28Location for a later G29. Axes named in the
 				// block then end at 0, and the others keep their position.
 				case (_ADVANTECH_GMCODE_CMD_CODE.CMD_G28):
-					Path.AddLine( (float)CurrentLocation[AbscissaAxis],
-						(float)CurrentLocation[OrdinateAxis],
+					Path.AddLine( (float)CurrentLocation[AbscissaAxis] + (float)OriginOffset[AbscissaAxis],
+						(float)CurrentLocation[OrdinateAxis] + (float)OriginOffset[OrdinateAxis],
 						(float)AxisEnds[AbscissaAxis], (float)AxisEnds[OrdinateAxis] );
 
 					for( int i = 0; i < AXIS_NUM; i++ )
@@ -471,7 +475,7 @@ namespace LorveNex
 						else
 						{
 							G28Location[i] = G28Location[i];
-							AxisEnds[i] = CurrentLocation[i];
+							AxisEnds[i] = CurrentLocation[i] + OriginOffset[i];
 						}
 					}
 					Path.AddLine( (float)G28Location[AbscissaAxis],
@@ -479,7 +483,7 @@ namespace LorveNex
 						(float)AxisEnds[AbscissaAxis], (float)AxisEnds[OrdinateAxis] );
 					break;
 				case (_ADVANTECH_GMCODE_CMD_CODE.CMD_G29):
-					Path.AddLine( (float)CurrentLocation[AbscissaAxis], (float)CurrentLocation[OrdinateAxis],
+					Path.AddLine( (float)CurrentLocation[AbscissaAxis] + (float)OriginOffset[AbscissaAxis], (float)CurrentLocation[OrdinateAxis] + (float)OriginOffset[OrdinateAxis],
 						(float)G28Location[AbscissaAxis], (float)G28Location[OrdinateAxis] );
 					Path.AddLine( (float)G28Location[AbscissaAxis], (float)G28Location[OrdinateAxis],
 						(float)AxisEnds[AbscissaAxis], (float)AxisEnds[OrdinateAxis] );
@@ -754,7 +758,7 @@ namespace LorveNex
 			{
 				JumpNum = System.Convert.ToInt32( m.ToString().Substring(1) );
 
-				if( JumpNum > JOB_MAX_ROW )
+				if( JumpNum >= JOB_MAX_ROW )
 					JumpNum = -1;
 			}
 
