@@ -73,7 +73,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                         (ushort)sinfo.SlaveID,
                         (ushort)entry.Index,
                         (ushort)entry.SubIndex,
-                        (sbyte)SByte.Parse(value));
+                        SByte.Parse(value));
                     break;
                 case ECATType.ECAT_INT16:
                     ret = Motion.mAcm_DevWriteSDOData(
@@ -82,7 +82,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                         (ushort)sinfo.SlaveID,
                         (ushort)entry.Index,
                         (ushort)entry.SubIndex,
-                        (Int16)Int16.Parse(value));
+                        Int16.Parse(value));
                     break;
                 case ECATType.ECAT_INT32:
                     ret = Motion.mAcm_DevWriteSDOData(
@@ -91,7 +91,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                         (ushort)sinfo.SlaveID,
                         (ushort)entry.Index,
                         (ushort)entry.SubIndex,
-                        (Int32)Int32.Parse(value));
+                        Int32.Parse(value));
                     break;
                 case ECATType.ECAT_INT64:
                     ret = Motion.mAcm_DevWriteSDOData(
@@ -100,7 +100,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                         (ushort)sinfo.SlaveID,
                         (ushort)entry.Index,
                         (ushort)entry.SubIndex,
-                        (Int64)Int64.Parse(value));
+                        Int64.Parse(value));
                     break;
                 case ECATType.ECAT_UINT8:
                     ret = Motion.mAcm_DevWriteSDOData(
@@ -109,7 +109,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                         (ushort)sinfo.SlaveID,
                         (ushort)entry.Index,
                         (ushort)entry.SubIndex,
-                        (byte)Byte.Parse(value));
+                        Byte.Parse(value));
                     break;
                 case ECATType.ECAT_UINT16:
                     ret = Motion.mAcm_DevWriteSDOData(
@@ -118,7 +118,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                         (ushort)sinfo.SlaveID,
                         (ushort)entry.Index,
                         (ushort)entry.SubIndex,
-                        (UInt16)UInt16.Parse(value));
+                        UInt16.Parse(value));
                     break;
                 case ECATType.ECAT_UINT32:
                     ret = Motion.mAcm_DevWriteSDOData(
@@ -127,7 +127,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                         (ushort)sinfo.SlaveID,
                         (ushort)entry.Index,
                         (ushort)entry.SubIndex,
-                        (UInt32)UInt32.Parse(value));
+                        UInt32.Parse(value));
                     break;
                 case ECATType.ECAT_UINT64:
                     ret = Motion.mAcm_DevWriteSDOData(
@@ -136,7 +136,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                         (ushort)sinfo.SlaveID,
                         (ushort)entry.Index,
                         (ushort)entry.SubIndex,
-                        (UInt64)UInt64.Parse(value));
+                        UInt64.Parse(value));
                     break;
                 case ECATType.ECAT_VISIBLESTRING:
                     ret = Motion.mAcm_DevWriteSDOData(
@@ -145,7 +145,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                         (ushort)sinfo.SlaveID,
                         (ushort)entry.Index,
                         (ushort)entry.SubIndex,
-                        (string)value);
+                        value);
                     break;
                 case ECATType.ECAT_BOOL:
                     // Only the exact text "0" writes false. Any other text, including "False" as
@@ -166,7 +166,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                         (ushort)sinfo.SlaveID,
                         (ushort)entry.Index,
                         (ushort)entry.SubIndex,
-                        (float)float.Parse(value));
+                        float.Parse(value));
                     break;
                 case ECATType.ECAT_FLOAT64:
                     ret = Motion.mAcm_DevWriteSDOData(
@@ -175,7 +175,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                         (ushort)sinfo.SlaveID,
                         (ushort)entry.Index,
                         (ushort)entry.SubIndex,
-                        (double)double.Parse(value));
+                        double.Parse(value));
                     break;
                 // Types not listed here are parsed and written as UInt32.
                 default:
@@ -185,7 +185,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                         (ushort)sinfo.SlaveID,
                         (ushort)entry.Index,
                         (ushort)entry.SubIndex,
-                        (UInt32)UInt32.Parse(value));
+                        UInt32.Parse(value));
                     break;
             }
             // A nonzero return code from the device becomes an exception with the code in hex.
