@@ -256,40 +256,40 @@ namespace Common_Motion_Utility.EtherCAT
         {
             uint entryCnt = 0;
             daqDevice.GetSlaveDataCnt(ushort.MaxValue, 0, 0, ref entryCnt);                             //DO
-            LoadCardMapInfo<DIOMapEntry>(EntryType.DO, 0, (uint)entryCnt);
+            LoadCardMapInfo<DIOMapEntry>(EntryType.DO, 0, entryCnt);
             // The DO count comes in bytes of 8 channels, so FtDoMaxChan is divided by 8 before
             // comparing; a mismatch is only logged.
-            if (daqDevice.FtDoMaxChan / 8 != (uint)entryCnt)
+            if (daqDevice.FtDoMaxChan / 8 != entryCnt)
             {
-                uint doMax = (uint)daqDevice.FtDoMaxChan / 8;
+                uint doMax = daqDevice.FtDoMaxChan / 8;
                 Logger.WriteConsoleLog("Error! FtDoMaxChan " + doMax.ToString("(0)") + " != SlaveDataCnt " + entryCnt.ToString("(0)"));
             }
             daqDevice.GetSlaveDataCnt(ushort.MaxValue, 0, 1, ref entryCnt);                             //DI
-            LoadCardMapInfo<DIOMapEntry>(EntryType.DI, 1, (uint)entryCnt);
-            if (daqDevice.FtDiMaxChan / 8 != (uint)entryCnt)
+            LoadCardMapInfo<DIOMapEntry>(EntryType.DI, 1, entryCnt);
+            if (daqDevice.FtDiMaxChan / 8 != entryCnt)
             {
-                uint diMax = (uint)daqDevice.FtDiMaxChan / 8;
+                uint diMax = daqDevice.FtDiMaxChan / 8;
                 Logger.WriteConsoleLog("Error! FtDiMaxChan " + diMax.ToString("(0)") + " != SlaveDataCnt " + entryCnt.ToString("(0)"));
             }
             daqDevice.GetSlaveDataCnt(ushort.MaxValue, 0, 2, ref entryCnt);                             //AO
-            LoadCardMapInfo<AIOCntMapEntry>(EntryType.AO, 2, (uint)entryCnt);
-            if (daqDevice.FtAoMaxChan != (uint)entryCnt)
+            LoadCardMapInfo<AIOCntMapEntry>(EntryType.AO, 2, entryCnt);
+            if (daqDevice.FtAoMaxChan != entryCnt)
             {
                 Logger.WriteConsoleLog("Error! FtAoMaxChan " + daqDevice.FtAoMaxChan.ToString("(0)") + " != SlaveDataCnt " + entryCnt.ToString("(0)"));
             }
             daqDevice.GetSlaveDataCnt(ushort.MaxValue, 0, 3, ref entryCnt);                             //AI
-            LoadCardMapInfo<AIOCntMapEntry>(EntryType.AI, 3, (uint)entryCnt);
+            LoadCardMapInfo<AIOCntMapEntry>(EntryType.AI, 3, entryCnt);
             // AI is compared with the differential channel count.
-            if (daqDevice.FtAiMaxDiffChan != (uint)entryCnt)
+            if (daqDevice.FtAiMaxDiffChan != entryCnt)
             {
                 Logger.WriteConsoleLog("Error! FtAiMaxDiffChan " + daqDevice.FtAiMaxDiffChan.ToString("(0)") + " != SlaveDataCnt " + entryCnt.ToString("(0)"));
             }
             daqDevice.GetSlaveDataCnt(ushort.MaxValue, 0, 4, ref entryCnt);                             //Cnt
-            LoadCardMapInfo<AIOCntMapEntry>(EntryType.Cnt, 4, (uint)entryCnt);
+            LoadCardMapInfo<AIOCntMapEntry>(EntryType.Cnt, 4, entryCnt);
             daqDevice.GetSlaveDataCnt(ushort.MaxValue, 0, 5, ref entryCnt);                             //Input
-            LoadCardMapInfo<MapEntry>(EntryType.Input, 5, (uint)entryCnt);
+            LoadCardMapInfo<MapEntry>(EntryType.Input, 5, entryCnt);
             daqDevice.GetSlaveDataCnt(ushort.MaxValue, 0, 6, ref entryCnt);                             //Outnput
-            LoadCardMapInfo<MapEntry>(EntryType.Output, 6, (uint)entryCnt);
+            LoadCardMapInfo<MapEntry>(EntryType.Output, 6, entryCnt);
         }
         /// <summary>
         /// portNum goes in as the buffer size and the card may lower it to the number of entries it
