@@ -26,12 +26,12 @@ namespace Common_Motion_Utility.EtherCAT.View
                 table = mapFile.Tables[Advantech.EtherCAT.EntryType.DI];
                 // Each port holds 8 channels, so 100 channels give 12 ports, and the 4 leftover
                 // channels get no port.
-                portNum = (uint)daqDevice.FtDiMaxChan / 8;
+                portNum = daqDevice.FtDiMaxChan / 8;
             }
             else
             {
                 table = mapFile.Tables[Advantech.EtherCAT.EntryType.DO];
-                portNum = (uint)daqDevice.FtDoMaxChan / 8;
+                portNum = daqDevice.FtDoMaxChan / 8;
             }
             
             //初始化ComboBox
@@ -160,7 +160,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                     uint index = Convert.ToUInt32(SelectIndex * MaxDIORows) + Convert.ToUInt32(Control.Tag);
                     // The hardware port number is shifted by the map table's StartOffset and must
                     // fit in 16 bits.
-                    Control.PortNo = (UInt16)(((UInt32)index) + table.StartOffset);
+                    Control.PortNo = (UInt16)(index + table.StartOffset);
                     if (index < portNum)
                         Control.SourceToolTip = table.SysMap(index).ToString();
                     else
