@@ -361,9 +361,9 @@ namespace Common_Motion_Utility.EtherCAT.View
                 {
                     // With the globally selected device, these thresholds come from a newly built
                     // MasterInfo, not from the device properties read in the other branch.
-                    OpValue1 = (UInt32)MI.LostFrameThreshold;
-                    OpValue2 = (UInt32)MI.DisconnectEventTime;
-                    OpValue3 = (UInt32)MI.ShiftTime;
+                    OpValue1 = MI.LostFrameThreshold;
+                    OpValue2 = MI.DisconnectEventTime;
+                    OpValue3 = MI.ShiftTime;
                 }
                 else
                 {
@@ -796,7 +796,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                             Byte SlaveRegisterDataContent = 0;
                             try
                             {
-                                rtn = Motion.mAcm_DevReadRegData(CurMotionDevice.Handle, MI.RingIndex, (ushort)SlvInternalInfo.SlaveID, (ushort)RegisterAddress[RegisterContentIndex], ref SlaveRegisterDataContent);
+                                rtn = Motion.mAcm_DevReadRegData(CurMotionDevice.Handle, MI.RingIndex, (ushort)SlvInternalInfo.SlaveID, RegisterAddress[RegisterContentIndex], ref SlaveRegisterDataContent);
                                 if (rtn != 0)
                                 {
                                     // "Err" marks a non-zero return code, and "ERR" marks an
@@ -1103,7 +1103,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                         for (int RowIndex = 0; RowIndex < this.dgvTable.Rows.Count; RowIndex++)
                         {
                             Byte SlaveRegisterDataContent = 0;
-                            Motion.mAcm_DevWriteRegData(CurMotionDevice.Handle, UsrRingNo, (ushort)SlvInternalInfo.SlaveID, (ushort)RegisterAddress[RowIndex], SlaveRegisterDataContent);
+                            Motion.mAcm_DevWriteRegData(CurMotionDevice.Handle, UsrRingNo, (ushort)SlvInternalInfo.SlaveID, RegisterAddress[RowIndex], SlaveRegisterDataContent);
 
                             //Increse progress bar
                             if (progressBar1.Value < progressBar1.Maximum)
@@ -1326,7 +1326,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                                         if (this.scanDevFilter[ring].Contains(columnIndex - 2))
                                         {
                                             System.Console.WriteLine($"{DateTime.Now.ToString("hh-mm-ss-fff")} MotionRing Scan slave: Position={columnIndex - 2},ID={this.SlaveID_Motion[columnIndex - 2]}");
-                                            rtn = Motion.mAcm_DevReadRegData(((MotionDevice)CurMotionDevice).Handle, (ushort)RingType.MotionRing, this.SlaveID_Motion[columnIndex - 2], register, ref data);
+                                            rtn = Motion.mAcm_DevReadRegData(CurMotionDevice.Handle, (ushort)RingType.MotionRing, this.SlaveID_Motion[columnIndex - 2], register, ref data);
                                             if (rtn == 0)
                                             {
                                                 this.RowData_Motion[columnIndex] = data;
@@ -1428,7 +1428,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                                             // Each scanned position is logged to the console with
                                             // its slave ID.
                                             System.Console.WriteLine($"{DateTime.Now.ToString("hh-mm-ss-fff")} IORing Scan slave Position={columnIndex - 2},ID={this.SlaveID_IO[columnIndex - 2]}");
-                                            rtn = Motion.mAcm_DevReadRegData(((MotionDevice)CurMotionDevice).Handle, (ushort)RingType.IORing, this.SlaveID_IO[columnIndex - 2], register, ref data);
+                                            rtn = Motion.mAcm_DevReadRegData(CurMotionDevice.Handle, (ushort)RingType.IORing, this.SlaveID_IO[columnIndex - 2], register, ref data);
                                             if (rtn == 0)
                                             {
                                                 RowData_IO[columnIndex] = data;
@@ -2191,11 +2191,11 @@ namespace Common_Motion_Utility.EtherCAT.View
                 uint[] buf = new uint[1];
                 if (ringType == 0)
                 {
-                    rtn1 = Motion.mAcm_DevReadMailBox(((MotionDevice)CurMotionDevice).Handle, 633, 0, 1, buf);
+                    rtn1 = Motion.mAcm_DevReadMailBox(CurMotionDevice.Handle, 633, 0, 1, buf);
                 }
                 else
                 {
-                    rtn1 = Motion.mAcm_DevReadMailBox(((MotionDevice)CurMotionDevice).Handle, 634, 0, 1, buf);
+                    rtn1 = Motion.mAcm_DevReadMailBox(CurMotionDevice.Handle, 634, 0, 1, buf);
                 }
                 // A value of 0 means measurement is off, so only Enable is offered. A value of 1
                 // means it is on. Other values leave the buttons as they are. A failed read
