@@ -982,22 +982,22 @@ namespace Common_Motion_Utility.EtherCAT.View
             {
                 case 1:
                     byte tempValue0 = 0;
-                    ret = Motion.mAcm_DevReadRegData(GlobalVar.SelectedMotionDevice.Handle, master.RingIndex, (ushort)slaveID, (ushort)address, ref tempValue0);
+                    ret = Motion.mAcm_DevReadRegData(GlobalVar.SelectedMotionDevice.Handle, master.RingIndex, (ushort)slaveID, address, ref tempValue0);
                     value = tempValue0;
                     break;
                 case 2:
                     ushort tempValue1 = 0;
-                    ret = Motion.mAcm_DevReadRegData(GlobalVar.SelectedMotionDevice.Handle, master.RingIndex, (ushort)slaveID, (ushort)address, ref tempValue1);
+                    ret = Motion.mAcm_DevReadRegData(GlobalVar.SelectedMotionDevice.Handle, master.RingIndex, (ushort)slaveID, address, ref tempValue1);
                     value = tempValue1;
                     break;
                 case 4:
                     uint tempValue2 = 0;
-                    ret = Motion.mAcm_DevReadRegData(GlobalVar.SelectedMotionDevice.Handle, master.RingIndex, (ushort)slaveID, (ushort)address, ref tempValue2);
+                    ret = Motion.mAcm_DevReadRegData(GlobalVar.SelectedMotionDevice.Handle, master.RingIndex, (ushort)slaveID, address, ref tempValue2);
                     value = tempValue2;
                     break;
                 case 8:
                     ulong tempValue3 = 0;
-                    ret = Motion.mAcm_DevReadRegData(GlobalVar.SelectedMotionDevice.Handle, master.RingIndex, (ushort)slaveID, (ushort)address, ref tempValue3);
+                    ret = Motion.mAcm_DevReadRegData(GlobalVar.SelectedMotionDevice.Handle, master.RingIndex, (ushort)slaveID, address, ref tempValue3);
                     value = tempValue3;
                     break;
                 case 3:
