@@ -173,8 +173,8 @@ namespace Common_Motion_Utility.EtherCAT.View
         }
         else
         {
-          dgvTable.Rows[index].Cells[port.Index].Value = (uint)(channel / 8);
-          dgvTable.Rows[index].Cells[bit.Index].Value = (uint)(channel % 8);
+          dgvTable.Rows[index].Cells[port.Index].Value = channel / 8;
+          dgvTable.Rows[index].Cells[bit.Index].Value = channel % 8;
         }
         dgvTable.Rows[index].Cells[select.Index].Value = "Select";
       }
