@@ -131,7 +131,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                 tagetRow.DefaultCellStyle.BackColor = Color.Yellow;
             }
             tagetRow.Cells[select.Index].Value = mappingString;
-            tagetRow.Cells[mapIndex.Index].Value = (int)entryMappedIndex;
+            tagetRow.Cells[mapIndex.Index].Value = entryMappedIndex;
             tagetRow.Cells[ring.Index].Value = entry.RingString;
             tagetRow.Cells[id.Index].Value = entry.IDString;
             tagetRow.Cells[slot.Index].Value = entry.SlotString;
