@@ -404,7 +404,7 @@ namespace Common_Motion_Utility.EtherCAT.View
 
             // Written to the same channel LoadDIFilter reads, the first channel of the first
             // mapped port.
-            uint err = this.daqDevice.SetChannelProperty((uint)this.ToSysPort(this.entryList[0]) * 8, (uint)PropertyID.DIO_DIFilterLowLevel, (double)filterLow);
+            uint err = this.daqDevice.SetChannelProperty((uint)this.ToSysPort(this.entryList[0]) * 8, (uint)PropertyID.DIO_DIFilterLowLevel, filterLow);
             if (err != (uint)ErrorCode.Success)
             {
                 MessageBox.Show("Set DiFilterLow Property failed with Error Code=[0x" +
@@ -414,7 +414,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             }
 
             // If the low level was written and this write fails, the low level stays applied.
-            err = this.daqDevice.SetChannelProperty((uint)this.ToSysPort(this.entryList[0]) * 8, (uint)PropertyID.DIO_DIFilterHighLevel, (double)filterHigh);
+            err = this.daqDevice.SetChannelProperty((uint)this.ToSysPort(this.entryList[0]) * 8, (uint)PropertyID.DIO_DIFilterHighLevel, filterHigh);
             if (err != (uint)ErrorCode.Success)
             {
                 MessageBox.Show("Set DiFilterHigh Property failed with Error Code=[0x" +
