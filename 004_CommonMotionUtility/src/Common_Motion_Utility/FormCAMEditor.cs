@@ -1338,8 +1338,8 @@ namespace Common_Motion_Utility
                         txb_X.Text = Convert.ToString(xDbl);
                         txb_Y.Text = Convert.ToString(yDbl);
 
-                        dgv_CAM.Rows[SelectedRowIndex].Cells[1].Value = (double)xDbl;
-                        dgv_CAM.Rows[SelectedRowIndex].Cells[2].Value = (double)yDbl;
+                        dgv_CAM.Rows[SelectedRowIndex].Cells[1].Value = xDbl;
+                        dgv_CAM.Rows[SelectedRowIndex].Cells[2].Value = yDbl;
 
                         btn_TestCam_Click(null, null);
                     }
