@@ -381,14 +381,14 @@ namespace Common_Motion_Utility
                 ParseEndPoint();
                 if (rdo_RbAbsolute.Checked)
                 {
-                    GlobalVar.frmScara.myGraph1.EndPoint[0] = ((double)EndPointArry[0]) / 10;
-                    GlobalVar.frmScara.myGraph1.EndPoint[1] = ((double)EndPointArry[1]) / 10;
+                    GlobalVar.frmScara.myGraph1.EndPoint[0] = EndPointArry[0] / 10;
+                    GlobalVar.frmScara.myGraph1.EndPoint[1] = EndPointArry[1] / 10;
                 }
                 else
                 {
                     robot.GetCmdPosition(m_PositionCurrent, 4);
-                    GlobalVar.frmScara.myGraph1.EndPoint[0] = ((double)EndPointArry[0] + m_PositionCurrent[0]) / 10;
-                    GlobalVar.frmScara.myGraph1.EndPoint[1] = ((double)EndPointArry[1] + m_PositionCurrent[1]) / 10;
+                    GlobalVar.frmScara.myGraph1.EndPoint[0] = (EndPointArry[0] + m_PositionCurrent[0]) / 10;
+                    GlobalVar.frmScara.myGraph1.EndPoint[1] = (EndPointArry[1] + m_PositionCurrent[1]) / 10;
                 }
                 GlobalVar.frmScara.myGraph1.EnableDrawEndPoint = true;
             }
@@ -401,8 +401,8 @@ namespace Common_Motion_Utility
                 ParseRefPoint();
                 if (rdo_RbAbsolute.Checked)
                 {
-                    GlobalVar.frmScara.myGraph1.RefPoint[0] = ((double)RefPointArry[0]) / 10;
-                    GlobalVar.frmScara.myGraph1.RefPoint[1] = ((double)RefPointArry[1]) / 10;
+                    GlobalVar.frmScara.myGraph1.RefPoint[0] = RefPointArry[0] / 10;
+                    GlobalVar.frmScara.myGraph1.RefPoint[1] = RefPointArry[1] / 10;
                 }
                 else
                 {
