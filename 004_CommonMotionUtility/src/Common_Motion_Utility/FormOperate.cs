@@ -199,7 +199,7 @@ namespace Common_Motion_Utility
                     {
                         if (ba1[i])
                         {
-                            ((PictureBox)LedArray[i]).Image = imageLEDList.Images[1];
+                            LedArray[i].Image = imageLEDList.Images[1];
                             // Motion I/O bit 14 is the servo-on signal. The SVON/SVOFF button
                             // caption follows it here so the button always offers the opposite of
                             // the current drive state, and btnSVON_Click relies on that caption.
@@ -208,7 +208,7 @@ namespace Common_Motion_Utility
                         }
                         else
                         {
-                            ((PictureBox)LedArray[i]).Image = imageLEDList.Images[0];
+                            LedArray[i].Image = imageLEDList.Images[0];
                             if (i == 14)
                                 btn_SVON.Text = "SVON";
                         }
@@ -247,7 +247,7 @@ namespace Common_Motion_Utility
                     foreach (ushort i in Enumerable.Range(0, 4))
                     {
 
-                        ret1 = axis1.DiGetBit((ushort)i, ref ret2);
+                        ret1 = axis1.DiGetBit(i, ref ret2);
 
                         if (ret1 == (uint)ErrorCode.SUCCESS)
                         {
