@@ -482,7 +482,7 @@ namespace Common_Motion_Utility
                             // written as its label and a comma only.
                             if (ParseTeachingPoint(this.dgv_TeachingPoint.Rows[i].Cells[j].Value.ToString()))
                             {
-                                for (int n = 0; n < (uint)GlobalVar.deviceAxisCount; n++)
+                                for (int n = 0; n < GlobalVar.deviceAxisCount; n++)
                                 {
                                     if (n != (GlobalVar.deviceAxisCount - 1))
                                     {
@@ -732,7 +732,7 @@ namespace Common_Motion_Utility
             // Robot or the cast throws on every tick.
             double[] temp = new double[4];
             // Use the GetCmdPosition function to get the command position of each axis
-            ((Robot)GlobalVar.SelectedScara).GetCmdPosition(temp, GlobalVar.deviceAxisCount);
+            GlobalVar.SelectedScara.GetCmdPosition(temp, GlobalVar.deviceAxisCount);
             // The boxes show values rounded by strPosDecimalNum; GetCurPosePoint reads these
             // rounded texts back.
             txb_CurX.Text = temp[0].ToString(GlobalVar.strPosDecimalNum);
