@@ -61,22 +61,22 @@ namespace Common_Motion_Utility
             // Set coordinate
             if (rdo_Joint.Checked == true)
             {
-                ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).CSys = 0; // joint
+                GlobalVar.SelectedScara.CSys = 0; // joint
             }
             else
             {
-                ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).CSys = 1; // world
+                GlobalVar.SelectedScara.CSys = 1; // world
             }
 
             // Set jog/MPG axis
             if (rdo_X.Checked)
-                ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).JogAxis = 0;
+                GlobalVar.SelectedScara.JogAxis = 0;
             else if (rdo_Y.Checked)
-                ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).JogAxis = 1;
+                GlobalVar.SelectedScara.JogAxis = 1;
             else if (rdo_Z.Checked)
-                ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).JogAxis = 2;
+                GlobalVar.SelectedScara.JogAxis = 2;
             else if (rdo_R.Checked)
-                ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).JogAxis = 3;
+                GlobalVar.SelectedScara.JogAxis = 3;
 
         }
 
@@ -90,7 +90,7 @@ namespace Common_Motion_Utility
             string errorString = "";
 
             // Disable external digital input mode
-            iRet = ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).SetExtDrive((UInt16)0); // Reset mode of external drive
+            iRet = GlobalVar.SelectedScara.SetExtDrive((UInt16)0); // Reset mode of external drive
 
             if (iRet != 0)
             {
@@ -99,7 +99,7 @@ namespace Common_Motion_Utility
                 return;
             }
 
-            iRet = ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).SetExtDrive(ExtMode);
+            iRet = GlobalVar.SelectedScara.SetExtDrive(ExtMode);
             if (iRet != 0)
             {
                 errorString = GlobalVar.GetErrorMessage(iRet);
@@ -125,7 +125,7 @@ namespace Common_Motion_Utility
             // shows an error and disables both groups.
             UInt16 state = 0;
 
-            ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).GetState(ref state); // Get Current State of SCARA
+            GlobalVar.SelectedScara.GetState(ref state); // Get Current State of SCARA
             switch (state)
             {
                 case 1:         // IDLE state
@@ -175,7 +175,7 @@ namespace Common_Motion_Utility
                 this.rdo_Z.Text = "J3";
                 this.rdo_R.Text = "J4";
 
-                ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).CSys = 0; // joint
+                GlobalVar.SelectedScara.CSys = 0; // joint
 
                 pictureBox1.Image = Common_Motion_Utility.Properties.Resources.Joint;
             }
@@ -203,7 +203,7 @@ namespace Common_Motion_Utility
                 this.rdo_Z.Text = "Z";
                 this.rdo_R.Text = "R";
 
-                ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).CSys = 1; // world
+                GlobalVar.SelectedScara.CSys = 1; // world
 
                 pictureBox1.Image = Common_Motion_Utility.Properties.Resources.World;
             }
@@ -216,25 +216,25 @@ namespace Common_Motion_Utility
         private void rdo_X_CheckedChanged(object sender, EventArgs e)
         {
             if (this.rdo_X.Checked)
-                ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).JogAxis = 0;
+                GlobalVar.SelectedScara.JogAxis = 0;
         }
 
         private void rdo_Y_CheckedChanged(object sender, EventArgs e)
         {
             if (this.rdo_Y.Checked)
-                ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).JogAxis = 1;
+                GlobalVar.SelectedScara.JogAxis = 1;
         }
 
         private void rdo_Z_CheckedChanged(object sender, EventArgs e)
         {
             if (this.rdo_Z.Checked)
-                ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).JogAxis = 2;
+                GlobalVar.SelectedScara.JogAxis = 2;
         }
 
         private void rdo_R_CheckedChanged(object sender, EventArgs e)
         {
             if (this.rdo_R.Checked)
-                ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).JogAxis = 3;
+                GlobalVar.SelectedScara.JogAxis = 3;
         }
 
         private void SoftwareJogMove(UInt16 dir)
@@ -244,7 +244,7 @@ namespace Common_Motion_Utility
 
             // dir 0 is positive and 1 is negative. The robot moves the axis held in JogAxis, in
             // the current CSys.
-            iRet = ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).Jog(dir);
+            iRet = GlobalVar.SelectedScara.Jog(dir);
             if (iRet != 0)
             {
                 errorString = GlobalVar.GetErrorMessage(iRet);
@@ -263,7 +263,7 @@ namespace Common_Motion_Utility
             UInt32 iRet = 0;
             string errorString = "";
 
-            iRet = ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).StopDec();
+            iRet = GlobalVar.SelectedScara.StopDec();
             if (iRet != 0)
             {
                 errorString = GlobalVar.GetErrorMessage(iRet);
@@ -298,7 +298,7 @@ namespace Common_Motion_Utility
             Double[] cmdPos = new Double[4];
 
             // get current active command position
-            iRet = ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).GetCmdPosition(cmdPos, GlobalVar.deviceAxisCount); // Get current active command position 
+            iRet = GlobalVar.SelectedScara.GetCmdPosition(cmdPos, GlobalVar.deviceAxisCount); // Get current active command position 
             if (iRet != 0)
             {
                 errorString = GlobalVar.GetErrorMessage(iRet);
@@ -331,7 +331,7 @@ namespace Common_Motion_Utility
             UInt32 iRet = 0;
             string errorString = "";
 
-            iRet = ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).SetExtDrive((UInt16)0); // Reset mode of external drive
+            iRet = GlobalVar.SelectedScara.SetExtDrive((UInt16)0); // Reset mode of external drive
             if (iRet != 0)
             {
                 errorString = GlobalVar.GetErrorMessage(iRet);
@@ -356,11 +356,11 @@ namespace Common_Motion_Utility
         {
             UInt16 state = 0;
 
-            ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).GetState(ref state); // Get Current State of SCARA
+            GlobalVar.SelectedScara.GetState(ref state); // Get Current State of SCARA
             // Reset is tried only in the error state (3); otherwise the click does nothing.
             if (state == 3) // Error state
             {
-                ((Advantech.MotionComponent.Robot)GlobalVar.SelectedScara).ResetError();
+                GlobalVar.SelectedScara.ResetError();
                 // Waits 10 ms on the UI thread before the state is read again.
                 System.Threading.Thread.Sleep(10);
 
