@@ -102,10 +102,10 @@ namespace Advantech.EtherCAT {
                 // Only rings 0 and 1 are read here. Any other index returns 0, and the read result
                 // is not checked.
                 if (RingIndex == 0) {
-                    Advantech.Motion.Motion.mAcm_GetU32Property(((Advantech.MotionComponent.Device)GlobalVar.SelectedMotionDevice).Handle, (uint)IOU32Property.IO_RT_SHIFT_TIME1, ref shiftTime);
+                    Advantech.Motion.Motion.mAcm_GetU32Property(GlobalVar.SelectedMotionDevice.Handle, (uint)IOU32Property.IO_RT_SHIFT_TIME1, ref shiftTime);
                 }
                 if (RingIndex == 1) {
-                    Advantech.Motion.Motion.mAcm_GetU32Property(((Advantech.MotionComponent.Device)GlobalVar.SelectedMotionDevice).Handle, (uint)IOU32Property.IO_RT_SHIFT_TIME2, ref shiftTime);
+                    Advantech.Motion.Motion.mAcm_GetU32Property(GlobalVar.SelectedMotionDevice.Handle, (uint)IOU32Property.IO_RT_SHIFT_TIME2, ref shiftTime);
                 }
                 return shiftTime;
             }
@@ -118,7 +118,7 @@ namespace Advantech.EtherCAT {
                     region = (uint)IOU32Property.IO_RT_SHIFT_TIME2;
                 }
                 // Every write goes to the device selected at call time, not to the one in Device.
-                uint ret = Advantech.Motion.Motion.mAcm_SetU32Property(((Advantech.MotionComponent.Device)GlobalVar.SelectedMotionDevice).Handle, region, value);
+                uint ret = Advantech.Motion.Motion.mAcm_SetU32Property(GlobalVar.SelectedMotionDevice.Handle, region, value);
                 if (ret != (uint)ErrorCode.SUCCESS) {
                     throw new Exception(GlobalVar.GetErrorMessage(ret));
                 }
@@ -135,9 +135,9 @@ namespace Advantech.EtherCAT {
                 // Reads one 32-bit word at offset 0 of the ring's PLC-to-scan command mailbox.
                 uint[] dataRead = new uint[1];
                 if (RingIndex == 0) {
-                    Advantech.Motion.Motion.mAcm_DevReadMailBox(((Advantech.MotionComponent.Device)GlobalVar.SelectedMotionDevice).Handle, (ushort)IOMailBoxGroup.PLC_TO_SCAN_CMD_MB1, 0, 1, dataRead);
+                    Advantech.Motion.Motion.mAcm_DevReadMailBox(GlobalVar.SelectedMotionDevice.Handle, (ushort)IOMailBoxGroup.PLC_TO_SCAN_CMD_MB1, 0, 1, dataRead);
                 } else {
-                    Advantech.Motion.Motion.mAcm_DevReadMailBox(((Advantech.MotionComponent.Device)GlobalVar.SelectedMotionDevice).Handle, (ushort)IOMailBoxGroup.PLC_TO_SCAN_CMD_MB2, 0, 1, dataRead);
+                    Advantech.Motion.Motion.mAcm_DevReadMailBox(GlobalVar.SelectedMotionDevice.Handle, (ushort)IOMailBoxGroup.PLC_TO_SCAN_CMD_MB2, 0, 1, dataRead);
                 }
                 return dataRead[0];
             }
@@ -148,9 +148,9 @@ namespace Advantech.EtherCAT {
                 // A nonzero ring index uses the second mailbox. A failed write throws with the
                 // driver's error text.
                 if (RingIndex == 0) {
-                    ret = Advantech.Motion.Motion.mAcm_DevWriteMailBox(((Advantech.MotionComponent.Device)GlobalVar.SelectedMotionDevice).Handle, (ushort)IOMailBoxGroup.PLC_TO_SCAN_CMD_MB1, 0, 1, dataWrite);
+                    ret = Advantech.Motion.Motion.mAcm_DevWriteMailBox(GlobalVar.SelectedMotionDevice.Handle, (ushort)IOMailBoxGroup.PLC_TO_SCAN_CMD_MB1, 0, 1, dataWrite);
                 } else {
-                    ret = Advantech.Motion.Motion.mAcm_DevWriteMailBox(((Advantech.MotionComponent.Device)GlobalVar.SelectedMotionDevice).Handle, (ushort)IOMailBoxGroup.PLC_TO_SCAN_CMD_MB2, 0, 1, dataWrite);
+                    ret = Advantech.Motion.Motion.mAcm_DevWriteMailBox(GlobalVar.SelectedMotionDevice.Handle, (ushort)IOMailBoxGroup.PLC_TO_SCAN_CMD_MB2, 0, 1, dataWrite);
                 }
                 if (ret != (uint)ErrorCode.SUCCESS) {
                     throw new Exception(GlobalVar.GetErrorMessage(ret));
@@ -169,7 +169,7 @@ namespace Advantech.EtherCAT {
                 } else {
                     region = (uint)IOU32Property.IO_MASTER_WARN_THRESHOLD_CNT2;
                 }
-                uint ret = Advantech.Motion.Motion.mAcm_SetU32Property(((Advantech.MotionComponent.Device)GlobalVar.SelectedMotionDevice).Handle, region, value);
+                uint ret = Advantech.Motion.Motion.mAcm_SetU32Property(GlobalVar.SelectedMotionDevice.Handle, region, value);
                 if (ret != (uint)ErrorCode.SUCCESS) {
                     throw new Exception(GlobalVar.GetErrorMessage(ret));
                 }
@@ -181,9 +181,9 @@ namespace Advantech.EtherCAT {
                 uint value = 0;
                 // A failed driver read is not reported, so the caller gets 0.
                 if (RingIndex == 0) {
-                    Advantech.Motion.Motion.mAcm_GetU32Property(((Advantech.MotionComponent.Device)GlobalVar.SelectedMotionDevice).Handle, (uint)IOU32Property.IO_LOST_FRAME_THRESHOLD_CNT1, ref value);
+                    Advantech.Motion.Motion.mAcm_GetU32Property(GlobalVar.SelectedMotionDevice.Handle, (uint)IOU32Property.IO_LOST_FRAME_THRESHOLD_CNT1, ref value);
                 } else {
-                    Advantech.Motion.Motion.mAcm_GetU32Property(((Advantech.MotionComponent.Device)GlobalVar.SelectedMotionDevice).Handle, (uint)IOU32Property.IO_LOST_FRAME_THRESHOLD_CNT2, ref value);
+                    Advantech.Motion.Motion.mAcm_GetU32Property(GlobalVar.SelectedMotionDevice.Handle, (uint)IOU32Property.IO_LOST_FRAME_THRESHOLD_CNT2, ref value);
                 }
                 return value;
             }
@@ -194,7 +194,7 @@ namespace Advantech.EtherCAT {
                 } else {
                     region = (uint)IOU32Property.IO_LOST_FRAME_THRESHOLD_CNT2;
                 }
-                uint ret = Advantech.Motion.Motion.mAcm_SetU32Property(((Advantech.MotionComponent.Device)GlobalVar.SelectedMotionDevice).Handle, region, value);
+                uint ret = Advantech.Motion.Motion.mAcm_SetU32Property(GlobalVar.SelectedMotionDevice.Handle, region, value);
                 if (ret != (uint)ErrorCode.SUCCESS) {
                     throw new Exception(GlobalVar.GetErrorMessage(ret));
                 }
@@ -206,9 +206,9 @@ namespace Advantech.EtherCAT {
                 // As with LostFrameThreshold, any nonzero index maps to the second ring's
                 // property.
                 if (RingIndex == 0) {
-                    Advantech.Motion.Motion.mAcm_GetU32Property(((Advantech.MotionComponent.Device)GlobalVar.SelectedMotionDevice).Handle, (uint)IOU32Property.IO_DISCONNECT_EVENT_EN_CNT1, ref value);
+                    Advantech.Motion.Motion.mAcm_GetU32Property(GlobalVar.SelectedMotionDevice.Handle, (uint)IOU32Property.IO_DISCONNECT_EVENT_EN_CNT1, ref value);
                 } else {
-                    Advantech.Motion.Motion.mAcm_GetU32Property(((Advantech.MotionComponent.Device)GlobalVar.SelectedMotionDevice).Handle, (uint)IOU32Property.IO_DISCONNECT_EVENT_EN_CNT2, ref value);
+                    Advantech.Motion.Motion.mAcm_GetU32Property(GlobalVar.SelectedMotionDevice.Handle, (uint)IOU32Property.IO_DISCONNECT_EVENT_EN_CNT2, ref value);
                 }
                 return value;
             }
@@ -219,7 +219,7 @@ namespace Advantech.EtherCAT {
                 } else {
                     region = (uint)IOU32Property.IO_DISCONNECT_EVENT_EN_CNT2;
                 }
-                uint ret = Advantech.Motion.Motion.mAcm_SetU32Property(((Advantech.MotionComponent.Device)GlobalVar.SelectedMotionDevice).Handle, region, value);
+                uint ret = Advantech.Motion.Motion.mAcm_SetU32Property(GlobalVar.SelectedMotionDevice.Handle, region, value);
                 if (ret != (uint)ErrorCode.SUCCESS) {
                     throw new Exception(GlobalVar.GetErrorMessage(ret));
                 }
