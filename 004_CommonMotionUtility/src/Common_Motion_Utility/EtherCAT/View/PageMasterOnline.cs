@@ -123,22 +123,22 @@ namespace Common_Motion_Utility.EtherCAT.View
             {
                 case 1:
                     byte _ByteValue = 0;
-                    _ret = Motion.mAcm_DevReadRegData(((Device)GlobalVar.SelectedMotionDevice).Handle, CurMasterInfo.RingIndex, SlaveID, Address, ref _ByteValue);
+                    _ret = Motion.mAcm_DevReadRegData(GlobalVar.SelectedMotionDevice.Handle, CurMasterInfo.RingIndex, SlaveID, Address, ref _ByteValue);
                     Value = _ByteValue;
                     break;
                 case 2:
                     ushort _WordValue = 0;
-                    _ret = Motion.mAcm_DevReadRegData(((Device)GlobalVar.SelectedMotionDevice).Handle, CurMasterInfo.RingIndex, SlaveID, Address, ref _WordValue);
+                    _ret = Motion.mAcm_DevReadRegData(GlobalVar.SelectedMotionDevice.Handle, CurMasterInfo.RingIndex, SlaveID, Address, ref _WordValue);
                     Value = _WordValue;
                     break;
                 case 4:
                     uint _UintValue = 0;
-                    _ret = Motion.mAcm_DevReadRegData(((Device)GlobalVar.SelectedMotionDevice).Handle, CurMasterInfo.RingIndex, SlaveID, Address, ref _UintValue);
+                    _ret = Motion.mAcm_DevReadRegData(GlobalVar.SelectedMotionDevice.Handle, CurMasterInfo.RingIndex, SlaveID, Address, ref _UintValue);
                     Value = _UintValue;
                     break;
                 case 8:
                     ulong _LongValue = 0;
-                    _ret = Motion.mAcm_DevReadRegData(((Device)GlobalVar.SelectedMotionDevice).Handle, CurMasterInfo.RingIndex, SlaveID, Address, ref _LongValue);
+                    _ret = Motion.mAcm_DevReadRegData(GlobalVar.SelectedMotionDevice.Handle, CurMasterInfo.RingIndex, SlaveID, Address, ref _LongValue);
                     Value = _LongValue;
                     break;
             }
