@@ -29,7 +29,7 @@ namespace Common_Motion_Utility
         public FormLtcCmpLink(int chCount)
         {
             // get the device/axis handle
-            devHandle = ((Device)GlobalVar.SelectedMotionDevice).Handle; 
+            devHandle = GlobalVar.SelectedMotionDevice.Handle; 
 
             // assume we are using axis 0
             axHandle = GlobalVar.myAxis[0].Handle;
