@@ -74,7 +74,7 @@ namespace EthercatTool
                 {
                     // Child entries follow their parent's check state, including a check that was
                     // just reverted above.
-                    if ((OutputPdoItem)((OutputPdoItem)node.Tag).OutputParent == (OutputPdoItem)e.Path.FirstNode)
+                    if (((OutputPdoItem)node.Tag).OutputParent == (OutputPdoItem)e.Path.FirstNode)
                     {
                         ((OutputPdoItem)node.Tag).Checked = ((OutputPdoItem)e.Path.FirstNode).Checked;
                     }
@@ -125,7 +125,7 @@ namespace EthercatTool
             {
                 if (node.Level == 2)
                 {
-                    if ((InputPdoItem)((InputPdoItem)node.Tag).InputParent == (InputPdoItem)e.Path.FirstNode)
+                    if (((InputPdoItem)node.Tag).InputParent == (InputPdoItem)e.Path.FirstNode)
                     {
                         ((InputPdoItem)node.Tag).Inputchecked = ((InputPdoItem)e.Path.FirstNode).Inputchecked;
                     }
