@@ -182,7 +182,7 @@ namespace EthercatTool
                                         }
                                         // m, the position in Objects, is stored so GetChildren can
                                         // find this object again when the node is expanded.
-                                        list.Add((StartupParaItem)new StartupParaRootItem(ss1, ss2,m, ss3, ss5, ss4, ss8, this));
+                                        list.Add(new StartupParaRootItem(ss1, ss2,m, ss3, ss5, ss4, ss8, this));
                                     }
                                 }
                             }
@@ -349,7 +349,7 @@ namespace EthercatTool
                                             // Rows are never narrower than one byte.
                                             if (ss6 < 8)
                                                 ss6 = 8;
-                                            list.Add((StartupParaItem)new StartupParaFolderItem(Convert.ToString(xx), ss2, ss3, ss5, (int)ss6, ss8, mix, str1, num1, startupParaItem, this));
+                                            list.Add(new StartupParaFolderItem(Convert.ToString(xx), ss2, ss3, ss5, ss6, ss8, mix, str1, num1, startupParaItem, this));
                                         }
                                     }
                                 }
