@@ -1694,7 +1694,7 @@ namespace LorveNex
                         // SetScintillaToCurrentOptions, whose bytes Save writes. Change these
                         // together.
                         string text = File.ReadAllText(sFilePath, System.Text.Encoding.Default);
-                        GcodeEditorScintilla.Text = (string)text;
+                        GcodeEditorScintilla.Text = text;
                         // The undo history starts at the loaded text, so undo cannot blank the
                         // file, and the document counts as unmodified.
                         GcodeEditorScintilla.UndoRedo.EmptyUndoBuffer();
