@@ -138,7 +138,7 @@ namespace LorveNex
             for (int i = 0; i < CmyAxis.Length; i++)
             {
                 CmyAxis[i].PPU = PPU[i];
-                GCodeGlobalVar.GCodeInFo.Form_Option_Param.PPU[i] = (uint)(CmyAxis[i].PPU);
+                GCodeGlobalVar.GCodeInFo.Form_Option_Param.PPU[i] = CmyAxis[i].PPU;
             }                       
 
             DialogResult = DialogResult.OK;
