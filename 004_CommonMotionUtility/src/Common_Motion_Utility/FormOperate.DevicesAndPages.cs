@@ -86,8 +86,8 @@ namespace Common_Motion_Utility
             for (int i = 0; i < GlobalVar.deviceCount; i++)
             {
                 uint type = GlobalVar.CurAvailableDevs[i].DeviceNum >> 24;
-                if (type >= 167 && type <= 175)
-                    vmLists[type - 167].Add((GlobalVar.CurAvailableDevs[i].DeviceNum >> 12) & 0xFFF);
+                if (type >= (uint)DevTypeID.V_PCI1245 && type <= (uint)DevTypeID.V_PCI1285V)
+                    vmLists[type - (uint)DevTypeID.V_PCI1245].Add((GlobalVar.CurAvailableDevs[i].DeviceNum >> 12) & 0xFFF);
             }
 
             tv_Devices.BeginUpdate();
@@ -110,7 +110,7 @@ namespace Common_Motion_Utility
         {
             uint type = devNum >> 24;
             IDeviceNodeTag tag = null;
-            if (type >= 0x62 && type <= 0x70)
+            if (type >= (uint)DevTypeID.PCI1203 && type <= (uint)DevTypeID.PCIE1203LMC)
                 CreateECATCardTag(devNum, ref tag);
             return tag ?? new CMCardTag(devNum);
         }
