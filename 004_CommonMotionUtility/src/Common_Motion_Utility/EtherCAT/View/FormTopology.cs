@@ -246,8 +246,8 @@ namespace Common_Motion_Utility.EtherCAT.View
                     Position = 0,
                     Name = "SubDevice0",
                     SlaveID = 100,
-                    ProductCode = 0x12100008,
-                    VendorID = 0x13FE,
+                    ProductCode = Constants.ProductCode.ADAM5000ECAT,
+                    VendorID = Constants.VendorID.Advantech,
                 };
 
                 // The root's port 0 gets 0xFFFF, where every other device's port 0 holds a parent
@@ -271,8 +271,8 @@ namespace Common_Motion_Utility.EtherCAT.View
                         Position = (uint)i,
                         Name = "SubDevice" + i,
                         SlaveID = (uint)i,
-                        ProductCode = 0x12100008,
-                        VendorID = 0x13FE,
+                        ProductCode = Constants.ProductCode.ADAM5000ECAT,
+                        VendorID = Constants.VendorID.Advantech,
                     };
                     for (int j = 0; j < 4; j++)
                     {
@@ -299,8 +299,8 @@ namespace Common_Motion_Utility.EtherCAT.View
                         Position = (uint)(i + 4),
                         Name = "SubDevice" + (104 + i),
                         SlaveID = (uint)(104 + i),
-                        ProductCode = 0x12100008,
-                        VendorID = 0x13FE
+                        ProductCode = Constants.ProductCode.ADAM5000ECAT,
+                        VendorID = Constants.VendorID.Advantech
                     };
                     childNode3.Ports[0].LinkUp = true;
                     childNode3.Ports[0].NextSlave = 1;
@@ -357,8 +357,8 @@ namespace Common_Motion_Utility.EtherCAT.View
                         Position = (uint)(i + 7),
                         Name = "SubDevice" + (107 + i),
                         SlaveID = (uint)(107 + i),
-                        ProductCode = 0x12100008,
-                        VendorID = 0x13FE,
+                        ProductCode = Constants.ProductCode.ADAM5000ECAT,
+                        VendorID = Constants.VendorID.Advantech,
                     };
                     childNode4.Ports[0].LinkUp = true;
                     childNode4.Ports[0].NextSlave = 2;
@@ -371,8 +371,8 @@ namespace Common_Motion_Utility.EtherCAT.View
                         Position = (uint)(i + 10),
                         Name = "SubDevice" + (110 + i),
                         SlaveID = (uint)(110 + i),
-                        ProductCode = 0x12100008,
-                        VendorID = 0x13FE,
+                        ProductCode = Constants.ProductCode.ADAM5000ECAT,
+                        VendorID = Constants.VendorID.Advantech,
                     };
                     childNode4.Ports[0].LinkUp = true;
                     childNode4.Ports[0].NextSlave = 3;
