@@ -530,7 +530,7 @@ namespace Common_Motion_Utility.EtherCAT.View
 
                         // For vendor ID 0x13FE, object 0x3000:0 is also read and printed as the
                         // FPGA version next to the software version.
-                        if (SI.VendorID == 0x13FE)
+                        if (SI.VendorID == Constants.VendorID.Advantech)
                         {
                             try
                             {
