@@ -29,7 +29,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                 cbxChannel.Items.Add(string.Format("Channel {0}", i));
             }
             //5081 add reset button
-            btnResetLatch.Visible = (GlobalVar.SelectedNodeTag as SlaveTag).SlaveInfo.ProductCode == 0x35081;
+            btnResetLatch.Visible = (GlobalVar.SelectedNodeTag as SlaveTag).SlaveInfo.ProductCode == Constants.ProductCode.AMAX5081;
         }
         public void LeavePage()
         {
@@ -102,11 +102,11 @@ namespace Common_Motion_Utility.EtherCAT.View
                 frm.counterSetupViewNew1.ProductCode = (GlobalVar.SelectedNodeTag as SlaveTag).SlaveInfo.ProductCode;
                 frm.counterSetupViewNew1.channelID = this.ToSysChannel(m_ChannelID);
                 // Product codes other than these three leave SlaveName unset.
-                if (frm.counterSetupViewNew1.ProductCode == 0x35080)
+                if (frm.counterSetupViewNew1.ProductCode == Constants.ProductCode.AMAX5080)
                     frm.counterSetupViewNew1.SlaveName = "AMAX-5080";
-                else if (frm.counterSetupViewNew1.ProductCode == 0x35081 )
+                else if (frm.counterSetupViewNew1.ProductCode == Constants.ProductCode.AMAX5081 )
                     frm.counterSetupViewNew1.SlaveName = "AMAX-5081";
-                else if (frm.counterSetupViewNew1.ProductCode == 0x34270)
+                else if (frm.counterSetupViewNew1.ProductCode == Constants.ProductCode.AMAX4270)
                     frm.counterSetupViewNew1.SlaveName = "AMAX-4270";
 
                 frm.ShowDialog();
