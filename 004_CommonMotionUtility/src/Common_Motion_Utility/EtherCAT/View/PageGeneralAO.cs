@@ -115,20 +115,20 @@ namespace Common_Motion_Utility.EtherCAT.View
 
             // All three product codes get the same range list. Any other module gets an error
             // message and an empty range list.
-            if (slave.ProductCode == 0x00004820 || slave.ProductCode == 0x00025024 || slave.ProductCode == 0x00035024)
+            if (slave.ProductCode == Constants.ProductCode.AMAX4820 || slave.ProductCode == Constants.ProductCode.WISE5024 || slave.ProductCode == Constants.ProductCode.AMAX5024)
                 Init4820();
             else
                 InitUnknown();
 
             // Column 0 holds the enable checkboxes, and only this product code reads or writes the
             // enable state.
-            if (slave.ProductCode != 0x00004820)
+            if (slave.ProductCode != Constants.ProductCode.AMAX4820)
                 lvValue.Columns[0].Width = 0; //Only for 4820
 
             FormNowLoading.ShowForm("Please Wait...");
             for (uint i = 0; (int)i < channelCount; i++)
             {
-                if (slave.ProductCode == 0x00004820)
+                if (slave.ProductCode == Constants.ProductCode.AMAX4820)
                 {
                     ushort sysIndex = ToSysChannel(i);
                     double enable = 0;
@@ -264,7 +264,7 @@ namespace Common_Motion_Utility.EtherCAT.View
                 ushort sysIndex = ToSysChannel(i);
                 lvValue.Items[(int)i].ToolTipText = string.Concat("Mapping channel ", sysIndex.ToString());
                 
-                if (slave.ProductCode == 0x00004820)
+                if (slave.ProductCode == Constants.ProductCode.AMAX4820)
                 {
                     double enable = 0;
                     uint errorCode = daqDevice.GetChannelProperty(sysIndex, 1523, ref enable);
@@ -356,9 +356,9 @@ namespace Common_Motion_Utility.EtherCAT.View
                 trackBarAO.Value = trackBarAO.Minimum;
                 trackBarAO_ValueChanged(null, null);
 
-                if (slave.ProductCode == 0x00004820)
+                if (slave.ProductCode == Constants.ProductCode.AMAX4820)
                     Set4820Button(aoRange);
-                else if (slave.ProductCode == 0x00025024 || slave.ProductCode == 0x00035024)
+                else if (slave.ProductCode == Constants.ProductCode.WISE5024 || slave.ProductCode == Constants.ProductCode.AMAX5024)
                     Set5024Button(aoRange);
             }
         }
