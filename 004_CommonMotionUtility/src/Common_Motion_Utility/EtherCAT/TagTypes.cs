@@ -964,7 +964,7 @@ namespace Common_Motion_Utility.EtherCAT
             TreeNode ret = new TreeNode(module.SlotIndex.ToString("S0: ") + module.ModuleType);
             ModuleTag tag;
             // Module ident 0x1A gets a dedicated tag with its own page set.
-            if (module.Ident == 0x1A)
+            if (module.Ident == Constants.AdamModuleIdent.ADAM5082)
             {
                 tag = new ADAM5082Tag(this.deviceNum, rootTag);
             }
