@@ -1998,8 +1998,7 @@ namespace LorveNex
             OptionsDialog frmOptionsDialog;
             DialogResult dlgResult;
 
-            // 2 is MTS_Ready.
-            if (uGmSystemState != 2)
+            if (uGmSystemState != MTS_Ready)
             {
                 MessageBox.Show("Can not change the display axis when the system is not ready;", "Advantech Common Motion Utility");
                 return;
