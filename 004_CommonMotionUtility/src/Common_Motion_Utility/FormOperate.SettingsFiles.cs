@@ -347,9 +347,8 @@ namespace Common_Motion_Utility
                             uint ret = group1.Open();
                             if (ret != 0)
                             {
-                                uint ErrCode = ret;
                                 StringBuilder ErrMessage = new StringBuilder("", 100);
-                                bool bIsValid = Motion.mAcm_GetErrorMessage(ErrCode, ErrMessage, 100);
+                                bool bIsValid = Motion.mAcm_GetErrorMessage(ret, ErrMessage, 100);
                                 string msg = "";
                                 if (bIsValid)
                                 {
