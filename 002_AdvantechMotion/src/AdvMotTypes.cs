@@ -59,7 +59,7 @@ namespace Advantech.Motion
     }
 
     // Driver return codes named by the callers. SUCCESS is 0. Values from the code: ERR_NoDefine and ERR_FunctionNotSupport are the
-    // two codes Axis.5.cs tests by number (0x8000000A, 0x80005002) where Axis.6.cs tests them by name; Axis.16.cs notes the code of
+    // two codes Axis.InPositionErcSdSettings.cs tests by number (0x8000000A, 0x80005002) where Axis.LimitSettings.cs tests them by name; Axis.LoadConfig.cs notes the code of
     // each configuration error it returns ({code:N}). The others only need to differ: they are numbered from 0x80020001.
     public enum ErrorCode : uint
     {
@@ -312,7 +312,7 @@ namespace Advantech.Motion
         ERR_InvalidVibraReverseTime = 0x80020087,
         ERR_InvalidVibration = 0x80020088,
         ERR_NoDevice = 0x80020089,
-        ERR_NotInitial = 0x80000005, // what Axis.15.cs returns for the same case (no device yet) that Axis.16.cs names ERR_NotInitial
+        ERR_NotInitial = 0x80000005, // what Axis.SaveConfig.cs returns for the same case (no device yet) that Axis.LoadConfig.cs names ERR_NotInitial
         ERR_UndefinedParam = 0x8002008B,
         ERR_UnknownResource = 0x8002008C,
         ERR_WrongInterfaceType = 0x8002008D,
@@ -464,7 +464,7 @@ namespace Advantech.Motion
     public enum SystemLatchMap : uint { Latch = LatchMap.AX_LATCH_EN, LatchLogic = LatchMap.AX_LATCH_LOGIC, LatchBuffer = LatchMap.AX_LATCH_BUF_EN, LatchTriggerMethod = LatchMap.AX_LATCH_BUF_EDGE }
 }
 
-// Axis.16.cs of the component library names these two maps through `using AdvMotAPI;`.
+// Axis.LoadConfig.cs of the component library names these two maps through `using AdvMotAPI;`.
 namespace AdvMotAPI
 {
     using Advantech.Motion;
