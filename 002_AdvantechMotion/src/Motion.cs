@@ -261,10 +261,10 @@ namespace Advantech.Motion
         {
             PATH_DO_PRM cPathDOPrm = new PATH_DO_PRM();
             cPathDOPrm.MoveMode = PathDOPrm.MoveMode;
-            cPathDOPrm.Para1 = (UInt32)PathDOPrm.PathDO_Prm.DOPort;
-            cPathDOPrm.Para2 = (UInt32)PathDOPrm.PathDO_Prm.DOEnable;
-            cPathDOPrm.Para3 = (UInt32)PathDOPrm.PathDO_Prm.DOValue;
-            cPathDOPrm.Para4 = (UInt32)0;
+            cPathDOPrm.Para1 = PathDOPrm.PathDO_Prm.DOPort;
+            cPathDOPrm.Para2 = PathDOPrm.PathDO_Prm.DOEnable;
+            cPathDOPrm.Para3 = PathDOPrm.PathDO_Prm.DOValue;
+            cPathDOPrm.Para4 = 0;
             cPathDOPrm.DO_Delay_Type = PathDOPrm.DO_Delay_Type;
             cPathDOPrm.DO_Delay_Value = PathDOPrm.DO_Delay_Value;
             cPathDOPrm.DO_Output_Time = PathDOPrm.DO_Output_Time;
@@ -280,10 +280,10 @@ namespace Advantech.Motion
         {
             PATH_DO_PRM cPathDOPrm = new PATH_DO_PRM();
             cPathDOPrm.MoveMode = PathDOPrm.MoveMode;
-            cPathDOPrm.Para1 = (UInt32)PathDOPrm.PathDO_Prm.AxID;
-            cPathDOPrm.Para2 = (UInt32)PathDOPrm.PathDO_Prm.DOEnable;
-            cPathDOPrm.Para3 = (UInt32)PathDOPrm.PathDO_Prm.DOValue;
-            cPathDOPrm.Para4 = (UInt32)0;
+            cPathDOPrm.Para1 = PathDOPrm.PathDO_Prm.AxID;
+            cPathDOPrm.Para2 = PathDOPrm.PathDO_Prm.DOEnable;
+            cPathDOPrm.Para3 = PathDOPrm.PathDO_Prm.DOValue;
+            cPathDOPrm.Para4 = 0;
             cPathDOPrm.DO_Delay_Type = PathDOPrm.DO_Delay_Type;
             cPathDOPrm.DO_Delay_Value = PathDOPrm.DO_Delay_Value;
             cPathDOPrm.DO_Output_Time = PathDOPrm.DO_Output_Time;
@@ -299,10 +299,10 @@ namespace Advantech.Motion
         {
             PATH_DO_PRM cPathDOPrm = new PATH_DO_PRM();
             cPathDOPrm.MoveMode = PathDOPrm.MoveMode;
-            cPathDOPrm.Para1 = (UInt32)PathDOPrm.PathDO_Prm.SubDeviceID;
-            cPathDOPrm.Para2 = (UInt32)PathDOPrm.PathDO_Prm.DOPort;
-            cPathDOPrm.Para3 = (UInt32)PathDOPrm.PathDO_Prm.DOEnable;
-            cPathDOPrm.Para4 = (UInt32)PathDOPrm.PathDO_Prm.DOValue;
+            cPathDOPrm.Para1 = PathDOPrm.PathDO_Prm.SubDeviceID;
+            cPathDOPrm.Para2 = PathDOPrm.PathDO_Prm.DOPort;
+            cPathDOPrm.Para3 = PathDOPrm.PathDO_Prm.DOEnable;
+            cPathDOPrm.Para4 = PathDOPrm.PathDO_Prm.DOValue;
             cPathDOPrm.DO_Delay_Type = PathDOPrm.DO_Delay_Type;
             cPathDOPrm.DO_Delay_Value = PathDOPrm.DO_Delay_Value;
             cPathDOPrm.DO_Output_Time = PathDOPrm.DO_Output_Time;
@@ -318,10 +318,10 @@ namespace Advantech.Motion
         {
             PATH_DI_WAIT_PRM cPathDIWaitPrm = new PATH_DI_WAIT_PRM();
             cPathDIWaitPrm.MoveMode = DIWaitPrm.MoveMode;
-            cPathDIWaitPrm.Para1 = (UInt32)DIWaitPrm.PathDI_Prm.DIPort;
-            cPathDIWaitPrm.Para2 = (UInt32)DIWaitPrm.PathDI_Prm.DIEnable;
-            cPathDIWaitPrm.Para3 = (UInt32)DIWaitPrm.PathDI_Prm.DIValue;
-            cPathDIWaitPrm.Para4 = (UInt32)0;
+            cPathDIWaitPrm.Para1 = DIWaitPrm.PathDI_Prm.DIPort;
+            cPathDIWaitPrm.Para2 = DIWaitPrm.PathDI_Prm.DIEnable;
+            cPathDIWaitPrm.Para3 = DIWaitPrm.PathDI_Prm.DIValue;
+            cPathDIWaitPrm.Para4 = 0;
             cPathDIWaitPrm.DI_Wait_Time = DIWaitPrm.DI_Wait_Time;
 
             return mAcm_GpPathWaitDI(GroupHandle, cPathDIWaitPrm);
@@ -331,10 +331,10 @@ namespace Advantech.Motion
         {
             PATH_DI_WAIT_PRM cPathDIWaitPrm = new PATH_DI_WAIT_PRM();
             cPathDIWaitPrm.MoveMode = DIWaitPrm.MoveMode;
-            cPathDIWaitPrm.Para1 = (UInt32)DIWaitPrm.PathDI_Prm.AxID;
-            cPathDIWaitPrm.Para2 = (UInt32)DIWaitPrm.PathDI_Prm.DIEnable;
-            cPathDIWaitPrm.Para3 = (UInt32)DIWaitPrm.PathDI_Prm.DIValue;
-            cPathDIWaitPrm.Para4 = (UInt32)0;
+            cPathDIWaitPrm.Para1 = DIWaitPrm.PathDI_Prm.AxID;
+            cPathDIWaitPrm.Para2 = DIWaitPrm.PathDI_Prm.DIEnable;
+            cPathDIWaitPrm.Para3 = DIWaitPrm.PathDI_Prm.DIValue;
+            cPathDIWaitPrm.Para4 = 0;
             cPathDIWaitPrm.DI_Wait_Time = DIWaitPrm.DI_Wait_Time;
 
             return mAcm_GpPathWaitDI(GroupHandle, cPathDIWaitPrm);
@@ -348,10 +348,10 @@ namespace Advantech.Motion
         {
             PATH_DI_WAIT_PRM cPathDIWaitPrm = new PATH_DI_WAIT_PRM();
             cPathDIWaitPrm.MoveMode = DIWaitPrm.MoveMode;
-            cPathDIWaitPrm.Para1 = (UInt32)DIWaitPrm.PathDI_Prm.SubDeviceID;
-            cPathDIWaitPrm.Para2 = (UInt32)DIWaitPrm.PathDI_Prm.DIPort;
-            cPathDIWaitPrm.Para3 = (UInt32)DIWaitPrm.PathDI_Prm.DIEnable;
-            cPathDIWaitPrm.Para4 = (UInt32)DIWaitPrm.PathDI_Prm.DIValue;
+            cPathDIWaitPrm.Para1 = DIWaitPrm.PathDI_Prm.SubDeviceID;
+            cPathDIWaitPrm.Para2 = DIWaitPrm.PathDI_Prm.DIPort;
+            cPathDIWaitPrm.Para3 = DIWaitPrm.PathDI_Prm.DIEnable;
+            cPathDIWaitPrm.Para4 = DIWaitPrm.PathDI_Prm.DIValue;
             cPathDIWaitPrm.DI_Wait_Time = DIWaitPrm.DI_Wait_Time;
 
             return mAcm_GpPathWaitDI(GroupHandle, cPathDIWaitPrm);
@@ -365,10 +365,10 @@ namespace Advantech.Motion
         {
             PATH_DI_WAIT_PRM cPathDIWaitPrm = new PATH_DI_WAIT_PRM();
             cPathDIWaitPrm.MoveMode = DIWaitPrm.MoveMode;
-            cPathDIWaitPrm.Para1 = (UInt32)DIWaitPrm.PathDI_Prm.DIPort;
-            cPathDIWaitPrm.Para2 = (UInt32)DIWaitPrm.PathDI_Prm.DIEnable;
-            cPathDIWaitPrm.Para3 = (UInt32)DIWaitPrm.PathDI_Prm.DIValue;
-            cPathDIWaitPrm.Para4 = (UInt32)0;
+            cPathDIWaitPrm.Para1 = DIWaitPrm.PathDI_Prm.DIPort;
+            cPathDIWaitPrm.Para2 = DIWaitPrm.PathDI_Prm.DIEnable;
+            cPathDIWaitPrm.Para3 = DIWaitPrm.PathDI_Prm.DIValue;
+            cPathDIWaitPrm.Para4 = 0;
             cPathDIWaitPrm.DI_Wait_Time = DIWaitPrm.DI_Wait_Time;
 
             return mAcm_GpPathDIConditional(GroupHandle, MoveCmd, cPathDIWaitPrm);
@@ -378,10 +378,10 @@ namespace Advantech.Motion
         {
             PATH_DI_WAIT_PRM cPathDIWaitPrm = new PATH_DI_WAIT_PRM();
             cPathDIWaitPrm.MoveMode = DIWaitPrm.MoveMode;
-            cPathDIWaitPrm.Para1 = (UInt32)DIWaitPrm.PathDI_Prm.AxID;
-            cPathDIWaitPrm.Para2 = (UInt32)DIWaitPrm.PathDI_Prm.DIEnable;
-            cPathDIWaitPrm.Para3 = (UInt32)DIWaitPrm.PathDI_Prm.DIValue;
-            cPathDIWaitPrm.Para4 = (UInt32)0;
+            cPathDIWaitPrm.Para1 = DIWaitPrm.PathDI_Prm.AxID;
+            cPathDIWaitPrm.Para2 = DIWaitPrm.PathDI_Prm.DIEnable;
+            cPathDIWaitPrm.Para3 = DIWaitPrm.PathDI_Prm.DIValue;
+            cPathDIWaitPrm.Para4 = 0;
             cPathDIWaitPrm.DI_Wait_Time = DIWaitPrm.DI_Wait_Time;
 
             return mAcm_GpPathDIConditional(GroupHandle, MoveCmd, cPathDIWaitPrm);
@@ -391,10 +391,10 @@ namespace Advantech.Motion
         {
             PATH_DI_WAIT_PRM cPathDIWaitPrm = new PATH_DI_WAIT_PRM();
             cPathDIWaitPrm.MoveMode = DIWaitPrm.MoveMode;
-            cPathDIWaitPrm.Para1 = (UInt32)DIWaitPrm.PathDI_Prm.SubDeviceID;
-            cPathDIWaitPrm.Para2 = (UInt32)DIWaitPrm.PathDI_Prm.DIPort;
-            cPathDIWaitPrm.Para3 = (UInt32)DIWaitPrm.PathDI_Prm.DIEnable;
-            cPathDIWaitPrm.Para4 = (UInt32)DIWaitPrm.PathDI_Prm.DIValue;
+            cPathDIWaitPrm.Para1 = DIWaitPrm.PathDI_Prm.SubDeviceID;
+            cPathDIWaitPrm.Para2 = DIWaitPrm.PathDI_Prm.DIPort;
+            cPathDIWaitPrm.Para3 = DIWaitPrm.PathDI_Prm.DIEnable;
+            cPathDIWaitPrm.Para4 = DIWaitPrm.PathDI_Prm.DIValue;
             cPathDIWaitPrm.DI_Wait_Time = DIWaitPrm.DI_Wait_Time;
 
             return mAcm_GpPathDIConditional(GroupHandle, MoveCmd, cPathDIWaitPrm);
@@ -408,10 +408,10 @@ namespace Advantech.Motion
         {
             PATH_DO_PRM cPathDOPrm = new PATH_DO_PRM();
             cPathDOPrm.MoveMode = PathDOPrm.MoveMode;
-            cPathDOPrm.Para1 = (UInt32)PathDOPrm.PathDO_Prm.DOPort;
-            cPathDOPrm.Para2 = (UInt32)PathDOPrm.PathDO_Prm.DOEnable;
-            cPathDOPrm.Para3 = (UInt32)PathDOPrm.PathDO_Prm.DOValue;
-            cPathDOPrm.Para4 = (UInt32)0;
+            cPathDOPrm.Para1 = PathDOPrm.PathDO_Prm.DOPort;
+            cPathDOPrm.Para2 = PathDOPrm.PathDO_Prm.DOEnable;
+            cPathDOPrm.Para3 = PathDOPrm.PathDO_Prm.DOValue;
+            cPathDOPrm.Para4 = 0;
             cPathDOPrm.DO_Output_Time = PathDOPrm.DO_Output_Time;
 
             return mAcm_GpPathDOConditional(GroupHandle, MoveCmd, cPathDOPrm);
@@ -421,10 +421,10 @@ namespace Advantech.Motion
         {
             PATH_DO_PRM cPathDOPrm = new PATH_DO_PRM();
             cPathDOPrm.MoveMode = PathDOPrm.MoveMode;
-            cPathDOPrm.Para1 = (UInt32)PathDOPrm.PathDO_Prm.AxID;
-            cPathDOPrm.Para2 = (UInt32)PathDOPrm.PathDO_Prm.DOEnable;
-            cPathDOPrm.Para3 = (UInt32)PathDOPrm.PathDO_Prm.DOValue;
-            cPathDOPrm.Para4 = (UInt32)0;
+            cPathDOPrm.Para1 = PathDOPrm.PathDO_Prm.AxID;
+            cPathDOPrm.Para2 = PathDOPrm.PathDO_Prm.DOEnable;
+            cPathDOPrm.Para3 = PathDOPrm.PathDO_Prm.DOValue;
+            cPathDOPrm.Para4 = 0;
             cPathDOPrm.DO_Output_Time = PathDOPrm.DO_Output_Time;
 
             return mAcm_GpPathDOConditional(GroupHandle, MoveCmd, cPathDOPrm);
@@ -434,10 +434,10 @@ namespace Advantech.Motion
         {
             PATH_DO_PRM cPathDOPrm = new PATH_DO_PRM();
             cPathDOPrm.MoveMode = PathDOPrm.MoveMode;
-            cPathDOPrm.Para1 = (UInt32)PathDOPrm.PathDO_Prm.SubDeviceID;
-            cPathDOPrm.Para2 = (UInt32)PathDOPrm.PathDO_Prm.DOPort;
-            cPathDOPrm.Para3 = (UInt32)PathDOPrm.PathDO_Prm.DOEnable;
-            cPathDOPrm.Para4 = (UInt32)PathDOPrm.PathDO_Prm.DOValue;
+            cPathDOPrm.Para1 = PathDOPrm.PathDO_Prm.SubDeviceID;
+            cPathDOPrm.Para2 = PathDOPrm.PathDO_Prm.DOPort;
+            cPathDOPrm.Para3 = PathDOPrm.PathDO_Prm.DOEnable;
+            cPathDOPrm.Para4 = PathDOPrm.PathDO_Prm.DOValue;
             cPathDOPrm.DO_Output_Time = PathDOPrm.DO_Output_Time;
 
             return mAcm_GpPathDOConditional(GroupHandle, MoveCmd, cPathDOPrm);
