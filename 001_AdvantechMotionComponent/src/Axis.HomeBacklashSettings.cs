@@ -75,7 +75,7 @@ namespace Advantech.MotionComponent
 			if((FtIN5Map & (uint)IN5StopFlags.FT_IN5EnableFlag) == 0)
 				IN5StopEnable = (IN5StopEnable)0xFFFF;
 			else
-				IN5StopEnable = (IN5StopEnable)(uint)0;
+				IN5StopEnable = (IN5StopEnable)0;
 		}
 		/// <summary>
 		/// Serializes only when the value differs from the default that ResetIN5StopEnable would
@@ -136,7 +136,7 @@ namespace Advantech.MotionComponent
 			if((FtIN5Map & (uint)IN5StopFlags.FT_IN5LogicFlag) == 0)
 				IN5StopLogic = (IN5StopLogic)0xFFFF;
 			else
-				IN5StopLogic = (IN5StopLogic)(uint)0;
+				IN5StopLogic = (IN5StopLogic)0;
 		}
 		public bool ShouldSerializeIN5StopLogic()
 		{
@@ -298,7 +298,7 @@ namespace Advantech.MotionComponent
 		{
 			// Reading HomeExSwitchMode here may query the controller, so serialization reflects
 			// the live value while connected.
-			return !((int)HomeExSwitchMode == (int)2);
+			return !((int)HomeExSwitchMode == 2);
 		}	
 
 		[Category("Home"), Description("Sets the active logic for ORG signal.")]
@@ -350,7 +350,7 @@ namespace Advantech.MotionComponent
 			if((FtHomeMap & (uint)HomeFlags.FT_HomeORGLogicFlag) == 0)
 				OrgLogic = (ORGLogic)0xFFFF;
 			else
-				OrgLogic = (ORGLogic)(uint)0;
+				OrgLogic = (ORGLogic)0;
 		}
 		public bool ShouldSerializeOrgLogic()
 		{
@@ -465,7 +465,7 @@ namespace Advantech.MotionComponent
 			if((FtHomeMap & (uint)HomeFlags.FT_HomeEZLogicFlag) == 0)
 				EzLogic = (EZLogic)0xFFFF;
 			else
-				EzLogic = (EZLogic)(uint)0;
+				EzLogic = (EZLogic)0;
 		}
 		public bool ShouldSerializeEzLogic()
 		{
@@ -671,14 +671,14 @@ namespace Advantech.MotionComponent
 			if((FtBacklashMap & (uint)BacklashFlags.FT_BacklashEnableFlag) == 0)
 				BacklashEnable = (BacklashEnable)0xFFFF;
 			else
-				BacklashEnable = (BacklashEnable)(uint)0;
+				BacklashEnable = (BacklashEnable)0;
 		}
 		public bool ShouldSerializeBacklashEnable()
 		{
 			if((FtBacklashMap & (uint)BacklashFlags.FT_BacklashEnableFlag) == 0)
 				return !((int)BacklashEnable == 0xFFFF);
 			else
-				return (uint)BacklashEnable != (uint)0;
+				return (uint)BacklashEnable != 0;
 		}
 
 		[Category("BackLash"), Description("Sets the compensation pulse numbers for this axis.Whenever direction change occurs, the axis outputs backlash corrective pulses before sending commands."), DefaultValue(typeof(uint), "10")]
@@ -782,7 +782,7 @@ namespace Advantech.MotionComponent
 		public bool ShouldSerializeVibrationEnable()
 		{
 			if((FtVibrationMap & (uint)VibrationFlags.FT_VibrationEnableFlag) == 0)
-				return !((int)VibrationEnable == (int)0xFFFF);
+				return !((int)VibrationEnable == 0xFFFF);
 			else
 				return (uint)VibrationEnable != 0;
 		}

@@ -136,7 +136,7 @@ namespace Advantech.MotionComponent
                     }
                     // VelHigh is in units and bounded by CfgMaxVel, so MaxVel must already be
                     // stored.
-                    if (Convert.ToDouble(ini.IniReadValue(SectionName, "VelHigh")) > (double)(this.CfgMaxVel))    // {code:2147483666}
+                    if (Convert.ToDouble(ini.IniReadValue(SectionName, "VelHigh")) > this.CfgMaxVel)    // {code:2147483666}
                     {
                         return (UInt32)ErrorCode.ERR_AxVelHigh;
                     }
@@ -153,7 +153,7 @@ namespace Advantech.MotionComponent
                     // The upper bound compares units with CfgMaxAcc. The lower bound compares
                     // pulses (Acc * PPU) with 125 on PCI1220/PCI1240, or 1 elsewhere. Example: PPU
                     // 1000 on PCI1240 needs Acc >= 0.125.
-                    if (ini.IniReadValue(SectionName, "Acc") == "" || Convert.ToDouble(ini.IniReadValue(SectionName, "Acc")) > (double)(this.CfgMaxAcc) || Convert.ToDouble(ini.IniReadValue(SectionName, "Acc"))*PPU < AccMinValue)    // {code:2147483667}
+                    if (ini.IniReadValue(SectionName, "Acc") == "" || Convert.ToDouble(ini.IniReadValue(SectionName, "Acc")) > this.CfgMaxAcc || Convert.ToDouble(ini.IniReadValue(SectionName, "Acc"))*PPU < AccMinValue)    // {code:2147483667}
                     {
                         return (UInt32)ErrorCode.ERR_AxAcc;
                     }
@@ -162,7 +162,7 @@ namespace Advantech.MotionComponent
                         Acc = Convert.ToDouble(ini.IniReadValue(SectionName, "Acc"));
                     }
                      // Same two-sided rule as Acc, against CfgMaxDec, with the same pulse minimum.
-                     if (ini.IniReadValue(SectionName, "Dec") == "" || Convert.ToDouble(ini.IniReadValue(SectionName, "Dec")) > (double)(this.CfgMaxDec) || Convert.ToDouble(ini.IniReadValue(SectionName, "Dec")) * PPU < AccMinValue)    // {code:2147483668}
+                     if (ini.IniReadValue(SectionName, "Dec") == "" || Convert.ToDouble(ini.IniReadValue(SectionName, "Dec")) > this.CfgMaxDec || Convert.ToDouble(ini.IniReadValue(SectionName, "Dec")) * PPU < AccMinValue)    // {code:2147483668}
                     {
                         return (UInt32)ErrorCode.ERR_AxDec;
                     }
@@ -583,7 +583,7 @@ namespace Advantech.MotionComponent
                     }
 
                     // Allowed range is 0 to 31 inclusive.
-                    if (ini.IniReadValue(SectionName, "MultiCmpDeviation") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "MultiCmpDeviation")) > (uint)31 || Convert.ToInt32(ini.IniReadValue(SectionName, "MultiCmpDeviation")) < 0)       // {code:2181038147}
+                    if (ini.IniReadValue(SectionName, "MultiCmpDeviation") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "MultiCmpDeviation")) > 31 || Convert.ToInt32(ini.IniReadValue(SectionName, "MultiCmpDeviation")) < 0)       // {code:2181038147}
                     {
                         return (UInt32)ErrorCode.ERR_AxMultiCmpDeviation;
                     }
@@ -742,7 +742,7 @@ namespace Advantech.MotionComponent
                     // The velocity range (0 to CfgMaxVel) is enforced only when FtHomeMap has the
                     // EzaOffsetActionSel bit. Otherwise any number is stored, and only an empty
                     // key is rejected.
-                    if (ini.IniReadValue(SectionName, "HomeOffsetVel") == "" || (((this.FtHomeMap & (uint)(EnumDeviceHomeMap.EzaOffsetActionSel)) > 0) && Convert.ToDouble(ini.IniReadValue(SectionName, "HomeOffsetVel")) > (double)this.CfgMaxVel) || (((this.FtHomeMap & (uint)(EnumDeviceHomeMap.EzaOffsetActionSel)) > 0) && Convert.ToDouble(ini.IniReadValue(SectionName, "HomeOffsetVel")) < 0))       // {code:2181038115}
+                    if (ini.IniReadValue(SectionName, "HomeOffsetVel") == "" || (((this.FtHomeMap & (uint)(EnumDeviceHomeMap.EzaOffsetActionSel)) > 0) && Convert.ToDouble(ini.IniReadValue(SectionName, "HomeOffsetVel")) > this.CfgMaxVel) || (((this.FtHomeMap & (uint)(EnumDeviceHomeMap.EzaOffsetActionSel)) > 0) && Convert.ToDouble(ini.IniReadValue(SectionName, "HomeOffsetVel")) < 0))       // {code:2181038115}
                     {
                         return (UInt32)ErrorCode.ERR_AxOffsetVel;
                     }
@@ -855,7 +855,7 @@ namespace Advantech.MotionComponent
                     else
                     {
                         // The value is stored boxed as a uint inside an object.
-                        ExtPresetNum = (object)Convert.ToUInt32(ini.IniReadValue(SectionName, "ExtPresetNum"));                        
+                        ExtPresetNum = Convert.ToUInt32(ini.IniReadValue(SectionName, "ExtPresetNum"));                        
                     }
                     // The lower bound here is 1, not 0. Allowed range is 1 to 65535.
                     if (ini.IniReadValue(SectionName, "AuxOutTime") == "" || Convert.ToUInt32(ini.IniReadValue(SectionName, "AuxOutTime")) > 65535 || Convert.ToInt32(ini.IniReadValue(SectionName, "AuxOutTime")) < 1)       // {code:2181038092}
@@ -1186,7 +1186,7 @@ namespace Advantech.MotionComponent
                     }
                     // HomeVelLow is compared with HomeVelHigh before HomeVelHigh is checked. An
                     // empty HomeVelHigh throws here and goes to the catch.
-                    if (ini.IniReadValue(SectionName, "HomeVelLow") == "" || Convert.ToDouble(ini.IniReadValue(SectionName, "HomeVelLow")) > (double)this.CfgMaxVel || Convert.ToDouble(ini.IniReadValue(SectionName, "HomeVelLow")) > Convert.ToDouble(ini.IniReadValue(SectionName, "HomeVelHigh")))       // {code:2147483777}
+                    if (ini.IniReadValue(SectionName, "HomeVelLow") == "" || Convert.ToDouble(ini.IniReadValue(SectionName, "HomeVelLow")) > this.CfgMaxVel || Convert.ToDouble(ini.IniReadValue(SectionName, "HomeVelLow")) > Convert.ToDouble(ini.IniReadValue(SectionName, "HomeVelHigh")))       // {code:2147483777}
                     {
                         return (UInt32)ErrorCode.ERR_AxHomeLowHighVel;
                     }
@@ -1194,7 +1194,7 @@ namespace Advantech.MotionComponent
                     {
                         HomeVelLow = Convert.ToDouble(ini.IniReadValue(SectionName, "HomeVelLow"));
                     }
-                     if (ini.IniReadValue(SectionName, "HomeVelHigh") == "" || Convert.ToDouble(ini.IniReadValue(SectionName, "HomeVelHigh")) > (double)this.CfgMaxVel)       // {code:2147483778}
+                     if (ini.IniReadValue(SectionName, "HomeVelHigh") == "" || Convert.ToDouble(ini.IniReadValue(SectionName, "HomeVelHigh")) > this.CfgMaxVel)       // {code:2147483778}
                     {
                         return (UInt32)ErrorCode.ERR_AxHomeHighVel;
                     }

@@ -26,7 +26,7 @@ namespace Advantech.MotionComponent
                     UInt32 dSize = 4;
                     // A value of 65535 is kept in the field but is never written to the device and
                     // is not copied into designValue.
-                    if ((UInt32)m_SvOnLogic == 65535)
+                    if (m_SvOnLogic == 65535)
                         return;
                     // Property id 736 is written as a 4-byte UInt32. The shared result field keeps
                     // the last driver code for callers to inspect.
@@ -267,7 +267,7 @@ namespace Advantech.MotionComponent
 
             designValue.RstLogic = (RstLogic)m_RstLogic;
 
-            designValue.HomeCrossDistance = (double)m_HomeCrossDistance;
+            designValue.HomeCrossDistance = m_HomeCrossDistance;
             designValue.HomeAdjustTime = m_HomeAdjustTime;
             designValue.HomeExSwitchMode = (HomeExSwitchMode)m_HomeExSwitchMode;
 
@@ -275,12 +275,12 @@ namespace Advantech.MotionComponent
             designValue.OrgReact = (ORGReact)m_OrgReact;
 
             designValue.EzLogic = (EZLogic)m_EzLogic;
-            designValue.HomeOffsetDistance = (double)m_HomeOffsetDistance;
+            designValue.HomeOffsetDistance = m_HomeOffsetDistance;
             designValue.HomeOffsetVel = m_HomeOffsetVel;
             designValue.HomeResetEnable = (HomeReset)m_HomeResetEnable;
 
             designValue.BacklashVel = m_BacklashVel;
-            designValue.BacklashPulses = (UInt32)m_BacklashPulses;
+            designValue.BacklashPulses = m_BacklashPulses;
             designValue.BacklashEnable = (BacklashEnable)m_BacklashEnable;
 
             designValue.VibrationForwardTime = m_VibrationForwardTime;
@@ -288,7 +288,7 @@ namespace Advantech.MotionComponent
             designValue.VibrationEnable = (VIBRAEnable)m_VibrationEnable;
 
             designValue.ExtMasterSrc = (ExtMasterSrc)m_ExtMasterSrc;
-            designValue.ExtPulseNum = (UInt32)m_ExtPulseNum;
+            designValue.ExtPulseNum = m_ExtPulseNum;
             designValue.ExtPresetNum = (Int32)m_ExtPresetNum;
             designValue.ExtPulseInMode = (ExtPulseInMode)m_ExtPulseInMode;
             designValue.ExtSelEnable = (ExtSelEnable)m_ExtSelEnable;
@@ -344,7 +344,7 @@ namespace Advantech.MotionComponent
             designValue.PPUDenominator = m_PPUDenominator;
             designValue.PulseOutReverse = (PulseOutReverse)m_PulseOutReverse;
 
-            designValue.GantryMaxDiffValue = (double)m_GantryMaxDiffValue;
+            designValue.GantryMaxDiffValue = m_GantryMaxDiffValue;
 
             designValue.JogVLTime = m_JogVLTime;
 

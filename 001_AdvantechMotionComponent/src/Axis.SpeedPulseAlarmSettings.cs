@@ -55,7 +55,7 @@ namespace Advantech.MotionComponent
                     // actually took.
                     if (this.result == 0)
                     {
-                        this.designValue.CfgMaxDec = (double)value;
+                        this.designValue.CfgMaxDec = value;
                     }
                     else if (this.result != 0x8000000a && this.result != 0x80005002)
                     {
@@ -70,7 +70,7 @@ namespace Advantech.MotionComponent
                 {
                     // Without a device, nothing checks the value, so any double is kept as the
                     // design value.
-                    this.designValue.CfgMaxDec = (double)value;
+                    this.designValue.CfgMaxDec = value;
                 }
             }
         }
@@ -105,12 +105,12 @@ namespace Advantech.MotionComponent
                     if (this.result == 0)
                     {
                         // designValue is updated only on a zero result.
-                        this.designValue.CfgMaxJerk = (double)value;
+                        this.designValue.CfgMaxJerk = value;
                     }
                 }
                 else
                 {
-                    this.designValue.CfgMaxJerk = (double)value;
+                    this.designValue.CfgMaxJerk = value;
                 }
             }
         }
