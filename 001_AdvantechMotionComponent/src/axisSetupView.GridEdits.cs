@@ -108,7 +108,7 @@ namespace Advantech.MotionComponent
                case "Pulse Out Mode":
                   // This enum is a bit set, so the combo index is turned into a single bit. For
                   // example, index 3 gives 1 << 3 = 8. The combo order must follow the bit order.
-                  m_Axis.PulseOutMode = (Advantech.Motion.PulseOutMode)(1 << (int)cmb_Temp.SelectedIndex);
+                  m_Axis.PulseOutMode = (Advantech.Motion.PulseOutMode)(1 << cmb_Temp.SelectedIndex);
                   break;
                case "Pulse Out Reverse":
                   m_Axis.PulseOutReverse = (Advantech.Motion.PulseOutReverse)(cmb_Temp.SelectedIndex);
@@ -187,7 +187,7 @@ namespace Advantech.MotionComponent
                   // This value is matched by its text rather than its index. Its list does not
                   // have to line up with the enum's numbering. Text that matches no case leaves
                   // the setting unchanged.
-                  switch ((string)cmb_Temp.Text)
+                  switch (cmb_Temp.Text)
                   {
                      case "ERC_ON_DISABLE":
                         m_Axis.ErcEnableMode = global::Advantech.Motion.ERCModeEnable.ERC_ON_DISABLE;
@@ -451,7 +451,7 @@ namespace Advantech.MotionComponent
                case "Simulate Start Source":
                   // Matched by text, as with Erc Enable Mode. Any unlisted text leaves the source
                   // unchanged.
-                  switch ((string)cmb_Temp.Text)
+                  switch (cmb_Temp.Text)
                   {
                      case "SIM_DISABLE":
                         m_Axis.SimStartSource = global::Advantech.Motion.SimStartSource.SIM_DISABLE;

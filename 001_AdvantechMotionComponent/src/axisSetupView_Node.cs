@@ -323,7 +323,7 @@ namespace Advantech.MotionComponent
                                 // mode value of 8 gives selection 3 and a value of 1 gives 0. A
                                 // value with several bits set truncates to the index of its
                                 // highest bit.
-                                selBtn = (int)Math.Log((int)selBtn, 2);
+                                selBtn = (int)Math.Log(selBtn, 2);
                             }
                             // Shown after the rows are added, so the picture matches the mode
                             // listed in the table.
