@@ -153,7 +153,7 @@ namespace Advantech.MotionComponent
 					// When the read returns 0x8000000A the getter reports 0 instead of the field.
 					if(0x8000000A == u32Ret)
 					{
-						return (uint)0;
+						return 0;
 					}
 				}
 				return m_GpBldTime;
@@ -253,7 +253,7 @@ namespace Advantech.MotionComponent
 					{
 						// On 0x8000000A the getter returns XYplane, the value ResetRefPlane sets,
 						// so nothing is serialized.
-						return (Advantech.Motion.RefPlane)Advantech.Motion.RefPlane.X_Y_PLANE;
+						return Advantech.Motion.RefPlane.X_Y_PLANE;
 					}
 				}
 				return (Advantech.Motion.RefPlane)m_GpRefPlane;
