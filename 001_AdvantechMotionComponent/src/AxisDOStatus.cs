@@ -118,7 +118,7 @@ namespace Advantech.MotionComponent
                 }
                 // The icon and Tag change only when DoGetBit returns 0; otherwise they keep their
                 // previous state.
-                if (axis.DoGetBit( iDOLineIndex, ref tmpDOStatus) == (UInt32)0)
+                if (axis.DoGetBit( iDOLineIndex, ref tmpDOStatus) == 0)
                 {
                     tmpPicturBoxDO = picBoxDOArray[iDOLine - 4];
                     // The replaced image is disposed first, which needs a non-null Image; the
@@ -190,7 +190,7 @@ namespace Advantech.MotionComponent
                 setMode = 1;
             }
             // A failed write shows an error and leaves Tag and the icon unchanged.
-            if (axis.DoSetBit(DOChannel, setMode) != (UInt32)0)
+            if (axis.DoSetBit(DOChannel, setMode) != 0)
             {
                 MessageBox.Show("AxDoSetBit Failed", "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
