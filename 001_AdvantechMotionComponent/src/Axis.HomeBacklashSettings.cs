@@ -19,7 +19,7 @@ namespace Advantech.MotionComponent
 				// When the feature map lacks the enable flag, 0xFFFF stands for "not supported"
 				// and the controller is never read.
 				if((FtIN5Map & (uint)IN5StopFlags.FT_IN5EnableFlag) == 0)
-					return (IN5StopEnable)0xFFFF;
+					return IN5StopEnable.NOT_SUPPORT;
 				if(Handle != System.IntPtr.Zero)
 				{
 					uint size=sizeof(uint);
@@ -73,7 +73,7 @@ namespace Advantech.MotionComponent
 		public void ResetIN5StopEnable()
 		{
 			if((FtIN5Map & (uint)IN5StopFlags.FT_IN5EnableFlag) == 0)
-				IN5StopEnable = (IN5StopEnable)0xFFFF;
+				IN5StopEnable = IN5StopEnable.NOT_SUPPORT;
 			else
 				IN5StopEnable = (IN5StopEnable)0;
 		}
@@ -95,7 +95,7 @@ namespace Advantech.MotionComponent
 			get
 			{
 				if((FtIN5Map & (uint)IN5StopFlags.FT_IN5LogicFlag) == 0)
-					return (IN5StopLogic)0xFFFF;
+					return IN5StopLogic.NOT_SUPPORT;
 				if(Handle != System.IntPtr.Zero)
 				{
 					uint size=sizeof(uint);
@@ -134,7 +134,7 @@ namespace Advantech.MotionComponent
 		public void ResetIN5StopLogic()
 		{
 			if((FtIN5Map & (uint)IN5StopFlags.FT_IN5LogicFlag) == 0)
-				IN5StopLogic = (IN5StopLogic)0xFFFF;
+				IN5StopLogic = IN5StopLogic.NOT_SUPPORT;
 			else
 				IN5StopLogic = (IN5StopLogic)0;
 		}
@@ -153,7 +153,7 @@ namespace Advantech.MotionComponent
 		public void ResetIn5StopReact()
 		{
 			if ((FtIN5Map & (uint)IN5StopFlags.FT_IN5ReactFlag) == 0)
-				IN5StopReact = (IN5StopReact)0xFFFF;
+				IN5StopReact = IN5StopReact.NOT_SUPPORT;
 			else
 				IN5StopReact = (IN5StopReact)(uint)1;
 		}
@@ -258,7 +258,7 @@ namespace Advantech.MotionComponent
 					// other read failure falls through and returns the cached field.
 					if(Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxHomeExSwitchMode, ref m_HomeExSwitchMode, ref size) == (uint)ErrorCode.ErrorDevNotRegistered)
                     {
-                        return (HomeExSwitchMode)(0xFFFF);
+                        return HomeExSwitchMode.NOT_SUPPORT;
                     }
 				}
                 return (HomeExSwitchMode)m_HomeExSwitchMode;
@@ -309,7 +309,7 @@ namespace Advantech.MotionComponent
 				// With no ORG logic flag, 0xFFFF is returned and the cached value is left as it
 				// is.
 				if((FtHomeMap & (uint)HomeFlags.FT_HomeORGLogicFlag) == 0)
-					return (ORGLogic)0xFFFF;
+					return ORGLogic.NOT_SUPPORT;
 				if(Handle != System.IntPtr.Zero)
 				{
 					uint size=sizeof(uint);
@@ -348,7 +348,7 @@ namespace Advantech.MotionComponent
 		public void ResetOrgLogic()
 		{
 			if((FtHomeMap & (uint)HomeFlags.FT_HomeORGLogicFlag) == 0)
-				OrgLogic = (ORGLogic)0xFFFF;
+				OrgLogic = ORGLogic.NOT_SUPPORT;
 			else
 				OrgLogic = (ORGLogic)0;
 		}
@@ -366,7 +366,7 @@ namespace Advantech.MotionComponent
 			get
 			{
 				if((FtHomeMap & (uint)HomeFlags.FT_HomeORGReactFlag) == 0)
-					return (ORGReact)0xFFFF;
+					return ORGReact.NOT_SUPPORT;
 				if(Handle != System.IntPtr.Zero)
 				{
 					uint size=sizeof(uint);
@@ -406,7 +406,7 @@ namespace Advantech.MotionComponent
 			// ORG react defaults to 1 when supported, so a reset writes 1 to the controller while
 			// connected.
 			if((FtHomeMap & (uint)HomeFlags.FT_HomeORGReactFlag) == 0)
-				OrgReact = (ORGReact)0xFFFF;
+				OrgReact = ORGReact.NOT_SUPPORT;
 			else
 				OrgReact = (ORGReact)(uint)1;
 		}
@@ -425,7 +425,7 @@ namespace Advantech.MotionComponent
 			get
 			{
 				if((FtHomeMap & (uint)HomeFlags.FT_HomeEZLogicFlag) == 0)
-					return (EZLogic)0xFFFF;
+					return EZLogic.NOT_SUPPORT;
 				if(Handle != System.IntPtr.Zero)
 				{
 					uint size=sizeof(uint);
@@ -463,7 +463,7 @@ namespace Advantech.MotionComponent
 		public void ResetEzLogic()
 		{
 			if((FtHomeMap & (uint)HomeFlags.FT_HomeEZLogicFlag) == 0)
-				EzLogic = (EZLogic)0xFFFF;
+				EzLogic = EZLogic.NOT_SUPPORT;
 			else
 				EzLogic = (EZLogic)0;
 		}
@@ -483,7 +483,7 @@ namespace Advantech.MotionComponent
 				// Unlike the other enum getters, a successful read falls through to the shared
 				// return of the cached field.
 				if((FtHomeMap & (uint)HomeFlags.FT_HomeResetFlag) == 0)
-					return (HomeReset)0xFFFF;
+					return HomeReset.NOT_SUPPORT;
 				else if(Handle != System.IntPtr.Zero)
 				{
 					uint size=sizeof(uint);
@@ -523,7 +523,7 @@ namespace Advantech.MotionComponent
 			// Home reset defaults to 1 when supported, unlike the logic settings, which default to
 			// 0.
 			if((FtHomeMap & (uint)HomeFlags.FT_HomeResetFlag) == 0)
-				HomeResetEnable = (HomeReset)0xFFFF;
+				HomeResetEnable = HomeReset.NOT_SUPPORT;
 			else
 				HomeResetEnable = (HomeReset)(uint)1;
 		}
@@ -631,7 +631,7 @@ namespace Advantech.MotionComponent
 				// The unsupported marker is 0xFFFF here too; the reset and serialize methods below
 				// rely on it.
 				if((FtBacklashMap & (uint)BacklashFlags.FT_BacklashEnableFlag) == 0)
-					return (BacklashEnable)0xFFFF;
+					return BacklashEnable.NOT_SUPPORT;
 				else if(Handle != System.IntPtr.Zero)
 				{
 					uint size=sizeof(uint);
@@ -669,7 +669,7 @@ namespace Advantech.MotionComponent
 		public void ResetBacklashEnable()
 		{
 			if((FtBacklashMap & (uint)BacklashFlags.FT_BacklashEnableFlag) == 0)
-				BacklashEnable = (BacklashEnable)0xFFFF;
+				BacklashEnable = BacklashEnable.NOT_SUPPORT;
 			else
 				BacklashEnable = (BacklashEnable)0;
 		}
@@ -737,7 +737,7 @@ namespace Advantech.MotionComponent
 			get
 			{
 				if((FtVibrationMap & (uint)VibrationFlags.FT_VibrationEnableFlag) == 0)
-					return (VIBRAEnable)0xFFFF;
+					return VIBRAEnable.NOT_SUPPORT;
 				if(Handle != System.IntPtr.Zero)
 				{
 					uint size=sizeof(uint);
@@ -775,7 +775,7 @@ namespace Advantech.MotionComponent
 		public void ResetVibrationEnable()
 		{
 			if((FtVibrationMap & (uint)VibrationFlags.FT_VibrationEnableFlag) == 0)
-				VibrationEnable = (VIBRAEnable)0xFFFF;
+				VibrationEnable = VIBRAEnable.NOT_SUPPORT;
 			else
 				VibrationEnable = (VIBRAEnable)0;
 		}

@@ -38,7 +38,7 @@ namespace Advantech.MotionComponent
 		        }
 		        else
 		        {
-		            return (HLmtLogic)65535;
+		            return HLmtLogic.NOT_SUPPORT;
 		        }
 	        }
 	        // With an open handle, designValue is updated only after the card accepts the value.
@@ -101,7 +101,7 @@ namespace Advantech.MotionComponent
 		    }
 		    else //none
 		    {
-		        ElLogic = (HLmtLogic)65535;
+		        ElLogic = HLmtLogic.NOT_SUPPORT;
 		    }
 	    }
 	    /// <summary>
@@ -116,7 +116,7 @@ namespace Advantech.MotionComponent
 		    }
 		    else //none
 		    {
-		        return (ElLogic != (HLmtLogic)65535);
+		        return (ElLogic != HLmtLogic.NOT_SUPPORT);
 		    }
 	    }
 
@@ -143,7 +143,7 @@ namespace Advantech.MotionComponent
 		        }
 		        else
 		        {
-                    return (HLmtLogic)65535;
+                    return HLmtLogic.NOT_SUPPORT;
 		        }
 	        }
 	        // This follows the ElLogic setter: 65535 is never written, and designValue changes
@@ -187,7 +187,7 @@ namespace Advantech.MotionComponent
 		    }
 		    else //none
 		    {
-		        PelLogic = (HLmtLogic)65535;
+		        PelLogic = HLmtLogic.NOT_SUPPORT;
 		    }
 	    }
 	    public bool ShouldSerializePelLogic()
@@ -198,7 +198,7 @@ namespace Advantech.MotionComponent
 		    }
 		    else //none
 		    {
-		        return (PelLogic != (HLmtLogic)65535);
+		        return (PelLogic != HLmtLogic.NOT_SUPPORT);
 		    }
 	    }
 
@@ -224,7 +224,7 @@ namespace Advantech.MotionComponent
 		        }
 		        else
 		        {
-                    return (HLmtLogic)65535;
+                    return HLmtLogic.NOT_SUPPORT;
                 }
 	        }
 	        set
@@ -267,7 +267,7 @@ namespace Advantech.MotionComponent
 		    }
 		    else //none
 		    {
-		        MelLogic = (HLmtLogic)65535;
+		        MelLogic = HLmtLogic.NOT_SUPPORT;
 		    }
 	    }
 	    public bool ShouldSerializeMelLogic()
@@ -278,7 +278,7 @@ namespace Advantech.MotionComponent
 		    }
 		    else //none
 		    {
-		        return (MelLogic != (HLmtLogic)65535);
+		        return (MelLogic != HLmtLogic.NOT_SUPPORT);
 		    }
 	    }
 
@@ -305,7 +305,7 @@ namespace Advantech.MotionComponent
 		        }
 		        else
 		        {
-                    return (HLmtReact)65535;
+                    return HLmtReact.NOT_SUPPORT;
                 }
 	        }
 	        set
@@ -343,7 +343,7 @@ namespace Advantech.MotionComponent
 		    }
 		    else //none
 		    {
-		        ElReact = (HLmtReact)65535;
+		        ElReact = HLmtReact.NOT_SUPPORT;
 		    }
 	    }
 	    public bool ShouldSerializeElReact()
@@ -354,7 +354,7 @@ namespace Advantech.MotionComponent
 		    }
 		    else //none
 		    {
-		        return (ElReact != (HLmtReact)65535);
+		        return (ElReact != HLmtReact.NOT_SUPPORT);
 		    }
 	    }
 
@@ -381,7 +381,7 @@ namespace Advantech.MotionComponent
 		        }
 		        else
 		        {
-                    return (HLmtToleranceEnable)65535; 
+                    return HLmtToleranceEnable.NOT_SUPPORT; 
                 }
 	        }
 	        set
@@ -418,7 +418,7 @@ namespace Advantech.MotionComponent
             }
             else //none
             {
-                PelToleranceEnable = (HLmtToleranceEnable)65535;
+                PelToleranceEnable = HLmtToleranceEnable.NOT_SUPPORT;
 		    }
 	    }
 	    public bool ShouldSerializePelToleranceEnable()
@@ -429,7 +429,7 @@ namespace Advantech.MotionComponent
 		    }
 		    else //none
 		    {
-		        return (PelToleranceEnable != (HLmtToleranceEnable)65535);
+		        return (PelToleranceEnable != HLmtToleranceEnable.NOT_SUPPORT);
 		    }
 	    }
 
@@ -521,7 +521,7 @@ namespace Advantech.MotionComponent
 		        }
 		        else
 		        {
-                    return (HLmtToleranceEnable)65535;
+                    return HLmtToleranceEnable.NOT_SUPPORT;
                 }
 	        }
 	        set
@@ -558,7 +558,7 @@ namespace Advantech.MotionComponent
             }
             else //none
             {
-                MelToleranceEnable = (HLmtToleranceEnable)65535;
+                MelToleranceEnable = HLmtToleranceEnable.NOT_SUPPORT;
 		    }
 	    }
 	    public bool ShouldSerializeMelToleranceEnable()
@@ -569,7 +569,7 @@ namespace Advantech.MotionComponent
 		    }
 		    else //none
 		    {
-		        return (MelToleranceEnable != (HLmtToleranceEnable)65535);
+		        return (MelToleranceEnable != HLmtToleranceEnable.NOT_SUPPORT);
 		    }
 	    }
 
@@ -652,7 +652,7 @@ namespace Advantech.MotionComponent
 		        }
 		        else
 		        {
-                    return (SwLmtEnable)65535;
+                    return SwLmtEnable.NOT_SUPPORT;
                 }
 	        }
 	        set
@@ -689,7 +689,7 @@ namespace Advantech.MotionComponent
             }
             else //none
             {
-                SwMelEnable = (SwLmtEnable)65535;
+                SwMelEnable = SwLmtEnable.NOT_SUPPORT;
 		    }
 	    }
 	    public bool ShouldSerializeSwMelEnable()
@@ -700,7 +700,7 @@ namespace Advantech.MotionComponent
 		    }
 		    else //none
 		    {
-		        return (SwMelEnable != (SwLmtEnable)65535);
+		        return (SwMelEnable != SwLmtEnable.NOT_SUPPORT);
 		    }
 	    }
 
@@ -727,7 +727,7 @@ namespace Advantech.MotionComponent
 		        }
 		        else
 		        {
-                    return (SwLmtReact)65535;
+                    return SwLmtReact.NOT_SUPPORT;
                 }
 	        }
 	        set
@@ -768,7 +768,7 @@ namespace Advantech.MotionComponent
             }
             else //none
             {
-                SwMelReact = (SwLmtReact)65535;
+                SwMelReact = SwLmtReact.NOT_SUPPORT;
 		    }
 	    }
 	    /// <summary>
@@ -782,7 +782,7 @@ namespace Advantech.MotionComponent
 		    }
 		    else //none
 		    {
-		        return (SwMelReact != (SwLmtReact)65535);
+		        return (SwMelReact != SwLmtReact.NOT_SUPPORT);
 		    }
 	    }
 
@@ -865,7 +865,7 @@ namespace Advantech.MotionComponent
 		        }
 		        else
 		        {
-                    return (SwLmtEnable)65535;
+                    return SwLmtEnable.NOT_SUPPORT;
                 }
 	        }
 	        set
@@ -902,7 +902,7 @@ namespace Advantech.MotionComponent
 		    }
 		    else //none
 		    {
-		        SwPelEnable = (SwLmtEnable)65535;
+		        SwPelEnable = SwLmtEnable.NOT_SUPPORT;
 		    }
 	    }
 	    public bool ShouldSerializeSwPelEnable()
@@ -913,7 +913,7 @@ namespace Advantech.MotionComponent
 		    }
 		    else //none
 		    {
-		        return (SwPelEnable != (SwLmtEnable)65535);
+		        return (SwPelEnable != SwLmtEnable.NOT_SUPPORT);
 		    }
 	    }
 
@@ -940,7 +940,7 @@ namespace Advantech.MotionComponent
 		        }
 		        else
 		        {
-                    return (SwLmtReact)65535;
+                    return SwLmtReact.NOT_SUPPORT;
                 }
 	        }
 	        set
@@ -980,7 +980,7 @@ namespace Advantech.MotionComponent
             }
             else //none
             {
-                SwPelReact = (SwLmtReact)65535;
+                SwPelReact = SwLmtReact.NOT_SUPPORT;
             }
 	    }
 	    public bool ShouldSerializeSwPelReact()
@@ -991,7 +991,7 @@ namespace Advantech.MotionComponent
 		    }
 		    else //none
 		    {
-		        return (SwPelReact != (SwLmtReact)65535);
+		        return (SwPelReact != SwLmtReact.NOT_SUPPORT);
 		    }
 	    }
 
