@@ -941,7 +941,7 @@ namespace Advantech.MotionComponent{
             // a zero FtGenDOMap and AuxOutEnable equals the raw value 65535 cast to AuxOutputEnum.
             // If either differs, the group shows. This is the only group whose visibility uses an
             // AND of two conditions rather than a single nonzero test.
-            m_TNVisible.AuxOutVisible		= (m_Axis.FtGenDOMap == 0 && m_Axis.AuxOutEnable == ((AuxOutEnable)65535)) ? false : true;
+            m_TNVisible.AuxOutVisible		= (m_Axis.FtGenDOMap == 0 && m_Axis.AuxOutEnable == AuxOutEnable.NOT_SUPPORT) ? false : true;
             m_TNVisible.SimulateStartVisible = m_Axis.FtSimStartSourceMap != 0 ? true : false;
             m_TNVisible.IN1StopVisible 		= m_Axis.FtIN1Map != 0 ? true : false;
             m_TNVisible.IN2StopVisible 		= m_Axis.FtIN2Map != 0 ? true : false;
