@@ -58,28 +58,28 @@ namespace Advantech.MotionComponent
                                 for (uint i = 0; i < 4; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.PulseInMode) i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.PulseInMode)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.PulseInMode.NOT_SUPPORT);
                             break;
                         case "Pulse In Logic":
                             if ((int)m_Axis.PulseInLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.PulseInLogic)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.PulseInLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.PulseInLogic.NOT_SUPPORT);
                             break;
                         case "Pulse In Source":
                             if ((int)m_Axis.PulseInSource != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.PulseInSource) i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.PulseInSource)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.PulseInSource.NOT_SUPPORT);
                             break;
                         case "Pulse In Max Frequency":
                             if ((int)m_Axis.PulseInMaxFreq != 0xffff)
                                 for (uint i = 0; i < 4; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.PulseInMaxFreq)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.PulseInMaxFreq)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.PulseInMaxFreq.NOT_SUPPORT);
                             break;
                         // Pulse out modes are bit flags, not consecutive numbers. Each supported
                         // mode has its own bit in FtPulseOutModeMap.
@@ -98,154 +98,154 @@ namespace Advantech.MotionComponent
                                 }
                             }
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.PulseOutMode)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.PulseOutMode.NOT_SUPPORT);
                             break;
                         case "Alarm Logic":
                             if ((int)m_Axis.AlarmLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.AlarmLogic)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.AlarmLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.AlarmLogic.NOT_SUPPORT);
                             break;
                         case "Alarm Comm Err Enable":
                             if ((int)m_Axis.AlarmCommErrorEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.AlarmEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.AlarmEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.AlarmEnable.NOT_SUPPORT);
                             break;
                         case "Alarm Enable":
                             if ((int)m_Axis.AlarmEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.AlarmEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.AlarmEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.AlarmEnable.NOT_SUPPORT);
                             break;
                         case "Alarm React":
                             if ((int)m_Axis.AlarmReact != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.AlarmReact)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.AlarmReact)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.AlarmReact.NOT_SUPPORT);
                             break;
                         case "IN1 Stop Logic":
                             if ((int)m_Axis.IN1StopLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.IN1StopLogic)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.IN1StopLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.IN1StopLogic.NOT_SUPPORT);
                             break;
                         case "IN1 Stop Enable":
                             if ((int)m_Axis.IN1StopEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.IN1StopEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.IN1StopEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.IN1StopEnable.NOT_SUPPORT);
                             break;
                         case "IN1 Stop React":
                             if ((int)m_Axis.IN1StopReact != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.IN1StopReact)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.IN1StopReact)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.IN1StopReact.NOT_SUPPORT);
                             break;
                         case "IN2 Stop Logic":
                             if ((int)m_Axis.IN2StopLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.IN2StopLogic)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.IN2StopLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.IN2StopLogic.NOT_SUPPORT);
                             break;
                         case "IN2 Stop Enable":
                             if ((int)m_Axis.IN2StopEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.IN2StopEnable) i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.IN2StopEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.IN2StopEnable.NOT_SUPPORT);
                             break;
                         case "IN2 Stop React":
                             if ((int)m_Axis.IN2StopReact != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.IN2StopReact)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.IN2StopReact)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.IN2StopReact.NOT_SUPPORT);
                             break;
                         case "IN4 Stop Logic":
                             if ((int)m_Axis.IN4StopLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.IN4StopLogic)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.IN4StopLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.IN4StopLogic.NOT_SUPPORT);
                             break;
                         case "IN4 Stop Enable":
                             if ((int)m_Axis.IN4StopEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.IN4StopEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.IN4StopEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.IN4StopEnable.NOT_SUPPORT);
                             break;
                         case "IN4 Stop React":
                             if ((int)m_Axis.IN4StopReact != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.IN4StopReact)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.IN4StopReact)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.IN4StopReact.NOT_SUPPORT);
                             break;
                         case "IN5 Stop Logic":
                             if ((int)m_Axis.IN5StopLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.IN5StopLogic) i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.IN5StopLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.IN5StopLogic.NOT_SUPPORT);
                             break;
                         case "IN5 Stop Enable":
                             if ((int)m_Axis.IN5StopEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.IN5StopEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.IN5StopEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.IN5StopEnable.NOT_SUPPORT);
                             break;
                         case "IN5 Stop React":
                             if ((int)m_Axis.IN5StopReact != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.IN5StopReact)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.IN5StopReact)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.IN5StopReact.NOT_SUPPORT);
                             break;
                         case "Inp Enable":
                             if ((int)m_Axis.InpEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.InPositionEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.InPositionEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.InPositionEnable.NOT_SUPPORT);
                             break;
                         case "Inp Logic":
                             if ((int)m_Axis.InpLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.InPositionLogic)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.InPositionLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.InPositionLogic.NOT_SUPPORT);
                             break;
                         case "Erc Logic":
                             if ((int)m_Axis.ErcLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.ERCLogic)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.ERCLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.ERCLogic.NOT_SUPPORT);
                             break;
                         case "Erc On Time":
                             if ((int)m_Axis.ErcOnTime != 0xffff)
                                 for (uint i = 0; i < 8; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.ERCOnTime)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.ERCOnTime)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.ERCOnTime.NOT_SUPPORT);
                             break;
                         case "Erc Off Time":
                             if ((int)m_Axis.ErcOffTime != 0xffff)
                                 for (uint i = 0; i < 4; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.ERCOffTime)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.ERCOffTime)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.ERCOffTime.NOT_SUPPORT);
                             break;
                         // Here the map bits are offset by one: bit i offers mode i+1. Only bits 0
                         // to 2 are read, so modes 1 to 3 at most.
@@ -264,42 +264,42 @@ namespace Advantech.MotionComponent
                                 cmb_Temp.Items.Add((Advantech.Motion.ERCModeEnable)0);
                             }
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.ERCModeEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.ERCModeEnable.NOT_SUPPORT);
                             break;
                         case "Rst Logic":
                             if ((int)m_Axis.RstLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.RstLogic)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.RstLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.RstLogic.NOT_SUPPORT);
                             break;
                         case "Sd Enable":
                             if ((int)m_Axis.SdEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.SDEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.SDEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.SDEnable.NOT_SUPPORT);
                             break;
                         case "Sd Logic":
                             if ((int)m_Axis.SdLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.SDLogic)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.SDLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.SDLogic.NOT_SUPPORT);
                             break;
                         case "Sd React":
                             if ((int)m_Axis.SdReact != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.SDReact)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.SDReact)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.SDReact.NOT_SUPPORT);
                             break;
                         case "Sd Latch":
                             if ((int)m_Axis.SdLatch != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.SDLatch)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.SDLatch)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.SDLatch.NOT_SUPPORT);
                             break;
                         // The HLMT rows read the El, Pel and Mel axis properties. The row label
                         // and the property name differ on purpose, so keep them paired as they
@@ -309,14 +309,14 @@ namespace Advantech.MotionComponent
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.HLmtReact)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.HLmtReact)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.HLmtReact.NOT_SUPPORT);
                             break;
                         case "HLMT Logic":
                             if ((int)m_Axis.ElLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.HLmtLogic)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.HLmtLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.HLmtLogic.NOT_SUPPORT);
                             break;
                         // HLMT+ and HLMT- reuse the HLmtLogic choices of the combined row, but
                         // each checks its own property for not-supported.
@@ -325,140 +325,140 @@ namespace Advantech.MotionComponent
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.HLmtLogic)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.HLmtLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.HLmtLogic.NOT_SUPPORT);
                             break;
                         case "HLMT- Logic":
                             if ((int)m_Axis.MelLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.HLmtLogic)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.HLmtLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.HLmtLogic.NOT_SUPPORT);
                             break;
                         case "HLMT Enable":
                             if ((int)m_Axis.ElEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.HLmtEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.HLmtEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.HLmtEnable.NOT_SUPPORT);
                             break;
                         case "HLMT+ Enable":
                             if ((int)m_Axis.PelEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.HLmtEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.HLmtEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.HLmtEnable.NOT_SUPPORT);
                             break;
                         case "HLMT- Enable":
                             if ((int)m_Axis.MelEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.HLmtEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.HLmtEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.HLmtEnable.NOT_SUPPORT);
                             break;
                         case "HLMT- Tolerance Enable":
                             if ((int)m_Axis.MelToleranceEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.HLmtToleranceEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.HLmtToleranceEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.HLmtToleranceEnable.NOT_SUPPORT);
                             break;
                         case "HLMT+ Tolerance Enable":
                             if ((int)m_Axis.PelToleranceEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.HLmtToleranceEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.HLmtToleranceEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.HLmtToleranceEnable.NOT_SUPPORT);
                             break;
                         case "SLMT Mel Enable":
                             if ((int)m_Axis.SwMelEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.SwLmtEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.SwLmtEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.SwLmtEnable.NOT_SUPPORT);
                             break;
                         case "SLMT Pel Enable":
                             if ((int)m_Axis.SwPelEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.SwLmtEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.SwLmtEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.SwLmtEnable.NOT_SUPPORT);
                             break;
                         case "SLMT- Tolerance Enable":
                             if ((int)m_Axis.SwMelToleranceEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.SwLmtToleranceEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.SwLmtToleranceEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.SwLmtToleranceEnable.NOT_SUPPORT);
                             break;
                         case "SLMT+ Tolerance Enable":
                             if ((int)m_Axis.SwPelToleranceEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.SwLmtToleranceEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.SwLmtToleranceEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.SwLmtToleranceEnable.NOT_SUPPORT);
                             break;
                         case "SLMTP React":
                             if ((int)m_Axis.SwPelReact != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.SwLmtReact)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.SwLmtReact)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.SwLmtReact.NOT_SUPPORT);
                             break;
                         case "SLMTN React":
                             if ((int)m_Axis.SwMelReact != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.SwLmtReact)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.SwLmtReact)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.SwLmtReact.NOT_SUPPORT);
                             break;
                         case "Home Ex Switch Mode":
                             if ((int)m_Axis.HomeExSwitchMode != 0xffff)
                                 for (uint i = 0; i < 4; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.HomeExSwitchMode)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.HomeExSwitchMode)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.HomeExSwitchMode.NOT_SUPPORT);
                             break;
                         case "ORG Logic":
                             if ((int)m_Axis.OrgLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.ORGLogic)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.ORGLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.ORGLogic.NOT_SUPPORT);
                             break;
                         case "ORG React":
                             if ((int)m_Axis.OrgReact != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.ORGReact)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.ORGReact)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.ORGReact.NOT_SUPPORT);
                             break;
                         case "EZ Logic":
                             if ((int)m_Axis.EzLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.EZLogic)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.EZLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.EZLogic.NOT_SUPPORT);
                             break;
                         case "Home Reset Enable":
                             if ((int)m_Axis.HomeResetEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.HomeReset)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.HomeReset)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.HomeReset.NOT_SUPPORT);
                             break;
                         case "Backlash Enable":
                             if ((int)m_Axis.BacklashEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.BacklashEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.BacklashEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.BacklashEnable.NOT_SUPPORT);
                             break;
                         case "Vibration Enable":
                             if ((int)m_Axis.VibrationEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.VIBRAEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.VIBRAEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.VIBRAEnable.NOT_SUPPORT);
                             break;
                         // The external master sources are filtered by FtExtMasterSrcMap. Bit i
                         // offers source i directly, with no power of two. For example, a map of
@@ -473,56 +473,56 @@ namespace Advantech.MotionComponent
                                 }
                             }
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.ExtMasterSrc)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.ExtMasterSrc.NOT_SUPPORT);
                             break;
                         case "Ext Sel Enable":
                             if ((int)m_Axis.ExtSelEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.ExtSelEnable) i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.ExtSelEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.ExtSelEnable.NOT_SUPPORT);
                             break;
                         case "Ext Pulse In Mode":
                             if ((int)m_Axis.ExtPulseInMode != 0xffff)
                                 for (uint i = 0; i < 4; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.ExtPulseInMode)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.ExtPulseInMode)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.ExtPulseInMode.NOT_SUPPORT);
                             break;
                         case "AuxOut Enable":
                             if ((int)m_Axis.AuxOutEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.AuxOutEnable) i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.AuxOutEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.AuxOutEnable.NOT_SUPPORT);
                             break;
                         case "GenDo Enable":
                             if ((int)m_Axis.GenDoEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.GenDoEnable) i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.GenDoEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.GenDoEnable.NOT_SUPPORT);
                             break;
                         case "Compare Source":
                             if ((int)m_Axis.CompareSource != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.CmpSource)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.CmpSource)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.CmpSource.NOT_SUPPORT);
                             break;
                         case "Compare Method":
                             if ((int)m_Axis.CompareMethod != 0xffff)
                                 for (uint i = 0; i < 4; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.CmpMethod) i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.CmpMethod)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.CmpMethod.NOT_SUPPORT);
                             break;
                         case "Compare Pulse Mode":
                             if ((int)m_Axis.ComparePulseMode != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.CmpPulseMode)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.CmpPulseMode)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.CmpPulseMode.NOT_SUPPORT);
                             break;
                         case "Compare Pulse Logic":
                             // These latch and compare rows build their items through
@@ -532,42 +532,42 @@ namespace Advantech.MotionComponent
                                 for (Int32 i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add(GlobalCS.ConvertLatchEnumValue(typeof(Advantech.Motion.CmpPulseLogic),i));
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.CmpPulseLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.CmpPulseLogic.NOT_SUPPORT);
                             break;
                         case "Compare Pulse Width":
                             if ((int)m_Axis.ComparePulseWidth != 0xffff)
                                 for (Int32 i = 0; i < 8; ++i)
                                     cmb_Temp.Items.Add(GlobalCS.ConvertLatchEnumValue(typeof(Advantech.Motion.CmpPulseWidth),i));
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.CmpPulseWidth)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.CmpPulseWidth.NOT_SUPPORT);
                             break;
                         case "Compare Enable":
                             if ((int)m_Axis.CompareEnable != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.CmpEnable) i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.CmpEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.CmpEnable.NOT_SUPPORT);
                             break;
                         case "Latch Enable":
                             if ((int)m_Axis.LatchEnable != 0xffff)
                                 for (Int32 i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add(GlobalCS.ConvertLatchEnumValue(typeof(Advantech.Motion.LatchEnable),i));
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.LatchEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.LatchEnable.NOT_SUPPORT);
                             break;
                         case "Latch Logic":
                             if ((int)m_Axis.LatchLogic != 0xffff)
                                 for (Int32 i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add(GlobalCS.ConvertLatchEnumValue(typeof(Advantech.Motion.LatchLogic),i));
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.LatchLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.LatchLogic.NOT_SUPPORT);
                             break;
                         case "Latch Buf Enable":
                             if ((int)m_Axis.LatchBufEnable != 0xffff)
                                 for (Int32 i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add(GlobalCS.ConvertLatchEnumValue(typeof(Advantech.Motion.LatchBufEnable),i));
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.LatchBufEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.LatchBufEnable.NOT_SUPPORT);
                             break;
                         // The Latch Buf Source, AxisID and Edge rows have no not-supported check.
                         // They always list their full range.
@@ -605,35 +605,35 @@ namespace Advantech.MotionComponent
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.CamDOEnable)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.CamDOEnable)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.CamDOEnable.NOT_SUPPORT);
                             break;
                         case "CamDO Logic":
                             if ((int)m_Axis.CamDOLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.CamDOLogic) i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.CamDOLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.CamDOLogic.NOT_SUPPORT);
                             break;
                         case "CamDO Compare Source":
                             if ((int)m_Axis.CamDOCmpSrc != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.CamDOCmpSrc)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.CamDOCmpSrc)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.CamDOCmpSrc.NOT_SUPPORT);
                             break;
                         case "CamDO Mode":
                             if ((int)m_Axis.CamDOMode != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.CamDOMode)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.CamDOMode)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.CamDOMode.NOT_SUPPORT);
                             break;
                         case "CamDO Direction":
                             if ((int)m_Axis.CamDODir != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.CamDODir) i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.CamDODir)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.CamDODir.NOT_SUPPORT);
                             break;
                         // Start sources are bit flags taken from all 32 bits of
                         // FtSimStartSourceMap. Bit i offers source 2^i. For example, a map of 0x06
@@ -652,7 +652,7 @@ namespace Advantech.MotionComponent
                                 cmb_Temp.Items.Add((Advantech.Motion.SimStartSource)0);
                             }
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.SimStartSource)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.SimStartSource.NOT_SUPPORT);
                             break;
                         // All the filter-time rows share the DIFilterTime choices 0 to 3. Each row
                         // checks its own property for not-supported.
@@ -661,70 +661,70 @@ namespace Advantech.MotionComponent
                                 for (uint i = 0; i < 4; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         case "LMT+ Filter Time":
                             if ((int)m_Axis.LMTPFilterTime != 0xffff)
                                 for (uint i = 0; i < 4; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         case "LMT- Filter Time":
                             if ((int)m_Axis.LMTNFilterTime != 0xffff)
                                 for (uint i = 0; i < 4; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         case "IN1 Filter Time":
                             if ((int)m_Axis.IN1FilterTime != 0xffff)
                                 for (uint i = 0; i < 4; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         case "IN2 Filter Time":
                             if ((int)m_Axis.IN2FilterTime != 0xffff)
                                 for (uint i = 0; i < 4; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         case "ORG Filter Time":
                             if ((int)m_Axis.ORGFilterTime != 0xffff)
                                 for (uint i = 0; i < 4; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         case "IN4 Filter Time":
                             if ((int)m_Axis.IN4FilterTime != 0xffff)
                                 for (uint i = 0; i < 4; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         case "IN5 Filter Time":
                             if ((int)m_Axis.IN5FilterTime != 0xffff)
                                 for (uint i = 0; i < 4; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.DIFilterTime)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.DIFilterTime.NOT_SUPPORT);
                             break;
                         case "Pulse Out Reverse":
                             if ((int)m_Axis.PulseOutReverse != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.PulseOutReverse) i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.PulseOutReverse)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.PulseOutReverse.NOT_SUPPORT);
                             break;
                         case "SvOn Logic":
                             if ((int)m_Axis.SvOnLogic != 0xffff)
                                 for (uint i = 0; i < 2; ++i)
                                     cmb_Temp.Items.Add((Advantech.Motion.SvOnLogic)i);
                             else
-                                cmb_Temp.Items.Add((Advantech.Motion.SvOnLogic)(0xffff));
+                                cmb_Temp.Items.Add(Advantech.Motion.SvOnLogic.NOT_SUPPORT);
                             break;
                         #endregion
 
