@@ -41,7 +41,7 @@ namespace Advantech.MotionComponent
 				{
 					// Writing back the 0xFFFF marker is skipped, so an unsupported value never
 					// reaches the controller, and the design value is left unchanged as well.
-					if(m_IN5StopEnable == 0xFFFF )return;
+					if(m_IN5StopEnable == UnknownValue )return;
 					uint size=sizeof(uint);
 					result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxIN5StopEnable, ref m_IN5StopEnable, size);
 				    if(0 == (int)result)
@@ -110,7 +110,7 @@ namespace Advantech.MotionComponent
 				m_IN5StopLogic = (uint)value;
 				if(Handle != System.IntPtr.Zero)
 				{
-					if(m_IN5StopLogic == 0xFFFF )return;
+					if(m_IN5StopLogic == UnknownValue )return;
 					uint size=sizeof(uint);
 					result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxIN5StopLogic, ref m_IN5StopLogic, size);
 					
@@ -268,7 +268,7 @@ namespace Advantech.MotionComponent
 				m_HomeExSwitchMode = (uint)value;
 				if(Handle != System.IntPtr.Zero)
 				{
-					if(m_HomeExSwitchMode == 0xFFFF )return;
+					if(m_HomeExSwitchMode == UnknownValue )return;
 					uint size=sizeof(uint);
 					result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxHomeExSwitchMode, ref m_HomeExSwitchMode, size);
 				    if(0 == (int)result)
@@ -324,7 +324,7 @@ namespace Advantech.MotionComponent
 				m_OrgLogic = (uint)value;
 				if(Handle != System.IntPtr.Zero)
 				{
-					if(m_OrgLogic == 0xFFFF )return;
+					if(m_OrgLogic == UnknownValue )return;
 					uint size=sizeof(uint);
 					result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxHomeORGLogic, ref m_OrgLogic, size);
 					
@@ -381,7 +381,7 @@ namespace Advantech.MotionComponent
 				m_OrgReact = (uint)value;
 				if(Handle != System.IntPtr.Zero)
 				{
-					if(m_OrgReact == 0xFFFF )return;
+					if(m_OrgReact == UnknownValue )return;
 					uint size=sizeof(uint);
 					result = Motion.mAcm_SetProperty(Handle,(uint)PropertyID.CFG_AxHomeORGReact, ref m_OrgReact, size);
 				    if(0 == (int)result)
@@ -440,7 +440,7 @@ namespace Advantech.MotionComponent
 				m_EzLogic = (uint)value;
 				if(Handle != System.IntPtr.Zero)
 				{
-					if(m_EzLogic == 0xFFFF )return;
+					if(m_EzLogic == UnknownValue )return;
 					uint size=sizeof(uint);
 					result = Motion.mAcm_SetProperty(Handle,(uint)PropertyID.CFG_AxHomeEZLogic, ref m_EzLogic, size);
 				    if(0 == (int)result)
@@ -498,7 +498,7 @@ namespace Advantech.MotionComponent
 				m_HomeResetEnable = Convert.ToUInt32(value);
 				if(Handle != System.IntPtr.Zero)
 				{
-					if(m_HomeResetEnable == 0xFFFF )return;
+					if(m_HomeResetEnable == UnknownValue )return;
 					uint size=sizeof(uint);
 					result = Motion.mAcm_SetProperty(Handle,(uint)PropertyID.CFG_AxHomeReset, ref m_HomeResetEnable, size);
 				    if(0 == (int)result)
@@ -646,7 +646,7 @@ namespace Advantech.MotionComponent
 				m_BacklashEnable = (uint)value;
 				if(Handle != System.IntPtr.Zero)
 				{
-					if(m_BacklashEnable ==  0xFFFF ) return;
+					if(m_BacklashEnable ==  UnknownValue ) return;
 					uint size=sizeof(uint);
 					result = Motion.mAcm_SetProperty(Handle,(uint)PropertyID.CFG_AxBacklashEnable, ref m_BacklashEnable, size);
 				    if(0 == (int)result)
@@ -752,7 +752,7 @@ namespace Advantech.MotionComponent
 				m_VibrationEnable = (uint)value;
 				if(Handle != System.IntPtr.Zero)
 				{
-					if(m_VibrationEnable == 0xFFFF )return;
+					if(m_VibrationEnable == UnknownValue )return;
 					uint size=sizeof(uint);
 					result = Motion.mAcm_SetProperty(Handle,(uint)PropertyID.CFG_AxVibrationEnable, ref m_VibrationEnable, size);
 				    if(0 == (int)result)

@@ -50,7 +50,7 @@ namespace Advantech.MotionComponent
 				{
 					// 65535 is used as the NoSupport marker, so assigning NoSupport stores it
 					// locally but is never sent to the controller.
-					if (m_SwPelToleranceEnable == 65535) return;
+					if (m_SwPelToleranceEnable == UnknownValue) return;
 					uint size = sizeof (uint);
 					
 					result = Advantech.Motion.Motion.mAcm_SetProperty (this.Handle, 
@@ -214,7 +214,7 @@ namespace Advantech.MotionComponent
 				m_SwMelToleranceEnable = (uint)value;
 				if (this.Handle != IntPtr.Zero)
 				{
-					if (m_SwMelToleranceEnable == 65535) return;
+					if (m_SwMelToleranceEnable == UnknownValue) return;
 					uint size = sizeof (uint);
 					result = Advantech.Motion.Motion.mAcm_SetProperty (this.Handle, 
 						673, 
@@ -354,7 +354,7 @@ namespace Advantech.MotionComponent
 					uint size = sizeof (uint);
 					// Here size is computed before the NoSupport check; the order has no effect
 					// because neither step depends on the other.
-					if (m_IN1StopReact == 65535) return;
+					if (m_IN1StopReact == UnknownValue) return;
 					result = Advantech.Motion.Motion.mAcm_SetProperty (this.Handle, 
 						636, 
 						ref m_IN1StopReact, 
@@ -433,7 +433,7 @@ namespace Advantech.MotionComponent
 				m_IN1StopEnable = (uint)value;
 				if (this.Handle != IntPtr.Zero)
 				{
-					if (m_IN1StopEnable == 65535) return;
+					if (m_IN1StopEnable == UnknownValue) return;
 					uint size = sizeof (uint);
 					result = Advantech.Motion.Motion.mAcm_SetProperty (this.Handle, 
 						635, 
@@ -506,7 +506,7 @@ namespace Advantech.MotionComponent
 				m_IN1StopLogic = (uint)value;
 				if (this.Handle != IntPtr.Zero)
 				{
-					if (m_IN1StopLogic == 65535) return;
+					if (m_IN1StopLogic == UnknownValue) return;
 					uint size = sizeof (uint);
 					result = Advantech.Motion.Motion.mAcm_SetProperty (this.Handle, 
 						637, 
@@ -581,7 +581,7 @@ namespace Advantech.MotionComponent
 				m_IN2StopReact = (uint)value;
 				if (this.Handle != IntPtr.Zero)
 				{
-					if (m_IN2StopReact == 65535) return;
+					if (m_IN2StopReact == UnknownValue) return;
 					uint size = sizeof (uint);
 					result = Advantech.Motion.Motion.mAcm_SetProperty (this.Handle, 
 						639, 
@@ -659,7 +659,7 @@ namespace Advantech.MotionComponent
 				if (this.Handle != IntPtr.Zero)
 				{
 					uint size = sizeof (uint);
-					if (m_IN2StopEnable == 65535) return;
+					if (m_IN2StopEnable == UnknownValue) return;
 					result = Advantech.Motion.Motion.mAcm_SetProperty (this.Handle, 
 						638, 
 						ref m_IN2StopEnable, 
@@ -731,7 +731,7 @@ namespace Advantech.MotionComponent
 				m_IN2StopLogic = (uint)value;
 				if (this.Handle != IntPtr.Zero)
 				{
-					if (m_IN2StopLogic == 65535) return;
+					if (m_IN2StopLogic == UnknownValue) return;
 					uint size = sizeof (uint);
 					result = Advantech.Motion.Motion.mAcm_SetProperty (this.Handle, 
 						640, 
@@ -804,7 +804,7 @@ namespace Advantech.MotionComponent
 				m_IN4StopReact = (uint)value;
 				if (this.Handle != IntPtr.Zero)
 				{
-					if (m_IN4StopReact == 65535) return;
+					if (m_IN4StopReact == UnknownValue) return;
 					uint size = sizeof (uint);
 					result = Advantech.Motion.Motion.mAcm_SetProperty (this.Handle, 
 						642, 
@@ -882,7 +882,7 @@ namespace Advantech.MotionComponent
 				if (this.Handle != IntPtr.Zero)
 				{
 					uint size = sizeof (uint);
-					if (m_IN4StopEnable == 65535) return;
+					if (m_IN4StopEnable == UnknownValue) return;
 					result = Advantech.Motion.Motion.mAcm_SetProperty (this.Handle, 
 						641, 
 						ref m_IN4StopEnable, 
@@ -954,7 +954,7 @@ namespace Advantech.MotionComponent
 				m_IN4StopLogic = (uint)value;
 				if (this.Handle != IntPtr.Zero)
 				{
-					if (m_IN4StopLogic == 65535) return;
+					if (m_IN4StopLogic == UnknownValue) return;
 					uint size = sizeof (uint);
 					result = Advantech.Motion.Motion.mAcm_SetProperty (this.Handle, 
 						643, 
@@ -1035,7 +1035,7 @@ namespace Advantech.MotionComponent
 				{
 					// As with the other enums, 65535 marks NoSupport and is never written to the
 					// controller.
-					if (m_IN5StopReact == 65535) return;
+					if (m_IN5StopReact == UnknownValue) return;
 					uint size = sizeof (uint);
 					result = Advantech.Motion.Motion.mAcm_SetProperty (this.Handle, 
 						645, 

@@ -53,7 +53,7 @@ namespace Advantech.MotionComponent
 		            UInt32 d = 4;
 		            // 65535 marks an unsupported setting and is never sent to the card. The setter
 		            // returns here without touching designValue.
-		            if (m_ElLogic == 65535)
+		            if (m_ElLogic == UnknownValue)
 		                return;
 
 		            // The outcome is kept in result so the error branch can report it.
@@ -154,7 +154,7 @@ namespace Advantech.MotionComponent
 		        if (Handle != IntPtr.Zero)
 		        {
                     UInt32 d = 4;
-		            if (m_PelLogic == 65535)
+		            if (m_PelLogic == UnknownValue)
 		                return;
 
 		            this.result = Motion.mAcm_SetProperty(this.Handle, (int)ParamID.PT_AxisHardPositiveLimitLogic, ref this.m_PelLogic, d);
@@ -233,7 +233,7 @@ namespace Advantech.MotionComponent
 		        if (Handle != IntPtr.Zero)
 		        {
 		            UInt32 d = 4;
-		            if (m_MelLogic == 65535)
+		            if (m_MelLogic == UnknownValue)
 		                return;
 
 		            this.result = Motion.mAcm_SetProperty(this.Handle, (int)ParamID.PT_AxisHardNegativeLimitLogic, ref this.m_MelLogic, d);
@@ -314,7 +314,7 @@ namespace Advantech.MotionComponent
 		        if (Handle != IntPtr.Zero)
 		        {
 		            UInt32 d = 4;
-		            if (m_ElReact == 65535)
+		            if (m_ElReact == UnknownValue)
 		                return;
 
 		            this.result = Motion.mAcm_SetProperty(this.Handle, (int)ParamID.PT_AxisHardwareLimitAction, ref this.m_ElReact, d);
@@ -390,7 +390,7 @@ namespace Advantech.MotionComponent
 		        if (Handle != IntPtr.Zero)
 		        {
 		            UInt32 d = 4;
-		            if (m_PelToleranceEnable == 65535)
+		            if (m_PelToleranceEnable == UnknownValue)
 		                return;
 
 		            this.result = Motion.mAcm_SetProperty(this.Handle, (int)ParamID.PT_AxisEnableHardwareLimit, ref this.m_PelToleranceEnable, d);
@@ -530,7 +530,7 @@ namespace Advantech.MotionComponent
 		        if (Handle != IntPtr.Zero)
 		        {
 		            UInt32 d = 4;
-		            if (m_MelToleranceEnable == 65535)
+		            if (m_MelToleranceEnable == UnknownValue)
 		                return;
 
 		            this.result = Motion.mAcm_SetProperty(this.Handle, (int)ParamID.PT_AxisEnableHardNegativeLimit, ref this.m_MelToleranceEnable, d);
@@ -661,7 +661,7 @@ namespace Advantech.MotionComponent
 		        if (Handle != IntPtr.Zero)
 		        {
 		            UInt32 d = 4;
-		            if (m_SwMelEnable == 65535)
+		            if (m_SwMelEnable == UnknownValue)
 		                return;
 
 		            this.result = Motion.mAcm_SetProperty(this.Handle, (int)ParamID.PT_AxisEnableSoftwareNegativeLimit, ref this.m_SwMelEnable, d);
@@ -736,7 +736,7 @@ namespace Advantech.MotionComponent
 		        if (Handle != IntPtr.Zero)
 		        {
 		            UInt32 d = 4;
-		            if (m_SwMelReact == 65535)
+		            if (m_SwMelReact == UnknownValue)
 		                return;
 
 		            this.result = Motion.mAcm_SetProperty(this.Handle, (int)ParamID.PT_AxisSoftwareNegativeLimitAction, ref this.m_SwMelReact, d);
@@ -874,7 +874,7 @@ namespace Advantech.MotionComponent
 		        if (Handle != IntPtr.Zero)
 		        {
 		            UInt32 d = 4;
-		            if (m_SwPelEnable == 65535)
+		            if (m_SwPelEnable == UnknownValue)
 		                return;
 
 		            this.result = Motion.mAcm_SetProperty(this.Handle, (int)ParamID.PT_AxisEnableSoftwarePositiveLimit, ref this.m_SwPelEnable, d);
@@ -949,7 +949,7 @@ namespace Advantech.MotionComponent
 		        if (Handle != IntPtr.Zero)
 		        {
 		            UInt32 d = 4;
-		            if (m_SwPelReact == 65535)
+		            if (m_SwPelReact == UnknownValue)
 		                return;
 
 		            this.result = Motion.mAcm_SetProperty(this.Handle, (int)ParamID.PT_AxisSoftwarePositiveLimitAction, ref this.m_SwPelReact, d);

@@ -26,7 +26,7 @@ namespace Advantech.MotionComponent
                     UInt32 dSize = 4;
                     // A value of 65535 is kept in the field but is never written to the device and
                     // is not copied into designValue.
-                    if (m_SvOnLogic == 65535)
+                    if (m_SvOnLogic == UnknownValue)
                         return;
                     // Property id 736 is written as a 4-byte UInt32. The shared result field keeps
                     // the last driver code for callers to inspect.
