@@ -31,7 +31,7 @@ namespace Advantech.MotionComponent
                         // The return code is ignored here. If the read fails, the getter returns
                         // whatever m_VibrationForwardTime last held, which may be a value set
                         // earlier but never accepted by the driver.
-                        Motion.mAcm_GetProperty(Handle, 597, ref m_VibrationForwardTime, ref mSize);
+                        Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxVibrationForwardTime, ref m_VibrationForwardTime, ref mSize);
                     }
                 }
                 else//Default
@@ -55,7 +55,7 @@ namespace Advantech.MotionComponent
                         return;
                     }
                     uint mSize = 4;
-                    result = Motion.mAcm_SetProperty(Handle, 597, ref m_VibrationForwardTime, mSize);
+                    result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxVibrationForwardTime, ref m_VibrationForwardTime, mSize);
                     // designValue is updated only when the driver accepts the value, or when there
                     // is no handle at all. A rejected write leaves designValue holding the
                     // previous setting.
@@ -99,7 +99,7 @@ namespace Advantech.MotionComponent
                         uint mSize = 4;
                         // A read returning 0x8000000A maps to NONE instead of the raw field. Other
                         // failing codes fall through and return the cached m_ExtMasterSrc.
-                        if (Motion.mAcm_GetProperty(Handle, 611, ref m_ExtMasterSrc, ref mSize) == 0x8000000A)
+                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxExtMasterSrc, ref m_ExtMasterSrc, ref mSize) == 0x8000000A)
                             return ExtMasterSrc.NOT_SUPPORT;
                     }
                 }
@@ -123,7 +123,7 @@ namespace Advantech.MotionComponent
                     // the unmapped marker.
                     if (m_ExtMasterSrc == MotionIOUnmapped) { m_ExtMasterSrc = (uint)ExtMasterSrc.EXT_SIGNAL_FROM_AXIS_0; value = (ExtMasterSrc)m_ExtMasterSrc; }
 
-                    result = Motion.mAcm_SetProperty(Handle, 611, ref m_ExtMasterSrc, mSize);
+                    result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxExtMasterSrc, ref m_ExtMasterSrc, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
                     {
                         designValue.ExtMasterSrc = value;
@@ -188,7 +188,7 @@ namespace Advantech.MotionComponent
                     if (Handle != IntPtr.Zero)
                     {
                         uint mSize = 4;
-                        Motion.mAcm_GetProperty(Handle, 613, ref m_ExtPulseNum, ref mSize);
+                        Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxExtPulseNum, ref m_ExtPulseNum, ref mSize);
                     }
                 }
                 else //Default
@@ -212,7 +212,7 @@ namespace Advantech.MotionComponent
                     // unchanged, and its error code decides the outcome.
                     if (m_ExtPulseNum == 0) { m_ExtPulseNum = 1; value = 1; }
 
-                    result = Motion.mAcm_SetProperty(Handle, 613, ref m_ExtPulseNum, mSize);
+                    result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxExtPulseNum, ref m_ExtPulseNum, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
                     {
                         designValue.ExtPulseNum = value;
@@ -246,7 +246,7 @@ namespace Advantech.MotionComponent
                     {
                         uint mSize = 4;
 
-                        Motion.mAcm_GetProperty(Handle, 612, ref m_ExtSelEnable, ref mSize);
+                        Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxExtSelEnable, ref m_ExtSelEnable, ref mSize);
                         // This early return has the same effect as the fallthrough return below
                         // it. The read result is not checked, so a failed read yields the cached
                         // field.
@@ -268,7 +268,7 @@ namespace Advantech.MotionComponent
                     if (m_ExtSelEnable == ((uint)ExtSelEnable.EXT_SEL_DIS)) return;
                     uint mSize = 4;
 
-                    result = Motion.mAcm_SetProperty(Handle, 612, ref m_ExtSelEnable, mSize);
+                    result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxExtSelEnable, ref m_ExtSelEnable, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
                     {
                         designValue.ExtSelEnable = value;
@@ -336,7 +336,7 @@ namespace Advantech.MotionComponent
                     if (Handle != IntPtr.Zero)
                     {
                         uint mSize = 4;
-                        Motion.mAcm_GetProperty(Handle, 618, ref m_ExtPresetNum, ref mSize);
+                        Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxExtPresetNum, ref m_ExtPresetNum, ref mSize);
                     }
                 }
                 else //Default
@@ -361,7 +361,7 @@ namespace Advantech.MotionComponent
                     }
                     uint mSize = 4;
 
-                    result = Motion.mAcm_SetProperty(Handle, 618, ref m_ExtPresetNum, mSize);
+                    result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxExtPresetNum, ref m_ExtPresetNum, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
                     {
                         // designValue receives the object as passed, not m_ExtPresetNum.
@@ -398,7 +398,7 @@ namespace Advantech.MotionComponent
                     uint mSize = 4;
                     // 0x8000000A on read means NONE is reported. Other failures return the cached
                     // m_AuxOutEnable.
-                    if (Motion.mAcm_GetProperty(Handle, 620, ref m_AuxOutEnable, ref mSize) == 0x8000000A)
+                    if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxAuxOutEnable, ref m_AuxOutEnable, ref mSize) == 0x8000000A)
                         return AuxOutEnable.AUX_OUT_DIS;
                 }
                 return (AuxOutEnable)m_AuxOutEnable;
@@ -412,7 +412,7 @@ namespace Advantech.MotionComponent
                     // The NONE check comes after mSize but before the write, so NONE never reaches
                     // the driver or designValue while a handle exists.
                     if (m_AuxOutEnable == ((uint)AuxOutEnable.AUX_OUT_DIS)) return;
-                    result = Motion.mAcm_SetProperty(Handle, 620, ref m_AuxOutEnable, mSize);
+                    result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxAuxOutEnable, ref m_AuxOutEnable, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
                     {
                         designValue.AuxOutEnable = value;
@@ -461,7 +461,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint mSize = 4;
-                    Motion.mAcm_GetProperty(Handle, 621, ref m_AuxOutTime, ref mSize);
+                    Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxAuxOutTime, ref m_AuxOutTime, ref mSize);
                     return m_AuxOutTime;
                 }
                 return m_AuxOutTime;
@@ -473,7 +473,7 @@ namespace Advantech.MotionComponent
                 {
                     uint mSize = 4;
 
-                    result = Motion.mAcm_SetProperty(Handle, 621, ref m_AuxOutTime, mSize);
+                    result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxAuxOutTime, ref m_AuxOutTime, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
                     {
                         designValue.AuxOutTime = value;
@@ -508,7 +508,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint mSize = 4;
-                    Motion.mAcm_GetProperty(Handle, 610, ref m_GenDoEnable, ref mSize);
+                    Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxGenDoEnable, ref m_GenDoEnable, ref mSize);
                     return (GenDoEnable)m_GenDoEnable;
                 }
                 return (GenDoEnable)m_GenDoEnable;
@@ -524,7 +524,7 @@ namespace Advantech.MotionComponent
                     if (m_GenDoEnable == ((uint)GenDoEnable.GEN_DO_DIS)) return;
                     uint mSize = 4;
 
-                    result = Motion.mAcm_SetProperty(Handle, 610, ref m_GenDoEnable, mSize);
+                    result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxGenDoEnable, ref m_GenDoEnable, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
                     {
                         designValue.GenDoEnable = value;
@@ -588,7 +588,7 @@ namespace Advantech.MotionComponent
                         uint mSize = 4;
                         // 0x8000000A maps to NONE, and other failures fall back to the cached
                         // field.
-                        if (Motion.mAcm_GetProperty(Handle, 603, ref m_CompareSource, ref mSize) == 0x8000000A)
+                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpSrc, ref m_CompareSource, ref mSize) == 0x8000000A)
                             return CmpSource.NOT_SUPPORT;
                     }
                 }
@@ -608,7 +608,7 @@ namespace Advantech.MotionComponent
                     if (m_CompareSource == ((uint)CmpSource.NOT_SUPPORT)) return;
                     uint mSize = 4;
 
-                    result = Motion.mAcm_SetProperty(Handle, 603, ref m_CompareSource, mSize);
+                    result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxCmpSrc, ref m_CompareSource, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
                     {
                         designValue.CompareSource = value;
@@ -667,7 +667,7 @@ namespace Advantech.MotionComponent
                     if (Handle != IntPtr.Zero)
                     {
                         uint mSize = 4;
-                        if (Motion.mAcm_GetProperty(Handle, 604, ref m_CompareMethod, ref mSize) == 0x8000000A)
+                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpMethod, ref m_CompareMethod, ref mSize) == 0x8000000A)
                             return CmpMethod.NOT_SUPPORT;
                     }
                 }
@@ -688,7 +688,7 @@ namespace Advantech.MotionComponent
                     // updated so designValue records the substituted method.
                     if (m_CompareMethod == MotionIOUnmapped) { m_CompareMethod = (uint)CmpMethod.MTD_SMALLER_POSITION; value = (CmpMethod)m_CompareMethod; }
 
-                    result = Motion.mAcm_SetProperty(Handle, 604, ref m_CompareMethod, mSize);
+                    result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxCmpMethod, ref m_CompareMethod, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
                     {
                         designValue.CompareMethod = value;
@@ -747,7 +747,7 @@ namespace Advantech.MotionComponent
                     if (Handle != IntPtr.Zero)
                     {
                         uint mSize = 4;
-                        if (Motion.mAcm_GetProperty(Handle, 605, ref m_ComparePulseMode, ref mSize) == 0x8000000A)
+                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpPulseMode, ref m_ComparePulseMode, ref mSize) == 0x8000000A)
                             return CmpPulseMode.NOT_SUPPORT;
                     }
                 }
@@ -765,7 +765,7 @@ namespace Advantech.MotionComponent
                     if (m_ComparePulseMode == ((uint)CmpPulseMode.NOT_SUPPORT)) return;
                     uint mSize = 4;
 
-                    result = Motion.mAcm_SetProperty(Handle, 605, ref m_ComparePulseMode, mSize);
+                    result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxCmpPulseMode, ref m_ComparePulseMode, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
                     {
                         designValue.ComparePulseMode = value;
@@ -824,7 +824,7 @@ namespace Advantech.MotionComponent
                     if (Handle != IntPtr.Zero)
                     {
                         uint mSize = 4;
-                        if (Motion.mAcm_GetProperty(Handle, 606, ref m_ComparePulseLogic, ref mSize) == 0x8000000A)
+                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpPulseLogic, ref m_ComparePulseLogic, ref mSize) == 0x8000000A)
                             return CmpPulseLogic.NOT_SUPPORT;
                     }
                 }
@@ -842,7 +842,7 @@ namespace Advantech.MotionComponent
                     if (m_ComparePulseLogic == ((uint)CmpPulseLogic.NOT_SUPPORT)) return;
                     uint mSize = 4;
 
-                    result = Motion.mAcm_SetProperty(Handle, 606, ref m_ComparePulseLogic, mSize);
+                    result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxCmpPulseLogic, ref m_ComparePulseLogic, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
                     {
                         designValue.ComparePulseLogic = value;
@@ -902,7 +902,7 @@ namespace Advantech.MotionComponent
                     if (Handle != IntPtr.Zero)
                     {
                         uint mSize = 4;
-                        if (Motion.mAcm_GetProperty(Handle, 607, ref m_ComparePulseWidth, ref mSize) == 0x8000000A)
+                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpPulseWidth, ref m_ComparePulseWidth, ref mSize) == 0x8000000A)
                             return CmpPulseWidth.NOT_SUPPORT;
                     }
                 }
@@ -920,7 +920,7 @@ namespace Advantech.MotionComponent
                     if (m_ComparePulseWidth == ((uint)CmpPulseWidth.NOT_SUPPORT)) return;
                     uint mSize = 4;
 
-                    result = Motion.mAcm_SetProperty(Handle, 607, ref m_ComparePulseWidth, mSize);
+                    result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxCmpPulseWidth, ref m_ComparePulseWidth, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
                     {
                         designValue.ComparePulseWidth = value;
@@ -982,7 +982,7 @@ namespace Advantech.MotionComponent
                     uint mSize = 4;
                     // The read result is ignored, so a failed read returns the cached
                     // m_ComparePulseWidthEx.
-                    Motion.mAcm_GetProperty(Handle, 670, ref m_ComparePulseWidthEx, ref mSize);
+                    Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpPulseWidthEx, ref m_ComparePulseWidthEx, ref mSize);
                 }
                 return m_ComparePulseWidthEx;
             }
@@ -994,7 +994,7 @@ namespace Advantech.MotionComponent
                     if ((FtCompareMap & 32) <= 0) return;
                     uint mSize = 4;
 
-                    result = Motion.mAcm_SetProperty(Handle, 670, ref m_ComparePulseWidthEx, mSize);
+                    result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxCmpPulseWidthEx, ref m_ComparePulseWidthEx, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
                     {
                         designValue.ComparePulseWidthEx = value;
@@ -1031,7 +1031,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint mSize = 4;
-                    Motion.mAcm_GetProperty(Handle, 687, ref m_MultiCmpDeviation, ref mSize);
+                    Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxMultiCmpDeviation, ref m_MultiCmpDeviation, ref mSize);
                 }
                 return m_MultiCmpDeviation;
             }
@@ -1044,7 +1044,7 @@ namespace Advantech.MotionComponent
 
                     // A failure shows a message box unless the code is one of the two suppressed
                     // ones. In every failure case designValue keeps its previous value.
-                    result = Motion.mAcm_SetProperty(Handle, 687, ref m_MultiCmpDeviation, mSize);
+                    result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxMultiCmpDeviation, ref m_MultiCmpDeviation, mSize);
                     if (result == ((uint)ErrorCode.SUCCESS))
                     {
                         designValue.MultiCmpDeviation = value;

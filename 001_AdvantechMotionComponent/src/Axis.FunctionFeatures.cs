@@ -33,7 +33,7 @@ using Microsoft.Win32;
 					// Property 318 is read as a 4-byte uint, which matches `size`. The driver
 					// writes into the backing field, so a successful read also refreshes the
 					// cached value.
-					uiRetVal = Motion.mAcm_GetProperty(Handle, 318, ref m_FtSwMelMap, ref size);
+					uiRetVal = Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxSwMelMap, ref m_FtSwMelMap, ref size);
 					if(uiRetVal == (uint)ErrorCode.SUCCESS)
 					{
 						return m_FtSwMelMap;
@@ -130,7 +130,7 @@ using Microsoft.Win32;
 					uint uiRetVal=0;
 					// Property 319 is read the same way as the minus-limit map. On failure this
 					// getter returns 0 without a message.
-					uiRetVal = Motion.mAcm_GetProperty(Handle, 319, ref m_FtSwPelMap, ref size);
+					uiRetVal = Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxSwPelMap, ref m_FtSwPelMap, ref size);
 					if(uiRetVal == (uint)ErrorCode.SUCCESS)
 					{
 						return m_FtSwPelMap;
@@ -216,7 +216,7 @@ using Microsoft.Win32;
 						uint size = 4;
 						uint uiRetVal=0;
 						// Property 320 is read as a 4-byte uint.
-						uiRetVal = Motion.mAcm_GetProperty(Handle, 320, ref m_FtHomeMap, ref size);
+						uiRetVal = Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxHomeMap, ref m_FtHomeMap, ref size);
 						if(uiRetVal == (uint)ErrorCode.SUCCESS)
 						{
 							return m_FtHomeMap;
@@ -299,7 +299,7 @@ using Microsoft.Win32;
 					uint size = 4;
 					uint uiRetVal=0;
 					// Property 321 is read as a 4-byte uint. On failure the getter returns 0.
-					uiRetVal = Motion.mAcm_GetProperty(Handle, 321, ref m_FtBacklashMap, ref size);
+					uiRetVal = Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxBackLashMap, ref m_FtBacklashMap, ref size);
 					if(uiRetVal == (uint)ErrorCode.SUCCESS)
 					{
 						return m_FtBacklashMap;
@@ -381,7 +381,7 @@ using Microsoft.Win32;
 					uint size = 4;
 					uint uiRetVal=0;
 					// Property 322 is read as a 4-byte uint. On failure the getter returns 0.
-					uiRetVal = Motion.mAcm_GetProperty(Handle, 322, ref m_FtVibrationMap, ref size);
+					uiRetVal = Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxVibrationMap, ref m_FtVibrationMap, ref size);
 					if(uiRetVal == (uint)ErrorCode.SUCCESS)
 					{
 						return m_FtVibrationMap;
@@ -462,7 +462,7 @@ using Microsoft.Win32;
 					uint size = 4;
 					uint uiRetVal=0;
 					// Property 324 is read as a 4-byte uint. On failure the getter returns 0.
-					uiRetVal = Motion.mAcm_GetProperty(Handle, 324, ref m_FtCompareMap, ref size);
+					uiRetVal = Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxCompareMap, ref m_FtCompareMap, ref size);
 					if(uiRetVal == (uint)ErrorCode.SUCCESS)
 					{
 						return m_FtCompareMap;
@@ -541,7 +541,7 @@ using Microsoft.Win32;
 					uint size = 4;
 					uint uiRetVal=0;
 					// Property 325 is read as a 4-byte uint. On failure the getter returns 0.
-					uiRetVal = Motion.mAcm_GetProperty(Handle, 325, ref m_FtLatchMap, ref size);
+					uiRetVal = Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxLatchMap, ref m_FtLatchMap, ref size);
 					if(uiRetVal == (uint)ErrorCode.SUCCESS)
 					{
 						return m_FtLatchMap;
@@ -624,7 +624,7 @@ using Microsoft.Win32;
 					uint size = 4;
 					uint uiRetVal=0;
 					// Property 326 is read as a 4-byte uint. On failure the getter returns 0.
-					uiRetVal = Motion.mAcm_GetProperty(Handle, 326, ref m_FtCamDOMap, ref size);
+					uiRetVal = Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxCamDOMap, ref m_FtCamDOMap, ref size);
 					if(uiRetVal == (uint)ErrorCode.SUCCESS)
 					{
 						return m_FtCamDOMap;
@@ -722,7 +722,7 @@ using Microsoft.Win32;
 					uint size = 4;
 					uint uiRetVal=0;
 					// Property 327 is read as a 4-byte uint. On failure the getter returns 0.
-					uiRetVal = Motion.mAcm_GetProperty(Handle, 327, ref m_FtExtDriveMap, ref size);
+					uiRetVal = Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxExtDriveMap, ref m_FtExtDriveMap, ref size);
 					if(uiRetVal == (uint)ErrorCode.SUCCESS)
 					{
 						return m_FtExtDriveMap;
@@ -803,7 +803,7 @@ using Microsoft.Win32;
 					uint size = 4;
 					uint uiRetVal=0;
 					// Property 328 is read as a 4-byte uint. On failure the getter returns 0.
-					uiRetVal = Motion.mAcm_GetProperty(Handle, 328, ref m_FtExtMasterSrcMap, ref size);
+					uiRetVal = Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxExtMasterSrcMap, ref m_FtExtMasterSrcMap, ref size);
 					if(uiRetVal == (uint)ErrorCode.SUCCESS)
 					{
 						return m_FtExtMasterSrcMap;
@@ -885,7 +885,7 @@ using Microsoft.Win32;
 					uint size = 4;
 					uint uiRetVal=0;
 					// Property 329 is read as a 4-byte uint. On failure the getter returns 0.
-					uiRetVal = Motion.mAcm_GetProperty(Handle, 329, ref m_FtGenDOMap, ref size);
+					uiRetVal = Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxGenDOMap, ref m_FtGenDOMap, ref size);
 					if(uiRetVal == (uint)ErrorCode.SUCCESS)
 					{
 						return m_FtGenDOMap;
@@ -965,7 +965,7 @@ using Microsoft.Win32;
 					uint size = 4;
 					uint uiRetVal=0;
 					// Property 330 is read as a 4-byte uint. On failure the getter returns 0.
-					uiRetVal = Motion.mAcm_GetProperty(Handle, 330, ref m_FtGenDIMap, ref size);
+					uiRetVal = Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxGenDIMap, ref m_FtGenDIMap, ref size);
 					if(uiRetVal == (uint)ErrorCode.SUCCESS)
 					{
 						return m_FtGenDIMap;
@@ -1046,7 +1046,7 @@ using Microsoft.Win32;
 					uint size = 4;
 					uint uiRetVal=0;
 					// Property 331 is read as a 4-byte uint. On failure the getter returns 0.
-					uiRetVal = Motion.mAcm_GetProperty(Handle, 331, ref m_FtSimStartSourceMap, ref size);
+					uiRetVal = Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxSimStartSourceMap, ref m_FtSimStartSourceMap, ref size);
 					if(uiRetVal == (uint)ErrorCode.SUCCESS)
 					{
 						return m_FtSimStartSourceMap;
@@ -1137,7 +1137,7 @@ using Microsoft.Win32;
 					uint size = 4;
 					uint uiRetVal=0;
 					// Property 332 is read as a 4-byte uint. On failure the getter returns 0.
-					uiRetVal = Motion.mAcm_GetProperty(Handle, 332, ref m_FtHomeModeMap, ref size);
+					uiRetVal = Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxHomeModeMap, ref m_FtHomeModeMap, ref size);
 					if(uiRetVal == (uint)ErrorCode.SUCCESS)
 					{
 						return m_FtHomeModeMap;
@@ -1216,7 +1216,7 @@ using Microsoft.Win32;
 					uint size = 4;
 					uint uiRetVal=0;
 					// Property 339 is read as a 4-byte uint. On failure the getter returns 0.
-					uiRetVal = Motion.mAcm_GetProperty(Handle, 339, ref m_FtJogMap, ref size);
+					uiRetVal = Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxJogMap, ref m_FtJogMap, ref size);
 					if(uiRetVal == (uint)ErrorCode.SUCCESS)
 					{
 						return m_FtJogMap;
@@ -1324,7 +1324,7 @@ using Microsoft.Win32;
 					uint size = 8;	
 					// The return code is ignored here. Whatever the backing field holds after the
 					// call is returned, whether or not the driver wrote to it.
-					Motion.mAcm_GetProperty(Handle, 553,ref m_CfgMaxVel,ref size);					
+					Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxMaxVel,ref m_CfgMaxVel,ref size);					
 					return m_CfgMaxVel;
 				}
 				else
@@ -1341,7 +1341,7 @@ using Microsoft.Win32;
 				{	
 					uint size = 8;			
 					// `result` is a shared field, so it is overwritten by each set call.
-					result = Motion.mAcm_SetProperty(Handle, 553,ref m_CfgMaxVel,size);
+					result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxMaxVel,ref m_CfgMaxVel,size);
 					if( result == (uint)ErrorCode.SUCCESS)
 					{
 						// designValue is updated only after the driver accepts the value, or when
@@ -1381,7 +1381,7 @@ using Microsoft.Win32;
 					uint size = 8;	
 					// The return code is ignored here, and the backing field is returned as it
 					// stands after the call.
-					Motion.mAcm_GetProperty(Handle, 554,ref m_CfgMaxAcc,ref size);					
+					Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxMaxAcc,ref m_CfgMaxAcc,ref size);					
 					return m_CfgMaxAcc;
 				}
 				else
@@ -1397,7 +1397,7 @@ using Microsoft.Win32;
 				if(Handle != (IntPtr)0)
 				{	
 					uint size = 8;			
-					result = Motion.mAcm_SetProperty(Handle, 554,ref m_CfgMaxAcc,size);
+					result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxMaxAcc,ref m_CfgMaxAcc,size);
 					if( result == (uint)ErrorCode.SUCCESS)
 					{
 						designValue.CfgMaxAcc = value;

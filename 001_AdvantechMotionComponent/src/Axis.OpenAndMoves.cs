@@ -30,7 +30,7 @@ namespace Advantech.MotionComponent
                         return;
                     // Property id 736 is written as a 4-byte UInt32. The shared result field keeps
                     // the last driver code for callers to inspect.
-                    result = (Advantech.Motion.Motion.mAcm_SetProperty(Handle, 736, ref m_SvOnLogic, dSize));                    
+                    result = (Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxSvOnLogic, ref m_SvOnLogic, dSize));                    
                     // designValue is updated only on success, so Open replays the last value the
                     // device accepted.
                     if (result == 0)
@@ -48,7 +48,7 @@ namespace Advantech.MotionComponent
                     UInt32 dSize = 4;
                     // The driver's return code is ignored, so on failure the last cached value is
                     // returned.
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 736, ref m_SvOnLogic, ref dSize);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxSvOnLogic, ref m_SvOnLogic, ref dSize);
                     return (SvOnLogic)m_SvOnLogic;
                 }
                 else
@@ -70,7 +70,7 @@ namespace Advantech.MotionComponent
                     uint dSize = 4;
                     // Property id 721 is written as a 4-byte UInt32. Only codes other than 0 and
                     // the two ignored error codes show a message box.
-                    result = (Advantech.Motion.Motion.mAcm_SetProperty(Handle, 721, ref dWord, dSize));
+                    result = (Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxJogPAssign, ref dWord, dSize));
                     if (result != 0 && result != 0x8000000A && result != 0x80005002)
                         MessageBox.Show("Set JogPAssign=" + dWord.ToString() + " failed with Error Code[0x" + Convert.ToString((Int32)result, 16) + "]:" + (ErrorCode)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
@@ -83,7 +83,7 @@ namespace Advantech.MotionComponent
                     uint dSize = 4;
                     // The return code is ignored, so a failed read returns 0 rather than
                     // MotionIOUnmapped.
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 721, ref dWord, ref dSize);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxJogPAssign, ref dWord, ref dSize);
                     return dWord;
                 }
                 else
@@ -105,7 +105,7 @@ namespace Advantech.MotionComponent
                     uint dSize = 4;
                     // Property id 722 follows the same 4-byte write and error filtering as
                     // JogPAssign.
-                    result = (Advantech.Motion.Motion.mAcm_SetProperty(Handle, 722, ref dWord, dSize));
+                    result = (Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxJogNAssign, ref dWord, dSize));
                     if (result != 0 && result != 0x8000000A && result != 0x80005002)
                         MessageBox.Show("Set JogNAssign=" + dWord.ToString() + " failed with Error Code[0x" + Convert.ToString((Int32)result, 16) + "]:" + (ErrorCode)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
@@ -117,7 +117,7 @@ namespace Advantech.MotionComponent
                     uint dWord = 0;
                     uint dSize = 4;
                     // A failed read returns 0, because the return code is ignored.
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 722, ref dWord, ref dSize);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxJogNAssign, ref dWord, ref dSize);
                     return dWord;
                 }
                 else
@@ -138,7 +138,7 @@ namespace Advantech.MotionComponent
                     uint dSize = 4;
                     // Property id 723 follows the same 4-byte write and error filtering as
                     // JogPAssign.
-                    result = (Advantech.Motion.Motion.mAcm_SetProperty(Handle, 723, ref dWord, dSize));
+                    result = (Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxCamDOAssign, ref dWord, dSize));
                     if (result != 0 && result != 0x8000000A && result != 0x80005002)
                         MessageBox.Show("Set CamDOAssign=" + dWord.ToString() + " failed with Error Code[0x" + Convert.ToString((Int32)result, 16) + "]:" + (ErrorCode)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
@@ -150,7 +150,7 @@ namespace Advantech.MotionComponent
                     uint dWord = 0;
                     uint dSize = 4;
                     // A failed read returns 0, because the return code is ignored.
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 723, ref dWord, ref dSize);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCamDOAssign, ref dWord, ref dSize);
                     return dWord;
                 }
                 else
@@ -172,7 +172,7 @@ namespace Advantech.MotionComponent
                     uint dSize = 4;
                     // Property id 724 follows the same 4-byte write and error filtering as
                     // JogPAssign.
-                    result = (Advantech.Motion.Motion.mAcm_SetProperty(Handle, 724, ref dWord, dSize));
+                    result = (Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxIN1StopAssign, ref dWord, dSize));
                     if (result != 0 && result != 0x8000000A && result != 0x80005002)
                         MessageBox.Show("Set IN1StopAssign=" + dWord.ToString() + " failed with Error Code[0x" + Convert.ToString((Int32)result, 16) + "]:" + (ErrorCode)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
@@ -184,7 +184,7 @@ namespace Advantech.MotionComponent
                     uint dWord = 0;
                     uint dSize = 4;
                     // A failed read returns 0, because the return code is ignored.
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 724, ref dWord, ref dSize);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxIN1StopAssign, ref dWord, ref dSize);
                     return dWord;
                 }
                 else

@@ -31,7 +31,7 @@ namespace Advantech.MotionComponent
                         // The status code in sRet is never checked here. If the call fails, the
                         // getter returns whatever m_FtIN2Map already held: the last successful
                         // read or the field's starting value.
-                        sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, 334, ref m_FtIN2Map, ref dSize);
+                        sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxIN2Map, ref m_FtIN2Map, ref dSize);
                         return m_FtIN2Map;//ref from driver
                     }
                     else
@@ -113,7 +113,7 @@ namespace Advantech.MotionComponent
                         uint dSize = 4;
                         // Property id 336 fills m_FtIN4Map. The id and the field have to change
                         // together.
-                        sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, 336, ref m_FtIN4Map, ref dSize);
+                        sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxIN4Map, ref m_FtIN4Map, ref dSize);
                         return m_FtIN4Map;//ref from driver
                     }
                     else
@@ -190,7 +190,7 @@ namespace Advantech.MotionComponent
                         uint dSize = 4;
                         // Property id 337 fills m_FtIN5Map. As with the other ids, it must be
                         // paired with the matching field.
-                        sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, 337, ref m_FtIN5Map, ref dSize);
+                        sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxIN5Map, ref m_FtIN5Map, ref dSize);
                         return m_FtIN5Map;//ref from driver
                     }
                     else
@@ -268,7 +268,7 @@ namespace Advantech.MotionComponent
                     {
                         uint sRet;
                         uint dSize = 4;
-                        sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, 311, ref m_FtInpMap, ref dSize);
+                        sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxInpMap, ref m_FtInpMap, ref dSize);
                         return m_FtInpMap;//ref from driver
                     }
                     else
@@ -348,7 +348,7 @@ namespace Advantech.MotionComponent
                 {
                     uint sRet;
                     uint dSize = 4;
-                    sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, 312, ref m_FtErcMap, ref dSize);
+                    sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxErcMap, ref m_FtErcMap, ref dSize);
                     return m_FtErcMap;//ref from driver
                 }
                 else
@@ -428,7 +428,7 @@ namespace Advantech.MotionComponent
                 {
                     uint sRet;
                     uint dSize = 4;
-                    sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, 313, ref m_FtErcEnableModeMap, ref dSize);
+                    sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxErcEnableModeMap, ref m_FtErcEnableModeMap, ref dSize);
                     return m_FtErcEnableModeMap;//ref from driver
                 }
                 else
@@ -511,7 +511,7 @@ namespace Advantech.MotionComponent
                 {
                     uint sRet;
                     uint dSize = 4;
-                    sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, 314, ref m_FtErcOnTimeMap, ref dSize);
+                    sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxErcOnTimeMap, ref m_FtErcOnTimeMap, ref dSize);
                     return m_FtErcOnTimeMap;//ref from driver
                 }
                 else
@@ -589,7 +589,7 @@ namespace Advantech.MotionComponent
                 {
                     uint sRet;
                     uint dSize = 4;
-                    sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, 315, ref m_FtErcOffTimeMap, ref dSize);
+                    sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxErcOffTimeMap, ref m_FtErcOffTimeMap, ref dSize);
                     return m_FtErcOffTimeMap;//ref from driver
                 }
                 else
@@ -665,7 +665,7 @@ namespace Advantech.MotionComponent
                 {
                     uint sRet, sRetFail = 0;
                     uint dSize = 4;
-                    sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, 316, ref m_FtSdMap, ref dSize);
+                    sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxSdMap, ref m_FtSdMap, ref dSize);
                     // Only this getter and FtHELMap check the driver status. A nonzero status
                     // gives 0, meaning no support, instead of a stale value from the field.
                     if (sRet == 0)
@@ -749,7 +749,7 @@ namespace Advantech.MotionComponent
                     uint dSize = 4;
                     // A failed read gives 0 through sRetFail. m_FtHelMap may still keep its
                     // earlier contents for other readers of the field.
-                    sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, 317, ref m_FtHelMap, ref dSize);
+                    sRet = Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxElMap, ref m_FtHelMap, ref dSize);
                     if (sRet == 0)
                         return m_FtHelMap;//ref from driver
                     else

@@ -34,7 +34,7 @@ namespace Advantech.MotionComponent
                     // Byte count of a double. Every double-valued property passes 8, and every
                     // uint-valued one passes 4.
                     uint length = 8;
-                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 555, ref this.m_CfgMaxDec, ref length);
+                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.CFG_AxMaxDec, ref this.m_CfgMaxDec, ref length);
                 }
                 return this.m_CfgMaxDec;
             }
@@ -49,7 +49,7 @@ namespace Advantech.MotionComponent
                     uint length = 8;
                     // The result is kept in a shared field that every setter overwrites, so it
                     // only reflects the most recent write.
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 555, ref this.m_CfgMaxDec, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.CFG_AxMaxDec, ref this.m_CfgMaxDec, length);
                     // designValue changes only when the card accepts the value or when there is no
                     // card. This keeps the stored design values in step with what the hardware
                     // actually took.
@@ -85,7 +85,7 @@ namespace Advantech.MotionComponent
                 if (this.Handle != IntPtr.Zero)
                 {
                     uint length = 8;
-                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 0x22c, ref this.m_CfgMaxJerk, ref length);
+                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.CFG_AxMaxJerk, ref this.m_CfgMaxJerk, ref length);
                 }
 
                 return this.m_CfgMaxJerk;
@@ -100,7 +100,7 @@ namespace Advantech.MotionComponent
                 {
                     uint length = 8;
                     // A nonzero result leaves designValue unchanged.
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 0x22c, ref this.m_CfgMaxJerk, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.CFG_AxMaxJerk, ref this.m_CfgMaxJerk, length);
 
                     if (this.result == 0)
                     {
@@ -127,7 +127,7 @@ namespace Advantech.MotionComponent
                 {
                     uint length = 8;
                     // With a handle, the card's value replaces whatever was assigned before.
-                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 0x191, ref this.m_ParVelLow, ref length);
+                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.PAR_AxVelLow, ref this.m_ParVelLow, ref length);
                 }
 
                 return this.m_ParVelLow;
@@ -141,7 +141,7 @@ namespace Advantech.MotionComponent
                     uint length = 8;
                     // The two result codes excluded below are rejected silently: designValue stays
                     // unchanged and no box is shown.
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 0x191, ref this.m_ParVelLow, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.PAR_AxVelLow, ref this.m_ParVelLow, length);
 
                     if (this.result == 0)
                     {
@@ -172,7 +172,7 @@ namespace Advantech.MotionComponent
                     uint length = 8;
                     // The cached field is refreshed from the card on every get when a handle
                     // exists.
-                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 0x192, ref this.m_ParVelHigh, ref length);
+                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.PAR_AxVelHigh, ref this.m_ParVelHigh, ref length);
                 }
 
                 return this.m_ParVelHigh;
@@ -186,7 +186,7 @@ namespace Advantech.MotionComponent
                     uint length = 8;
                     // The write uses the just-updated field by reference, so the value sent is the
                     // one assigned on the line above.
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 0x192, ref this.m_ParVelHigh, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.PAR_AxVelHigh, ref this.m_ParVelHigh, length);
 
                     if (this.result == 0)
                     {
@@ -217,7 +217,7 @@ namespace Advantech.MotionComponent
                 {
                     uint length = 8;
                     // The read result is ignored. On failure the field keeps its previous content.
-                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 0x193, ref this.m_ParAcc, ref length);
+                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.PAR_AxAcc, ref this.m_ParAcc, ref length);
                 }
 
                 return this.m_ParAcc;
@@ -230,7 +230,7 @@ namespace Advantech.MotionComponent
                 {
                     uint length = 8;
                     // designValue follows only accepted writes or the no-device path.
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 0x193, ref this.m_ParAcc, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.PAR_AxAcc, ref this.m_ParAcc, length);
 
                     if (this.result == 0)
                     {
@@ -257,7 +257,7 @@ namespace Advantech.MotionComponent
                 if (this.Handle != IntPtr.Zero)
                 {
                     uint length = 8;
-                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 0x194, ref this.m_ParDec, ref length);
+                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.PAR_AxDec, ref this.m_ParDec, ref length);
                 }
 
                 return this.m_ParDec;
@@ -269,7 +269,7 @@ namespace Advantech.MotionComponent
                 if (this.Handle != IntPtr.Zero)
                 {
                     uint length = 8;
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 0x194, ref this.m_ParDec, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.PAR_AxDec, ref this.m_ParDec, length);
 
                     if (this.result == 0)
                     {
@@ -298,7 +298,7 @@ namespace Advantech.MotionComponent
                     uint length = 8;
                     // This is stored and sent as a double even though the description talks about
                     // a profile type.
-                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 0x195, ref this.m_ParJerk, ref length);
+                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.PAR_AxJerk, ref this.m_ParJerk, ref length);
                 }
 
                 return this.m_ParJerk;
@@ -310,7 +310,7 @@ namespace Advantech.MotionComponent
                 if (this.Handle != IntPtr.Zero)
                 {
                     uint length = 8;
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 0x195, ref this.m_ParJerk, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.PAR_AxJerk, ref this.m_ParJerk, length);
 
                     if (this.result == 0)
                     {
@@ -341,7 +341,7 @@ namespace Advantech.MotionComponent
                 {
                     uint length = 8;
                     // The read result is ignored, as in the other getters.
-                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 0x1bb, ref this.m_JerkFactor, ref length);
+                    Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.PAR_AxJerkFactor, ref this.m_JerkFactor, ref length);
                 }
                 return this.m_JerkFactor;
             }
@@ -352,7 +352,7 @@ namespace Advantech.MotionComponent
                 {
                     uint length = 8;
                     // A nonzero result leaves designValue at its previous value.
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 0x1bb, ref this.m_JerkFactor, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.PAR_AxJerkFactor, ref this.m_JerkFactor, length);
                     if (this.result == 0)
                     {
                         this.designValue.JerkFactor = value;
@@ -387,7 +387,7 @@ namespace Advantech.MotionComponent
                     {
                         // Byte count of the uint backing field.
                         uint length = 4;
-                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 0x22d, ref this.m_PulseInMode, ref length);
+                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.CFG_AxPulseInMode, ref this.m_PulseInMode, ref length);
                     }
 
                     return ((PulseInMode)this.m_PulseInMode);
@@ -415,7 +415,7 @@ namespace Advantech.MotionComponent
                     if (this.m_PulseInMode == UnknownValue)
                         return;
 
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 0x22d, ref this.m_PulseInMode, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.CFG_AxPulseInMode, ref this.m_PulseInMode, length);
 
                     if (this.result == 0)
                     {
@@ -493,7 +493,7 @@ namespace Advantech.MotionComponent
                     if (this.Handle != IntPtr.Zero)
                     {
                         uint length = 4;
-                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 0x22e, ref this.m_PulseInLogic, ref length);
+                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.CFG_AxPulseInLogic, ref this.m_PulseInLogic, ref length);
                     }
 
                     return ((PulseInLogic)this.m_PulseInLogic);
@@ -516,7 +516,7 @@ namespace Advantech.MotionComponent
                     if (this.m_PulseInLogic == UnknownValue)
                         return;
 
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 0x22e, ref this.m_PulseInLogic, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.CFG_AxPulseInLogic, ref this.m_PulseInLogic, length);
 
                     if (this.result == 0)
                     {
@@ -588,7 +588,7 @@ namespace Advantech.MotionComponent
                     if (this.Handle != IntPtr.Zero)
                     {
                         uint length = 4;
-                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 0x22f, ref this.m_PulseInSource, ref length);
+                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.CFG_AxPulseInSource, ref this.m_PulseInSource, ref length);
                     }
                     return ((PulseInSource)this.m_PulseInSource);
                 }
@@ -609,7 +609,7 @@ namespace Advantech.MotionComponent
                     if (this.m_PulseInSource == UnknownValue)
                         return;
 
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 0x22f, ref this.m_PulseInSource, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.CFG_AxPulseInSource, ref this.m_PulseInSource, length);
                     if (this.result == 0)
                     {
                         this.designValue.PulseInSource = value;
@@ -679,7 +679,7 @@ namespace Advantech.MotionComponent
                     if (this.Handle != IntPtr.Zero)
                     {
                         uint length = 4;
-                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 0x230, ref this.m_PulseOutMode, ref length);
+                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.CFG_AxPulseOutMode, ref this.m_PulseOutMode, ref length);
                     }
 
                     return ((PulseOutMode)this.m_PulseOutMode);
@@ -702,7 +702,7 @@ namespace Advantech.MotionComponent
                     if (this.m_PulseOutMode == UnknownValue)
                         return;
 
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 0x230, ref this.m_PulseOutMode, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.CFG_AxPulseOutMode, ref this.m_PulseOutMode, length);
 
                     if (this.result == 0)
                     {
@@ -797,7 +797,7 @@ namespace Advantech.MotionComponent
                     if (this.Handle != IntPtr.Zero)
                     {
                         uint length = 4;
-                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 0x233, ref this.m_AlarmReact, ref length);
+                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.CFG_AxAlmReact, ref this.m_AlarmReact, ref length);
                     }
 
                     return ((AlarmReact)this.m_AlarmReact);
@@ -818,7 +818,7 @@ namespace Advantech.MotionComponent
                     // The sentinel skips the card write while the field still takes the sentinel.
                     if (this.m_AlarmReact == UnknownValue)
                         return;
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 0x233, ref this.m_AlarmReact, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.CFG_AxAlmReact, ref this.m_AlarmReact, length);
 
                     if (this.result == 0)
                     {
@@ -884,7 +884,7 @@ namespace Advantech.MotionComponent
                     if (this.Handle != IntPtr.Zero)
                     {
                         uint length = 4;
-                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 0x232, ref this.m_AlarmLogic, ref length);
+                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.CFG_AxAlmLogic, ref this.m_AlarmLogic, ref length);
                     }
 
                     return ((AlarmLogic)this.m_AlarmLogic);
@@ -905,7 +905,7 @@ namespace Advantech.MotionComponent
                     if (this.m_AlarmLogic == UnknownValue)
                         return;
 
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 0x232, ref this.m_AlarmLogic, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.CFG_AxAlmLogic, ref this.m_AlarmLogic, length);
 
                     if (this.result == 0)
                     {
@@ -970,7 +970,7 @@ namespace Advantech.MotionComponent
                     if (this.Handle != IntPtr.Zero)
                     {
                         uint length = 4;
-                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 0x231, ref this.m_AlarmEnable, ref length);
+                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.CFG_AxAlmEnable, ref this.m_AlarmEnable, ref length);
                     }
 
                     return ((AlarmEnable)this.m_AlarmEnable);
@@ -991,7 +991,7 @@ namespace Advantech.MotionComponent
                     if (this.m_AlarmEnable == UnknownValue)
                         return;
 
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 0x231, ref this.m_AlarmEnable, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.CFG_AxAlmEnable, ref this.m_AlarmEnable, length);
 
                     if (this.result == 0)
                     {
@@ -1061,7 +1061,7 @@ namespace Advantech.MotionComponent
                     if (this.Handle != IntPtr.Zero)
                     {
                         uint length = 4;
-                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, 0x2fc, ref this.m_AlarmCommErrorEnable, ref length);
+                        Advantech.Motion.Motion.mAcm_GetProperty(this.Handle, (uint)PropertyID.CFG_AxAlmCommErrorEnable, ref this.m_AlarmCommErrorEnable, ref length);
                     }
 
                     return ((AlarmEnable)this.m_AlarmCommErrorEnable);
@@ -1082,7 +1082,7 @@ namespace Advantech.MotionComponent
                     // The sentinel short-circuits the write as in the other enum setters.
                     if (this.m_AlarmCommErrorEnable == UnknownValue)
                         return;
-                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, 0x2fc, ref this.m_AlarmCommErrorEnable, length);
+                    this.result = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle, (uint)PropertyID.CFG_AxAlmCommErrorEnable, ref this.m_AlarmCommErrorEnable, length);
 
                     if (this.result == 0)
                     {

@@ -388,7 +388,7 @@ namespace Advantech.MotionComponent
                     // returned as it stands after the call. If the driver does not write it, that
                     // is the previous read, or 0 the first time.
                     UInt32 size = 4;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 301u, ref m_FunctionMap, ref size);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxFunctionMap, ref m_FunctionMap, ref size);
 
                     return m_FunctionMap;
                 }
@@ -506,7 +506,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     UInt32 size = 4;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 551u, ref m_PPU, ref size);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxPPU, ref m_PPU, ref size);
                     return m_PPU;
                 }
                 else
@@ -522,7 +522,7 @@ namespace Advantech.MotionComponent
                 {
 
                     UInt32 size = 4;
-                    result = Advantech.Motion.Motion.mAcm_SetProperty(Handle, 551u, ref m_PPU, size);
+                    result = Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxPPU, ref m_PPU, size);
 
                     // designValue changes only on success (result 0) or when no handle is open.
                     if (result == 0)
@@ -591,7 +591,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     UInt32 size = 8;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 302u, ref m_FtMaxVel, ref size);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxMaxVel, ref m_FtMaxVel, ref size);
                     return m_FtMaxVel;
                 }
 
@@ -663,7 +663,7 @@ namespace Advantech.MotionComponent
                 {
                     // The buffer is 8 bytes for the Double, unlike the 4 used for the UInt32 maps.
                     UInt32 size = 8;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 303u, ref m_FtMaxAcc, ref size);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxMaxAcc, ref m_FtMaxAcc, ref size);
                     return m_FtMaxAcc;
                 }
 
@@ -738,7 +738,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     UInt32 size = 8;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 304u, ref m_FtMaxDec, ref size);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxMaxDec, ref m_FtMaxDec, ref size);
                     return m_FtMaxDec;
                 }
 
@@ -807,7 +807,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     UInt32 size = 8;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 305u, ref m_FtMaxJerk, ref size);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxMaxJerk, ref m_FtMaxJerk, ref size);
                     return m_FtMaxJerk;
                 }
 
@@ -873,7 +873,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     UInt32 size = 4;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 306u, ref m_FtPulseInMap, ref size);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxPulseInMap, ref m_FtPulseInMap, ref size);
                     return m_FtPulseInMap;
                 }
 
@@ -941,7 +941,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     UInt32 size = 4;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 307u, ref m_FtPulseInModeMap, ref size);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxPulseInModeMap, ref m_FtPulseInModeMap, ref size);
                     return m_FtPulseInModeMap;
                 }
 
@@ -1005,7 +1005,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     UInt32 size = 4;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 308u, ref m_FtPulseOutMap, ref size);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxPulseOutMap, ref m_FtPulseOutMap, ref size);
                     return m_FtPulseOutMap;
                 }
 
@@ -1068,7 +1068,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     UInt32 size = 4;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 309u, ref m_FtPulseOutModeMap, ref size);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxPulseOutModeMap, ref m_FtPulseOutModeMap, ref size);
                     return m_FtPulseOutModeMap;
                 }
 
@@ -1136,7 +1136,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     UInt32 size = 4;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 310u, ref m_FtAlarmMap, ref size);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxAlmMap, ref m_FtAlarmMap, ref size);
                     return m_FtAlarmMap;
                 }
 
@@ -1206,7 +1206,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     UInt32 size = 4;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 333u, ref m_FtIN1Map, ref size);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_AxIN1Map, ref m_FtIN1Map, ref size);
                     return m_FtIN1Map;
                 }
 
