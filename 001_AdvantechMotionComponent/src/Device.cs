@@ -104,7 +104,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint Length = 4;
-                    Motion.mAcm_GetProperty(Handle, 2, ref m_FunctionMap, ref Length);
+                    Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_DevFunctionMap, ref m_FunctionMap, ref Length);
                 }
                 else
                 {
@@ -171,7 +171,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint Length = 4;
-                    Motion.mAcm_GetProperty(Handle, 3, ref m_OverFlowCntr, ref Length);
+                    Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_DevOverflowCntr, ref m_OverFlowCntr, ref Length);
                 }
                 return m_OverFlowCntr;
             }
@@ -206,7 +206,7 @@ namespace Advantech.MotionComponent
                 }
                 else
                 {
-                    if (Motion.mAcm_GetProperty(Handle, 203, ref m_BaseAddress, ref Length) != 0)
+                    if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_DevBaseAddress, ref m_BaseAddress, ref Length) != 0)
                     {
                         return 0;
                     }
@@ -234,7 +234,7 @@ namespace Advantech.MotionComponent
                 }
                 else
                 {
-                    if (Motion.mAcm_GetProperty(Handle, 204, ref m_Interrupt, ref Length) != 0)
+                    if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_DevInterrupt, ref m_Interrupt, ref Length) != 0)
                     {
                         return 0;
                     }
@@ -255,7 +255,7 @@ namespace Advantech.MotionComponent
                 }
                 else
                 {
-                    if (Motion.mAcm_GetProperty(Handle, 205, ref m_BusNumber, ref Length) != 0)
+                    if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_DevBusNumber, ref m_BusNumber, ref Length) != 0)
                     {
                         return 0;
                     }
@@ -276,7 +276,7 @@ namespace Advantech.MotionComponent
                 }
                 else
                 {
-                    if (Motion.mAcm_GetProperty(Handle, 206, ref m_SlotNumber, ref Length) != 0)
+                    if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_DevSlotNumber, ref m_SlotNumber, ref Length) != 0)
                     {
                         return 0;
                     }
@@ -295,7 +295,7 @@ namespace Advantech.MotionComponent
                 uint Length = 32; // max: 32 bytes
                 if (Handle == IntPtr.Zero)
                     return "";
-                if (Motion.mAcm_GetProperty(Handle, 207, m_DriverVersion, ref Length) != 0)
+                if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_DevDriverVersion, m_DriverVersion, ref Length) != 0)
                 {
                     return "Error";
                 }
@@ -311,7 +311,7 @@ namespace Advantech.MotionComponent
                 uint Length = 32; // max: 32 bytes
                 if (Handle == IntPtr.Zero)
                     return "";
-                if (Motion.mAcm_GetProperty(Handle, 208, m_DllVersion, ref Length) != 0)
+                if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_DevDllVersion, m_DllVersion, ref Length) != 0)
                 {
                     return "Error";
                 }
@@ -327,7 +327,7 @@ namespace Advantech.MotionComponent
                 uint Length = 32; // max: 32 bytes
                 if (Handle == IntPtr.Zero)
                     return "";
-                if (Motion.mAcm_GetProperty(Handle, 214, m_FirmVersion, ref Length) != 0)
+                if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_DevFwVersion, m_FirmVersion, ref Length) != 0)
                 {
                     return "Error";
                 }
@@ -347,7 +347,7 @@ namespace Advantech.MotionComponent
                 uint DataLength = 4;
                 if (Handle == IntPtr.Zero)
                     return "";
-                if (Motion.mAcm_GetProperty(Handle, 16, ref ECatVersion, ref DataLength) != 0)
+                if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.FT_ECAT_Version, ref ECatVersion, ref DataLength) != 0)
                 {
                     return "Error";
                 }
@@ -382,7 +382,7 @@ namespace Advantech.MotionComponent
                 uint Length = 32; // max: 32 bytes
                 if (Handle == IntPtr.Zero)
                     return "";
-                if (Motion.mAcm_GetProperty(Handle, 218, m_CPLDVersion, ref Length) != 0)
+                if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_DevCPLDVersion, m_CPLDVersion, ref Length) != 0)
                 {
                     return "Error";
                 }
@@ -398,7 +398,7 @@ namespace Advantech.MotionComponent
                 uint Length = 32; // max: 32 bytes
                 if (Handle == IntPtr.Zero)
                     return "";
-                if (Motion.mAcm_GetProperty(Handle, 219, m_CPLD1Version, ref Length) != 0)
+                if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_DevCPLD_1Version, m_CPLD1Version, ref Length) != 0)
                 {
                     return "Error";
                 }
@@ -415,7 +415,7 @@ namespace Advantech.MotionComponent
                 uint Length = 32; // max: 32 bytes
                 if (Handle == IntPtr.Zero)
                     return "0.0.0.0";
-                if (Motion.mAcm_GetProperty(Handle, 221, m_LatestFwVersion, ref Length) != 0)
+                if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_DevLatestFwVersion, m_LatestFwVersion, ref Length) != 0)
                 {
                     return "0.0.0.0";
                 }
