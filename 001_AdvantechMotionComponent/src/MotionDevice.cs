@@ -369,7 +369,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 0u, ref m_IpoTypeMap, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.FT_DevIpoTypeMap, ref m_IpoTypeMap, ref bufferLength);
                     return m_IpoTypeMap;
                 }
                 switch (usDeviceType)
@@ -445,7 +445,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 6u, ref m_MDAQTypeMap, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.FT_DevMDAQTypeMap, ref m_MDAQTypeMap, ref bufferLength);
                     return m_MDAQTypeMap;
                 }
                 switch (usDeviceType)
@@ -511,7 +511,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 7u, ref m_MDAQTrigMap, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.FT_DevMDAQTrigMap, ref m_MDAQTrigMap, ref bufferLength);
                     return m_MDAQTrigMap;
                 }
                 switch (usDeviceType)
@@ -577,7 +577,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 8u, ref m_MDAQMaxChan, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.FT_DevMDAQMaxChan, ref m_MDAQMaxChan, ref bufferLength);
                     return m_MDAQMaxChan;
                 }
                 switch (usDeviceType)
@@ -643,7 +643,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 9u, ref m_MDAQMaxBufCount, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.FT_DevMDAQMaxBufCount, ref m_MDAQMaxBufCount, ref bufferLength);
                     return m_MDAQMaxBufCount;
                 }
                 switch (usDeviceType)
@@ -709,7 +709,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 10u, ref m_LTCBufMaxCount, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.FT_DevLTCBufMaxCount, ref m_LTCBufMaxCount, ref bufferLength);
                     return m_LTCBufMaxCount;
                 }
                 switch (usDeviceType)
@@ -745,7 +745,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 1u, ref m_AxesCount, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.FT_DevAxesCount, ref m_AxesCount, ref bufferLength);
                     return m_AxesCount;
                 }
                 switch (usDeviceType)
@@ -820,7 +820,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, 215u, ref m_DevBelongsTo, bufferLength);
+                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevBelongsTo, ref m_DevBelongsTo, bufferLength);
                 }
             }
         }
@@ -835,7 +835,7 @@ namespace Advantech.MotionComponent
                 {
                     uint bufferLength = 4u;
                     // While closed, this returns the last value read, or 0 if it was never read.
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 216u, ref m_MasterDevNum, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevMasterDev, ref m_MasterDevNum, ref bufferLength);
                 }
                 return m_MasterDevNum;
             }
@@ -853,7 +853,7 @@ namespace Advantech.MotionComponent
                     // instance is returned each time, so a later read overwrites what an earlier
                     // caller holds.
                     uint bufferLength = 64u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 217u, m_slaveDevs, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevSlaveDevs, m_slaveDevs, ref bufferLength);
                 }
                 return m_slaveDevs;
             }
@@ -875,7 +875,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 220u, ref m_EmgLogic, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevEmgLogic, ref m_EmgLogic, ref bufferLength);
                 }
                 return m_EmgLogic;
             }
@@ -888,7 +888,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, 220u, ref m_EmgLogic, bufferLength);
+                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevEmgLogic, ref m_EmgLogic, bufferLength);
                 }
             }
         }
@@ -901,7 +901,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 12u, ref m_EmgMap, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.FT_DevEmgMap, ref m_EmgMap, ref bufferLength);
                     return m_EmgMap;
                 }
                 switch (usDeviceType)
@@ -980,7 +980,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 222u, ref m_EmgFilterTime, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevEmgFilterTime, ref m_EmgFilterTime, ref bufferLength);
                 }
                 return m_EmgFilterTime;
             }
@@ -990,7 +990,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, 222u, ref m_EmgFilterTime, bufferLength);
+                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevEmgFilterTime, ref m_EmgFilterTime, bufferLength);
                 }
             }
         }
@@ -1005,7 +1005,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 223u, ref m_MultiCmpAxisEnable, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevMultiCmpAxisEnable, ref m_MultiCmpAxisEnable, ref bufferLength);
                 }
                 return m_MultiCmpAxisEnable;
             }
@@ -1015,7 +1015,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, 223u, ref m_MultiCmpAxisEnable, bufferLength);
+                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevMultiCmpAxisEnable, ref m_MultiCmpAxisEnable, bufferLength);
                 }
             }
         }
@@ -1030,7 +1030,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 224u, ref m_MultiCmpOutChannel, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevMultiCmpOutChannel, ref m_MultiCmpOutChannel, ref bufferLength);
                 }
                 return m_MultiCmpOutChannel;
             }
@@ -1040,7 +1040,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, 224u, ref m_MultiCmpOutChannel, bufferLength);
+                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevMultiCmpOutChannel, ref m_MultiCmpOutChannel, bufferLength);
                 }
             }
         }
@@ -1055,7 +1055,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 225u, ref m_MultiCmpPulseLogic, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevMultiCmpPulseLogic, ref m_MultiCmpPulseLogic, ref bufferLength);
                 }
                 return m_MultiCmpPulseLogic;
             }
@@ -1065,7 +1065,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, 225u, ref m_MultiCmpPulseLogic, bufferLength);
+                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevMultiCmpPulseLogic, ref m_MultiCmpPulseLogic, bufferLength);
                 }
             }
         }
@@ -1080,7 +1080,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 226u, ref m_MultiCmpPulseWidth, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevMultiCmpPulseWidth, ref m_MultiCmpPulseWidth, ref bufferLength);
                 }
                 return m_MultiCmpPulseWidth;
             }
@@ -1090,7 +1090,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, 226u, ref m_MultiCmpPulseWidth, bufferLength);
+                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevMultiCmpPulseWidth, ref m_MultiCmpPulseWidth, bufferLength);
                 }
             }
         }
@@ -1105,7 +1105,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 266u, ref m_MultiTrigPulseMode, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevMultiTrigPulseMode, ref m_MultiTrigPulseMode, ref bufferLength);
                 }
                 return m_MultiTrigPulseMode;
             }
@@ -1115,7 +1115,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, 266u, ref m_MultiTrigPulseMode, bufferLength);
+                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevMultiTrigPulseMode, ref m_MultiTrigPulseMode, bufferLength);
                 }
             }
         }
@@ -1130,7 +1130,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, 269u, ref m_MultiTrigAutoEmptyEn, ref bufferLength);
+                    Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevMultiTrigAutoEmptyEn, ref m_MultiTrigAutoEmptyEn, ref bufferLength);
                 }
                 return m_MultiTrigAutoEmptyEn;
             }
@@ -1140,7 +1140,7 @@ namespace Advantech.MotionComponent
                 if (Handle != IntPtr.Zero)
                 {
                     uint bufferLength = 4u;
-                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, 269u, ref m_MultiTrigAutoEmptyEn, bufferLength);
+                    Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevMultiTrigAutoEmptyEn, ref m_MultiTrigAutoEmptyEn, bufferLength);
                 }
             }
         }
@@ -1747,7 +1747,7 @@ namespace Advantech.MotionComponent
                 }
                 uint bufferLength = 4u;
                 uint value = 0u;
-                if (Advantech.Motion.Motion.mAcm_GetProperty(Handle, 261u, ref value, ref bufferLength) != 0u)
+                if (Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_MasCycleTime, ref value, ref bufferLength) != 0u)
                 {
                     return 0u;
                 }
@@ -1766,7 +1766,7 @@ namespace Advantech.MotionComponent
                 }
                 uint bufferLength = 4u;
                 uint value = 0u;
-                if (Advantech.Motion.Motion.mAcm_GetProperty(Handle, 262u, ref value, ref bufferLength) != 0u)
+                if (Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_IoCycleTime, ref value, ref bufferLength) != 0u)
                 {
                     return 0u;
                 }
@@ -1785,7 +1785,7 @@ namespace Advantech.MotionComponent
                 }
                 uint bufferLength = 4u;
                 uint logEnable = 0u;
-                if (Advantech.Motion.Motion.mAcm_GetProperty(Handle, 229u, ref logEnable, ref bufferLength) != 0u)
+                if (Advantech.Motion.Motion.mAcm_GetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevLogMsg, ref logEnable, ref bufferLength) != 0u)
                 {
                     return false;
                 }
@@ -1813,7 +1813,7 @@ namespace Advantech.MotionComponent
                 {
                     logEnable = 0u;
                 }
-                Advantech.Motion.Motion.mAcm_SetProperty(Handle, 229u, ref logEnable, bufferLength);
+                Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)Advantech.Motion.PropertyID.CFG_DevLogMsg, ref logEnable, bufferLength);
             }
         }
 
