@@ -73,7 +73,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(uint);
-					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,706,ref m_GpGroupID,ref DataSize);
+					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpGroupID,ref m_GpGroupID,ref DataSize);
 					return m_GpGroupID;
 				}
 				else
@@ -96,11 +96,11 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(uint);
-					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,820,ref DataArrayLow,ref DataSize);
+					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.CFG_GpAxesInGroupEx,ref DataArrayLow,ref DataSize);
 					m_GpAxesInGroup = DataArrayLow;
 			
 						
-					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,806,ref DataArrayLow,ref DataSize);
+					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.CFG_GpAxesInGroup,ref DataArrayLow,ref DataSize);
 					// The first read (property 820) becomes the upper 32 bits and this read (806)
 					// the lower 32 bits. For example, 820 = 0x1 and 806 = 0x5 give
 					// 0x0000000100000005. DataArrayLow is reused, so the first value must be
@@ -149,7 +149,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(uint);
-					uint u32Ret = Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,808,ref m_GpBldTime,ref DataSize);
+					uint u32Ret = Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.CFG_GpBldTime,ref m_GpBldTime,ref DataSize);
 					// When the read returns 0x8000000A the getter reports 0 instead of the field.
 					if(0x8000000A == u32Ret)
 					{
@@ -167,7 +167,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{	
 					uint DataSize = sizeof(uint);
-					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,808,ref m_GpBldTime,DataSize);
+					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.CFG_GpBldTime,ref m_GpBldTime,DataSize);
 					// Codes 0, 0x8000000A and 0x80005002 pass silently. Any other code shows a
 					// modal message box; the setter never throws. The same rule holds in every
 					// setter of this class.
@@ -190,7 +190,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(uint);
-					uint u32Ret = Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,809,ref m_GpSFEnable,ref DataSize);
+					uint u32Ret = Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.CFG_GpSFEnable,ref m_GpSFEnable,ref DataSize);
 					if(0x8000000A == u32Ret)
 					{
 						// On 0x8000000A this returns UInt16.MaxValue cast to SFEnable. That is not
@@ -206,7 +206,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(uint);
-					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,809,ref m_GpSFEnable,DataSize);
+					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.CFG_GpSFEnable,ref m_GpSFEnable,DataSize);
 					if(ret!=0&&ret!=0x8000000A&&ret!=0x80005002)
 					{
 						System.Windows.Forms.MessageBox.Show("Set SFEnable="+m_GpSFEnable.ToString()+" failed with Error Code[0x"+Convert.ToString((int)ret,16)+"]:"+((Advantech.Motion.ErrorCode)ret).ToString(),"Advantech Motion Component",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error,System.Windows.Forms.MessageBoxDefaultButton.Button1);
@@ -248,7 +248,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(uint);
-					uint u32Ret = Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,709,ref m_GpRefPlane,ref DataSize);
+					uint u32Ret = Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpRefPlane,ref m_GpRefPlane,ref DataSize);
 					if(0x8000000A == u32Ret)
 					{
 						// On 0x8000000A the getter returns XYplane, the value ResetRefPlane sets,
@@ -264,7 +264,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(uint);
-					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,709,ref m_GpRefPlane,DataSize);
+					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpRefPlane,ref m_GpRefPlane,DataSize);
 					if(ret!=0&&ret!=0x8000000A&&ret!=0x80005002)
 					{
 						System.Windows.Forms.MessageBox.Show("Set RefPlane="+m_GpRefPlane.ToString()+" failed with Error Code[0x"+Convert.ToString((int)ret,16)+"]:"+((Advantech.Motion.ErrorCode)ret).ToString(),"Advantech Motion Component",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error,System.Windows.Forms.MessageBoxDefaultButton.Button1);
@@ -304,7 +304,7 @@ namespace Advantech.MotionComponent
 					// The speed-pattern properties transfer 8 bytes (double). BldTime, SFEnable
 					// and RefPlane transfer 4 (uint).
 					uint DataSize = sizeof(double);
-					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,701,ref m_ParVelLow,ref DataSize);
+					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpVelLow,ref m_ParVelLow,ref DataSize);
 				}
 
 				return m_ParVelLow;
@@ -315,7 +315,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(double);
-					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,701,ref m_ParVelLow,DataSize);
+					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpVelLow,ref m_ParVelLow,DataSize);
 					if(ret!=0&&ret!=0x8000000A&&ret!=0x80005002)
 					{
 						System.Windows.Forms.MessageBox.Show("Set VelLow="+m_ParVelLow.ToString()+" failed with Error Code[0x"+Convert.ToString((int)ret,16)+"]:"+((Advantech.Motion.ErrorCode)ret).ToString(),"Advantech Motion Component",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error,System.Windows.Forms.MessageBoxDefaultButton.Button1);
@@ -335,7 +335,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(double);
-					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,702,ref m_ParVelHigh,ref DataSize);
+					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpVelHigh,ref m_ParVelHigh,ref DataSize);
 				}
 
 				return m_ParVelHigh;
@@ -346,7 +346,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(double);
-					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,702,ref m_ParVelHigh,DataSize);
+					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpVelHigh,ref m_ParVelHigh,DataSize);
 					if(ret!=0&&ret!=0x8000000A&&ret!=0x80005002)
 					{
 						System.Windows.Forms.MessageBox.Show("Set VelHigh="+m_ParVelHigh.ToString()+" failed with Error Code[0x"+Convert.ToString((int)ret,16)+"]:"+((Advantech.Motion.ErrorCode)ret).ToString(),"Advantech Motion Component",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error,System.Windows.Forms.MessageBoxDefaultButton.Button1);
@@ -366,7 +366,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(double);
-					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,703,ref m_ParAcc,ref DataSize);
+					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpAcc,ref m_ParAcc,ref DataSize);
 				}
 
 				return m_ParAcc;
@@ -377,7 +377,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(double);
-					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,703,ref m_ParAcc,DataSize);
+					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpAcc,ref m_ParAcc,DataSize);
 					if(ret!=0&&ret!=0x8000000A&&ret!=0x80005002)
 					{
 						System.Windows.Forms.MessageBox.Show("Set Acc="+m_ParAcc.ToString()+" failed with Error Code[0x"+Convert.ToString((int)ret,16)+"]:"+((Advantech.Motion.ErrorCode)ret).ToString(),"Advantech Motion Component",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error,System.Windows.Forms.MessageBoxDefaultButton.Button1);
@@ -397,7 +397,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(double);
-					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,704,ref m_ParDec,ref DataSize);
+					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpDec,ref m_ParDec,ref DataSize);
 				}
 				return m_ParDec;
 			}
@@ -407,7 +407,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(double);
-					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,704,ref m_ParDec,DataSize);
+					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpDec,ref m_ParDec,DataSize);
 					if(ret!=0&&ret!=0x8000000A&&ret!=0x80005002)
 					{
 						System.Windows.Forms.MessageBox.Show("Set Dec="+m_ParDec.ToString()+" failed with Error Code[0x"+Convert.ToString((int)ret,16)+"]:"+((Advantech.Motion.ErrorCode)ret).ToString(),"Advantech Motion Component",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error,System.Windows.Forms.MessageBoxDefaultButton.Button1);
@@ -427,7 +427,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(double);
-					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,705,ref m_ParJerk,ref DataSize);
+					Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpJerk,ref m_ParJerk,ref DataSize);
 				}
 				return m_ParJerk;
 			}
@@ -437,7 +437,7 @@ namespace Advantech.MotionComponent
 				if(this.Handle!=System.IntPtr.Zero)
 				{
 					uint DataSize = sizeof(double);
-					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,705,ref m_ParJerk,DataSize);
+					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpJerk,ref m_ParJerk,DataSize);
 					if(ret!=0&&ret!=0x8000000A&&ret!=0x80005002)
 					{
 						System.Windows.Forms.MessageBox.Show("Set Jerk="+m_ParJerk.ToString()+" failed with Error Code[0x"+Convert.ToString((int)ret,16)+"]:"+((Advantech.Motion.ErrorCode)ret).ToString(),"Advantech Motion Component",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error,System.Windows.Forms.MessageBoxDefaultButton.Button1);
