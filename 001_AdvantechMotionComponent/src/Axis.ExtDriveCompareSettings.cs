@@ -63,7 +63,7 @@ namespace Advantech.MotionComponent
                     {
                         designValue.VibrationForwardTime = value;
                     }//End if (result == ((uint)ErrorCode.SUCCESS))
-                    else if ((result != 0x8000000A) && (result != 0x80005002))
+                    else if ((result != (uint)ErrorCode.ERR_NoDefine) && (result != (uint)ErrorCode.ERR_FunctionNotSupport))
                     {
                         // The two codes in the else-if are never shown to the user; any other
                         // non-success code raises a modal box. The value is cast to long because
@@ -99,7 +99,7 @@ namespace Advantech.MotionComponent
                         uint mSize = 4;
                         // A read returning 0x8000000A maps to NONE instead of the raw field. Other
                         // failing codes fall through and return the cached m_ExtMasterSrc.
-                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxExtMasterSrc, ref m_ExtMasterSrc, ref mSize) == 0x8000000A)
+                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxExtMasterSrc, ref m_ExtMasterSrc, ref mSize) == (uint)ErrorCode.ERR_NoDefine)
                             return ExtMasterSrc.NOT_SUPPORT;
                     }
                 }
@@ -128,7 +128,7 @@ namespace Advantech.MotionComponent
                     {
                         designValue.ExtMasterSrc = value;
                     }//End if (result == ((uint)ErrorCode.SUCCESS))
-                    else if ((result != 0x8000000A) && (result != 0x80005002))
+                    else if ((result != (uint)ErrorCode.ERR_NoDefine) && (result != (uint)ErrorCode.ERR_FunctionNotSupport))
                     {
                         MessageBox.Show(
                             "Set ExtMasterSrc=" + m_ExtMasterSrc.ToString() +
@@ -217,7 +217,7 @@ namespace Advantech.MotionComponent
                     {
                         designValue.ExtPulseNum = value;
                     }//End if (result == ((uint)ErrorCode.SUCCESS))
-                    else if ((result != 0x8000000A) && (result != 0x80005002))
+                    else if ((result != (uint)ErrorCode.ERR_NoDefine) && (result != (uint)ErrorCode.ERR_FunctionNotSupport))
                     {
                         MessageBox.Show(
                             "Set ExtPulseNum=" + m_ExtPulseNum.ToString() +
@@ -273,7 +273,7 @@ namespace Advantech.MotionComponent
                     {
                         designValue.ExtSelEnable = value;
                     }//End if (result == ((uint)ErrorCode.SUCCESS))
-                    else if ((result != 0x8000000A) && (result != 0x80005002))
+                    else if ((result != (uint)ErrorCode.ERR_NoDefine) && (result != (uint)ErrorCode.ERR_FunctionNotSupport))
                     {
                         MessageBox.Show(
                             "Set ExtSelEnable=" + m_ExtSelEnable.ToString() +
@@ -367,7 +367,7 @@ namespace Advantech.MotionComponent
                         // designValue receives the object as passed, not m_ExtPresetNum.
                         designValue.ExtPresetNum = value;
                     }//End if (result == ((uint)ErrorCode.SUCCESS))
-                    else if ((result != 0x8000000A) && (result != 0x80005002))
+                    else if ((result != (uint)ErrorCode.ERR_NoDefine) && (result != (uint)ErrorCode.ERR_FunctionNotSupport))
                     {
                         MessageBox.Show(
                             "Set ExtPresetNum=" + m_ExtPresetNum.ToString() +
@@ -398,7 +398,7 @@ namespace Advantech.MotionComponent
                     uint mSize = 4;
                     // 0x8000000A on read means NONE is reported. Other failures return the cached
                     // m_AuxOutEnable.
-                    if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxAuxOutEnable, ref m_AuxOutEnable, ref mSize) == 0x8000000A)
+                    if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxAuxOutEnable, ref m_AuxOutEnable, ref mSize) == (uint)ErrorCode.ERR_NoDefine)
                         return AuxOutEnable.AUX_OUT_DIS;
                 }
                 return (AuxOutEnable)m_AuxOutEnable;
@@ -417,7 +417,7 @@ namespace Advantech.MotionComponent
                     {
                         designValue.AuxOutEnable = value;
                     }//End if (result == ((uint)ErrorCode.SUCCESS))
-                    else if ((result != 0x8000000A) && (result != 0x80005002))
+                    else if ((result != (uint)ErrorCode.ERR_NoDefine) && (result != (uint)ErrorCode.ERR_FunctionNotSupport))
                     {
                         MessageBox.Show(
                             "Set AuxOutEnable=" + m_AuxOutEnable.ToString() +
@@ -478,7 +478,7 @@ namespace Advantech.MotionComponent
                     {
                         designValue.AuxOutTime = value;
                     }//End if (result == ((uint)ErrorCode.SUCCESS))
-                    else if ((result != 0x8000000A) && (result != 0x80005002))
+                    else if ((result != (uint)ErrorCode.ERR_NoDefine) && (result != (uint)ErrorCode.ERR_FunctionNotSupport))
                     {
                         MessageBox.Show(
                             "Set AuxOutTime=" + m_AuxOutTime.ToString() +
@@ -529,7 +529,7 @@ namespace Advantech.MotionComponent
                     {
                         designValue.GenDoEnable = value;
                     }//End if (result == ((uint)ErrorCode.SUCCESS))
-                    else if ((result != 0x8000000A) && (result != 0x80005002))
+                    else if ((result != (uint)ErrorCode.ERR_NoDefine) && (result != (uint)ErrorCode.ERR_FunctionNotSupport))
                     {
                         MessageBox.Show(
                             "Set GenDoEnable=" + m_GenDoEnable.ToString() +
@@ -588,7 +588,7 @@ namespace Advantech.MotionComponent
                         uint mSize = 4;
                         // 0x8000000A maps to NONE, and other failures fall back to the cached
                         // field.
-                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpSrc, ref m_CompareSource, ref mSize) == 0x8000000A)
+                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpSrc, ref m_CompareSource, ref mSize) == (uint)ErrorCode.ERR_NoDefine)
                             return CmpSource.NOT_SUPPORT;
                     }
                 }
@@ -613,7 +613,7 @@ namespace Advantech.MotionComponent
                     {
                         designValue.CompareSource = value;
                     }//End if (result == ((uint)ErrorCode.SUCCESS))
-                    else if ((result != 0x8000000A) && (result != 0x80005002))
+                    else if ((result != (uint)ErrorCode.ERR_NoDefine) && (result != (uint)ErrorCode.ERR_FunctionNotSupport))
                     {
                         MessageBox.Show(
                             "Set CompareSource=" + m_CompareSource.ToString() +
@@ -667,7 +667,7 @@ namespace Advantech.MotionComponent
                     if (Handle != IntPtr.Zero)
                     {
                         uint mSize = 4;
-                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpMethod, ref m_CompareMethod, ref mSize) == 0x8000000A)
+                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpMethod, ref m_CompareMethod, ref mSize) == (uint)ErrorCode.ERR_NoDefine)
                             return CmpMethod.NOT_SUPPORT;
                     }
                 }
@@ -693,7 +693,7 @@ namespace Advantech.MotionComponent
                     {
                         designValue.CompareMethod = value;
                     }//End if (result == ((uint)ErrorCode.SUCCESS))
-                    else if ((result != 0x8000000A) && (result != 0x80005002))
+                    else if ((result != (uint)ErrorCode.ERR_NoDefine) && (result != (uint)ErrorCode.ERR_FunctionNotSupport))
                     {
                         MessageBox.Show(
                             "Set CompareMethod=" + m_CompareMethod.ToString() +
@@ -747,7 +747,7 @@ namespace Advantech.MotionComponent
                     if (Handle != IntPtr.Zero)
                     {
                         uint mSize = 4;
-                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpPulseMode, ref m_ComparePulseMode, ref mSize) == 0x8000000A)
+                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpPulseMode, ref m_ComparePulseMode, ref mSize) == (uint)ErrorCode.ERR_NoDefine)
                             return CmpPulseMode.NOT_SUPPORT;
                     }
                 }
@@ -770,7 +770,7 @@ namespace Advantech.MotionComponent
                     {
                         designValue.ComparePulseMode = value;
                     }//End if (result == ((uint)ErrorCode.SUCCESS))
-                    else if ((result != 0x8000000A) && (result != 0x80005002))
+                    else if ((result != (uint)ErrorCode.ERR_NoDefine) && (result != (uint)ErrorCode.ERR_FunctionNotSupport))
                     {
                         MessageBox.Show(
                             "Set ComparePulseMode=" + m_ComparePulseMode.ToString() +
@@ -824,7 +824,7 @@ namespace Advantech.MotionComponent
                     if (Handle != IntPtr.Zero)
                     {
                         uint mSize = 4;
-                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpPulseLogic, ref m_ComparePulseLogic, ref mSize) == 0x8000000A)
+                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpPulseLogic, ref m_ComparePulseLogic, ref mSize) == (uint)ErrorCode.ERR_NoDefine)
                             return CmpPulseLogic.NOT_SUPPORT;
                     }
                 }
@@ -847,7 +847,7 @@ namespace Advantech.MotionComponent
                     {
                         designValue.ComparePulseLogic = value;
                     }//End if (result == ((uint)ErrorCode.SUCCESS))
-                    else if ((result != 0x8000000A) && (result != 0x80005002))
+                    else if ((result != (uint)ErrorCode.ERR_NoDefine) && (result != (uint)ErrorCode.ERR_FunctionNotSupport))
                     {
                         MessageBox.Show(
                             "Set ComparePulseLogic=" + m_ComparePulseLogic.ToString() +
@@ -902,7 +902,7 @@ namespace Advantech.MotionComponent
                     if (Handle != IntPtr.Zero)
                     {
                         uint mSize = 4;
-                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpPulseWidth, ref m_ComparePulseWidth, ref mSize) == 0x8000000A)
+                        if (Motion.mAcm_GetProperty(Handle, (uint)PropertyID.CFG_AxCmpPulseWidth, ref m_ComparePulseWidth, ref mSize) == (uint)ErrorCode.ERR_NoDefine)
                             return CmpPulseWidth.NOT_SUPPORT;
                     }
                 }
@@ -925,7 +925,7 @@ namespace Advantech.MotionComponent
                     {
                         designValue.ComparePulseWidth = value;
                     }//End if (result == ((uint)ErrorCode.SUCCESS))
-                    else if ((result != 0x8000000A) && (result != 0x80005002))
+                    else if ((result != (uint)ErrorCode.ERR_NoDefine) && (result != (uint)ErrorCode.ERR_FunctionNotSupport))
                     {
                         MessageBox.Show(
                             "Set ComparePulseWidth=" + m_ComparePulseWidth.ToString() +
@@ -999,7 +999,7 @@ namespace Advantech.MotionComponent
                     {
                         designValue.ComparePulseWidthEx = value;
                     }//End if (result == ((uint)ErrorCode.SUCCESS))
-                    else if ((result != 0x8000000A) && (result != 0x80005002))
+                    else if ((result != (uint)ErrorCode.ERR_NoDefine) && (result != (uint)ErrorCode.ERR_FunctionNotSupport))
                     {
                         MessageBox.Show(
                             "Set ComparePulseWidthEx=" + m_ComparePulseWidthEx.ToString() +
@@ -1049,7 +1049,7 @@ namespace Advantech.MotionComponent
                     {
                         designValue.MultiCmpDeviation = value;
                     }//End if (result == ((uint)ErrorCode.SUCCESS))
-                    else if ((result != 0x8000000A) && (result != 0x80005002))
+                    else if ((result != (uint)ErrorCode.ERR_NoDefine) && (result != (uint)ErrorCode.ERR_FunctionNotSupport))
                     {
                         MessageBox.Show(
                             "Set MultiCmpDeviation=" + m_MultiCmpDeviation.ToString() +

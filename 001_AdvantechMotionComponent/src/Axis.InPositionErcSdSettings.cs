@@ -54,7 +54,7 @@ namespace Advantech.MotionComponent
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_InPositionEnable, ref m_InpEnable, size);
                     if (result == 0)
                         designValue.InpEnable = value;
-                    else if (result != 0x8000000A && result != 0x80005002)
+                    else if (result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         // The error code is shown both in hex and as its ErrorCode name. For a
                         // code with no matching enum member, the enum prints the number instead.
@@ -135,7 +135,7 @@ namespace Advantech.MotionComponent
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_InPositionLogic, ref m_InpLogic, size);
                     if (result == 0)
                         designValue.InpLogic = value;
-                    else if (result != 0x8000000A && result != 0x80005002)
+                    else if (result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set InpLogic=" + m_InpLogic.ToString() + " failed with Error Code[0x"
                             + Convert.ToString(result, 16) + "]:" + (ErrorCode)result,
@@ -216,7 +216,7 @@ namespace Advantech.MotionComponent
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_ERCLogic, ref m_ErcLogic, size);
                     if (result == 0)
                         designValue.ErcLogic = value;
-                    else if (result != 0x8000000A && result != 0x80005002)
+                    else if (result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set ErcLogic=" + m_ErcLogic.ToString() + " failed with Error Code[0x"
                             + Convert.ToString(result, 16) + "]:" + (ErrorCode)result,
@@ -291,7 +291,7 @@ namespace Advantech.MotionComponent
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_ERCEnableMode, ref m_ErcEnableMode, size);
                     if (result == 0)
                         designValue.ErcEnableMode = value;
-                    else if (result != 0x8000000A && result != 0x80005002)
+                    else if (result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set ErcEnableMode=" + m_ErcEnableMode.ToString() + " failed with Error Code[0x"
                             + Convert.ToString(result, 16) + "]:" + (ErrorCode)result,
@@ -364,7 +364,7 @@ namespace Advantech.MotionComponent
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_ERCOnTime, ref m_ErcOnTime, size);
                     if (result == 0)
                         designValue.ErcOnTime = value;
-                    else if (result != 0x8000000A && result != 0x80005002)
+                    else if (result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set ErcOnTime=" + m_ErcOnTime.ToString() + " failed with Error Code[0x"
                             + Convert.ToString(result, 16) + "]:" + (ErrorCode)result,
@@ -439,7 +439,7 @@ namespace Advantech.MotionComponent
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_ERCOffTime, ref m_ErcOffTime, size);
                     if (result == 0)
                         designValue.ErcOffTime = value;
-                    else if (result != 0x8000000A && result != 0x80005002)
+                    else if (result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set ErcOffTime=" + m_ErcOffTime.ToString() + " failed with Error Code[0x"
                             + Convert.ToString(result, 16) + "]:" + (ErrorCode)result,
@@ -520,7 +520,7 @@ namespace Advantech.MotionComponent
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_ResetLogic, ref m_RstLogic, size);
                     if (result == 0)
                         designValue.RstLogic = value;
-                    else if (result != 0x8000000A && result != 0x80005002)
+                    else if (result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set RstLogic=" + m_RstLogic.ToString() + " failed with Error Code[0x"
                             + Convert.ToString(result, 16) + "]:" + (ErrorCode)result,
@@ -601,7 +601,7 @@ namespace Advantech.MotionComponent
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_SDLogic, ref m_SdLogic, size);
                     if (result == 0)
                         designValue.SdLogic = value;
-                    else if (result != 0x8000000A && result != 0x80005002)
+                    else if (result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set SdLogic=" + m_SdLogic.ToString() + " failed with Error Code[0x"
                             + Convert.ToString(result, 16) + "]:" + (ErrorCode)result,
@@ -673,7 +673,7 @@ namespace Advantech.MotionComponent
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_SDEnable, ref m_SdEnable, size);
                     if (result == 0)
                         designValue.SdEnable = value;
-                    else if (result != 0x8000000A && result != 0x80005002)
+                    else if (result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set SdEnable=" + m_SdEnable.ToString() + " failed with Error Code[0x"
                             + Convert.ToString(result, 16) + "]:" + (ErrorCode)result,
@@ -746,7 +746,7 @@ namespace Advantech.MotionComponent
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_SDMode, ref m_SdReact, size);
                     if (result == 0)
                         designValue.SdReact = value;
-                    else if (result != 0x8000000A && result != 0x80005002)
+                    else if (result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set SdReact=" + m_SdReact.ToString() + " failed with Error Code[0x"
                             + Convert.ToString(result, 16) + "]:" + (ErrorCode)result,
@@ -818,7 +818,7 @@ namespace Advantech.MotionComponent
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_SDLatch, ref m_SdLatch, size);
                     if (result == 0)
                         designValue.SdLatch = value;
-                    else if (result != 0x8000000A && result != 0x80005002)
+                    else if (result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set SdLatch=" + m_SdLatch.ToString() + " failed with Error Code[0x"
                             + Convert.ToString(result, 16) + "]:" + (ErrorCode)result,
@@ -898,7 +898,7 @@ namespace Advantech.MotionComponent
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_HwLimitMode, ref m_ElEnable, size);
                     if (result == 0)
                         designValue.ElEnable = value;
-                    else if (result != 0x8000000A && result != 0x80005002)
+                    else if (result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         // Unlike the other setters, this message formats the property rather than
                         // the field. That runs the getter, which reads the hardware again, so the
@@ -976,7 +976,7 @@ namespace Advantech.MotionComponent
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_HwNegativeLimitMode, ref m_MelEnable, size);
                     if (result == 0)
                         designValue.MelEnable = value;
-                    else if (result != 0x8000000A && result != 0x80005002)
+                    else if (result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set MelEnable=" + m_MelEnable.ToString() + " failed with Error Code[0x"
                             + Convert.ToString(result, 16) + "]:" + (ErrorCode)result,
@@ -1051,7 +1051,7 @@ namespace Advantech.MotionComponent
                     result = Motion.Motion.mAcm_SetProperty(Handle, (uint)MotionDeviceProperties.DEVPROPF_HwPositiveLimitMode, ref m_PelEnable, size);
                     if (result == 0)
                         designValue.PelEnable = value;
-                    else if (result != 0x8000000A && result != 0x80005002)
+                    else if (result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set PelEnable=" + m_PelEnable.ToString() + " failed with Error Code[0x"
                             + Convert.ToString(result, 16) + "]:" + (ErrorCode)result,

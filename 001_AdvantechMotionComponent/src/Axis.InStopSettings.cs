@@ -62,8 +62,8 @@ namespace Advantech.MotionComponent
 						// These two result codes are deliberately silent: the write still counts
 						// as failed and designValue is left unchanged, but no message box is
 						// shown.
-						if ((result != 0x8000000A) &&
-							 (result != 0x80005002))
+						if ((result != (uint)ErrorCode.ERR_NoDefine) &&
+							 (result != (uint)ErrorCode.ERR_FunctionNotSupport))
 						{
 							// The message shows the rejected value, the result in hex and its
 							// ErrorCode name.
@@ -162,8 +162,8 @@ namespace Advantech.MotionComponent
 						size);
 					if(result != 0)
 					{
-						if ((result != 0x8000000A) &&
-							 (result != 0x80005002))
+						if ((result != (uint)ErrorCode.ERR_NoDefine) &&
+							 (result != (uint)ErrorCode.ERR_FunctionNotSupport))
 						{
 							MessageBox.Show ("Set SwPelToleranceValue=" + m_SwPelToleranceValue.ToString()
 								+ " failed with Error Code[0x" + Convert.ToString (result,16) + "]:" + (Advantech.Motion.ErrorCode)result, "Advantech Motion Component",
@@ -222,8 +222,8 @@ namespace Advantech.MotionComponent
 						size);
 					if(result != 0)
 					{
-						if ((result != 0x8000000A) &&
-							(result != 0x80005002))
+						if ((result != (uint)ErrorCode.ERR_NoDefine) &&
+							(result != (uint)ErrorCode.ERR_FunctionNotSupport))
 						{
 							MessageBox.Show ("Set SwMelToleranceEnable=" + m_SwMelToleranceEnable.ToString()
 								+ " failed with Error Code[0x" + Convert.ToString (result,16) + "]:" + (Advantech.Motion.ErrorCode)result, "Advantech Motion Component",
@@ -302,8 +302,8 @@ namespace Advantech.MotionComponent
 						size);
 					if(result != 0)
 					{
-						if ((result != 0x8000000A) &&
-							(result != 0x80005002))
+						if ((result != (uint)ErrorCode.ERR_NoDefine) &&
+							(result != (uint)ErrorCode.ERR_FunctionNotSupport))
 						{
 							MessageBox.Show ("Set SwMelToleranceValue=" + m_SwMelToleranceValue.ToString()
 								+ " failed with Error Code[0x" + Convert.ToString (result,16) + "]:" + (Advantech.Motion.ErrorCode)result, "Advantech Motion Component",
@@ -361,8 +361,8 @@ namespace Advantech.MotionComponent
 						size);
 					if(result != 0)
 					{
-						if ((result != 0x8000000A) &&
-							(result != 0x80005002))
+						if ((result != (uint)ErrorCode.ERR_NoDefine) &&
+							(result != (uint)ErrorCode.ERR_FunctionNotSupport))
 						{
 							MessageBox.Show ("Set IN1StopReact=" + m_IN1StopReact.ToString()
 								+ " failed with Error Code[0x" + Convert.ToString (result,16) + "]:" + (Advantech.Motion.ErrorCode)result, "Advantech Motion Component",
@@ -441,8 +441,8 @@ namespace Advantech.MotionComponent
 						size);
 					if(result != 0)
 					{
-						if ((result != 0x8000000A) &&
-							(result != 0x80005002))
+						if ((result != (uint)ErrorCode.ERR_NoDefine) &&
+							(result != (uint)ErrorCode.ERR_FunctionNotSupport))
 						{
 							MessageBox.Show ("Set IN1StopEnable=" + m_IN1StopEnable.ToString()
 								+ " failed with Error Code[0x" + Convert.ToString (result,16) + "]:" + (Advantech.Motion.ErrorCode)result, "Advantech Motion Component",
@@ -514,8 +514,8 @@ namespace Advantech.MotionComponent
 						size);
 					if(result != 0)
 					{
-						if ((result != 0x8000000A) &&
-							(result != 0x80005002))
+						if ((result != (uint)ErrorCode.ERR_NoDefine) &&
+							(result != (uint)ErrorCode.ERR_FunctionNotSupport))
 						{
 							MessageBox.Show ("Set IN1StopLogic=" + m_IN1StopLogic.ToString()
 								+ " failed with Error Code[0x" + Convert.ToString (result,16) + "]:" + (Advantech.Motion.ErrorCode)result, "Advantech Motion Component",
@@ -589,8 +589,8 @@ namespace Advantech.MotionComponent
 						size);
 					if(result != 0)
 					{
-						if ((result != 0x8000000A) &&
-							(result != 0x80005002))
+						if ((result != (uint)ErrorCode.ERR_NoDefine) &&
+							(result != (uint)ErrorCode.ERR_FunctionNotSupport))
 						{
 							MessageBox.Show ("Set IN2StopReact=" + m_IN2StopReact.ToString()
 								+ " failed with Error Code[0x" + Convert.ToString (result,16) + "]:" + (Advantech.Motion.ErrorCode)result, "Advantech Motion Component",
@@ -666,8 +666,8 @@ namespace Advantech.MotionComponent
 						size);
 					if(result != 0)
 					{
-						if ((result != 0x8000000A) &&
-							(result != 0x80005002))
+						if ((result != (uint)ErrorCode.ERR_NoDefine) &&
+							(result != (uint)ErrorCode.ERR_FunctionNotSupport))
 						{
 							MessageBox.Show ("Set IN2StopEnable=" + m_IN2StopEnable.ToString()
 								+ " failed with Error Code[0x" + Convert.ToString (result,16) + "]:" + (Advantech.Motion.ErrorCode)result, "Advantech Motion Component",
@@ -739,8 +739,8 @@ namespace Advantech.MotionComponent
 						size);
 					if(result != 0)
 					{
-						if ((result != 0x8000000A) &&
-							(result != 0x80005002))
+						if ((result != (uint)ErrorCode.ERR_NoDefine) &&
+							(result != (uint)ErrorCode.ERR_FunctionNotSupport))
 						{
 							MessageBox.Show ("Set IN2StopLogic=" + m_IN2StopLogic.ToString()
 								+ " failed with Error Code[0x" + Convert.ToString (result,16) + "]:" + (Advantech.Motion.ErrorCode)result, "Advantech Motion Component",
@@ -812,8 +812,8 @@ namespace Advantech.MotionComponent
 						size);
 					if(result != 0)
 					{
-						if ((result != 0x8000000A) &&
-							(result != 0x80005002))
+						if ((result != (uint)ErrorCode.ERR_NoDefine) &&
+							(result != (uint)ErrorCode.ERR_FunctionNotSupport))
 						{
 							MessageBox.Show ("Set IN4StopReact=" + m_IN4StopReact.ToString()
 								+ " failed with Error Code[0x" + Convert.ToString (result,16) + "]:" + (Advantech.Motion.ErrorCode)result, "Advantech Motion Component",
@@ -889,8 +889,8 @@ namespace Advantech.MotionComponent
 						size);
 					if(result != 0)
 					{
-						if ((result != 0x8000000A) &&
-							(result != 0x80005002))
+						if ((result != (uint)ErrorCode.ERR_NoDefine) &&
+							(result != (uint)ErrorCode.ERR_FunctionNotSupport))
 						{
 							MessageBox.Show ("Set IN4StopEnable=" + m_IN4StopEnable.ToString()
 								+ " failed with Error Code[0x" + Convert.ToString (result,16) + "]:" + (Advantech.Motion.ErrorCode)result, "Advantech Motion Component",
@@ -962,8 +962,8 @@ namespace Advantech.MotionComponent
 						size);
 					if(result != 0)
 					{
-						if ((result != 0x8000000A) &&
-							(result != 0x80005002))
+						if ((result != (uint)ErrorCode.ERR_NoDefine) &&
+							(result != (uint)ErrorCode.ERR_FunctionNotSupport))
 						{
 							MessageBox.Show ("Set IN4StopLogic=" + m_IN4StopLogic.ToString()
 								+ " failed with Error Code[0x" + Convert.ToString (result,16) + "]:" + (Advantech.Motion.ErrorCode)result, "Advantech Motion Component",
@@ -1043,8 +1043,8 @@ namespace Advantech.MotionComponent
 						size);
 					if(result != 0)
 					{
-						if ((result != 0x8000000A) &&
-							(result != 0x80005002))
+						if ((result != (uint)ErrorCode.ERR_NoDefine) &&
+							(result != (uint)ErrorCode.ERR_FunctionNotSupport))
 						{
 							MessageBox.Show ("Set IN5StopReact=" + m_IN5StopReact.ToString()
 								+ " failed with Error Code[0x" + Convert.ToString (result,16) + "]:" + (Advantech.Motion.ErrorCode)result, "Advantech Motion Component",

@@ -35,7 +35,7 @@ namespace Advantech.MotionComponent
                     // device accepted.
                     if (result == 0)
                         designValue.SvOnLogic = value;
-                    else if (result != 0x8000000A && result != 0x80005002)
+                    else if (result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                         MessageBox.Show("Set SvOnLogic=" + m_SvOnLogic.ToString() + " failed with Error Code[0x" + Convert.ToString((Int32)result, 16) + "]:" + (ErrorCode)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
                 else
@@ -71,7 +71,7 @@ namespace Advantech.MotionComponent
                     // Property id 721 is written as a 4-byte UInt32. Only codes other than 0 and
                     // the two ignored error codes show a message box.
                     result = (Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxJogPAssign, ref dWord, dSize));
-                    if (result != 0 && result != 0x8000000A && result != 0x80005002)
+                    if (result != 0 && result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                         MessageBox.Show("Set JogPAssign=" + dWord.ToString() + " failed with Error Code[0x" + Convert.ToString((Int32)result, 16) + "]:" + (ErrorCode)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
             }
@@ -106,7 +106,7 @@ namespace Advantech.MotionComponent
                     // Property id 722 follows the same 4-byte write and error filtering as
                     // JogPAssign.
                     result = (Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxJogNAssign, ref dWord, dSize));
-                    if (result != 0 && result != 0x8000000A && result != 0x80005002)
+                    if (result != 0 && result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                         MessageBox.Show("Set JogNAssign=" + dWord.ToString() + " failed with Error Code[0x" + Convert.ToString((Int32)result, 16) + "]:" + (ErrorCode)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
             }
@@ -139,7 +139,7 @@ namespace Advantech.MotionComponent
                     // Property id 723 follows the same 4-byte write and error filtering as
                     // JogPAssign.
                     result = (Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxCamDOAssign, ref dWord, dSize));
-                    if (result != 0 && result != 0x8000000A && result != 0x80005002)
+                    if (result != 0 && result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                         MessageBox.Show("Set CamDOAssign=" + dWord.ToString() + " failed with Error Code[0x" + Convert.ToString((Int32)result, 16) + "]:" + (ErrorCode)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
             }
@@ -173,7 +173,7 @@ namespace Advantech.MotionComponent
                     // Property id 724 follows the same 4-byte write and error filtering as
                     // JogPAssign.
                     result = (Advantech.Motion.Motion.mAcm_SetProperty(Handle, (uint)PropertyID.CFG_AxIN1StopAssign, ref dWord, dSize));
-                    if (result != 0 && result != 0x8000000A && result != 0x80005002)
+                    if (result != 0 && result != (uint)ErrorCode.ERR_NoDefine && result != (uint)ErrorCode.ERR_FunctionNotSupport)
                         MessageBox.Show("Set IN1StopAssign=" + dWord.ToString() + " failed with Error Code[0x" + Convert.ToString((Int32)result, 16) + "]:" + (ErrorCode)result, "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
             }

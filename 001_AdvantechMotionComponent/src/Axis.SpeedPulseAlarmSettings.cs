@@ -57,7 +57,7 @@ namespace Advantech.MotionComponent
                     {
                         this.designValue.CfgMaxDec = value;
                     }
-                    else if (this.result != 0x8000000a && this.result != 0x80005002)
+                    else if (this.result != (uint)ErrorCode.ERR_NoDefine && this.result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         // The cast to int before hex formatting prints codes at or above
                         // 0x80000000 as their eight hex digits, for example 0x80005002 as
@@ -147,7 +147,7 @@ namespace Advantech.MotionComponent
                     {
                         this.designValue.VelLow = value;
                     }
-                    else if (this.result != 0x8000000a && this.result != 0x80005002)
+                    else if (this.result != (uint)ErrorCode.ERR_NoDefine && this.result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set VelLow=" + this.DoubleToString(this.m_ParVelLow) + " failed with Error Code[0x" + Convert.ToString((int)this.result, 0x10) + "]:" + ((ErrorCode)this.result), "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
@@ -192,7 +192,7 @@ namespace Advantech.MotionComponent
                     {
                         this.designValue.VelHigh = value;
                     }
-                    else if (this.result != 0x8000000a && this.result != 0x80005002)
+                    else if (this.result != (uint)ErrorCode.ERR_NoDefine && this.result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set VelHigh=" + this.DoubleToString(this.m_ParVelHigh) + " failed with Error Code[0x" + Convert.ToString((int)this.result, 0x10) + "]:" + ((ErrorCode)this.result), "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
@@ -236,7 +236,7 @@ namespace Advantech.MotionComponent
                     {
                         this.designValue.Acc = value;
                     }
-                    else if (this.result != 0x8000000a && this.result != 0x80005002)
+                    else if (this.result != (uint)ErrorCode.ERR_NoDefine && this.result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set Acc=" + this.DoubleToString(this.m_ParAcc) + " failed with Error Code[0x" + Convert.ToString((int)this.result, 0x10) + "]:" + ((ErrorCode)this.result), "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
@@ -275,7 +275,7 @@ namespace Advantech.MotionComponent
                     {
                         this.designValue.Dec = value;
                     }
-                    else if (this.result != 0x8000000a && this.result != 0x80005002)
+                    else if (this.result != (uint)ErrorCode.ERR_NoDefine && this.result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set Dec=" + this.DoubleToString(this.m_ParDec) + " failed with Error Code[0x" + Convert.ToString((int)this.result, 0x10) + "]:" + ((ErrorCode)this.result), "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
@@ -316,7 +316,7 @@ namespace Advantech.MotionComponent
                     {
                         this.designValue.Jerk = value;
                     }
-                    else if (this.result != 0x8000000a && this.result != 0x80005002)
+                    else if (this.result != (uint)ErrorCode.ERR_NoDefine && this.result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         // Formatted with plain ToString, unlike the velocity and acceleration
                         // setters above.
@@ -357,7 +357,7 @@ namespace Advantech.MotionComponent
                     {
                         this.designValue.JerkFactor = value;
                     }
-                    else if (this.result != 0x8000000a && this.result != 0x80005002)
+                    else if (this.result != (uint)ErrorCode.ERR_NoDefine && this.result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set JerkFactor=" + this.m_JerkFactor.ToString() + " failed with Error Code[0x" + Convert.ToString((int)this.result, 0x10) + "]:" + ((ErrorCode)this.result), "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
@@ -421,7 +421,7 @@ namespace Advantech.MotionComponent
                     {
                         this.designValue.PulseInMode = value;
                     }
-                    else if (this.result != 0x8000000a && this.result != 0x80005002)
+                    else if (this.result != (uint)ErrorCode.ERR_NoDefine && this.result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set PulseInMode=" + this.m_PulseInMode.ToString() + " failed with Error Code[0x" + Convert.ToString((int)this.result, 0x10) + "]:" + ((ErrorCode)this.result), "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
@@ -522,7 +522,7 @@ namespace Advantech.MotionComponent
                     {
                         this.designValue.PulseInLogic = value;
                     }
-                    else if (this.result != 0x8000000a && this.result != 0x80005002)
+                    else if (this.result != (uint)ErrorCode.ERR_NoDefine && this.result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set PulseInLogic=" + this.m_PulseInLogic.ToString() + " failed with Error Code[0x" + Convert.ToString((int)this.result, 0x10) + "]:" + ((ErrorCode)this.result), "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
@@ -614,7 +614,7 @@ namespace Advantech.MotionComponent
                     {
                         this.designValue.PulseInSource = value;
                     }
-                    else if (this.result != 0x8000000a && this.result != 0x80005002)
+                    else if (this.result != (uint)ErrorCode.ERR_NoDefine && this.result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set PulseInSource=" + this.m_PulseInSource.ToString() + " failed with Error Code[0x" + Convert.ToString((int)this.result, 0x10) + "]:" + ((ErrorCode)this.result), "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
@@ -708,7 +708,7 @@ namespace Advantech.MotionComponent
                     {
                         this.designValue.PulseOutMode = value;
                     }
-                    else if (this.result != 0x8000000a && this.result != 0x80005002)
+                    else if (this.result != (uint)ErrorCode.ERR_NoDefine && this.result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set PulseOutMode=" + this.m_PulseOutMode.ToString() + " failed with Error Code[0x" + Convert.ToString((int)this.result, 0x10) + "]:" + ((ErrorCode)this.result), "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
@@ -824,7 +824,7 @@ namespace Advantech.MotionComponent
                     {
                         this.designValue.AlarmReact = value;
                     }
-                    else if (this.result != 0x8000000a && this.result != 0x80005002)
+                    else if (this.result != (uint)ErrorCode.ERR_NoDefine && this.result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set AlarmReact=" + this.m_AlarmReact.ToString() + " failed with Error Code[0x" + Convert.ToString((int)this.result, 0x10) + "]:" + ((ErrorCode)this.result), "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
@@ -911,7 +911,7 @@ namespace Advantech.MotionComponent
                     {
                         this.designValue.AlarmLogic = value;
                     }
-                    else if (this.result != 0x8000000a && this.result != 0x80005002)
+                    else if (this.result != (uint)ErrorCode.ERR_NoDefine && this.result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set AlarmLogic=" + this.m_AlarmLogic.ToString() + " failed with Error Code[0x" + Convert.ToString((int)this.result, 0x10) + "]:" + ((ErrorCode)this.result), "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
@@ -997,7 +997,7 @@ namespace Advantech.MotionComponent
                     {
                         this.designValue.AlarmEnable = value;
                     }
-                    else if (this.result != 0x8000000a && this.result != 0x80005002)
+                    else if (this.result != (uint)ErrorCode.ERR_NoDefine && this.result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set AlarmEnable=" + this.m_AlarmEnable.ToString() + " failed with Error Code[0x" + Convert.ToString((int)this.result, 0x10) + "]:" + ((ErrorCode)this.result), "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
@@ -1088,7 +1088,7 @@ namespace Advantech.MotionComponent
                     {
                         this.designValue.AlarmCommErrorEnable = value;
                     }
-                    else if (this.result != 0x8000000a && this.result != 0x80005002)
+                    else if (this.result != (uint)ErrorCode.ERR_NoDefine && this.result != (uint)ErrorCode.ERR_FunctionNotSupport)
                     {
                         MessageBox.Show("Set AlarmCommErrorEnable=" + this.m_AlarmCommErrorEnable.ToString() + " failed with Error Code[0x" + Convert.ToString((int)this.result, 0x10) + "]:" + ((ErrorCode)this.result), "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }

@@ -528,7 +528,7 @@ namespace Advantech.MotionComponent
                     if (result == 0)
                         designValue.PPU = value;
                     else
-                        if (result != 0x8000000A)
+                        if (result != (uint)ErrorCode.ERR_NoDefine)
                         {
                             // The code appears as lowercase hex without leading zeros, so 255
                             // shows as 0xff. The setter throws nothing; the dialog is modal and
