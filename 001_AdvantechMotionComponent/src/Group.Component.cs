@@ -151,7 +151,7 @@ namespace Advantech.MotionComponent
 					uint DataSize = sizeof(uint);
 					uint u32Ret = Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.CFG_GpBldTime,ref m_GpBldTime,ref DataSize);
 					// When the read returns 0x8000000A the getter reports 0 instead of the field.
-					if(0x8000000A == u32Ret)
+					if((uint)Advantech.Motion.ErrorCode.ERR_NoDefine == u32Ret)
 					{
 						return 0;
 					}
@@ -171,7 +171,7 @@ namespace Advantech.MotionComponent
 					// Codes 0, 0x8000000A and 0x80005002 pass silently. Any other code shows a
 					// modal message box; the setter never throws. The same rule holds in every
 					// setter of this class.
-					if(ret!=0&&ret!=0x8000000A&&ret!=0x80005002)
+					if(ret!=0&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_NoDefine&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_FunctionNotSupport)
 					{
 						System.Windows.Forms.MessageBox.Show("Set BldTime="+m_GpBldTime.ToString()+" failed with Error Code[0x"+Convert.ToString((int)ret,16)+"]:"+((Advantech.Motion.ErrorCode)ret).ToString(),"Advantech Motion Component",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error,System.Windows.Forms.MessageBoxDefaultButton.Button1);
 					}
@@ -191,7 +191,7 @@ namespace Advantech.MotionComponent
 				{
 					uint DataSize = sizeof(uint);
 					uint u32Ret = Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.CFG_GpSFEnable,ref m_GpSFEnable,ref DataSize);
-					if(0x8000000A == u32Ret)
+					if((uint)Advantech.Motion.ErrorCode.ERR_NoDefine == u32Ret)
 					{
 						// On 0x8000000A this returns UInt16.MaxValue cast to SFEnable. That is not
 						// Disable, so ShouldSerializeSFEnable then reports true.
@@ -207,7 +207,7 @@ namespace Advantech.MotionComponent
 				{
 					uint DataSize = sizeof(uint);
 					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.CFG_GpSFEnable,ref m_GpSFEnable,DataSize);
-					if(ret!=0&&ret!=0x8000000A&&ret!=0x80005002)
+					if(ret!=0&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_NoDefine&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_FunctionNotSupport)
 					{
 						System.Windows.Forms.MessageBox.Show("Set SFEnable="+m_GpSFEnable.ToString()+" failed with Error Code[0x"+Convert.ToString((int)ret,16)+"]:"+((Advantech.Motion.ErrorCode)ret).ToString(),"Advantech Motion Component",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error,System.Windows.Forms.MessageBoxDefaultButton.Button1);
 					}
@@ -249,7 +249,7 @@ namespace Advantech.MotionComponent
 				{
 					uint DataSize = sizeof(uint);
 					uint u32Ret = Advantech.Motion.Motion.mAcm_GetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpRefPlane,ref m_GpRefPlane,ref DataSize);
-					if(0x8000000A == u32Ret)
+					if((uint)Advantech.Motion.ErrorCode.ERR_NoDefine == u32Ret)
 					{
 						// On 0x8000000A the getter returns XYplane, the value ResetRefPlane sets,
 						// so nothing is serialized.
@@ -265,7 +265,7 @@ namespace Advantech.MotionComponent
 				{
 					uint DataSize = sizeof(uint);
 					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpRefPlane,ref m_GpRefPlane,DataSize);
-					if(ret!=0&&ret!=0x8000000A&&ret!=0x80005002)
+					if(ret!=0&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_NoDefine&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_FunctionNotSupport)
 					{
 						System.Windows.Forms.MessageBox.Show("Set RefPlane="+m_GpRefPlane.ToString()+" failed with Error Code[0x"+Convert.ToString((int)ret,16)+"]:"+((Advantech.Motion.ErrorCode)ret).ToString(),"Advantech Motion Component",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error,System.Windows.Forms.MessageBoxDefaultButton.Button1);
 					}
@@ -316,7 +316,7 @@ namespace Advantech.MotionComponent
 				{
 					uint DataSize = sizeof(double);
 					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpVelLow,ref m_ParVelLow,DataSize);
-					if(ret!=0&&ret!=0x8000000A&&ret!=0x80005002)
+					if(ret!=0&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_NoDefine&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_FunctionNotSupport)
 					{
 						System.Windows.Forms.MessageBox.Show("Set VelLow="+m_ParVelLow.ToString()+" failed with Error Code[0x"+Convert.ToString((int)ret,16)+"]:"+((Advantech.Motion.ErrorCode)ret).ToString(),"Advantech Motion Component",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error,System.Windows.Forms.MessageBoxDefaultButton.Button1);
 					}
@@ -347,7 +347,7 @@ namespace Advantech.MotionComponent
 				{
 					uint DataSize = sizeof(double);
 					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpVelHigh,ref m_ParVelHigh,DataSize);
-					if(ret!=0&&ret!=0x8000000A&&ret!=0x80005002)
+					if(ret!=0&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_NoDefine&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_FunctionNotSupport)
 					{
 						System.Windows.Forms.MessageBox.Show("Set VelHigh="+m_ParVelHigh.ToString()+" failed with Error Code[0x"+Convert.ToString((int)ret,16)+"]:"+((Advantech.Motion.ErrorCode)ret).ToString(),"Advantech Motion Component",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error,System.Windows.Forms.MessageBoxDefaultButton.Button1);
 					}
@@ -378,7 +378,7 @@ namespace Advantech.MotionComponent
 				{
 					uint DataSize = sizeof(double);
 					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpAcc,ref m_ParAcc,DataSize);
-					if(ret!=0&&ret!=0x8000000A&&ret!=0x80005002)
+					if(ret!=0&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_NoDefine&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_FunctionNotSupport)
 					{
 						System.Windows.Forms.MessageBox.Show("Set Acc="+m_ParAcc.ToString()+" failed with Error Code[0x"+Convert.ToString((int)ret,16)+"]:"+((Advantech.Motion.ErrorCode)ret).ToString(),"Advantech Motion Component",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error,System.Windows.Forms.MessageBoxDefaultButton.Button1);
 					}
@@ -408,7 +408,7 @@ namespace Advantech.MotionComponent
 				{
 					uint DataSize = sizeof(double);
 					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpDec,ref m_ParDec,DataSize);
-					if(ret!=0&&ret!=0x8000000A&&ret!=0x80005002)
+					if(ret!=0&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_NoDefine&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_FunctionNotSupport)
 					{
 						System.Windows.Forms.MessageBox.Show("Set Dec="+m_ParDec.ToString()+" failed with Error Code[0x"+Convert.ToString((int)ret,16)+"]:"+((Advantech.Motion.ErrorCode)ret).ToString(),"Advantech Motion Component",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error,System.Windows.Forms.MessageBoxDefaultButton.Button1);
 					}
@@ -438,7 +438,7 @@ namespace Advantech.MotionComponent
 				{
 					uint DataSize = sizeof(double);
 					uint ret = Advantech.Motion.Motion.mAcm_SetProperty(this.Handle,(uint)Advantech.Motion.PropertyID.PAR_GpJerk,ref m_ParJerk,DataSize);
-					if(ret!=0&&ret!=0x8000000A&&ret!=0x80005002)
+					if(ret!=0&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_NoDefine&&ret!=(uint)Advantech.Motion.ErrorCode.ERR_FunctionNotSupport)
 					{
 						System.Windows.Forms.MessageBox.Show("Set Jerk="+m_ParJerk.ToString()+" failed with Error Code[0x"+Convert.ToString((int)ret,16)+"]:"+((Advantech.Motion.ErrorCode)ret).ToString(),"Advantech Motion Component",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error,System.Windows.Forms.MessageBoxDefaultButton.Button1);
 					}
