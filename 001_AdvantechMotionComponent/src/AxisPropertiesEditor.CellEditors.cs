@@ -23,7 +23,7 @@ namespace Advantech.MotionComponent
             // true means the drop-down is shown once the switch ends. Numeric cases clear it
             // because they open a keypad instead, and unknown row names clear it so that no stale
             // list appears.
-            bool flag = true;
+            bool showDropDown = true;
             try
             {
                 // Only column 1 holds editable values. Column 0 carries the setting name that
@@ -110,14 +110,14 @@ namespace Advantech.MotionComponent
                             cmb_Temp.Items.Add(Advantech.Motion.PulseOutMode.NOT_SUPPORT);
                             break;
                         case ("PPU"):
-                            // UInt keypad: whole, non-negative values only. flag is cleared so the
+                            // UInt keypad: whole, non-negative values only. showDropDown is cleared so the
                             // drop-down stays hidden while the keypad edits the cell.
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Module Range":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Alarm Logic":
                             for (uint i = 0; i < (uint)Advantech.Motion.AlarmLogic.Unknown; i++)
@@ -364,11 +364,11 @@ namespace Advantech.MotionComponent
                             break;
                         case "HLMT- Tolerance Value":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "HLMT+ Tolerance Value":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "SLMT Mel Enable":
                             // Both software limit directions share the SwLmtEnable choices. Their
@@ -402,11 +402,11 @@ namespace Advantech.MotionComponent
                             break;
                         case "SLMT- Tolerance Value":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "SLMT+ Tolerance Value":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "SLMTP React":
                             for (uint i = 0; i < (uint)Advantech.Motion.SwLmtReact.Unknown; i++)
@@ -459,21 +459,21 @@ namespace Advantech.MotionComponent
                             break;
                         case "Home Offset Distance":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         // Home offset, cross distance and adjust time values are entered as
                         // unsigned whole numbers.
                         case "Home Offset Velocity":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Home Cross Distance":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Home Adjust Time":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Backlash Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.BacklashEnable.Unknown; i++)
@@ -486,11 +486,11 @@ namespace Advantech.MotionComponent
                             // Backlash pulse count and velocity both use the unsigned whole-number
                             // keypad.
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Backlash Velocity":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Vibration Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.VIBRAEnable.Unknown; i++)
@@ -501,51 +501,51 @@ namespace Advantech.MotionComponent
                             break;
                         case "Vibration Reverse Time":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Vibration Forward Time":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Max Velocity":
                             // Velocity, acceleration and deceleration limits take decimal values,
                             // so they get the Double keypad.
                             GlobalCS.NumKeyPad_Double(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Max Acc":
                             GlobalCS.NumKeyPad_Double(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Max Dec":
                             GlobalCS.NumKeyPad_Double(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Max Jerk":
                             // Jerk settings take whole values and use the UInt keypad, unlike the
                             // velocity and acceleration rows around them.
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Vel Low":
                             GlobalCS.NumKeyPad_Double(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Vel High":
                             GlobalCS.NumKeyPad_Double(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Acc":
                             GlobalCS.NumKeyPad_Double(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Dec":
                             GlobalCS.NumKeyPad_Double(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Jerk":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         //####System IO
                         case "Ext Master Src":
@@ -578,22 +578,22 @@ namespace Advantech.MotionComponent
                             break;
                         case "Ext Preset Num":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Ext Pulse Num":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "SLMTN Value":
                             // Software limit positions can be negative, so they get the signed Int
                             // keypad rather than the UInt one.
                             GlobalCS.NumKeyPad_Int(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
 
                         case "SLMTP Value":
                             GlobalCS.NumKeyPad_Int(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "AuxOut Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.AuxOutEnable.Unknown; i++)
@@ -604,7 +604,7 @@ namespace Advantech.MotionComponent
                             break;
                         case "AuxOut Time":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "GenDo Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.GenDoEnable.Unknown; i++)
@@ -657,7 +657,7 @@ namespace Advantech.MotionComponent
                             // The extended compare pulse width is typed in rather than chosen from
                             // the CmpPulseWidth list above.
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Compare Enable":
                             for (uint i = 0; i < (uint)Advantech.Motion.CmpEnable.CmpRing; i++)
@@ -751,19 +751,19 @@ namespace Advantech.MotionComponent
                             // CamDO limits use the unsigned keypad, so negative limits cannot be
                             // entered here.
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "CamDO High Limit":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Latch Buf Min Dist":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Latch Buf Event Num":
                             GlobalCS.NumKeyPad_UInt(dataGridView1.CurrentCell, m_ShowNumKeypad);
-                            flag = false;
+                            showDropDown = false;
                             break;
                         case "Simulate Start Source":
                             // The loop always walks all 32 bits of FtSimStartSourceMap, instead of
@@ -840,7 +840,7 @@ namespace Advantech.MotionComponent
                         default:
                             // A row with no matching case gets no editor. The list stays empty and
                             // the drop-down stays hidden.
-                            flag = false;
+                            showDropDown = false;
                             break;
                         #endregion
                     }
@@ -854,10 +854,10 @@ namespace Advantech.MotionComponent
                     cmb_Temp.Top = recCell.Top;
                     cmb_Temp.Width = recCell.Width;
                     cmb_Temp.Height = recCell.Height;
-                    // The drop-down is moved over the cell even when flag is false. Only Visible
+                    // The drop-down is moved over the cell even when showDropDown is false. Only Visible
                     // decides whether the user sees it, so keypad rows leave a hidden,
                     // repositioned control.
-                    cmb_Temp.Visible = flag;
+                    cmb_Temp.Visible = showDropDown;
                     // Focus has no effect while the control is hidden, so keypad rows keep focus
                     // wherever the keypad puts it.
                     cmb_Temp.Focus();
