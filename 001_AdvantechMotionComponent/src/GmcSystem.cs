@@ -175,10 +175,10 @@ namespace Advantech.MotionComponent
             Match match = new Regex("^N[0-9]*").Match(this.CurrentText);
             if (match.Success)
             {
-                int num2 = Convert.ToInt32(match.ToString().Substring(1));
-                if (num2 < JOB_MAX_ROW)
+                int nNum = Convert.ToInt32(match.ToString().Substring(1));
+                if (nNum < JOB_MAX_ROW)
                 {
-                    this.NWordToRow[num2] = j;
+                    this.NWordToRow[nNum] = j;
                 }
             }
         }
@@ -305,22 +305,22 @@ namespace Advantech.MotionComponent
     /// </summary>
     public void SetMotionToBe(int[] GCodeGroup, bool[] AxisFlog, bool HFWordFlog)
     {
-        bool flag = false;
+        bool hasAxisWord = false;
         if (this.AXIS_NUM > 2)
         {
             // With more than two axes, words on axes 0..3 count as motion; with two axes, only
             // axes 0 and 1.
-            flag = ((AxisFlog[0] || AxisFlog[1]) || AxisFlog[2]) || AxisFlog[3];
+            hasAxisWord = ((AxisFlog[0] || AxisFlog[1]) || AxisFlog[2]) || AxisFlog[3];
         }
         else
         {
-            flag = AxisFlog[0] || AxisFlog[1];
+            hasAxisWord = AxisFlog[0] || AxisFlog[1];
         }
         if (GCodeGroup[1] != -1)
         {
             this.MotionToBe = GCodeGroup[1];
         }
-        else if (((flag && (GCodeGroup[0] != 10)) && ((GCodeGroup[0] != 92) && !HFWordFlog)))
+        else if (((hasAxisWord && (GCodeGroup[0] != 10)) && ((GCodeGroup[0] != 92) && !HFWordFlog)))
         {
             // After modal 27, 28 or 29, an axis-only block falls back to 0 or 1 rather than
             // repeating the return move.
@@ -637,19 +637,18 @@ namespace Advantech.MotionComponent
     public int ProgramJump()
     {
         int result = CurrentRow + 1;
-        int num = GmcSystem.JOB_MAX_ROW;
+        int jumpNum = GmcSystem.JOB_MAX_ROW;
         if ((gmcBlock.MCodeGroup[0] == 2) || (gmcBlock.MCodeGroup[0] == 0x1e))
         {
             result = -1;
         }
-        int num4 = gmcBlock.MCodeGroup[1];
-        switch (num4)
+        switch (gmcBlock.MCodeGroup[1])
         {
             case 0x60:
-                num = GetJumpNum();
-                if (num != -1)
+                jumpNum = GetJumpNum();
+                if (jumpNum != -1)
                 {
-                    result = NWordToRow[num];
+                    result = NWordToRow[jumpNum];
                     // A backward goto from the same row may be taken only once; a second attempt
                     // stops the run, which keeps it from looping forever.
                     if ((result < CurrentRow))
@@ -667,8 +666,8 @@ namespace Advantech.MotionComponent
                 break;
 
             case 0x61:
-                num = GetJumpNum();
-                if (num != -1)
+                jumpNum = GetJumpNum();
+                if (jumpNum != -1)
                 {
                     // The fourth arc word is the repeat count; without it the count is 1, and a
                     // count of 0 skips the loop.
@@ -681,7 +680,7 @@ namespace Advantech.MotionComponent
                         result = CurrentRow + 1;
                         return result;
                     }
-                    int num2 = -1;
+                    int freeSlot = -1;
                     int index = 0;
                     // A slot holds {row, remaining count}. The first pass claims a free slot;
                     // later passes count down and free the slot at zero. With no free slot the run
@@ -693,7 +692,7 @@ namespace Advantech.MotionComponent
                             LoopBuf[index, 1]--;
                             if (LoopBuf[index, 1] != 0)
                             {
-                                result = NWordToRow[num];
+                                result = NWordToRow[jumpNum];
                             }
                             else
                             {
@@ -702,23 +701,23 @@ namespace Advantech.MotionComponent
                             }
                             break;
                         }
-                        if (((num2 == -1) && (LoopBuf[index, 0] == -1)))
+                        if (((freeSlot == -1) && (LoopBuf[index, 0] == -1)))
                         {
-                            num2 = index;
+                            freeSlot = index;
                         }
                         index++;
                     }
                     if (index >= LOOP_NUM_BUF)
                     {
-                        if (num2 == -1)
+                        if (freeSlot == -1)
                         {
                             result = -1;
                         }
                         else
                         {
-                            LoopBuf[num2, 0] = CurrentRow;
-                            LoopBuf[num2, 1] = Convert.ToInt32(gmcBlock.ArcAxisWord[3]);
-                            result = NWordToRow[num];
+                            LoopBuf[freeSlot, 0] = CurrentRow;
+                            LoopBuf[freeSlot, 1] = Convert.ToInt32(gmcBlock.ArcAxisWord[3]);
+                            result = NWordToRow[jumpNum];
                         }
                     }
                 }
@@ -726,8 +725,8 @@ namespace Advantech.MotionComponent
 
             case 0x62:
                 {
-                    num = GetJumpNum();
-                    if (num != -1)
+                    jumpNum = GetJumpNum();
+                    if (jumpNum != -1)
                     {
                         if (StackTopper >= STACK_NUM_BUF)
                         {
@@ -738,7 +737,7 @@ namespace Advantech.MotionComponent
                             // Pushes the return row; a call beyond STACK_NUM_BUF levels stops the
                             // run. A return on an empty stack just goes on to the next row.
                             StackBuf[StackTopper++] = CurrentRow + 1;
-                            result = NWordToRow[num];
+                            result = NWordToRow[jumpNum];
                         }
                     }
                     break;
