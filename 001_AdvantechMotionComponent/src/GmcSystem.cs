@@ -58,8 +58,8 @@ namespace Advantech.MotionComponent
         this.AXIS_NUM = AxesNum;
         this.NWordToRow = new int[JOB_MAX_ROW];
         this.JumpedRow = new bool[JOB_MAX_ROW];
-        this.LoopBuf = new int[0x63, 2];
-        this.StackBuf = new int[0x63];
+        this.LoopBuf = new int[LOOP_NUM_BUF, 2];
+        this.StackBuf = new int[STACK_NUM_BUF];
         this.CurrentLocation = new double[(int) this.AXIS_NUM];
         this.OriginOffset = new double[(int) this.AXIS_NUM];
         this.AxisEnds = new double[(int) this.AXIS_NUM];
@@ -84,7 +84,7 @@ namespace Advantech.MotionComponent
             this.Parameters[0x1465 + i] = 0.0;
             this.OriginOffset[i] = 0.0;
         }
-        for (int j = 0; j < 0x63; j++)
+        for (int j = 0; j < LOOP_NUM_BUF; j++)
         {
             this.LoopBuf[j, 0] = -1;
             this.LoopBuf[j, 1] = -1;
@@ -103,34 +103,34 @@ namespace Advantech.MotionComponent
                 this.CurrentRow++;
                 continue;
             }
-            if (this.gmcBlock.GCodeGroup[2] == 20)
+            if (this.gmcBlock.GCodeGroup[2] == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G20)
             {
                 this.SetLengthUnits(false);
             }
-            else if (this.gmcBlock.GCodeGroup[2] == 0x15)
+            else if (this.gmcBlock.GCodeGroup[2] == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G21)
             {
                 this.SetLengthUnits(true);
             }
             // Group 3 values 54..59 map to work offsets 1..6.
-            if (((this.gmcBlock.GCodeGroup[3] >= 0x36) && (this.gmcBlock.GCodeGroup[3] <= 0x3b)))
+            if (((this.gmcBlock.GCodeGroup[3] >= (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G54) && (this.gmcBlock.GCodeGroup[3] <= (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G59)))
             {
                 this.SelectCoordinate(this.gmcBlock.GCodeGroup[3]);
             }
-            if (this.gmcBlock.GCodeGroup[5] == 90)
+            if (this.gmcBlock.GCodeGroup[5] == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G90)
             {
                 this.SetDistanceMode(true);
             }
-            else if (this.gmcBlock.GCodeGroup[5] == 0x5b)
+            else if (this.gmcBlock.GCodeGroup[5] == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G91)
             {
                 this.SetDistanceMode(false);
             }
             // Group 0 value 10 with a P word writes a work offset; value 92 sets the current point
             // instead.
-            if (((this.gmcBlock.GCodeGroup[0] == 10) && this.gmcBlock.PWordFlog))
+            if (((this.gmcBlock.GCodeGroup[0] == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G10) && this.gmcBlock.PWordFlog))
             {
                 this.SetCoordinate(this.gmcBlock.PWord, this.gmcBlock.AxisFlog, this.gmcBlock.AxisWord);
             }
-            else if (this.gmcBlock.GCodeGroup[0] == 0x5c)
+            else if (this.gmcBlock.GCodeGroup[0] == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G92)
             {
                 this.SetAbsoluteCoordinate(this.gmcBlock.AxisFlog, this.gmcBlock.AxisWord);
             }
@@ -237,7 +237,7 @@ namespace Advantech.MotionComponent
     public void SelectCoordinate(int CoordinateNum)
     {
         // select a local coordinate system.
-        int index = CoordinateNum - 0x35;
+        int index = CoordinateNum - (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G53;
         // Re-selecting the active system does nothing, so the position is not shifted twice.
         if (((index >= 1) && (index <= 6)) && (this.OriginIndex != index))
         {
@@ -266,7 +266,7 @@ namespace Advantech.MotionComponent
     /// </summary>
     public void SetCoordinate(int CoordinateNum, bool[] AxisFlog, double[] AxisVaule)
     {
-        int index = CoordinateNum - 0x35;
+        int index = CoordinateNum - (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G53;
         // define global coordinate value in a local coordinate system
         if ((index >= 1) && (index <= 6))
         {
@@ -320,15 +320,15 @@ namespace Advantech.MotionComponent
         {
             this.MotionToBe = GCodeGroup[1];
         }
-        else if (((hasAxisWord && (GCodeGroup[0] != 10)) && ((GCodeGroup[0] != 92) && !HFWordFlog)))
+        else if (((hasAxisWord && (GCodeGroup[0] != (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G10)) && ((GCodeGroup[0] != (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G92) && !HFWordFlog)))
         {
             // After modal 27, 28 or 29, an axis-only block falls back to 0 or 1 rather than
             // repeating the return move.
-            if (this.MotionMode == 0x1b)
+            if (this.MotionMode == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G27)
             {
                 this.MotionToBe = 0;
             }
-            else if ((this.MotionMode == 0x1c) || (this.MotionMode == 0x1d))
+            else if ((this.MotionMode == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G28) || (this.MotionMode == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G29))
             {
                 this.MotionToBe = 1;
             }
@@ -354,7 +354,7 @@ namespace Advantech.MotionComponent
     /// </summary>
     public void FindEnds(int[] GCodeGroup, bool[] AxisFlog, double[] AxisVaule)
     {
-        if (this.gmcBlock.GCodeGroup[0] == 0x35)
+        if (this.gmcBlock.GCodeGroup[0] == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G53)
         {
             for (int i = 0; i < this.AXIS_NUM; i++)
             {
@@ -638,13 +638,13 @@ namespace Advantech.MotionComponent
     {
         int result = CurrentRow + 1;
         int jumpNum = GmcSystem.JOB_MAX_ROW;
-        if ((gmcBlock.MCodeGroup[0] == 2) || (gmcBlock.MCodeGroup[0] == 0x1e))
+        if ((gmcBlock.MCodeGroup[0] == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_EOP) || (gmcBlock.MCodeGroup[0] == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_EOF_ACT_AS_BOP))
         {
             result = -1;
         }
         switch (gmcBlock.MCodeGroup[1])
         {
-            case 0x60:
+            case (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_JMP_ABS:
                 jumpNum = GetJumpNum();
                 if (jumpNum != -1)
                 {
