@@ -571,16 +571,16 @@ namespace Advantech.MotionComponent
         public AxisDesigner()
         {
 
-            string wintitle = System.Threading.Thread.CurrentThread.CurrentUICulture.ToString();
+            string cultureName = System.Threading.Thread.CurrentThread.CurrentUICulture.ToString();
             DesignerVerb Propertyverb;
             // The culture name must match exactly. Any other culture, including other Chinese
             // cultures such as zh-HK, gets the English verb text. The text is fixed when the
             // designer is built and does not follow later culture changes.
-            if (wintitle == "zh-CN")
+            if (cultureName == "zh-CN")
             {
                 Propertyverb = new DesignerVerb("轴属性编辑", new EventHandler(OnEditAxisProperties));
             }
-            else if (wintitle == "zh-TW")
+            else if (cultureName == "zh-TW")
             {
                 Propertyverb = new DesignerVerb("軸屬性編輯", new EventHandler(OnEditAxisProperties));
             }
