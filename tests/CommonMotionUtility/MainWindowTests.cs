@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests.CommonMotionUtility
 {
     /// <summary>
-    /// The main window of 004 on the driver stand-in's cards (out/advmot-cards.txt): tree, card
+    /// The main window of Common_Motion_Utility on the driver stand-in's cards (out/advmot-cards.txt): tree, card
     /// tabs, single-axis moves, DAQ tabs and the INI settings.
     /// </summary>
     public class MainWindowTests : IDisposable

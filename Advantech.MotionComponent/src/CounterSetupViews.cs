@@ -1,4 +1,4 @@
-// The counter setup pages 004's counter dialog hosts. Both list their setting groups in a tree and
+// The counter setup pages the main program's counter dialog hosts. Both list their setting groups in a tree and
 // show the selected group's settings in a property grid. counterSetupView edits a Counter and
 // loads/saves it as INI (section "Counter Config"); CounterSetupViewNew edits a counter channel of
 // an EtherCAT counter slave (AMAX-4270/5080/5081) on selDevice through its channel properties.
