@@ -40,6 +40,9 @@ namespace Tests.CommonMotionUtility
             if (form == null) return;
             Call(form, "FrmOperate_FormClosing", null, null);
             form.Dispose();
+            // the pages' loading window belongs to this test's thread: gone, so that a later test's page makes its own
+            Form loading = (Form)typeof(Common_Motion_Utility.EtherCAT.View.FormNowLoading).GetField("form", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            if (loading != null) loading.Dispose();
             GlobalVar.SelectedMotionDevice = null;
             GlobalVar.SelectedDAQDevice = null;
             // the garbage's fonts finalized here, while no test draws: libgdiplus may crash freeing them beside a drawing thread

@@ -146,22 +146,13 @@ namespace Tests.MotionComponent
             SelectCardNumber(f, 0x63000000);
             TabControl tabs = Get<TabControl>(f, "tabMainControl");
             f.Show();
-            try
-            {
-                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Text == "AI");
-                Application.DoEvents();
-                Control page = tabs.SelectedTab.Controls[0];
-                Call(page, "tmrRefresh_Tick", null, null);
-                ListView values = (ListView)page.Controls.Find("lvValue", true).Single();
-                Assert.Equal(2, values.Items.Count);
-                Assert.Equal("2.500", values.Items[0].SubItems[1].Text);                        // advmot-cards.txt: ai 0x63000000 0 2.5
-            }
-            finally
-            {
-                // the page's loading window belongs to this thread: gone, so that a later test's page makes its own
-                Form loading = (Form)typeof(FormNowLoading).GetField("form", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                if (loading != null) loading.Dispose();
-            }
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Text == "AI");
+            Application.DoEvents();
+            Control page = tabs.SelectedTab.Controls[0];
+            Call(page, "tmrRefresh_Tick", null, null);
+            ListView values = (ListView)page.Controls.Find("lvValue", true).Single();
+            Assert.Equal(2, values.Items.Count);
+            Assert.Equal("2.500", values.Items[0].SubItems[1].Text);                        // advmot-cards.txt: ai 0x63000000 0 2.5
         }
 
         [Fact]
