@@ -40,9 +40,8 @@ namespace Tests.CommonMotionUtility
             if (form == null) return;
             Call(form, "FrmOperate_FormClosing", null, null);
             form.Dispose();
-            // the pages' loading window belongs to this test's thread: gone, so that a later test's page makes its own
-            Form loading = (Form)typeof(Common_Motion_Utility.EtherCAT.View.FormNowLoading).GetField("form", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            if (loading != null) loading.Dispose();
+            // the pages' loading window belongs to the thread that made it: forgotten, so that a later test's page, on another thread, makes its own
+            typeof(Common_Motion_Utility.EtherCAT.View.FormNowLoading).GetField("form", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             GlobalVar.SelectedMotionDevice = null;
             GlobalVar.SelectedDAQDevice = null;
             // the garbage's fonts finalized here, while no test draws: libgdiplus may crash freeing them beside a drawing thread
