@@ -33,7 +33,8 @@ namespace Tests.CommonMotionUtility
             m => new FormLtcCmpLink(16),
             m => new FormPTPBackAndForth(),
             m => new FormPCI1220Cascade(),
-            m => new FormTangentIn(Get<Advantech.MotionComponent.Group>(m, "group1")),
+            // as its Load sets it: under Mono a change there recreates the window and leaves the old one behind, taking later tests' input
+            m => new FormTangentIn(Get<Advantech.MotionComponent.Group>(m, "group1")) { ShowInTaskbar = false },
             m => new FrmAxisState(),
             m => { if (GlobalVar.frmScara == null) GlobalVar.frmScara = new FormScara(); return new FormManualOperation(GlobalVar.SelectedScara); },
             m => new FormTeachingPoint(),
