@@ -293,12 +293,22 @@ namespace Common_Motion_Utility
         //
         private string GetNewPoint()
         {   
-            // Box text must parse as a double in the current culture; otherwise FormatException
-            // goes to the caller.
-            double X = Convert.ToDouble(tbX_P1.Text);
-            double Y = Convert.ToDouble(tbY_P1.Text);
-            double Z = Convert.ToDouble(tbZ_P1.Text);
-            double R = Convert.ToDouble(tbR_P1.Text);
+            // Box text must parse as a double in the current culture; otherwise the message shows
+            // and null is returned.
+            double X, Y, Z, R;
+            try
+            {
+                X = Convert.ToDouble(tbX_P1.Text);
+                Y = Convert.ToDouble(tbY_P1.Text);
+                Z = Convert.ToDouble(tbZ_P1.Text);
+                R = Convert.ToDouble(tbR_P1.Text);
+            }
+            catch (FormatException ex)
+            {
+                MessageBox.Show(ex.Message, "Teaching Point",
+                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                return null;
+            }
             //
             string TempStr = X.ToString(GlobalVar.strPosDecimalNum) + "  " + Y.ToString(GlobalVar.strPosDecimalNum) + "  " +
                              Z.ToString(GlobalVar.strPosDecimalNum) + "  " + R.ToString(GlobalVar.strPosDecimalNum) + "  ";
@@ -308,17 +318,8 @@ namespace Common_Motion_Utility
         //
         private void btn_Add_Click(object sender, EventArgs e)
         {
-            string NewPoint;
-            try
-            {
-                NewPoint = GetNewPoint();
-            }
-            catch (FormatException ex)
-            {
-                MessageBox.Show(ex.Message, "Teaching Point",
-                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                return;
-            }
+            string NewPoint = GetNewPoint();
+            if (NewPoint == null) return;
             //
             this.dgv_TeachingPoint.Rows.Add();
             int CurrentRow = this.dgv_TeachingPoint.Rows.Count - 1;
@@ -340,17 +341,8 @@ namespace Common_Motion_Utility
         //
         private void btn_Update_Click(object sender, EventArgs e)
         {
-            string NewPoint;
-            try
-            {
-                NewPoint = GetNewPoint();
-            }
-            catch (FormatException ex)
-            {
-                MessageBox.Show(ex.Message, "Teaching Point",
-                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                return;
-            }
+            string NewPoint = GetNewPoint();
+            if (NewPoint == null) return;
             int CurRowIndex = this.dgv_TeachingPoint.CurrentRow.Index;
             string PreviousPoint = this.dgv_TeachingPoint.Rows[CurRowIndex].Cells[0].Value.ToString() +
                                    this.dgv_TeachingPoint.Rows[CurRowIndex].Cells[1].Value.ToString();
