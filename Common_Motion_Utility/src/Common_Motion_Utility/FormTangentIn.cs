@@ -136,10 +136,9 @@ namespace Common_Motion_Utility
             this.DialogResult = btnOK.DialogResult;
             if (this.DialogResult == DialogResult.Cancel) return;
             m_TanAxisPhyID = myAxisNo[cmb_Axis.SelectedIndex];
-            // Convert.ToInt16 throws on text that is not a whole number within -32768 to 32767.
-            m_StartVector[0] =System.Convert.ToInt16(txb_XPos.Text);
-            m_StartVector[1] =System.Convert.ToInt16(txb_YPos.Text);
-            m_StartVector[2] =System.Convert.ToInt16(txb_ZPos.Text);
+            m_StartVector[0] = sx;
+            m_StartVector[1] = sy;
+            m_StartVector[2] = sz;
             if (rdo_Same.Checked)
             {
                 // Same maps to 0 and Opposite to 1, the coding the constructor reads from TanDir.
