@@ -126,13 +126,7 @@ namespace EthercatTool
             GlobalVar.slaveDevice[new_slvindex].esiExitFlag = false;
             //Update ENI slave Item Info
             string sFile = GlobalVar.GetConfigDirectory() + @"Cache\EsiFiles\" + GlobalVar.slaveDevice[new_slvindex].localfile;
-            // The file was already checked before any slot was shifted. Returning here does
-            // not increment the device count or refresh the main tree.
-            if (!File.Exists(sFile))
-            {
-                MessageBox.Show("该Slave Esi文件已丢失，需重新安装", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
+            // The file was checked before any slot was shifted.
             // The ESI file can list several devices. The loop below picks the one whose vendor id,
             // product code and revision number all match the catalogue entry.
             var sesi = EsiUtilities.LoadEsi(sFile);
