@@ -895,25 +895,17 @@ namespace Advantech.MotionComponent
             }
             set
             {
-                // The cast to int drops the fraction toward zero before the value is cached and
-                // sent to the card. For example, 10000.9 becomes 10000 and -2.5 becomes -2.
-                // designValue receives the uncast value.
-                m_CamDOLoLimit = (int)value;
+                m_CamDOLoLimit = value;
 
                 if (Handle != System.IntPtr.Zero)                  //can't set to HW at design time
                 {
-                    // When the feature bit is clear, the truncated value stays cached and nothing
-                    // is sent.
+                    // When the feature bit is clear, the value stays cached and nothing is sent.
                     if ((FtCamDOMap & ((uint)FeatureBit.FB_CAM_DO_LO_LIMIT)) <= 0)
                         return;		                        //both design time & run time
                     uint nWordSize = (uint)(Marshal.SizeOf(m_CamDOLoLimit));
-                    // The driver receives the truncated integer, not the double that was passed
-                    // in.
                     result = Motion.mAcm_SetProperty(Handle, (uint)PropertyID.FB_CamDOLoLimit, ref m_CamDOLoLimit, nWordSize);
                     if (result == (uint)ErrorCode.SUCCESS)
                     {
-                        // designValue is set from the original double, not from the truncated
-                        // field.
                         designValue.CamDOLoLimit = value;
                         return;
                     }

@@ -24,7 +24,7 @@ namespace Advantech.MotionComponent
             {
                 // The field is assigned before any check, so the getter returns the requested
                 // value even when the write below is skipped or fails.
-                m_CamDOHiLimit = (int)value;
+                m_CamDOHiLimit = value;
                 if (this.Handle != IntPtr.Zero)
                 {
                     // Only this setter checks the card's feature bit before writing. Without the

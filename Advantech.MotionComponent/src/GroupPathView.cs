@@ -113,7 +113,7 @@ namespace Advantech.MotionComponent
             set
             {
                 // Null clears the source, and ticks then plot 0 on this axis. A non-null value
-                // needs Group set first, because membership is checked against its axis list.
+                // is checked against the bound group's axis list, so without a group it is ignored.
                 if (value == null)
                 {
                     m_HorizontalSource = null;
@@ -122,7 +122,7 @@ namespace Advantech.MotionComponent
                     return;
                 }
                 //check this axis is in the group or not
-                if (m_Group.AxisList.FindItemIndex(value) >= 0)
+                if (m_Group != null && m_Group.AxisList.FindItemIndex(value) >= 0)
                 {
                     // Reached only for an axis in the bound group; any other axis is ignored
                     // without notice and the previous source is kept.
@@ -206,7 +206,7 @@ namespace Advantech.MotionComponent
                     return;
                 }
                 //check this axis is in the group or not
-                if (m_Group.AxisList.FindItemIndex(value) >= 0)
+                if (m_Group != null && m_Group.AxisList.FindItemIndex(value) >= 0)
                 {
                     // Reached only for an axis in the bound group; any other axis is ignored and
                     // the previous source is kept.

@@ -134,6 +134,21 @@ namespace Tests.MotionComponent
         }
 
         [Fact]
+        public void CamDOLimitsReachTheCardWithTheirFraction()
+        {
+            Axis axis = OpenAxis(AxID.AXIS_2);
+            axis.CamDOLoLimit = 10000.5;
+            axis.CamDOHiLimit = 20000.25;
+
+            double lo = 0, hi = 0;
+            uint size = 8;
+            Motion.mAcm_GetProperty(axis.Handle, (uint)PropertyID.CFG_AxCamDOLoLimit, ref lo, ref size);
+            Motion.mAcm_GetProperty(axis.Handle, (uint)PropertyID.CFG_AxCamDOHiLimit, ref hi, ref size);
+            Assert.Equal(10000.5, lo);
+            Assert.Equal(20000.25, hi);
+        }
+
+        [Fact]
         public void GroupLineMoveEndsAtItsTarget()
         {
             Axis x = OpenAxis(AxID.AXIS_0), y = OpenAxis(AxID.AXIS_1);

@@ -131,6 +131,16 @@ namespace Tests.MotionComponent
         }
 
         [Fact]
+        public void GroupPathViewWithoutAGroupIgnoresASourceAxis()
+        {
+            GroupPathView view = Show(new GroupPathView());
+            view.HorizontalSource = OpenAxis(AxID.AXIS_0);
+            view.VerticalSource = OpenAxis(AxID.AXIS_1);
+            Assert.Null(view.HorizontalSource);
+            Assert.Null(view.VerticalSource);
+        }
+
+        [Fact]
         public void NumKeypadSignOnALonePointLeavesIt()
         {
             NumKeypad pad = new NumKeypad();
