@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using Common_Motion_Utility.EtherCAT;
+using Common_Motion_Utility.EtherCAT.View;
 using Xunit;
 
 namespace Tests.CommonMotionUtilityEtherCAT
@@ -30,6 +33,24 @@ namespace Tests.CommonMotionUtilityEtherCAT
             Assert.Equal(1, changed);
             Assert.Equal(presenter.CardinalSpline.CtrlPoint, loaded.CardinalSpline.CtrlPoint);
             Assert.Equal(presenter.CardinalSpline.Tightness, loaded.CardinalSpline.Tightness);
+        }
+
+        [Fact]
+        public void BSpline_KnotsShownInTheBarApplyUnchanged()
+        {
+            BSplinePresenter presenter = new BSplinePresenter();
+            for (int i = 0; i < 4; i++)
+                presenter.InsertControlPoint(i, new PointD(i, i));
+            presenter.SetDegree(2);
+            using (BSplineKnotBar bar = new BSplineKnotBar { Presenter = presenter })
+            {
+                List<double> knots = new List<double> { 0.25, 0.5, 1, 2, 3, 4, 5 };
+                presenter.SetKnotList(knots);
+
+                typeof(BSplineKnotBar).GetMethod("btnEditKnot_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { null, EventArgs.Empty });
+
+                Assert.Equal(knots, presenter.BSpline.Knot);
+            }
         }
 
         [Fact]

@@ -86,9 +86,7 @@ namespace Common_Motion_Utility.EtherCAT.View
             // With an empty knot list the box stays blank.
             if (sender.BSpline.Knot.Count <= 0) return;
 
-            // The first knot is shown rounded to a whole number and the rest unformatted. Knots
-            // 0.25, 1, 2.5 display as "0, 1, 2.5", and pressing Edit then submits that shown text.
-            textKnot.Text = sender.BSpline.Knot[0].ToString("0");
+            textKnot.Text = sender.BSpline.Knot[0].ToString(System.Globalization.CultureInfo.InvariantCulture);
 
             for (int i = 1; i < sender.BSpline.Knot.Count; i++)
                 textKnot.Text += string.Concat(", ", sender.BSpline.Knot[i].ToString(System.Globalization.CultureInfo.InvariantCulture));
