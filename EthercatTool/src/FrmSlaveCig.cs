@@ -219,29 +219,22 @@ namespace EthercatTool
                 {
                     if (!deletekey.IsNewRow)///避免删除最后一行  
                     {
-                        // Only the index of the last row removed is kept, so after a multi-row
-                        // delete only one ENI command is removed, while the grid loses every
-                        // selected row.
+                        // Each row's ENI command is removed with it, so the later commands move
+                        // down just as the later rows do.
                         deletenum = deletekey.Index;///选择行的索引
+                        //同步更新ENI文件
+                        DeleteEniStartupparaData(deletenum);
                         dataGridView_startuppara.Rows.Remove(deletekey);///删除行
                     }
                 }
                 if (this.dataGridView_startuppara.CurrentRow != null)
                 {
-                    // Row numbers in column 0 are rewritten from the current row onward so they
-                    // again match positions in the grid and in InitCmds.
-                    for (int i = this.dataGridView_startuppara.CurrentRow.Index; i < this.dataGridView_startuppara.Rows.Count; i++)
+                    // Row numbers in column 0 are rewritten from the first row so they again
+                    // match positions in the grid and in InitCmds.
+                    for (int i = 0; i < this.dataGridView_startuppara.Rows.Count; i++)
                     {
                         this.dataGridView_startuppara.Rows[i].Cells[0].Value = i.ToString();
                     }
-                    //同步更新ENI文件
-                    DeleteEniStartupparaData(deletenum);
-                }
-                else
-                {
-                    // No current row remains once the grid is empty, so the first command is
-                    // removed.
-                    DeleteEniStartupparaData(0);
                 }
             }
         }

@@ -45,9 +45,11 @@ namespace EthercatTool
             // A default eni.xml from the config folder is loaded at startup if present. It is the
             // same file written on close and by Save.
             string configPath = GlobalVar.GetConfigDirectory() + "eni.xml";
-            if (File.Exists(configPath))
+            // A file that can't be read is left alone, so the tool starts with no slaves.
+            EtherCATConfig defaultEni = File.Exists(configPath) ? EniUtilities.LoadEni(configPath) : null;
+            if (defaultEni != null)
             {
-                GlobalVar.AM3120Load = EniUtilities.LoadEni(configPath);
+                GlobalVar.AM3120Load = defaultEni;
                 GlobalVar.slvdDviceCount = 0;
                 LoadEniSlaveInfo();
                 UpdateDeviceTree();
@@ -349,7 +351,7 @@ namespace EthercatTool
 
             //4、设置默认过滤器
             oDlg.FilterIndex = 1;
-            // Any failure while choosing or writing the file is ignored and nothing is reported.
+            // A failure while choosing or writing the file is shown in a message.
             try
             {
                 //5、判断文件返回类型
@@ -362,9 +364,9 @@ namespace EthercatTool
 
                 EniUtilities.SaveEni(GlobalVar.AM3120, filePath);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -383,12 +385,13 @@ namespace EthercatTool
 
             if (oDlg.ShowDialog() == DialogResult.OK)
             {
-                GlobalVar.AM3120Load = EniUtilities.LoadEni(oDlg.FileName);
-                // A failed load leaves the current slaves and tree as they are.
-                if (GlobalVar.AM3120Load == null)
+                EtherCATConfig loaded = EniUtilities.LoadEni(oDlg.FileName);
+                // A failed load leaves the current slaves, tree and copied slave as they are.
+                if (loaded == null)
                 {
                     return;
                 }
+                GlobalVar.AM3120Load = loaded;
                 // The count and the slots are reset before LoadEniSlaveInfo refills them, so only
                 // the loaded slaves remain.
                 GlobalVar.slvdDviceCount = 0;
@@ -457,7 +460,8 @@ namespace EthercatTool
                 GlobalVar.AM3120.Config.Slave[i].Mailbox = new EtherCATConfigConfigSlaveMailbox();
 
                 GlobalVar.AM3120.Config.Slave[i].Info = (EtherCATConfigConfigSlaveInfo)GlobalVar.AM3120Load.Config.Slave[i].Info.Clone();
-                GlobalVar.AM3120.Config.Slave[i].DC = (EtherCATConfigConfigSlaveDC)GlobalVar.AM3120Load.Config.Slave[i].DC.Clone();
+                // A slave without DC settings gets empty ones, as a slave added here has.
+                GlobalVar.AM3120.Config.Slave[i].DC = GlobalVar.AM3120Load.Config.Slave[i].DC == null ? new EtherCATConfigConfigSlaveDC() : (EtherCATConfigConfigSlaveDC)GlobalVar.AM3120Load.Config.Slave[i].DC.Clone();
                 GlobalVar.AM3120.Config.Slave[i].ProcessData = (EtherCATConfigConfigSlaveProcessData)GlobalVar.AM3120Load.Config.Slave[i].ProcessData.Clone();
                 // Sync managers are checked from 9 down to 0, and each match overwrites the
                 // previous one. The lowest-numbered Inputs manager wins for TxPdoSm and the
@@ -767,6 +771,10 @@ namespace EthercatTool
 
         private void delete_toolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (DeviceTree.SelectedNode == null)
+            {
+                return;
+            }
             // Shifts every later slave down by one over the deleted slot. The last step reads slot
             // slvdDviceCount, one past the last used slave, which may be null. The null check
             // below covers only Config.Slave.
@@ -1093,9 +1101,10 @@ namespace EthercatTool
 
 
             // Each part is cloned from the clipboard in AM3120Load, so several pastes of one copy
-            // do not share these objects. The Info is pasted unchanged, so the new slave keeps the
-            // addresses of the copied one.
+            // do not share these objects. The Info takes the addresses of its new slot.
             GlobalVar.AM3120.Config.Slave[rindex].Info = (EtherCATConfigConfigSlaveInfo)GlobalVar.AM3120Load.Config.Slave[0].Info.Clone();
+            GlobalVar.AM3120.Config.Slave[rindex].Info.AutoIncAddr = rindex;
+            GlobalVar.AM3120.Config.Slave[rindex].Info.PhysAddr = 1000 + rindex;
 
             GlobalVar.AM3120.Config.Slave[rindex].DC = (EtherCATConfigConfigSlaveDC)GlobalVar.AM3120Load.Config.Slave[0].DC.Clone();
             GlobalVar.AM3120.Config.Slave[rindex].ProcessData = (EtherCATConfigConfigSlaveProcessData)GlobalVar.AM3120Load.Config.Slave[0].ProcessData.Clone();

@@ -358,7 +358,7 @@ namespace EthercatTool
                 case 2:
                     if (DataType == "INT")
                         strValue = "16#" + Convert.ToInt16(oValue).ToString("X4") + "(" + Convert.ToInt16(oValue) + ")";
-                    else if (DataType == "UINT" || DataType == "WORD")
+                    else if (DataType == "UINT" || DataType == "WORD" || DataType == "BITARR16")
                         strValue = "16#" + Convert.ToUInt16(oValue).ToString("X4") + "(" + Convert.ToUInt16(oValue) + ")";
                     else
                         strValue = "16#" + Convert.ToInt16(oValue).ToString("X4") + "(" + Convert.ToInt16(oValue) + ")";

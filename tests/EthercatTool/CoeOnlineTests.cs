@@ -36,6 +36,11 @@ namespace Tests.EthercatTool
             Assert.Equal(0u, SdoContentRW.GetSDOValue(0x607A, 0, 4, "DINT", ref target));
             Assert.Equal((sbyte)8, mode);
             Assert.Equal(-1000, target);
+
+            Assert.Equal(0, SdoContentRW.SetSDOValue(0x6040, 0, 2, "BITARR16", 40000));
+            object control = null;
+            Assert.Equal(0u, SdoContentRW.GetSDOValue(0x6040, 0, 2, "BITARR16", ref control));
+            Assert.Equal("16#9C40(40000)", SdoContentRW.ConvertToCoeValue(2, control, "BITARR16"));
         }
 
         [Fact]

@@ -130,6 +130,26 @@ namespace Tests.EthercatTool
         }
 
         [Fact]
+        public void StartupParameters_DeletingSeveralRowsRemovesTheirCommands()
+        {
+            MainWithSlaves("CD-100 Servo Drive");
+            var slave = new FrmSlaveCig(0);
+            slave.EditdataGridView_startuppara(-1, "0x6081:0", "Profile velocity", 1000, "", 32);
+            slave.EditdataGridView_startuppara(-1, "0x6083:0", "Profile acceleration", 5, "", 32);
+            var grid = Sandbox.Get<DataGridView>(slave, "dataGridView_startuppara");
+            grid.ClearSelection();
+            grid.Rows[0].Selected = grid.Rows[2].Selected = true;
+
+            Sandbox.Call(slave, "toolStripButton_delete_Click", null, EventArgs.Empty);
+
+            var cmds = GlobalVar.AM3120.Config.Slave[0].Mailbox.CoE.InitCmds;
+            Assert.Equal(0x6081, cmds[0].Index);
+            Assert.Null(cmds[1]);
+            Assert.Equal(1, GlobalVar.slaveDevice[0].coe_initCmd_Cnt);
+            Assert.Equal(1, grid.Rows.Count);
+        }
+
+        [Fact]
         public void StartupParameter_ValueIsWrittenLittleEndianInBitLength()
         {
             MainWithSlaves("CD-100 Servo Drive");

@@ -84,6 +84,27 @@ namespace Tests.EthercatTool
         }
 
         [Fact]
+        public void Startup_LoadsASlaveWithoutDcSettingsAndSkipsABrokenEni()
+        {
+            box.ImportSample();
+            File.WriteAllText(box.Config + "eni.xml", Samples.Eni.Replace("<DC />", ""));
+            var main = new MainForm();
+            Assert.Equal(new[] { "CD-100 Servo Drive", "CIO-16 Digital IO" }, Sandbox.TreeSlaves(main));
+            Sandbox.Call(main, "CopySlaveInfo", 1);
+            Sandbox.Call(main, "PasteSlaveInfo", 1);
+            Assert.Equal(3, GlobalVar.slvdDviceCount);
+
+            box.ResetState();   // a new start of the program
+            File.WriteAllText(box.Config + "eni.xml", Samples.Eni.Substring(0, Samples.Eni.Length / 2));
+            main = new MainForm();
+            Assert.Empty(Sandbox.TreeSlaves(main));
+            Sandbox.AddDevice(main, 0, "CD-100 Servo Drive");
+            Sandbox.Call(main, "CopySlaveInfo", 0);
+            Sandbox.Call(main, "PasteSlaveInfo", 0);
+            Assert.Equal(2, GlobalVar.slvdDviceCount);
+        }
+
+        [Fact]
         public void SaveAs_WritesFileThatLoadsBackEqual()
         {
             box.ImportSample();
@@ -148,6 +169,8 @@ namespace Tests.EthercatTool
             Sandbox.Call(main, "PasteSlaveInfo", 1);       // after the IO
             main.UpdateDeviceTree();
             Assert.Equal(new[] { "CD-100 Servo Drive", "CIO-16 Digital IO", "CD-100 Servo Drive" }, Sandbox.TreeSlaves(main));
+            Assert.Equal(2, GlobalVar.AM3120.Config.Slave[2].Info.AutoIncAddr);
+            Assert.Equal(1002, GlobalVar.AM3120.Config.Slave[2].Info.PhysAddr);
 
             Sandbox.Call(main, "ExchangeSlaveInfo", 2, 0);  // drag the copy to the front
             Assert.Equal(new long[] { 0x1001, 0x1001, 0x2001 }, Enumerable.Range(0, 3).Select(i => GlobalVar.AM3120.Config.Slave[i].Info.ProductCode).ToArray());
@@ -156,6 +179,9 @@ namespace Tests.EthercatTool
             var tree = Sandbox.Get<TreeView>(main, "DeviceTree");
             main.UpdateDeviceTree();
             typeof(MainForm).GetField("isfirst", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, false);
+            tree.SelectedNode = null;                        // the menu opened on empty space
+            Sandbox.Call(main, "delete_toolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(3, GlobalVar.slvdDviceCount);
             tree.SelectedNode = tree.Nodes[0].Nodes[1];
             Sandbox.Call(main, "delete_toolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal(2, GlobalVar.slvdDviceCount);

@@ -51,5 +51,28 @@ namespace Tests.EthercatTool
             Assert.Equal(new[] { "CD-100 Servo Drive" }, Sandbox.TreeSlaves(main));
             Assert.Equal(new long[] { 0x1001 }, EniUtilities.LoadEni(saved).Config.Slave.Select(s => s.Info.ProductCode).ToArray());
         }
+
+        [Fact]
+        public void SaveAsThatFails_SaysSo()
+        {
+            var main = new MainForm();
+            string shown = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (message == null) return;
+                timer.Stop();
+                shown = message.Text;
+                message.Close();
+            };
+            timer.Start();
+            PickFile(Path.Combine(box.Root, new string('n', 300) + ".xml"));
+
+            Sandbox.Call(main, "saveToolStripMenuItem_Click", null, EventArgs.Empty);
+
+            timer.Dispose();
+            Assert.Equal("提示", shown);
+        }
     }
 }
