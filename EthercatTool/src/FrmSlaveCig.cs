@@ -169,10 +169,10 @@ namespace EthercatTool
             this.dataGridView_startuppara.Rows[nextposition].Cells[0].Value = nextposition.ToString();
             this.dataGridView_startuppara.Rows[nextposition].Cells[1].Value = index;
             this.dataGridView_startuppara.Rows[nextposition].Cells[2].Value = name;
-            // When an enum text is given, it is shown instead of the raw number. The number is
-            // still what gets written to ENI below.
+            // When an enum text is given, it is shown with the number after it, as "Enabled (1)",
+            // which is how the edit dialog reads it back. The number is what gets written to ENI.
             if (enumvalue != "")
-                this.dataGridView_startuppara.Rows[nextposition].Cells[3].Value = enumvalue;
+                this.dataGridView_startuppara.Rows[nextposition].Cells[3].Value = enumvalue + " (" + value + ")";
             else
                 this.dataGridView_startuppara.Rows[nextposition].Cells[3].Value = value.ToString();
             this.dataGridView_startuppara.Rows[nextposition].Cells[4].Value = bitlenth.ToString();
@@ -428,7 +428,7 @@ namespace EthercatTool
                 // above zero the mask is zero and v is unchanged. Each byte is still taken from
                 // its own position by the line above, so earlier loop steps do not affect later
                 // ones.
-                v = v & ~(0xFF >> rightnum);
+                v = v & ~(0xFFL >> rightnum);
             }
             GlobalVar.AM3120.Config.Slave[slvindex].Mailbox.CoE.InitCmds[nextposition].Data = byteset;
             string[] index16 = index.Split(':');

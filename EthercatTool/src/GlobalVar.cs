@@ -43,6 +43,8 @@ namespace EthercatTool
         public static SlaveDevice slaveDevice_copy = new SlaveDevice();
         /// <summary>从站ESI设备信息共享临时变量存储，供拷贝从站时使用</summary>
         public static EtherCATInfoDescriptionsDevice SlaveDeviceEsiInfo_copy = new EtherCATInfoDescriptionsDevice();
+        /// <summary>从站ENI配置共享临时变量存储，供拷贝从站时使用</summary>
+        public static EtherCATConfigConfig SlaveConfig_copy;
         /// <summary>全局ENI配置文件信息</summary>
         public static EtherCATConfig AM3120 = new EtherCATConfig();
         /// <summary>临时加载ENI配置文件信息</summary>

@@ -771,7 +771,7 @@ namespace EthercatTool
 
         private void delete_toolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (DeviceTree.SelectedNode == null)
+            if (DeviceTree.SelectedNode == null || DeviceTree.SelectedNode.Level == 0)
             {
                 return;
             }
@@ -861,7 +861,7 @@ namespace EthercatTool
             }
 
             //拖到background上面,自动帮你添加到根节点下面
-            if (targetNode == null)
+            if (targetNode == null && moveNode.Parent != null)
             {
                 
                 TreeNode newNode = moveNode;
@@ -998,7 +998,7 @@ namespace EthercatTool
         private void copy_toolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            if (DeviceTree.SelectedNode != null)
+            if (DeviceTree.SelectedNode != null && DeviceTree.SelectedNode.Level == 1)
             {
                 int addDeviceTreeChildNodesIndex = DeviceTree.SelectedNode.Index;
                 // Paste stays disabled until a first copy, so PasteSlaveInfo always has a
@@ -1009,9 +1009,9 @@ namespace EthercatTool
 
         }
         /// <summary>
-        /// Uses AM3120Load as the clipboard. It replaces the whole loaded configuration with a
+        /// Builds the clipboard in AM3120Load. It replaces the whole loaded configuration with a
         /// single-slave Config, so the previously loaded file is no longer available after a copy.
-        /// Paste reads Slave[0] back from here.
+        /// Paste puts that Config back there and reads Slave[0] from it.
         /// </summary>
         private void CopySlaveInfo(int i)
         {
@@ -1035,7 +1035,9 @@ namespace EthercatTool
 
 
             // The slaveDevice and ESI entries are stored as they are, not cloned, unlike the
-            // Config parts above.
+            // Config parts above. The Config is kept aside too, since AM3120Load is also the
+            // scratch of later loads and PDO edits.
+            GlobalVar.SlaveConfig_copy = GlobalVar.AM3120Load.Config;
             GlobalVar.slaveDevice_copy = GlobalVar.slaveDevice[i];
             GlobalVar.SlaveDeviceEsiInfo_copy = GlobalVar.SlaveDeviceEsiInfo[i];
         }
@@ -1064,6 +1066,7 @@ namespace EthercatTool
             // count-1 move up by one first. For example, with count 3 and index 0, slot 3 takes 2,
             // slot 2 takes 1, slot 1 takes 0, and the pasted slave goes into slot 1.
             int rindex = GlobalVar.slvdDviceCount;//为新粘贴的的元素腾位置
+            GlobalVar.AM3120Load.Config = GlobalVar.SlaveConfig_copy;
 
             //需要腾出的索引值（index<GlobalVar.slvdDviceCount）
             if (index < GlobalVar.slvdDviceCount)

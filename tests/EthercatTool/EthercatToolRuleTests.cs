@@ -105,6 +105,8 @@ namespace Tests.EthercatTool
             TreeNode moved = tree.Nodes[0].Nodes[1], target = tree.Nodes[0].Nodes[0];
             var at = tree.PointToScreen(new System.Drawing.Point(target.Bounds.X + 5, target.Bounds.Y + 3));
             Sandbox.Call(main, "DeviceTree_DragDrop", tree, new DragEventArgs(new DataObject(moved), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
+            var below = tree.PointToScreen(new System.Drawing.Point(5, tree.ClientSize.Height - 5));   // the master dropped on empty space
+            Sandbox.Call(main, "DeviceTree_DragDrop", tree, new DragEventArgs(new DataObject(tree.Nodes[0]), 0, below.X, below.Y, DragDropEffects.Move, DragDropEffects.Move));
             main.Close();
 
             Assert.Equal(new[] { "CIO-16 Digital IO", "CD-100 Servo Drive" }, Sandbox.TreeSlaves(main));
@@ -161,6 +163,21 @@ namespace Tests.EthercatTool
             Assert.Equal(0x1C12, cmds[1].Index);
             Assert.Equal(1, cmds[1].SubIndex);
             Assert.Equal(new byte[] { 8 }, cmds[2].Data);
+            slave.EditdataGridView_startuppara(-1, "0x6081:0", "Profile velocity", 0x1234, "", 64);
+            Assert.Equal(new byte[] { 0x34, 0x12, 0, 0, 0, 0, 0, 0 }, cmds[3].Data);
+        }
+
+        [Fact]
+        public void StartupParameter_EnumRowOpensForEditWithItsNumber()
+        {
+            MainWithSlaves("CD-100 Servo Drive");
+            var slave = new FrmSlaveCig(0);
+            slave.EditdataGridView_startuppara(-1, "0x8000:1", "Filter", 1, "Enabled", 8);
+            var row = Sandbox.Get<DataGridView>(slave, "dataGridView_startuppara").Rows[1];
+
+            var edit = new FrmAddStartupPara(slave, 0, 1, (string)row.Cells[1].Value, (string)row.Cells[2].Value, (string)row.Cells[3].Value, (string)row.Cells[4].Value);
+
+            Assert.Equal(1, Sandbox.Get<NumericUpDown>(edit, "numericUpDown_value").Value);
         }
 
         [Fact]

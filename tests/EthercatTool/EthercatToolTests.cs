@@ -98,6 +98,9 @@ namespace Tests.EthercatTool
             File.WriteAllText(box.Config + "eni.xml", Samples.Eni.Substring(0, Samples.Eni.Length / 2));
             main = new MainForm();
             Assert.Empty(Sandbox.TreeSlaves(main));
+            var tree = Sandbox.Get<TreeView>(main, "DeviceTree");
+            tree.SelectedNode = tree.Nodes[0];
+            Sandbox.Call(main, "copy_toolStripMenuItem_Click", null, EventArgs.Empty);   // the master: nothing to copy
             Sandbox.AddDevice(main, 0, "CD-100 Servo Drive");
             Sandbox.Call(main, "CopySlaveInfo", 0);
             Sandbox.Call(main, "PasteSlaveInfo", 0);
@@ -166,6 +169,10 @@ namespace Tests.EthercatTool
             Sandbox.AddDevice(main, 0, "CIO-16 Digital IO");
 
             Sandbox.Call(main, "CopySlaveInfo", 0);
+            var io = new FrmSlaveCig(1);                   // a PDO edit between copy and paste
+            var pdos = Sandbox.Get<DataGridView>(io, "dataGridView_pdolist");
+            pdos.CurrentCell = pdos.Rows[0].Cells[0];
+            Sandbox.Call(io, "toolStripButton_pldelete_Click", null, EventArgs.Empty);
             Sandbox.Call(main, "PasteSlaveInfo", 1);       // after the IO
             main.UpdateDeviceTree();
             Assert.Equal(new[] { "CD-100 Servo Drive", "CIO-16 Digital IO", "CD-100 Servo Drive" }, Sandbox.TreeSlaves(main));
@@ -179,9 +186,12 @@ namespace Tests.EthercatTool
             var tree = Sandbox.Get<TreeView>(main, "DeviceTree");
             main.UpdateDeviceTree();
             typeof(MainForm).GetField("isfirst", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, false);
-            tree.SelectedNode = null;                        // the menu opened on empty space
-            Sandbox.Call(main, "delete_toolStripMenuItem_Click", null, EventArgs.Empty);
-            Assert.Equal(3, GlobalVar.slvdDviceCount);
+            foreach (TreeNode none in new[] { null, tree.Nodes[0] })   // the menu opened on empty space
+            {
+                tree.SelectedNode = none;
+                Sandbox.Call(main, "delete_toolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(3, GlobalVar.slvdDviceCount);
+            }
             tree.SelectedNode = tree.Nodes[0].Nodes[1];
             Sandbox.Call(main, "delete_toolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal(2, GlobalVar.slvdDviceCount);
